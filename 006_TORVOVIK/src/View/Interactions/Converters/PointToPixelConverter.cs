@@ -1,0 +1,44 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace TORVOVIK.View.Interactions.Converters
+{
+    /// <summary>
+    /// Converts a font size between points and device-independent pixels with the WPF font size
+    /// converter.
+    /// </summary>
+    public class PointToPixelConverter : IValueConverter
+    {
+        private System.Windows.FontSizeConverter fontSizeConverter_;
+        private System.Windows.FontSizeConverter FontSizeConverter
+        {
+            get
+            {
+                return fontSizeConverter_ ?? new System.Windows.FontSizeConverter();
+            }
+        }
+
+        public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            // The value is first read as a number, so anything unparsable throws before the unit
+            // is added.
+            if (!double.TryParse(value?.ToString(), out var point))
+            {
+                throw new NotSupportedException();
+            }
+            // The number is sent as text with a "pt" suffix, so 12 becomes 16 pixels.
+            return FontSizeConverter.ConvertFromString($"{point}pt");
+        }
+
+        public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (!double.TryParse(value?.ToString(), out var pixel))
+            {
+                throw new NotSupportedException();
+            }
+            // The "px" suffix yields the same number, since WPF font sizes are already in pixels.
+            return FontSizeConverter.ConvertFromString($"{pixel}px");
+        }
+    }
+}

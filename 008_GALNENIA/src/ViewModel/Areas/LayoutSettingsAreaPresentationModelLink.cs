@@ -1,0 +1,427 @@
+namespace GALNENIA.ViewModel.Areas {
+    /// <summary>
+    /// Every Install method follows the same three steps: keep the delegate in a static field, take
+    /// its unmanaged function pointer, and pass that pointer to a native registration entry. The
+    /// fields are static, so only one delegate per event exists at a time across all instances.
+    /// </summary>
+    public class LayoutSettingsAreaPresentationModelLink : ViewPresentationModelLink {
+        /// <summary>
+        /// Each static field keeps its delegate reachable for the life of the process. The native
+        /// side holds only a raw function pointer, which does not keep the delegate alive. If the
+        /// delegate were collected, a later callback would jump into freed code. Every field in
+        /// this list exists for that reason, even though none of them is ever read in this class.
+        /// </summary>
+        private static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isExpandedChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentLayoutTypeInfoChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate registeredLayoutTypeItemsChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate layoutRegisterWindowChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate indexLayoutSettingsWindowChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate registrationMarksWindowChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate marginAlignmentsChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentMarginAlignmentChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isPortrateChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isLandscapeChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isApplyingAllPagesChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isApplyingAllImagesChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate imagePositionTypesChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImagePositionTypeChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageRectLeft_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageRectTop_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageRectWidth_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageRectHeight_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageMarginLeft_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageMarginTop_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageMarginRight_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentImageMarginBottom_100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate numberOfDecimalsChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate incrementConstantChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentIsAspectRatioFixedChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isBlackBlankAreaChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isUsingRegistrationMarksChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate minImageMargin_Length100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate maxImageMargin_Length100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate minImageRect_Length100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate maxImageRect_Length100mmChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate imagePositionSettingTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate imageSizeSettingTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate marginLimitTopTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate marginLimitBottomTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate marginLimitLeftTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate marginLimitRightTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate rectLimitTopTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate rectLimitLeftTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate rectLimitHeightTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate rectLimitWidthTextChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate centerAlignmentsChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate currentCenterAlignmentChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isMoveSlotEnabledChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate visibilitiesChangedDelegate_;
+        /// <summary>
+        /// The handle is passed unchanged to the base class. This constructor neither validates it
+        /// nor takes ownership of it. The callbacks are installed through the static methods below,
+        /// not per instance, so one registration covers every instance of this link type.
+        /// </summary>
+        public LayoutSettingsAreaPresentationModelLink(System.IntPtr presentationModel) : 
+                base(presentationModel) {
+        }
+        /// <summary>
+        /// Registers the callback for the constructed event. Calling this again replaces the stored
+        /// delegate, so the earlier one is no longer rooted by this class. Any pointer to it that
+        /// native code still holds stops being protected.
+        /// </summary>
+        public static unsafe void InstallConstructedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            // The delegate is stored before the function pointer is taken and handed over. This
+            // way it is already rooted when native code first sees the pointer. If this assignment
+            // is removed or moved after the call, the garbage collector may reclaim the delegate
+            // while native code still holds its address.
+            LayoutSettingsAreaPresentationModelLink.constructedDelegate_ = @delegate;
+            // GetFunctionPointerForDelegate throws ArgumentNullException for a null delegate. The
+            // field above has already been set by then, so a null argument clears the previously
+            // stored delegate and then throws before anything is passed to native code.
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            // The pointer goes to native code as a raw void pointer. Nothing in this class checks
+            // or records whether the registration succeeded.
+            GALNENIA.ViewModel.Areas.Module1.evq(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for the destructing event. The same rooting rule applies: the
+        /// delegate stays alive only while it is the one stored in destructingDelegate_.
+        /// </summary>
+        public static unsafe void InstallDestructingDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.destructingDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evr(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the expanded state changes. The same
+        /// store-then-register order applies here as in every method below.
+        /// </summary>
+        public static unsafe void InstallIsExpandedChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isExpandedChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evs(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for a change to the current layout type information.
+        /// </summary>
+        public static unsafe void InstallCurrentLayoutTypeInfoChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentLayoutTypeInfoChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evt(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the set of registered layout type items changes.
+        /// </summary>
+        public static unsafe void InstallRegisteredLayoutTypeItemsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.registeredLayoutTypeItemsChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evu(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for a change to the layout register window.
+        /// </summary>
+        public static unsafe void InstallLayoutRegisterWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.layoutRegisterWindowChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evv(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for a change to the index layout settings window.
+        /// </summary>
+        public static unsafe void InstallIndexLayoutSettingsWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.indexLayoutSettingsWindowChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evw(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for a change to the registration marks window.
+        /// </summary>
+        public static unsafe void InstallRegistrationMarksWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.registrationMarksWindowChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evx(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the list of available margin alignments changes.
+        /// </summary>
+        public static unsafe void InstallMarginAlignmentsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.marginAlignmentsChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evy(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the selected margin alignment changes.
+        /// </summary>
+        public static unsafe void InstallCurrentMarginAlignmentChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentMarginAlignmentChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.evz(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for a change to the portrait flag. Portrait and landscape each
+        /// have their own callback, and each one needs its own delegate kept alive.
+        /// </summary>
+        public static unsafe void InstallIsPortrateChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isPortrateChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewa(ptr.ToPointer());
+        }
+        public static unsafe void InstallIsLandscapeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isLandscapeChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewb(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the apply-to-all-pages flag changes.
+        /// </summary>
+        public static unsafe void InstallIsApplyingAllPagesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isApplyingAllPagesChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewc(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the apply-to-all-images flag changes.
+        /// </summary>
+        public static unsafe void InstallIsApplyingAllImagesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isApplyingAllImagesChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewd(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the list of image position types changes.
+        /// </summary>
+        public static unsafe void InstallImagePositionTypesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.imagePositionTypesChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewe(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the selected image position type changes.
+        /// </summary>
+        public static unsafe void InstallCurrentImagePositionTypeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImagePositionTypeChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewf(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for the image rectangle's left edge. The _100mm suffix in this
+        /// group of names marks values in the unit that suffix names, so the handlers should not
+        /// treat them as plain millimetres.
+        /// </summary>
+        public static unsafe void InstallCurrentImageRectLeft_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageRectLeft_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewg(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageRectTop_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageRectTop_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewh(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageRectWidth_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageRectWidth_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewi(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageRectHeight_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageRectHeight_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewj(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback for the left image margin, in the same _100mm unit as the
+        /// rectangle values.
+        /// </summary>
+        public static unsafe void InstallCurrentImageMarginLeft_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageMarginLeft_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewk(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageMarginTop_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageMarginTop_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewl(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageMarginRight_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageMarginRight_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewm(ptr.ToPointer());
+        }
+        public static unsafe void InstallCurrentImageMarginBottom_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentImageMarginBottom_100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewn(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the number of decimals shown for the values changes.
+        /// </summary>
+        public static unsafe void InstallNumberOfDecimalsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.numberOfDecimalsChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewo(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the increment constant used for stepping the values
+        /// changes.
+        /// </summary>
+        public static unsafe void InstallIncrementConstantChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.incrementConstantChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewp(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the fixed-aspect-ratio flag of the current image
+        /// changes.
+        /// </summary>
+        public static unsafe void InstallCurrentIsAspectRatioFixedChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentIsAspectRatioFixedChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewq(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the black-blank-area flag changes.
+        /// </summary>
+        public static unsafe void InstallIsBlackBlankAreaChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isBlackBlankAreaChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewr(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the flag for using registration marks changes.
+        /// </summary>
+        public static unsafe void InstallIsUsingRegistrationMarksChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isUsingRegistrationMarksChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ews(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the lower bound for image margins changes. The four
+        /// limit callbacks, for margin and rectangle minimums and maximums, are separate. A handler
+        /// must not assume that a change to a minimum arrives together with its matching maximum.
+        /// </summary>
+        public static unsafe void InstallMinImageMargin_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.minImageMargin_Length100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewt(ptr.ToPointer());
+        }
+        public static unsafe void InstallMaxImageMargin_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.maxImageMargin_Length100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewu(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the lower bound for the image rectangle length
+        /// changes.
+        /// </summary>
+        public static unsafe void InstallMinImageRect_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.minImageRect_Length100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewv(ptr.ToPointer());
+        }
+        public static unsafe void InstallMaxImageRect_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.maxImageRect_Length100mmChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.eww(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the display text for the image position setting
+        /// changes.
+        /// </summary>
+        public static unsafe void InstallImagePositionSettingTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.imagePositionSettingTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewx(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the display text for the image size setting changes.
+        /// </summary>
+        public static unsafe void InstallImageSizeSettingTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.imageSizeSettingTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewy(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the top margin limit text changes. Each side's limit
+        /// text has its own callback.
+        /// </summary>
+        public static unsafe void InstallMarginLimitTopTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.marginLimitTopTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.ewz(ptr.ToPointer());
+        }
+        public static unsafe void InstallMarginLimitBottomTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.marginLimitBottomTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exa(ptr.ToPointer());
+        }
+        public static unsafe void InstallMarginLimitLeftTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.marginLimitLeftTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exb(ptr.ToPointer());
+        }
+        public static unsafe void InstallMarginLimitRightTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.marginLimitRightTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exc(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the top rectangle limit text changes. Each rectangle
+        /// field's limit text has its own callback.
+        /// </summary>
+        public static unsafe void InstallRectLimitTopTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.rectLimitTopTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exd(ptr.ToPointer());
+        }
+        public static unsafe void InstallRectLimitLeftTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.rectLimitLeftTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exe(ptr.ToPointer());
+        }
+        public static unsafe void InstallRectLimitHeightTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.rectLimitHeightTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exf(ptr.ToPointer());
+        }
+        public static unsafe void InstallRectLimitWidthTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.rectLimitWidthTextChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exg(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the list of center alignments changes.
+        /// </summary>
+        public static unsafe void InstallCenterAlignmentsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.centerAlignmentsChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exh(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the selected center alignment changes.
+        /// </summary>
+        public static unsafe void InstallCurrentCenterAlignmentChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.currentCenterAlignmentChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exi(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the move-slot enabled flag changes.
+        /// </summary>
+        public static unsafe void InstallIsMoveSlotEnabledChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.isMoveSlotEnabledChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exj(ptr.ToPointer());
+        }
+        /// <summary>
+        /// Registers the callback raised when the visibility settings change. As with every method
+        /// here, only the latest delegate passed in is kept rooted.
+        /// </summary>
+        public static unsafe void InstallVisibilitiesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
+            LayoutSettingsAreaPresentationModelLink.visibilitiesChangedDelegate_ = @delegate;
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            GALNENIA.ViewModel.Areas.Module1.exk(ptr.ToPointer());
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GALNENIA.ViewModel
+{
+    public class ConfigurationInfoPresentationModelLink : ViewPresentationModelLink
+    {
+        /// <summary>
+        /// These static fields are the only references that keep each installed delegate alive. The
+        /// native side holds just a raw function pointer, which does not stop the garbage collector
+        /// from collecting the delegate. Clearing or reassigning a field while native code can
+        /// still call the old pointer leaves that pointer dangling.
+        /// </summary>
+        private static CallbackDelegate constructedDelegate_ = null;
+		private static CallbackDelegate destructingDelegate_ = null;
+		private static CallbackDelegate isPrintPageByPageChangedDelegate_ = null;
+		private static CallbackDelegate isPrintUnitsChangedDelegate_ = null;
+		private static CallbackDelegate isPrintUnitsEnabledChangedDelegate_ = null;
+		private static CallbackDelegate marginBorderlessLevelsChangedDelegate_ = null;
+		private static CallbackDelegate currentMarginBorderlessIndexChangedDelegate_ = null;
+		private static CallbackDelegate isPrintTopQualityChangedDelegate_ = null;
+		private static CallbackDelegate useMilimeterChangedDelegate_ = null;
+		private static CallbackDelegate useInchChangedDelegate_ = null;
+		private static CallbackDelegate outputMethodVisibilityChangedDelegate_ = null;
+		private static CallbackDelegate usePrintChangedDelegate_ = null;
+		private static CallbackDelegate useSaveBoxChangedDelegate_ = null;
+		private static CallbackDelegate boxNumbersChangedDelegate_ = null;
+		private static CallbackDelegate currentBoxNumberChangedDelegate_ = null;
+		private static CallbackDelegate selectionRangeBoxNumberChangedDelegate_ = null;
+		private static CallbackDelegate savedDataNameChangedDelegate_ = null;
+		private static CallbackDelegate maxLengthOfSaveDataNameChangedDelegate_ = null;
+		private static CallbackDelegate printAfterCompleteReceptionChangedDelegate_ = null;
+		private static CallbackDelegate showAllConfirmDialogsChangedDelegate_ = null;
+		private static CallbackDelegate canChangeShowAllConfirmDialogsChangedDelegate_ = null;
+		private static CallbackDelegate progressWindowChangedDelegate_ = null;
+		private static CallbackDelegate isPrintAfterCompleteReceptionEnabledChangedDelegate_ = null;
+		private static CallbackDelegate isPrintOneWayChangedDelegate_ = null;
+		private static CallbackDelegate printOneWayVisibilityChangedDelegate_ = null;
+
+        /// <summary>
+        /// This only passes the native presentation model handle to the base link. Callbacks are
+        /// installed once per type through the static methods below, not per instance.
+        /// </summary>
+        public ConfigurationInfoPresentationModelLink(System.IntPtr presentationModel)
+            : base(presentationModel)
+        {
+        }
+
+        /// <summary>
+        /// Each install method keeps the same two steps. It stores the delegate in its static field
+        /// first, then hands the pointer to native code, so the delegate is already rooted when
+        /// native code can first call it. A null argument is stored before
+        /// Marshal.GetFunctionPointerForDelegate throws ArgumentNullException, so the previous
+        /// delegate is no longer referenced from here.
+        /// </summary>
+        public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            // The pointer stays valid only while constructedDelegate_ still references this same
+            // delegate. Installing again replaces both the pointer and the field together.
+            Module1.fpb(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// Handles notice that a native model is being destroyed. The stored delegate must stay
+        /// reachable until native code can no longer call this callback.
+        /// </summary>
+        public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            Module1.fpc(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintPageByPageChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintPageByPageChangedDelegate_ = @delegate;
+            Module1.fpd(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintUnitsChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintUnitsChangedDelegate_ = @delegate;
+            Module1.fpe(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintUnitsEnabledChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintUnitsEnabledChangedDelegate_ = @delegate;
+            Module1.fpf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// Each property callback has its own field. Sharing one field between two install methods
+        /// would let the first delegate be collected while native code still calls it.
+        /// </summary>
+        public static unsafe void InstallMarginBorderlessLevelsChangedDelegate(CallbackDelegate @delegate)
+        {
+            marginBorderlessLevelsChangedDelegate_ = @delegate;
+            Module1.fpg(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallCurrentMarginBorderlessIndexChangedDelegate(CallbackDelegate @delegate)
+        {
+            currentMarginBorderlessIndexChangedDelegate_ = @delegate;
+            Module1.fph(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintTopQualityChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintTopQualityChangedDelegate_ = @delegate;
+            Module1.fpi(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallUseMilimeterChangedDelegate(CallbackDelegate @delegate)
+        {
+            useMilimeterChangedDelegate_ = @delegate;
+            Module1.fpj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallUseInchChangedDelegate(CallbackDelegate @delegate)
+        {
+            useInchChangedDelegate_ = @delegate;
+            Module1.fpk(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallOutputMethodVisibilityChangedDelegate(CallbackDelegate @delegate)
+        {
+            outputMethodVisibilityChangedDelegate_ = @delegate;
+            Module1.fpl(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallUsePrintChangedDelegate(CallbackDelegate @delegate)
+        {
+            usePrintChangedDelegate_ = @delegate;
+            Module1.fpm(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallUseSaveBoxChangedDelegate(CallbackDelegate @delegate)
+        {
+            useSaveBoxChangedDelegate_ = @delegate;
+            Module1.fpn(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallBoxNumbersChangedDelegate(CallbackDelegate @delegate)
+        {
+            boxNumbersChangedDelegate_ = @delegate;
+            Module1.fpo(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// Box-number, selection-range and save-name callbacks follow the same rule: field first,
+        /// then pointer. Reordering the two statements opens a window where native code may call a
+        /// delegate nothing here keeps alive.
+        /// </summary>
+        public static unsafe void InstallCurrentBoxNumberChangedDelegate(CallbackDelegate @delegate)
+        {
+            currentBoxNumberChangedDelegate_ = @delegate;
+            Module1.fpp(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallSelectionRangeBoxNumberChangedDelegate(CallbackDelegate @delegate)
+        {
+            selectionRangeBoxNumberChangedDelegate_ = @delegate;
+            Module1.fpq(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallSavedDataNameChangedDelegate(CallbackDelegate @delegate)
+        {
+            savedDataNameChangedDelegate_ = @delegate;
+            Module1.fpr(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallMaxLengthOfSaveDataNameChangedDelegate(CallbackDelegate @delegate)
+        {
+            maxLengthOfSaveDataNameChangedDelegate_ = @delegate;
+            Module1.fps(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallPrintAfterCompleteReceptionChangedDelegate(CallbackDelegate @delegate)
+        {
+            printAfterCompleteReceptionChangedDelegate_ = @delegate;
+            Module1.fpt(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallShowAllConfirmDialogsChangedDelegate(CallbackDelegate @delegate)
+        {
+            showAllConfirmDialogsChangedDelegate_ = @delegate;
+            Module1.fpu(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallCanChangeShowAllConfirmDialogsChangedDelegate(CallbackDelegate @delegate)
+        {
+            canChangeShowAllConfirmDialogsChangedDelegate_ = @delegate;
+            Module1.fpv(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// Installing a second delegate here makes the first one collectable. This is only sound
+        /// because the native side receives the new pointer in the next statement.
+        /// </summary>
+        public static unsafe void InstallProgressWindowChangedDelegate(CallbackDelegate @delegate)
+        {
+            progressWindowChangedDelegate_ = @delegate;
+            Module1.fpw(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintAfterCompleteReceptionEnabledChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintAfterCompleteReceptionEnabledChangedDelegate_ = @delegate;
+            Module1.fpx(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsPrintOneWayChangedDelegate(CallbackDelegate @delegate)
+        {
+            isPrintOneWayChangedDelegate_ = @delegate;
+            Module1.fpy(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallPrintOneWayVisibilityChangedDelegate(CallbackDelegate @delegate)
+        {
+            printOneWayVisibilityChangedDelegate_ = @delegate;
+            Module1.fpz(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+    }
+}

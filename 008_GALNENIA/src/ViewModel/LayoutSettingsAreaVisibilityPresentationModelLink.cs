@@ -1,0 +1,201 @@
+/*
+ * Connects native layout-settings visibility view models to managed link objects and passes
+ * managed callbacks into native code through Module1. LinkFrom maps a native presentation-model
+ * pointer back to its managed link: it reads the Usable sub-object four bytes in, passes it to
+ * Module1.ejq, and looks the result up with GALNENIA.Common.ReferencesHandle.GetSecond. Each static
+ * Install method stores its delegate in a static field, converts it to an unmanaged function
+ * pointer and passes that pointer to its own Module1 function, fwc through fwq. The static fields
+ * are shared by all instances, and a native entry only gets its pointer once the matching Install
+ * method has run.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	/// <summary>
+	/// Marked unsafe because LinkFrom takes raw native pointers and does byte arithmetic on them.
+	/// </summary>
+	unsafe public class LayoutSettingsAreaVisibilityPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// These static fields hold the only lasting managed reference to each installed delegate.
+		/// Marshal.GetFunctionPointerForDelegate does not keep its delegate alive, so without the
+		/// field the garbage collector could reclaim the delegate while native code still holds the
+		/// pointer.
+		/// </summary>
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate isCenterAlignmentsEnabledChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate centerAlignmentsVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate moveImageSlotVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate registerLayoutVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate applyingAllPagesVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate imagePositionAndMarginVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate positionAndSizePanelVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate marginPanelVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate slotMoveAndResizeForRollPaperVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate slotMoveAndResizeForCutPaperVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate applyingAllImageSlotsVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate aspectRatioFixedVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate registrationMarksVisibilityChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate blackBlankAreaVisibilityChangedDelegate_;
+
+		/// <summary>
+		/// Adds nothing beyond handing the native pointer to the base class. No delegate is
+		/// installed and no lookup is made here.
+		/// </summary>
+		public LayoutSettingsAreaVisibilityPresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		/// <summary>
+		/// Returns null for a null pointer. Otherwise it returns the object that
+		/// ReferencesHandle.GetSecond gives for the handle, cast to this class.
+		/// </summary>
+		public static LayoutSettingsAreaVisibilityPresentationModelLink LinkFrom(galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModelBase* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// The Usable sub-object is taken at byte offset 4, so a model at address 0x1000
+			// reaches Module1.ejq as 0x1004. A null from GetSecond passes through the cast as
+			// null. An object of another class makes the cast throw InvalidCastException.
+			return (LayoutSettingsAreaVisibilityPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		/// <summary>
+		/// Every installer follows the same three steps: keep the delegate, get its unmanaged
+		/// pointer, and pass it to a Module1 function. Here that function is Module1.fwc.
+		/// </summary>
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			// The field is assigned before the pointer is made, so the delegate is already rooted
+			// when native code receives it. A second call replaces the field, and this class then
+			// holds only the newest delegate.
+			constructedDelegate_ = @delegate;
+			// A null delegate makes this call throw ArgumentNullException after the field has
+			// already been cleared to null, so Module1.fwc is never reached.
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// ToPointer yields the void* that the Module1 functions take.
+			Module1.fwc(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// The Module1 function differs for every installer and must stay paired with its own
+			// field. The destructing callback uses fwd, next to the fwc of the constructed one.
+			Module1.fwd(callback.ToPointer());
+		}
+
+		public static void InstallIsCenterAlignmentsEnabledChangedDelegate( CallbackDelegate @delegate)
+		{
+			isCenterAlignmentsEnabledChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// The center-alignments-enabled callback goes to fwb, which comes before fwc in letter
+			// order even though it is installed after it. Do not infer the function from the field
+			// order.
+			Module1.fwb(callback.ToPointer());
+		}
+
+		public static void InstallCenterAlignmentsVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			centerAlignmentsVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwe(callback.ToPointer());
+		}
+
+		public static void InstallMoveImageSlotVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			moveImageSlotVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwf(callback.ToPointer());
+		}
+
+		public static void InstallRegisterLayoutVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			registerLayoutVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwg(callback.ToPointer());
+		}
+
+		public static void InstallApplyingAllPagesVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			applyingAllPagesVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// The installers from here on take fwh, fwi, fwj and so on in strict letter order, one
+			// function per visibility flag.
+			Module1.fwh(callback.ToPointer());
+		}
+
+		public static void InstallImagePositionAndMarginVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			imagePositionAndMarginVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwi(callback.ToPointer());
+		}
+
+		public static void InstallPositionAndSizePanelVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			positionAndSizePanelVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwj(callback.ToPointer());
+		}
+
+		public static void InstallMarginPanelVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			marginPanelVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwk(callback.ToPointer());
+		}
+
+		public static void InstallSlotMoveAndResizeForRollPaperVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			slotMoveAndResizeForRollPaperVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwl(callback.ToPointer());
+		}
+
+		public static void InstallSlotMoveAndResizeForCutPaperVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			slotMoveAndResizeForCutPaperVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwm(callback.ToPointer());
+		}
+
+		public static void InstallApplyingAllImageSlotsVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			applyingAllImageSlotsVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwn(callback.ToPointer());
+		}
+
+		public static void InstallAspectRatioFixedVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			aspectRatioFixedVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwo(callback.ToPointer());
+		}
+
+		public static void InstallRegistrationMarksVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			registrationMarksVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fwp(callback.ToPointer());
+		}
+
+		public static void InstallBlackBlankAreaVisibilityChangedDelegate( CallbackDelegate @delegate)
+		{
+			blackBlankAreaVisibilityChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// The last installer uses fwq. Sixteen fields pair with the sixteen functions fwb
+			// through fwq, and each pointer goes to exactly one of them.
+			Module1.fwq(callback.ToPointer());
+		}
+
+	}
+}

@@ -1,0 +1,86 @@
+/*
+ * Binds native layout-type-info view models to managed links and passes six managed callbacks into
+ * native code. LinkFrom resolves a native pointer to its managed link through Module1.ejq and
+ * ReferencesHandle. Each Install method roots its delegate in a static field before passing an
+ * unmanaged pointer to one of the Module1 functions fyx through fzc.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	unsafe public class LayoutTypeInfoPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// Static, so one delegate per callback kind serves every instance of this class. The field
+		/// keeps the delegate alive for as long as native code may call through its pointer.
+		/// </summary>
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate typeChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate nameChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate isOperationChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate isSeparatorChangedDelegate_;
+
+		public LayoutTypeInfoPresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		public static LayoutTypeInfoPresentationModelLink LinkFrom(galnenia.view_model.LayoutTypeInfoPresentationModelBase* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// Uses the same 4-byte offset to the Usable part as the other link classes before
+			// calling Module1.ejq. A null check above already returned null for a null model.
+			return (LayoutTypeInfoPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fyx(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fyy(callback.ToPointer());
+		}
+
+		public static void InstallTypeChangedDelegate( CallbackDelegate @delegate)
+		{
+			typeChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fyz(callback.ToPointer());
+		}
+
+		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
+		{
+			nameChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fza(callback.ToPointer());
+		}
+
+		public static void InstallIsOperationChangedDelegate( CallbackDelegate @delegate)
+		{
+			isOperationChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.fzb(callback.ToPointer());
+		}
+
+		public static void InstallIsSeparatorChangedDelegate( CallbackDelegate @delegate)
+		{
+			isSeparatorChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// A null delegate clears isSeparatorChangedDelegate_ and then makes
+			// GetFunctionPointerForDelegate throw, so Module1.fzc is not called.
+			Module1.fzc(callback.ToPointer());
+		}
+
+	}
+}

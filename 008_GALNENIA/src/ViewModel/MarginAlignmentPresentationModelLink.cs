@@ -1,0 +1,87 @@
+/*
+ * Links native margin-alignment view models to managed wrappers and installs six managed callbacks
+ * on the native side. LinkFrom turns a native pointer into its managed link via Module1.ejq and
+ * ReferencesHandle.GetSecond. Each installer first roots its delegate in a static field, then
+ * passes the delegate's unmanaged pointer to its own Module1 function, gbg through gbl.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	unsafe public class MarginAlignmentPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// Each delegate is held in a static field because an unmanaged pointer from
+		/// GetFunctionPointerForDelegate stays valid only while the delegate is reachable.
+		/// </summary>
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate idChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate nameChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate isEnableChangeImageRectLeftChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate isEnableChangeImageRectTopChangedDelegate_;
+
+		public MarginAlignmentPresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		public static MarginAlignmentPresentationModelLink LinkFrom(galnenia.view_model.MarginAlignmentPresentationModel* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// Four bytes past the start of the model is treated as galnenia.model.Usable. If GetSecond
+			// yields an object that is not a MarginAlignmentPresentationModelLink, the explicit
+			// cast throws instead of returning null.
+			return (MarginAlignmentPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbg(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbh(callback.ToPointer());
+		}
+
+		public static void InstallIdChangedDelegate( CallbackDelegate @delegate)
+		{
+			idChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbi(callback.ToPointer());
+		}
+
+		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
+		{
+			nameChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbj(callback.ToPointer());
+		}
+
+		public static void InstallIsEnableChangeImageRectLeftChangedDelegate( CallbackDelegate @delegate)
+		{
+			isEnableChangeImageRectLeftChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbk(callback.ToPointer());
+		}
+
+		public static void InstallIsEnableChangeImageRectTopChangedDelegate( CallbackDelegate @delegate)
+		{
+			isEnableChangeImageRectTopChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// Re-installing replaces isEnableChangeImageRectTopChangedDelegate_, so only the
+			// latest delegate stays referenced from this class.
+			Module1.gbl(callback.ToPointer());
+		}
+
+	}
+}

@@ -1,0 +1,86 @@
+/*
+ * Connects native margin-length view models to managed links and hands four side-change callbacks
+ * plus the construction and destruction callbacks to native code. LinkFrom maps a native pointer
+ * to its managed link through Module1.ejq and ReferencesHandle. The installers root each delegate
+ * in a static field and pass its unmanaged pointer to one of Module1.gbu through gbz.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	unsafe public class MarginLength100mmPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// The static field keeps each delegate alive. Without it, the garbage collector could free
+		/// a delegate whose pointer native code still calls.
+		/// </summary>
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate leftChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate topChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate rightChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate bottomChangedDelegate_;
+
+		public MarginLength100mmPresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		public static MarginLength100mmPresentationModelLink LinkFrom(galnenia.view_model.MarginLength100mmPresentationModelBase* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// Null input returns null above. Otherwise the pointer is advanced by 4 bytes to the
+			// Usable part before the lookup.
+			return (MarginLength100mmPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbu(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbv(callback.ToPointer());
+		}
+
+		public static void InstallLeftChangedDelegate( CallbackDelegate @delegate)
+		{
+			leftChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbw(callback.ToPointer());
+		}
+
+		public static void InstallTopChangedDelegate( CallbackDelegate @delegate)
+		{
+			topChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gbx(callback.ToPointer());
+		}
+
+		public static void InstallRightChangedDelegate( CallbackDelegate @delegate)
+		{
+			rightChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gby(callback.ToPointer());
+		}
+
+		public static void InstallBottomChangedDelegate( CallbackDelegate @delegate)
+		{
+			bottomChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// The four side installers map left, top, right and bottom to gbw, gbx, gby and gbz in
+			// that order.
+			Module1.gbz(callback.ToPointer());
+		}
+
+	}
+}

@@ -1,0 +1,85 @@
+/*
+ * Bridges native margin view models to managed link objects and gives native code six managed
+ * callbacks. LinkFrom recovers the managed link from a native pointer using Module1.ejq and
+ * ReferencesHandle.GetSecond. Each installer keeps its delegate in a static field before sending
+ * its unmanaged pointer to one of Module1.gci through gcn.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	unsafe public class MarginPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// These fields mirror those of MarginLength100mmPresentationModelLink but belong to this
+		/// class. Installing here does not touch that class's delegates.
+		/// </summary>
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate leftChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate topChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate rightChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate bottomChangedDelegate_;
+
+		public MarginPresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		public static MarginPresentationModelLink LinkFrom(galnenia.view_model.MarginPresentationModel* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// A GetSecond result of another link class makes this cast throw InvalidCastException,
+			// while a null result comes back as null.
+			return (MarginPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gci(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gcj(callback.ToPointer());
+		}
+
+		public static void InstallLeftChangedDelegate( CallbackDelegate @delegate)
+		{
+			leftChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gck(callback.ToPointer());
+		}
+
+		public static void InstallTopChangedDelegate( CallbackDelegate @delegate)
+		{
+			topChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gcl(callback.ToPointer());
+		}
+
+		public static void InstallRightChangedDelegate( CallbackDelegate @delegate)
+		{
+			rightChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gcm(callback.ToPointer());
+		}
+
+		public static void InstallBottomChangedDelegate( CallbackDelegate @delegate)
+		{
+			bottomChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// Left, top, right and bottom go to gck, gcl, gcm and gcn respectively.
+			Module1.gcn(callback.ToPointer());
+		}
+
+	}
+}

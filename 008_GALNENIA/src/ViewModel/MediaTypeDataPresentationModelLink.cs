@@ -1,0 +1,72 @@
+/*
+ * Finds the managed link paired with a native media-type presentation model and gives native code
+ * function pointers for its creation, teardown, name and items callbacks. LinkFrom resolves a
+ * pairing id read from the native object. Each Install method keeps its delegate in a static field
+ * shared by all instances, then passes the pointer on.
+ */
+using GALNENIA.ViewModel;
+
+
+
+namespace GALNENIA.ViewModel
+{
+	public partial class MediaTypeDataPresentationModelLink : ObjectPresentationModelLink
+	{
+		/// <summary>
+		/// These fields keep each installed delegate reachable, so the garbage collector cannot
+		/// free it while native code holds its pointer.
+		/// </summary>
+		private static CallbackDelegate constructedDelegate_ = null;
+		private static CallbackDelegate destructingDelegate_ = null;
+		private static CallbackDelegate nameChangedDelegate_ = null;
+		private static CallbackDelegate itemsChangedDelegate_ = null;
+
+		public MediaTypeDataPresentationModelLink(System.IntPtr presentationModel)
+			: base(presentationModel)
+		{ }
+
+		public static unsafe MediaTypeDataPresentationModelLink LinkFrom(galnenia.view_model.MediaTypeDataPresentationModel* presentationModel)
+		{
+			// Null yields null. Otherwise the model is read as galnenia.model.Usable 4 bytes in, so a
+			// model at 0x1000 is read at 0x1004.
+			if (presentationModel != null)
+			{
+				return ((MediaTypeDataPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
+					new System.IntPtr(
+						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
+						getSecondPartId_())));
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			InstallConstructedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+
+		public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			InstallDestructingDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallNameChangedDelegate(CallbackDelegate @delegate)
+		{
+			nameChangedDelegate_ = @delegate;
+			InstallNameChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallItemsChangedDelegate(CallbackDelegate @delegate)
+		{
+			itemsChangedDelegate_ = @delegate;
+			InstallItemsChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+
+	}
+}

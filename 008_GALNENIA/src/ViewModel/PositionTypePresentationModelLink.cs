@@ -1,0 +1,66 @@
+/*
+ * Links native position-type view models to managed wrappers and installs four managed callbacks
+ * in native code. LinkFrom uses Module1.ejq on the Usable part four bytes into the model and
+ * ReferencesHandle.GetSecond to find the link. Each installer roots its delegate statically and
+ * passes its unmanaged pointer to one of Module1.gmc through gmf.
+ */
+using System;
+
+namespace GALNENIA.ViewModel
+{
+	unsafe public class PositionTypePresentationModelLink : ObjectPresentationModelLink
+	{
+		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate idChangedDelegate_;
+		static ObjectPresentationModelLink.CallbackDelegate nameChangedDelegate_;
+
+		public PositionTypePresentationModelLink( System.IntPtr presentationModel)
+			:base( presentationModel)
+		{
+
+		}
+
+		public static PositionTypePresentationModelLink LinkFrom(galnenia.view_model.PositionTypePresentationModel* presentationModel)
+		{
+			if (presentationModel == null) {
+				return null;
+			}
+
+			// A null model returns null before any pointer arithmetic, so Module1.ejq never sees
+			// the address 4.
+			return (PositionTypePresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		}
+
+		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
+		{
+			constructedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gmc(callback.ToPointer());
+		}
+
+		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gmd(callback.ToPointer());
+		}
+
+		public static void InstallIdChangedDelegate( CallbackDelegate @delegate)
+		{
+			idChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			Module1.gme(callback.ToPointer());
+		}
+
+		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
+		{
+			nameChangedDelegate_ = @delegate;
+			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+			// A null delegate leaves nameChangedDelegate_ null and throws before Module1.gmf is
+			// called.
+			Module1.gmf(callback.ToPointer());
+		}
+
+	}
+}

@@ -1,0 +1,160 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GALNENIA.ViewModel.Windows
+{
+    public class ConfirmWindowPresentationModelLink : WindowPresentationModelLink
+    {
+        /// <summary>
+        /// Each field roots one delegate whose function pointer is held by native code. Overwriting
+        /// a field without also re-registering the pointer would leave native code calling a
+        /// collected delegate.
+        /// </summary>
+        private static CallbackDelegate constructedDelegate_ = null;
+		private static CallbackDelegate destructingDelegate_ = null;
+		private static CallbackDelegate titleChangedDelegate_ = null;
+		private static CallbackDelegate textChangedDelegate_ = null;
+		private static CallbackDelegate firstButtonTitleChangedDelegate_ = null;
+		private static CallbackDelegate secondButtonTitleChangedDelegate_ = null;
+		private static CallbackDelegate checkboxTextChangedDelegate_ = null;
+		private static CallbackDelegate checkboxVisibilityChangedDelegate_ = null;
+		private static CallbackDelegate isFirstButtonDefaultChangedDelegate_ = null;
+		private static CallbackDelegate isSecondButtonDefaultChangedDelegate_ = null;
+		private static CallbackDelegate isSecondButtonCancelChangedDelegate_ = null;
+		private static CallbackDelegate isCheckboxCheckedChangedDelegate_ = null;
+		private static CallbackDelegate isSecondButtonVisibilityChangedDelegate_ = null;
+		private static CallbackDelegate radioButtonGroupVisibilityChangedDelegate_ = null;
+		private static CallbackDelegate isSelectedFirstRadioButtonChangedDelegate_ = null;
+		private static CallbackDelegate isSelectedSecondRadioButtonChangedDelegate_ = null;
+		private static CallbackDelegate isEnableFirstRadioButtonChangedDelegate_ = null;
+		private static CallbackDelegate isEnableSecondRadioButtonChangedDelegate_ = null;
+		private static CallbackDelegate firstRadioButtonTitleChangedDelegate_ = null;
+		private static CallbackDelegate secondRadioButtonTitleChangedDelegate_ = null;
+
+        public ConfirmWindowPresentationModelLink(System.IntPtr presentationModel)
+            : base(presentationModel)
+        {
+        }
+		
+        /// <summary>
+        /// All install methods here share one pattern: assign the static field, then pass
+        /// Marshal.GetFunctionPointerForDelegate to native code. Keep that order when adding
+        /// callbacks. With a null delegate the field is cleared and then the marshal call throws,
+        /// so nothing is registered.
+        /// </summary>
+        public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            Module1.hmq(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// Native code may call this while the model is being torn down. The delegate therefore has
+        /// to stay referenced for the whole life of the native side, not just for one window.
+        /// </summary>
+        public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            Module1.hmr(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallTitleChangedDelegate(CallbackDelegate @delegate)
+        {
+            titleChangedDelegate_ = @delegate;
+            Module1.hms(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallTextChangedDelegate(CallbackDelegate @delegate)
+        {
+            textChangedDelegate_ = @delegate;
+            Module1.hmt(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallFirstButtonTitleChangedDelegate(CallbackDelegate @delegate)
+        {
+            firstButtonTitleChangedDelegate_ = @delegate;
+            Module1.hmu(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallSecondButtonTitleChangedDelegate(CallbackDelegate @delegate)
+        {
+            secondButtonTitleChangedDelegate_ = @delegate;
+            Module1.hmv(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallCheckboxTextChangedDelegate(CallbackDelegate @delegate)
+        {
+            checkboxTextChangedDelegate_ = @delegate;
+            Module1.hmw(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallCheckboxVisibilityChangedDelegate(CallbackDelegate @delegate)
+        {
+            checkboxVisibilityChangedDelegate_ = @delegate;
+            Module1.hmx(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// The default and cancel button callbacks are separate registrations. Each one needs its
+        /// own rooted delegate even when several of them are installed from the same handler
+        /// object.
+        /// </summary>
+        public static unsafe void InstallIsFirstButtonDefaultChangedDelegate(CallbackDelegate @delegate)
+        {
+            isFirstButtonDefaultChangedDelegate_ = @delegate;
+            Module1.hmy(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsSecondButtonDefaultChangedDelegate(CallbackDelegate @delegate)
+        {
+            isSecondButtonDefaultChangedDelegate_ = @delegate;
+            Module1.hmz(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsSecondButtonCancelChangedDelegate(CallbackDelegate @delegate)
+        {
+            isSecondButtonCancelChangedDelegate_ = @delegate;
+            Module1.hna(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsCheckboxCheckedChangedDelegate(CallbackDelegate @delegate)
+        {
+            isCheckboxCheckedChangedDelegate_ = @delegate;
+            Module1.hnb(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsSecondButtonVisibilityChangedDelegate(CallbackDelegate @delegate)
+        {
+            isSecondButtonVisibilityChangedDelegate_ = @delegate;
+            Module1.hnc(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallRadioButtonGroupVisibilityChangedDelegate(CallbackDelegate @delegate)
+        {
+            radioButtonGroupVisibilityChangedDelegate_ = @delegate;
+            Module1.hnd(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// The radio button selection, enable and title callbacks come in first and second pairs.
+        /// Mixing up the field and the registration between the two entries in a pair would root
+        /// one delegate while exporting the other.
+        /// </summary>
+        public static unsafe void InstallIsSelectedFirstRadioButtonChangedDelegate(CallbackDelegate @delegate)
+        {
+            isSelectedFirstRadioButtonChangedDelegate_ = @delegate;
+            Module1.hne(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsSelectedSecondRadioButtonChangedDelegate(CallbackDelegate @delegate)
+        {
+            isSelectedSecondRadioButtonChangedDelegate_ = @delegate;
+            Module1.hnf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsEnableFirstRadioButtonChangedDelegate(CallbackDelegate @delegate)
+        {
+            isEnableFirstRadioButtonChangedDelegate_ = @delegate;
+            Module1.hng(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallIsEnableSecondRadioButtonChangedDelegate(CallbackDelegate @delegate)
+        {
+            isEnableSecondRadioButtonChangedDelegate_ = @delegate;
+            Module1.hnh(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallFirstRadioButtonTitleChangedDelegate(CallbackDelegate @delegate)
+        {
+            firstRadioButtonTitleChangedDelegate_ = @delegate;
+            Module1.hni(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallSecondRadioButtonTitleChangedDelegate(CallbackDelegate @delegate)
+        {
+            secondRadioButtonTitleChangedDelegate_ = @delegate;
+            Module1.hnj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+    }
+}

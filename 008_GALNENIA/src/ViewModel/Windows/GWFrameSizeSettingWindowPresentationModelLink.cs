@@ -1,0 +1,78 @@
+using System;
+using System.Runtime.InteropServices;
+using NativeLayouts;
+
+namespace GALNENIA.ViewModel.Windows
+{
+	public partial class GWFrameSizeSettingWindowPresentationModelLink	: WindowPresentationModelLink
+	{
+        //コールバックデリゲートのキャッシュ
+        private static CallbackDelegate constructedDelegate_;
+        private static CallbackDelegate destructingDelegate_;
+		private static CallbackDelegate frameSizesChangedDelegate_;
+		private static CallbackDelegate selectedIndexChangedDelegate_;
+		private static CallbackDelegate frameSizeEditWindowChangedDelegate_;
+		private static CallbackDelegate canBeAspectRatioFixedChangedDelegate_;
+		private static CallbackDelegate hasEditedChangedDelegate_;
+		public GWFrameSizeSettingWindowPresentationModelLink(IntPtr presentationModel)
+			: base(presentationModel)
+		{ }
+
+		public unsafe static void InstallConstructedDelegate(CallbackDelegate  @delegate)
+		{
+			// Window links follow the same rule: the static field roots the delegate for as long
+			// as native code may call it.
+			constructedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallConstructedDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallDestructingDelegate(CallbackDelegate  @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallDestructingDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallFrameSizesChangedDelegate(CallbackDelegate  @delegate)
+		{
+			frameSizesChangedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallFrameSizesChangedDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallSelectedIndexChangedDelegate(CallbackDelegate  @delegate)
+		{
+			// Native code reports selection changes through this pointer. The index refers to the
+			// frame size list, which is reported separately through the frame sizes callback.
+			selectedIndexChangedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallSelectedIndexChangedDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallFrameSizeEditWindowChangedDelegate(CallbackDelegate  @delegate)
+		{
+			// This announces a change of the nested edit window object, not of its contents. That
+			// window has its own link.
+			frameSizeEditWindowChangedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallFrameSizeEditWindowChangedDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallCanBeAspectRatioFixedChangedDelegate(CallbackDelegate  @delegate)
+		{
+			// These flag callbacks are separate pointers. Each must be installed before native
+			// code raises its change, or the change is not reported.
+			canBeAspectRatioFixedChangedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallCanBeAspectRatioFixedChangedDelegate(fpointer.ToPointer());
+		}
+
+		public unsafe static void InstallHasEditedChangedDelegate(CallbackDelegate  @delegate)
+		{
+			hasEditedChangedDelegate_ = @delegate;
+			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+			ManagedPModelInstallHasEditedChangedDelegate(fpointer.ToPointer());
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GALNENIA.ViewModel.Windows
+{
+    public class OtherSettingsWindowPresentationModelLink : WindowPresentationModelLink
+    {
+        /// <summary>
+        /// These static fields are the roots that keep the installed callbacks alive while native
+        /// code holds their function pointers. They are shared by every instance of this link type.
+        /// </summary>
+        private static CallbackDelegate constructedDelegate_ = null;
+		private static CallbackDelegate destructingDelegate_ = null;
+		private static CallbackDelegate configurationInfoChangedDelegate_ = null;
+		private static CallbackDelegate otherSettingsInfoChangedDelegate_ = null;
+		private static CallbackDelegate layoutSettingsInfoChangedDelegate_ = null;
+
+        public OtherSettingsWindowPresentationModelLink(System.IntPtr presentationModel)
+            : base(presentationModel)
+        {
+        }
+ 
+        /// <summary>
+        /// The delegate is stored before its pointer is exported, so it is already reachable when
+        /// native code first invokes it.
+        /// </summary>
+        public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            Module1.igf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            Module1.igg(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        /// <summary>
+        /// The configuration, other-settings and layout change callbacks each need their own field.
+        /// A delegate that is not kept here can be collected even though native code still holds
+        /// its pointer.
+        /// </summary>
+        public static unsafe void InstallConfigurationInfoChangedDelegate(CallbackDelegate @delegate)
+        {
+            configurationInfoChangedDelegate_ = @delegate;
+            Module1.igh(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallOtherSettingsInfoChangedDelegate(CallbackDelegate @delegate)
+        {
+            otherSettingsInfoChangedDelegate_ = @delegate;
+            Module1.igi(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+        public static unsafe void InstallLayoutSettingsInfoChangedDelegate(CallbackDelegate @delegate)
+        {
+            layoutSettingsInfoChangedDelegate_ = @delegate;
+            Module1.igj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+    }
+}

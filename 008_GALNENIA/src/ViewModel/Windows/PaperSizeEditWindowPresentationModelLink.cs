@@ -1,0 +1,188 @@
+namespace GALNENIA.ViewModel.Windows
+{
+    /// <summary>
+    /// Link for the custom paper size edit window. Every callback is static and shared by all
+    /// instances of this window type.
+    /// </summary>
+    public class PaperSizeEditWindowPresentationModelLink : WindowPresentationModelLink
+    {
+        /// <summary>
+        /// None of these fields is read here. Their job is to keep each delegate reachable so the
+        /// function pointer passed to native code stays valid. Replacing or nulling a field lets
+        /// the old delegate be collected.
+        /// </summary>
+        private static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate nameChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate widthChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate heightChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate widthRangeChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate heightRangeChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate minWidthChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate maxWidthChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate minHeightChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate maxHeightChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate numberOfDecimalsChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate maxLengthOfNameChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate maxLengthOfLengthChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate isMetricChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate unitChangedDelegate_ = null;
+        private static ObjectPresentationModelLink.CallbackDelegate incrementConstantChangedDelegate_ = null;
+
+        public PaperSizeEditWindowPresentationModelLink(System.IntPtr presentationModel) :
+            base(presentationModel)
+        {
+        }
+
+        /// <summary>
+        /// Assign first, then take the pointer. That way the delegate is rooted before Module1
+        /// receives it. A null argument clears the field, and GetFunctionPointerForDelegate then
+        /// throws ArgumentNullException.
+        /// </summary>
+        public static unsafe void InstallConstructedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihe(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// Installing again overwrites the field. The old delegate becomes collectable, so native
+        /// code must already be using the new pointer.
+        /// </summary>
+        public static unsafe void InstallDestructingDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihf(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallNameChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            nameChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihg(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            widthChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihh(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            heightChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihi(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// The width and height range callbacks are separate from the min and max callbacks for
+        /// width and height. A change can come through either path, so a consumer that tracks the
+        /// limits should install both kinds.
+        /// </summary>
+        public static unsafe void InstallWidthRangeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            widthRangeChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihj(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallHeightRangeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            heightRangeChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihk(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// Min and max width each have their own callback, so native code may report one bound
+        /// without the other.
+        /// </summary>
+        public static unsafe void InstallMinWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            minWidthChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihl(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallMaxWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            maxWidthChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihm(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// Min and max height follow the same split as width: one callback per bound.
+        /// </summary>
+        public static unsafe void InstallMinHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            minHeightChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihn(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallMaxHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            maxHeightChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.iho(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// The number of decimals, the max name length and the max length of a length value are
+        /// separate callbacks, each registered on its own.
+        /// </summary>
+        public static unsafe void InstallNumberOfDecimalsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            numberOfDecimalsChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihp(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallMaxLengthOfNameChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            maxLengthOfNameChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihq(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallMaxLengthOfLengthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            maxLengthOfLengthChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihr(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// The metric flag and the unit are reported through different callbacks. A change in one
+        /// is not delivered through the other's delegate here.
+        /// </summary>
+        public static unsafe void InstallIsMetricChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            isMetricChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihs(ptr.ToPointer());
+        }
+
+        public static unsafe void InstallUnitChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            unitChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.iht(ptr.ToPointer());
+        }
+
+        /// <summary>
+        /// Same pattern: root the delegate, then register its pointer through Module1.ihu.
+        /// </summary>
+        public static unsafe void InstallIncrementConstantChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            incrementConstantChangedDelegate_ = @delegate;
+            var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
+            Module1.ihu(ptr.ToPointer());
+        }
+    }
+}

@@ -1,0 +1,90 @@
+/*
+ * Bridges a native paper size settings window model to its managed window link. LinkFrom maps a
+ * native pointer to the existing link through an id stored in the native object. The six Install
+ * methods each register one callback: creation, teardown, and changes to the paper sizes, selected
+ * index, edit window and edited flag. Each event has one static delegate, shared by every instance
+ * of the class.
+ */
+using GALNENIA.ViewModel;
+
+
+
+namespace GALNENIA.ViewModel.Windows
+{
+	public partial class PaperSizeSettingWindowPresentationModelLink : WindowPresentationModelLink
+	{
+		/// <summary>
+		/// Installed delegates are held here until replaced. Without this reference a delegate
+		/// could be collected while native code still holds its function pointer.
+		/// </summary>
+		private static CallbackDelegate constructedDelegate_ = null;
+		private static CallbackDelegate destructingDelegate_ = null;
+		private static CallbackDelegate paperSizesChangedDelegate_ = null;
+		private static CallbackDelegate selectedIndexChangedDelegate_ = null;
+		private static CallbackDelegate paperSizeEditWindowChangedDelegate_ = null;
+		private static CallbackDelegate hasEditedChangedDelegate_ = null;
+
+		public PaperSizeSettingWindowPresentationModelLink(System.IntPtr presentationModel)
+			: base(presentationModel)
+		{ }
+
+		public static unsafe PaperSizeSettingWindowPresentationModelLink LinkFrom(galnenia.view_model.PaperSizeSettingWindowPresentationModelBase* presentationModel)
+		{
+			if (presentationModel != null)
+			{
+				// The id from getSecondPartId_ is wrapped in an IntPtr for
+				// ReferencesHandle.GetSecond. The explicit cast passes null through and throws
+				// InvalidCastException if the stored object is another type.
+				return ((PaperSizeSettingWindowPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
+					new System.IntPtr(
+						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
+						getSecondPartId_())));
+			}
+			else
+			{
+				return null;
+			}
+		}
+
+		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
+		{
+			// Storing first means the delegate is already rooted before its pointer reaches native
+			// code.
+			constructedDelegate_ = @delegate;
+			InstallConstructedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+
+		public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
+		{
+			destructingDelegate_ = @delegate;
+			InstallDestructingDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallPaperSizesChangedDelegate(CallbackDelegate @delegate)
+		{
+			paperSizesChangedDelegate_ = @delegate;
+			InstallPaperSizesChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallSelectedIndexChangedDelegate(CallbackDelegate @delegate)
+		{
+			selectedIndexChangedDelegate_ = @delegate;
+			InstallSelectedIndexChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallPaperSizeEditWindowChangedDelegate(CallbackDelegate @delegate)
+		{
+			paperSizeEditWindowChangedDelegate_ = @delegate;
+			InstallPaperSizeEditWindowChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+		public static unsafe void InstallHasEditedChangedDelegate(CallbackDelegate @delegate)
+		{
+			hasEditedChangedDelegate_ = @delegate;
+			InstallHasEditedChangedDelegateNative(System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate).
+				ToPointer());
+		}
+
+	}
+}

@@ -1,0 +1,22 @@
+using System.ComponentModel.Design;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using galnenia.model;
+using msclr;
+using galnenia.log;
+using galnenia.common;
+
+namespace galnenia.view_model
+{
+	/// <summary>
+	/// Opaque 320-byte native block, the same size as its Base type.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 320)]
+	[NativeCppClass]
+	internal struct BasicSettingsPanelUserControlPresentationModel
+	{
+		private long storage;
+	}
+}

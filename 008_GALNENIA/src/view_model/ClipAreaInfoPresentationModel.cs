@@ -1,0 +1,21 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using galnenia.model;
+using msclr;
+using galnenia.log;
+using galnenia.common;
+
+namespace galnenia.view_model
+{
+	/// <summary>
+	/// Opaque 64-byte native block, the same size as its Base type.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 64)]
+	[NativeCppClass]
+	internal struct ClipAreaInfoPresentationModel
+	{
+		private long storage;
+	}
+}

@@ -1,0 +1,23 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using galnenia.model;
+using msclr;
+using galnenia.log;
+using galnenia.common;
+
+
+namespace galnenia.view_model
+{
+	/// <summary>
+	/// Opaque 208-byte native block; the size must match the native type.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 208)]
+	[NativeCppClass]
+	[UnsafeValueType]
+	public struct ColorModePresentationModel
+	{
+		private long storage;
+	}
+}

@@ -1,0 +1,21 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+using galnenia.model;
+using msclr;
+using galnenia.log;
+using galnenia.common;
+
+namespace galnenia.view_model
+{
+	/// <summary>
+	/// Opaque 664-byte native block; the derived type adds no bytes.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 664)]
+	[NativeCppClass]
+	public struct ColorSettingsPanelUserControlPresentationModelBase
+	{
+		private long storage;
+	}
+}

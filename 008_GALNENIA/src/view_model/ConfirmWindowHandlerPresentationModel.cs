@@ -1,0 +1,23 @@
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Windows.Controls;
+
+using galnenia.model;
+using msclr;
+using galnenia.log;
+using galnenia.common;
+
+
+namespace galnenia.view_model
+{
+	/// <summary>
+	/// Opaque 72-byte native block, the same size as its Base type.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, Size = 72)]
+	[NativeCppClass]
+	internal struct ConfirmWindowHandlerPresentationModel
+	{
+		private long storage;
+	}
+}
