@@ -37,15 +37,10 @@ namespace GALNENIA
 			/// returns for it is cast to this class. A null from GetSecond passes through the cast
 			/// as null; an object of another class makes the cast throw InvalidCastException.
 			/// </summary>
-			public static unsafe OtherSettingsInfoPresentationModelLink LinkFrom(galnenia.view_model.OtherSettingsInfoPresentationModelBase * presentationModel)
+			public static OtherSettingsInfoPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 			{
-				// The check must come before the member access below, so a null model returns null
-				// without any handle lookup.
-				if (presentationModel != null)
-				{
-					return (OtherSettingsInfoPresentationModelLink)(GALNENIA.Common.ReferencesHandle.GetSecond((IntPtr)galnenia.cli.model.GetReferencesHandle(&presentationModel->usable_)));
-				}
-				return null;
+			    // The pointer is the model's GCHandle; its callback data leads back to the link.
+			    return LinkOf<OtherSettingsInfoPresentationModelLink>(presentationModel);
 			}
 
 			#region 個別通知

@@ -35,13 +35,10 @@ namespace GALNENIA
 			/// handle; a null pointer gives null, and an object of another class from GetSecond
 			/// makes the cast throw InvalidCastException.
 			/// </summary>
-			public static unsafe PatternImageDrawPresentationModelLink LinkFrom(galnenia.view_model.PatternImageDrawPresentationModelBase * presentationModel)
+			public static PatternImageDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 			{
-				if (presentationModel != null)
-				{
-					return (PatternImageDrawPresentationModelLink)(GALNENIA.Common.ReferencesHandle.GetSecond((IntPtr)galnenia.cli.model.GetReferencesHandle(&presentationModel->usable_)));
-				}
-				return null;
+			    // The pointer is the model's GCHandle; its callback data leads back to the link.
+			    return LinkOf<PatternImageDrawPresentationModelLink>(presentationModel);
 			}
 
 			#region 個別通知

@@ -28,13 +28,10 @@ namespace GALNENIA
 			/// null returns null, and a mismatched object makes the cast throw
 			/// InvalidCastException.
 			/// </summary>
-			public static unsafe PatternPrintColorBalanceTypePresentationModelLink LinkFrom(galnenia.view_model.PatternPrintColorBalanceTypePresentationModel * presentationModel)
+			public static PatternPrintColorBalanceTypePresentationModelLink LinkFrom(System.IntPtr presentationModel)
 			{
-				if (presentationModel != null)
-				{
-					return (PatternPrintColorBalanceTypePresentationModelLink)(GALNENIA.Common.ReferencesHandle.GetSecond((IntPtr)galnenia.cli.model.GetReferencesHandle(&presentationModel->usable_)));
-				}
-				return null;
+			    // The pointer is the model's GCHandle; its callback data leads back to the link.
+			    return LinkOf<PatternPrintColorBalanceTypePresentationModelLink>(presentationModel);
 			}
 
 			#region 個別通知

@@ -28,13 +28,10 @@ namespace GALNENIA
 			/// A null model gives null without a handle lookup; otherwise the cast throws
 			/// InvalidCastException if GetSecond returns another class.
 			/// </summary>
-			public static unsafe PatternPrintParameterSizePresentationModelLink LinkFrom(galnenia.view_model.PatternPrintParameterSizePresentationModel * presentationModel)
+			public static PatternPrintParameterSizePresentationModelLink LinkFrom(System.IntPtr presentationModel)
 			{
-				if (presentationModel != null)
-				{
-					return (PatternPrintParameterSizePresentationModelLink)(GALNENIA.Common.ReferencesHandle.GetSecond((IntPtr)galnenia.cli.model.GetReferencesHandle(&presentationModel->usable_)));
-				}
-				return null;
+			    // The pointer is the model's GCHandle; its callback data leads back to the link.
+			    return LinkOf<PatternPrintParameterSizePresentationModelLink>(presentationModel);
 			}
 
 			#region 個別通知

@@ -28,13 +28,10 @@ namespace GALNENIA
 			/// Returns null for a null pointer; otherwise GetSecond must return null or an object
 			/// of this class, or the cast throws InvalidCastException.
 			/// </summary>
-			public static unsafe PatternPrintPatternSizePresentationModelLink LinkFrom(galnenia.view_model.PatternPrintPatternSizePresentationModel * presentationModel)
+			public static PatternPrintPatternSizePresentationModelLink LinkFrom(System.IntPtr presentationModel)
 			{
-				if (presentationModel != null)
-				{
-					return (PatternPrintPatternSizePresentationModelLink)(GALNENIA.Common.ReferencesHandle.GetSecond((IntPtr)galnenia.cli.model.GetReferencesHandle(&presentationModel->usable_)));
-				}
-				return null;
+			    // The pointer is the model's GCHandle; its callback data leads back to the link.
+			    return LinkOf<PatternPrintPatternSizePresentationModelLink>(presentationModel);
 			}
 
 			#region 個別通知

@@ -1,4 +1,3 @@
-using msclr;
 using NativeLayouts;
 using System.Runtime;
 using System.Runtime.InteropServices;

@@ -1,7 +1,6 @@
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using msclr;
 using System.Drawing;
 using System.Drawing.Imaging;
 

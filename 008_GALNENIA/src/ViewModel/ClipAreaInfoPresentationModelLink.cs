@@ -19,18 +19,10 @@ namespace GALNENIA.ViewModel
         {
         }
 
-        public unsafe static ClipAreaInfoPresentationModelLink LinkFrom( galnenia.view_model.ClipAreaInfoPresentationModelBase* presentationModel )
+        public static ClipAreaInfoPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if( presentationModel != null )
-            {
-                // The cast throws InvalidCastException when the paired object is not a
-                // ClipAreaInfoPresentationModelLink.
-                return ( ClipAreaInfoPresentationModelLink )( ReferencesHandle.GetSecond( ( *presentationModel ).AnyObject ) );
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<ClipAreaInfoPresentationModelLink>(presentationModel);
         }
 
         public unsafe static void InstallConstructedDelegate( CallbackDelegate @delegate )

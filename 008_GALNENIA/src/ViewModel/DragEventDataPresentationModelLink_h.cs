@@ -180,64 +180,98 @@ namespace GALNENIA.ViewModel
         /// All imports use Cdecl. The first argument is the 64-bit handle read from the native
         /// block.
         /// </summary>
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern DragSourceType galnenia_view_model_DragEventDataPresentationModel_get_sourceType_(long A);
+        private static DragSourceType galnenia_view_model_DragEventDataPresentationModel_get_sourceType_(long A)
+        {
+            return ObjectPresentationModel.From<DragEventDataPresentationModel>(A).SourceType;
+        }
 
         /// <summary>
         /// MarshalAs I4 fixes the enum argument at four bytes, whatever its declared underlying
         /// type.
         /// </summary>
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_set_sourceType_(long A_0, [MarshalAs(UnmanagedType.I4)] DragSourceType A_1);
+        private static void galnenia_view_model_DragEventDataPresentationModel_set_sourceType_(long A_0, DragSourceType A_1)
+        {
+            ObjectPresentationModel.From<DragEventDataPresentationModel>(A_0).SourceType = A_1;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern int galnenia_view_model_DragEventDataPresentationModel_get_dropIndex_(long A);
+        private static int galnenia_view_model_DragEventDataPresentationModel_get_dropIndex_(long A)
+        {
+            return ObjectPresentationModel.From<DragEventDataPresentationModel>(A).DropIndex;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_set_dropIndex_(long A_0, [MarshalAs(UnmanagedType.I4)] int A_1);
+        private static void galnenia_view_model_DragEventDataPresentationModel_set_dropIndex_(long A_0, int A_1)
+        {
+            ObjectPresentationModel.From<DragEventDataPresentationModel>(A_0).DropIndex = A_1;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern galnenia.view_model.DragDropEffects galnenia_view_model_DragEventDataPresentationModel_get_allowedEffects_(long A);
+        private static galnenia.view_model.DragDropEffects galnenia_view_model_DragEventDataPresentationModel_get_allowedEffects_(long A)
+        {
+            return ObjectPresentationModel.From<DragEventDataPresentationModel>(A).AllowedEffects;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_set_allowedEffects_(long A_0, [MarshalAs(UnmanagedType.I4)] galnenia.view_model.DragDropEffects A_1);
+        private static void galnenia_view_model_DragEventDataPresentationModel_set_allowedEffects_(long A_0, galnenia.view_model.DragDropEffects A_1)
+        {
+            ObjectPresentationModel.From<DragEventDataPresentationModel>(A_0).AllowedEffects = A_1;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern galnenia.view_model.DragDropEffects galnenia_view_model_DragEventDataPresentationModel_get_Effects_(long A);
+        private static galnenia.view_model.DragDropEffects galnenia_view_model_DragEventDataPresentationModel_get_Effects_(long A)
+        {
+            return ObjectPresentationModel.From<DragEventDataPresentationModel>(A).Effects;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_set_Effects_(long A_0, [MarshalAs(UnmanagedType.I4)] galnenia.view_model.DragDropEffects A_1);
+        private static void galnenia_view_model_DragEventDataPresentationModel_set_Effects_(long A_0, galnenia.view_model.DragDropEffects A_1)
+        {
+            ObjectPresentationModel.From<DragEventDataPresentationModel>(A_0).Effects = A_1;
+        }
 
         /// <summary>
         /// Every install entry point takes a raw function pointer produced by
         /// Marshal.GetFunctionPointerForDelegate.
         /// </summary>
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_positionChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_positionChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.positionChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_sourceTypeChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_sourceTypeChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.sourceTypeChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_filesChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_filesChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.filesChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_itemIndexesChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_itemIndexesChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.itemIndexesChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_itemImageIdsChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_itemImageIdsChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.itemImageIdsChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_validItemIndexesChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_validItemIndexesChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.validItemIndexesChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_dropIndexChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_dropIndexChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.dropIndexChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_allowedEffectsChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_allowedEffectsChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.allowedEffectsChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_DragEventDataPresentationModel_install_EffectsChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_DragEventDataPresentationModel_install_EffectsChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.DragEventDataPresentationModel.effectsChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// This points at native memory; its first eight bytes hold the handle passed to every

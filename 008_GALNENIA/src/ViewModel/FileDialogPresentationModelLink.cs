@@ -16,7 +16,7 @@ namespace GALNENIA.ViewModel
         private static PresentationModelShowOpenFileDialogDelegate presentationModelShowOpenFileDialogDelegate_ = null;
         private static ShowSaveFileDialogDelegate showSaveFileDialogDelegate_ = null;
         private static PresentationModelShowSaveFileDialogDelegate presentationModelShowSaveFileDialogDelegate_ = null;
-        public static void Initialize(ShowOpenFileDialogDelegate showOpenFileDialogDelegate, ShowSaveFileDialogDelegate showSaveFileDialogDelegate)
+        public static unsafe void Initialize(ShowOpenFileDialogDelegate showOpenFileDialogDelegate, ShowSaveFileDialogDelegate showSaveFileDialogDelegate)
         {
             showOpenFileDialogDelegate_ = showOpenFileDialogDelegate;
             showSaveFileDialogDelegate_ = showSaveFileDialogDelegate;
@@ -51,10 +51,10 @@ namespace GALNENIA.ViewModel
         /// The U1 marshalling makes the bool one byte, to match a native bool.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe delegate bool PresentationModelShowOpenFileDialogDelegate(VisualPresentationModel* presentationModel, NativeCell* fileNames, char* filter, int* filterIndex, char* initialDirectory, [MarshalAs(UnmanagedType.U1)] bool multiselect);
+        public unsafe delegate bool PresentationModelShowOpenFileDialogDelegate(IntPtr presentationModel, NativeCell* fileNames, char* filter, int* filterIndex, char* initialDirectory, [MarshalAs(UnmanagedType.U1)] bool multiselect);
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public unsafe delegate bool PresentationModelShowSaveFileDialogDelegate(VisualPresentationModel* presentationModel, Block32_001* fileName, char* filter, int* filterIndex, char* initialDirectory, char* defaultExtension);
+        public unsafe delegate bool PresentationModelShowSaveFileDialogDelegate(IntPtr presentationModel, Block32_001* fileName, char* filter, int* filterIndex, char* initialDirectory, char* defaultExtension);
 
         /// <summary>
         /// The screen-side handler; owner is a native window handle, and the chosen names are added

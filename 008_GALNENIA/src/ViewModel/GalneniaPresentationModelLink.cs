@@ -120,63 +120,6 @@ namespace GALNENIA.ViewModel
             }
         }
     }
-    public abstract partial class ObjectPresentationModelLink : IDisposable
-    {
-        /// <summary>
-        /// Native code calls this with the raw presentation model pointer. The callback runs on
-        /// whatever thread the native side uses.
-        /// </summary>
-        public delegate void CallbackDelegate(IntPtr presentationModel);
-
-        protected unsafe NativeRecord82* presentationModel_;
-
-        void ReleaseOnDispose()
-        {
-            this.DisposeObjectPresentationModelLink();
-        }
-
-        void ReleaseOnFinalize()
-        {
-            this.DisposeObjectPresentationModelLink();
-        }
-
-        /// <summary>
-        /// Explicit disposal and finalization both end in the same native release.
-        /// </summary>
-        [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
-        {
-            if (disposing)
-            {
-                ReleaseOnDispose();
-            }
-            else
-            {
-                ReleaseOnFinalize();
-            }
-        }
-
-        /// <summary>
-        /// Suppresses finalization so the native model is not released a second time.
-        /// </summary>
-        public void Dispose()
-        {
-            Dispose(true);
-            GC.SuppressFinalize(this);
-        }
-    }
-    public abstract class VisualPresentationModelLink : ObjectPresentationModelLink
-    {
-        public VisualPresentationModelLink(IntPtr presentationModel) : base(presentationModel)
-        {
-        }
-    }
-    public abstract class WindowPresentationModelLink : VisualPresentationModelLink
-    {
-        public WindowPresentationModelLink(IntPtr presentationModel) : base(presentationModel)
-        {
-        }
-    }
     public class AffineTransformPresentationModelLink : ObjectPresentationModelLink
     {
         /// <summary>
@@ -266,7 +209,7 @@ namespace GALNENIA.ViewModel
         /// </summary>
         private unsafe Block16_008* sharedPresentationModel_;
     }
-    public class ConfirmWindowHandlerPresentationModelLink : ObjectPresentationModelLink
+    public partial class ConfirmWindowHandlerPresentationModelLink : ObjectPresentationModelLink
     {
         static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
@@ -295,7 +238,7 @@ namespace GALNENIA.ViewModel
             Module1.fqg(functionPointer.ToPointer());
         }
     }
-    public class EnvironmentPresentationModelLink : ObjectPresentationModelLink
+    public partial class EnvironmentPresentationModelLink : ObjectPresentationModelLink
     {
         static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;

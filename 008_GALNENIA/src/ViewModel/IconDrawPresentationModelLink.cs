@@ -86,23 +86,35 @@ namespace GALNENIA.ViewModel
             }
         }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_constructed_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_constructed_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.constructedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_destructing_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_destructing_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.destructingCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_imageDataChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_imageDataChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.imageDataChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_dstRect_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_dstRect_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.dstRect_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_alphaChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_alphaChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.alphaChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_IconDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_IconDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.IconDrawPresentationModel.zIndexChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// These static fields are the only references that keep each callback alive. Clearing one

@@ -116,32 +116,50 @@ namespace GALNENIA.ViewModel
             }
         }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_constructed_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_constructed_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.constructedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_destructing_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_destructing_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.destructingCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_imageDataChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_imageDataChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.imageDataChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_dstRectChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_dstRectChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.dstRectChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_alphaChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_alphaChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.alphaChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_rotateChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_rotateChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.rotateChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.zIndexChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_isInscribedChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_isInscribedChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.isInscribedChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_ImageDrawPresentationModel_install_requestStatusChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_ImageDrawPresentationModel_install_requestStatusChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.ImageDrawPresentationModel.requestStatusChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// These static fields hold each registered callback so its function pointer stays valid.

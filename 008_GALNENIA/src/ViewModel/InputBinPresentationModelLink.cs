@@ -51,14 +51,20 @@ namespace GALNENIA.ViewModel
             }
         }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_InputBinPresentationModel_install_constructed_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_InputBinPresentationModel_install_constructed_delegate_(void* A_0)
+        {
+            galnenia.view_model.InputBinPresentationModel.constructedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_InputBinPresentationModel_install_destructing_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_InputBinPresentationModel_install_destructing_delegate_(void* A_0)
+        {
+            galnenia.view_model.InputBinPresentationModel.destructingCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_InputBinPresentationModel_install_nameChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_InputBinPresentationModel_install_nameChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.InputBinPresentationModel.nameChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// These static fields are the only references keeping the callbacks alive.

@@ -54,16 +54,10 @@ namespace GALNENIA.ViewModel
 		/// Returns null for a null pointer. Otherwise it returns the object that
 		/// ReferencesHandle.GetSecond gives for the handle, cast to this class.
 		/// </summary>
-		public static LayoutSettingsAreaVisibilityPresentationModelLink LinkFrom(galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModelBase* presentationModel)
+		public static LayoutSettingsAreaVisibilityPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// The Usable sub-object is taken at byte offset 4, so a model at address 0x1000
-			// reaches Module1.ejq as 0x1004. A null from GetSecond passes through the cast as
-			// null. An object of another class makes the cast throw InvalidCastException.
-			return (LayoutSettingsAreaVisibilityPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<LayoutSettingsAreaVisibilityPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

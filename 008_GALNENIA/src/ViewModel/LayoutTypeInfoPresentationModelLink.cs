@@ -27,15 +27,10 @@ namespace GALNENIA.ViewModel
 
 		}
 
-		public static LayoutTypeInfoPresentationModelLink LinkFrom(galnenia.view_model.LayoutTypeInfoPresentationModelBase* presentationModel)
+		public static LayoutTypeInfoPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// Uses the same 4-byte offset to the Usable part as the other link classes before
-			// calling Module1.ejq. A null check above already returned null for a null model.
-			return (LayoutTypeInfoPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<LayoutTypeInfoPresentationModelLink>(presentationModel);
 		}
 
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)

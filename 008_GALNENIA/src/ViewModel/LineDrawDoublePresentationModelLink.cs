@@ -122,35 +122,55 @@ namespace GALNENIA.ViewModel
             }
         }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_constructed_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_constructed_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.constructedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_destructing_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_destructing_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.destructingCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_startPoint_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_startPoint_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.startPoint_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_endPoint_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_endPoint_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.endPoint_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_dashLength_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_dashLength_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.dashLength_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_dashSpace_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_dashSpace_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.dashSpace_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_strokeChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_strokeChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.strokeChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_strokeThicknessChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_strokeThicknessChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.strokeThicknessChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_zIndexChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_zIndexChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.zIndexChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawDoublePresentationModel_install_excludeAreas_gunitChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawDoublePresentationModel_install_excludeAreas_gunitChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawDoublePresentationModel.excludeAreas_gunitChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// Each static field keeps one callback alive for as long as it is registered.

@@ -93,26 +93,40 @@ namespace GALNENIA.ViewModel
             }
         }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_constructed_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_constructed_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.constructedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_destructing_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_destructing_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.destructingCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_startPoint_100mmChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_startPoint_100mmChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.startPoint_100mmChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_endPoint_100mmChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_endPoint_100mmChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.endPoint_100mmChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_strokeChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_strokeChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.strokeChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_strokeThicknessChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_strokeThicknessChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.strokeThicknessChangedCallback_ = (IntPtr)A_0;
+        }
 
-        [DllImport("DALNEBEX", CallingConvention = CallingConvention.Cdecl)]
-        private static extern void galnenia_view_model_LineDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0);
+        private static unsafe void galnenia_view_model_LineDrawPresentationModel_install_zIndexChanged_delegate_(void* A_0)
+        {
+            galnenia.view_model.LineDrawPresentationModel.zIndexChangedCallback_ = (IntPtr)A_0;
+        }
 
         /// <summary>
         /// These static fields are the only references keeping the registered callbacks alive.

@@ -27,16 +27,10 @@ namespace GALNENIA.ViewModel
 
 		}
 
-		public static MarginAlignmentPresentationModelLink LinkFrom(galnenia.view_model.MarginAlignmentPresentationModel* presentationModel)
+		public static MarginAlignmentPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// Four bytes past the start of the model is treated as galnenia.model.Usable. If GetSecond
-			// yields an object that is not a MarginAlignmentPresentationModelLink, the explicit
-			// cast throws instead of returning null.
-			return (MarginAlignmentPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<MarginAlignmentPresentationModelLink>(presentationModel);
 		}
 
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)

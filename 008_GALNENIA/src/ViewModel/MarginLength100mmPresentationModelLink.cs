@@ -27,15 +27,10 @@ namespace GALNENIA.ViewModel
 
 		}
 
-		public static MarginLength100mmPresentationModelLink LinkFrom(galnenia.view_model.MarginLength100mmPresentationModelBase* presentationModel)
+		public static MarginLength100mmPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// Null input returns null above. Otherwise the pointer is advanced by 4 bytes to the
-			// Usable part before the lookup.
-			return (MarginLength100mmPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<MarginLength100mmPresentationModelLink>(presentationModel);
 		}
 
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)

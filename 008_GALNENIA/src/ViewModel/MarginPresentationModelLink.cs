@@ -27,15 +27,10 @@ namespace GALNENIA.ViewModel
 
 		}
 
-		public static MarginPresentationModelLink LinkFrom(galnenia.view_model.MarginPresentationModel* presentationModel)
+		public static MarginPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// A GetSecond result of another link class makes this cast throw InvalidCastException,
-			// while a null result comes back as null.
-			return (MarginPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<MarginPresentationModelLink>(presentationModel);
 		}
 
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)

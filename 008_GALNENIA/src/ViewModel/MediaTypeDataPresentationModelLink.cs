@@ -25,21 +25,10 @@ namespace GALNENIA.ViewModel
 			: base(presentationModel)
 		{ }
 
-		public static unsafe MediaTypeDataPresentationModelLink LinkFrom(galnenia.view_model.MediaTypeDataPresentationModel* presentationModel)
+		public static MediaTypeDataPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// Null yields null. Otherwise the model is read as galnenia.model.Usable 4 bytes in, so a
-			// model at 0x1000 is read at 0x1004.
-			if (presentationModel != null)
-			{
-				return ((MediaTypeDataPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
-					new System.IntPtr(
-						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
-						getSecondPartId_())));
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<MediaTypeDataPresentationModelLink>(presentationModel);
 		}
 
 		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)

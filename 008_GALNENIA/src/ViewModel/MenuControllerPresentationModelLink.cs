@@ -27,15 +27,11 @@ namespace GALNENIA.ViewModel
         /// pmodel_member_ returns. The explicit cast throws InvalidCastException if GetSecond
         /// yields an object of another type, and it passes a null result through unchanged.
         /// </summary>
-        unsafe public static MenuControllerPresentationModelLink LinkFrom(MenuControllerPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                var link = (MenuControllerPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static MenuControllerPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<MenuControllerPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)

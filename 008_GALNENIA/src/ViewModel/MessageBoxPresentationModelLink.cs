@@ -11,7 +11,7 @@ namespace GALNENIA.ViewModel
         /// Native-facing signature, called by the engine with raw UTF-16 pointers for title and
         /// message and its own button, image and result enums.
         /// </summary>
-        public unsafe delegate galnenia.view_model.MessageBox.Result PresentationModelShowDelegate(galnenia.view_model.VisualPresentationModel* visualPresentationModel, char* pTitle, char* pMessage, galnenia.view_model.MessageBox.Button button, galnenia.view_model.MessageBox.Image image, galnenia.view_model.MessageBox.Result defaultResult);
+        public unsafe delegate galnenia.view_model.MessageBox.Result PresentationModelShowDelegate(IntPtr visualPresentationModel, char* pTitle, char* pMessage, galnenia.view_model.MessageBox.Button button, galnenia.view_model.MessageBox.Image image, galnenia.view_model.MessageBox.Result defaultResult);
         /// <summary>
         /// Managed signature supplied by the user interface, taking a window handle and WPF message
         /// box types.

@@ -31,18 +31,11 @@ namespace GALNENIA.ViewModel
         /// pointer goes through the offset-and-lookup steps below, and any type mismatch in the
         /// result surfaces as InvalidCastException at the cast.
         /// </summary>
-        unsafe public static PaperSizeDataPresentationModelLink LinkFrom(PaperSizeDataPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                // The address is moved forward by sizeof(Usable) bytes before it is read as a
-                // Usable*. For example, a 16-byte Usable at 0x2000 would be read at 0x2010.
-                // pmodel_member_'s result becomes the IntPtr key for GetSecond.
-                var link = (PaperSizeDataPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static PaperSizeDataPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<PaperSizeDataPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)

@@ -28,18 +28,10 @@ namespace GALNENIA.ViewModel
         /// Returns the existing link for a native model and never creates one; the result is
         /// whatever ReferencesHandle.GetSecond yields for the model's handle.
         /// </summary>
-        public static unsafe PatternTextDrawPresentationModelLink LinkFrom(galnenia.view_model.PatternTextDrawPresentationModelBase* presentationModel)
+        public static PatternTextDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            // A null native pointer short-circuits to null, so callers may pass an absent model
-            // without checking it first.
-            if (presentationModel != null)
-            {
-                // The address moves through a byte pointer so the 4 counts bytes, then is
-                // reinterpreted as galnenia.model.Usable* for get_handle_ref. The cast passes a null
-                // lookup result through but throws InvalidCastException for any other link type.
-                return (PatternTextDrawPresentationModelLink) ReferencesHandle.GetSecond((IntPtr) galnenia.model.galnenia_model_cli_method.get_handle_ref((galnenia.model.Usable*) (((byte*) presentationModel) + 4)));
-            }
-            return null;
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<PatternTextDrawPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

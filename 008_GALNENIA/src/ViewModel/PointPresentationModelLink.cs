@@ -20,7 +20,7 @@ namespace GALNENIA.ViewModel {
 		/// The parameterless form passes IntPtr.Zero to the base, so no native presentation model
 		/// is attached.
 		/// </summary>
-		public PointPresentationModelLink() : base(IntPtr.Zero) { }
+		public PointPresentationModelLink() : base() { }
 
 		/// <summary>
 		/// The getter returns the locally stored value. The setter writes both the local copy and

@@ -21,15 +21,10 @@ namespace GALNENIA.ViewModel
 
 		}
 
-		public static PositionTypePresentationModelLink LinkFrom(galnenia.view_model.PositionTypePresentationModel* presentationModel)
+		public static PositionTypePresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel == null) {
-				return null;
-			}
-
-			// A null model returns null before any pointer arithmetic, so Module1.ejq never sees
-			// the address 4.
-			return (PositionTypePresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond((System.IntPtr)Module1.ejq((galnenia.model.Usable*)((byte*)presentationModel + 4)));
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PositionTypePresentationModelLink>(presentationModel);
 		}
 
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)

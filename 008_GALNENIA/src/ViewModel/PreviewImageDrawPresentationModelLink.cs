@@ -33,18 +33,11 @@ namespace GALNENIA.ViewModel
         /// ReferencesHandle paired with the key derived below. A GetSecond result of another type
         /// throws InvalidCastException at the cast, while a null result stays null.
         /// </summary>
-        unsafe public static PreviewImageDrawPresentationModelLink LinkFrom(PreviewImageDrawPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                // The model pointer is advanced by sizeof(Usable) and reinterpreted as a Usable*.
-                // With a 16-byte Usable and a model at 0x3000, pmodel_member_ receives 0x3010. Its
-                // return value becomes the lookup key.
-                var link = (PreviewImageDrawPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static PreviewImageDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<PreviewImageDrawPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)
@@ -193,15 +186,11 @@ namespace GALNENIA.ViewModel.Areas
         /// information-area link. Null in gives null out, and an object of another type throws
         /// InvalidCastException.
         /// </summary>
-        unsafe public static PreviewInformationAreaPresentationModelLink LinkFrom(PreviewInformationAreaPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                var link = (PreviewInformationAreaPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static PreviewInformationAreaPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<PreviewInformationAreaPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)

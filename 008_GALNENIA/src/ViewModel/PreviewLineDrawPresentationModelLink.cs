@@ -8,7 +8,6 @@
 using galnenia.model;
 using galnenia.view_model;
 using GALNENIA.Common;
-using GALNENIA.Media;
 using System;
 using System.Runtime.InteropServices;
 
@@ -30,17 +29,11 @@ namespace GALNENIA.ViewModel
         /// pmodel_member_ and ReferencesHandle.GetSecond, and the cast throws InvalidCastException
         /// on a type mismatch.
         /// </summary>
-        unsafe public static PreviewLineDrawPresentationModelLink LinkFrom(PreviewLineDrawPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                // Skipping sizeof(Usable) bytes before reading as a Usable* means that, with an
-                // 8-byte Usable, a model at 0x1000 is read at 0x1008.
-                var link = (PreviewLineDrawPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static PreviewLineDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<PreviewLineDrawPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)

@@ -9,7 +9,6 @@
 using galnenia.model;
 using galnenia.view_model;
 using GALNENIA.Common;
-using GALNENIA.Media;
 using System;
 using System.Runtime.InteropServices;
 
@@ -31,17 +30,11 @@ namespace GALNENIA.ViewModel
         /// and GetSecond. An object of another type makes the cast throw InvalidCastException, and
         /// a null lookup result passes through.
         /// </summary>
-        unsafe public static PreviewRectDrawPresentationModelLink LinkFrom(PreviewRectDrawPresentationModelBase* presentationModel)
-        {
-            if (presentationModel != null)
-            {
-                // The offset is sizeof(Usable) bytes. For a 12-byte Usable, a model at 0x4000 is
-                // passed to pmodel_member_ as 0x400C.
-                var link = (PreviewRectDrawPresentationModelLink)ReferencesHandle.GetSecond((IntPtr)pmodel_member_((Usable*)((IntPtr)presentationModel + sizeof(Usable))));
-                return link;
-            }
-            return null;
-        }
+        unsafe public static PreviewRectDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
+ {
+     // The pointer is the model's GCHandle; its callback data leads back to the link.
+     return LinkOf<PreviewRectDrawPresentationModelLink>(presentationModel);
+ }
 
         private static CallbackDelegate constructedDelegate_;
         unsafe public static void InstallConstructedDelegate(CallbackDelegate @delegate)

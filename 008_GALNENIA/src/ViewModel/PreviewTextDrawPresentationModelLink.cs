@@ -64,22 +64,10 @@ namespace GALNENIA.ViewModel
         /// pointer. The result is the handle's Second entry cast to this type, so null comes back
         /// if Second is null.
         /// </summary>
-        public static PreviewTextDrawPresentationModelLink LinkFrom(PreviewTextDrawPresentationModelBase* presentationModel)
+        public static PreviewTextDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                // The Usable is taken as the address of the embedded base_ field, so no native
-                // call is needed to reach it.
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (PreviewTextDrawPresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<PreviewTextDrawPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

@@ -23,19 +23,10 @@ namespace GALNENIA.ViewModel
 			: base(presentationModel)
 		{ }
 
-		public static unsafe PrintPurposeSettingPresentationModelLink LinkFrom(galnenia.view_model.PrintPurposeSettingPresentationModel* presentationModel)
+		public static PrintPurposeSettingPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel != null)
-			{
-				return ((PrintPurposeSettingPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
-					new System.IntPtr(
-						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
-						getSecondPartId_())));
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrintPurposeSettingPresentationModelLink>(presentationModel);
 		}
 
 		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)

@@ -25,21 +25,10 @@ namespace GALNENIA.ViewModel
 			: base(presentationModel)
 		{ }
 
-		public static unsafe PrintQualityInfoPresentationModelLink LinkFrom(galnenia.view_model.PrintQualityInfoPresentationModel* presentationModel)
+		public static PrintQualityInfoPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel != null)
-			{
-				// The model is reinterpreted 4 bytes past its start as galnenia.model.Usable, and its
-				// id keys the lookup. The result must be this link type or the cast throws.
-				return ((PrintQualityInfoPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
-					new System.IntPtr(
-						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
-						getSecondPartId_())));
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrintQualityInfoPresentationModelLink>(presentationModel);
 		}
 
 		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)

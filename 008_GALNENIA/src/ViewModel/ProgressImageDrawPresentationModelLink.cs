@@ -46,20 +46,10 @@ namespace GALNENIA.ViewModel
         /// Returns null for a null pointer. Otherwise it reads the managed link from the references
         /// handle of the embedded base_ and casts it to this type.
         /// </summary>
-        public static ProgressImageDrawPresentationModelLink LinkFrom(ProgressImageDrawPresentationModelBase* presentationModel)
+        public static ProgressImageDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (ProgressImageDrawPresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<ProgressImageDrawPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

@@ -79,20 +79,10 @@ namespace GALNENIA.ViewModel
         #endregion
         #region メソッド
 
-        public static RectDoublePresentationModelLink LinkFrom(RectDoublePresentationModelBase* presentationModel)
+        public static RectDoublePresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (RectDoublePresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<RectDoublePresentationModelLink>(presentationModel);
         }
 
         static public void InstallConstructedDelegate(CallbackDelegate @delegate)

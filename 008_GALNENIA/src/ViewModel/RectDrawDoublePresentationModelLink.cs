@@ -49,22 +49,10 @@ namespace GALNENIA.ViewModel
         /// A null pointer gives null; otherwise the link is the handle's Second entry, cast to this
         /// type.
         /// </summary>
-        public static RectDrawDoublePresentationModelLink LinkFrom(RectDrawDoublePresentationModelBase* presentationModel)
+        public static RectDrawDoublePresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                // Address of the embedded base_ field; GetReferencesHandle works on this Usable
-                // view rather than on the derived type.
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (RectDrawDoublePresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<RectDrawDoublePresentationModelLink>(presentationModel);
         }
 
         /// <summary>

@@ -49,20 +49,10 @@ namespace GALNENIA.ViewModel
         /// Returns null for a null pointer. Otherwise it returns the handle's Second entry cast to
         /// this type, which is null if Second is null.
         /// </summary>
-        public static RectDrawPresentationModelLink LinkFrom(RectDrawPresentationModel* presentationModel)
+        public static RectDrawPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (RectDrawPresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<RectDrawPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

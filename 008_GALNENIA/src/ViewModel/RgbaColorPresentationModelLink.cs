@@ -45,20 +45,10 @@ namespace GALNENIA.ViewModel
         /// A null pointer gives null. Otherwise the managed link comes from the references handle
         /// of the embedded base_ and is cast to this type.
         /// </summary>
-        public static RgbaColorPresentationModelLink LinkFrom(RgbaColorPresentationModelBase* presentationModel)
+        public static RgbaColorPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (RgbaColorPresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<RgbaColorPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

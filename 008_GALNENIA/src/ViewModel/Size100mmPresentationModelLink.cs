@@ -40,20 +40,10 @@ namespace GALNENIA.ViewModel
         /// Returns null for a null pointer. Otherwise it reads the managed link from the references
         /// handle of the embedded base_ and casts it to this type.
         /// </summary>
-        public static Size100mmPresentationModelLink LinkFrom(Size100mmPresentationModelBase* presentationModel)
+        public static Size100mmPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                Usable* usable = &(presentationModel->base_);
-
-                ReferencesHandle handle = GetReferencesHandle(usable);
-
-                return (Size100mmPresentationModelLink)handle.Second;
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<Size100mmPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

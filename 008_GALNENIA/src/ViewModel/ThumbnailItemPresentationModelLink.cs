@@ -1,4 +1,3 @@
-using GALNENIA.ViewModelLink;
 using NativeLayouts;
 using System;
 using System.Runtime.InteropServices;

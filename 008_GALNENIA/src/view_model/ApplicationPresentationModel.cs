@@ -1,23 +1,58 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
-
-using System.Windows;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 320-byte native block, 48 bytes larger than its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 320)]
-	[NativeCppClass]
-	internal struct ApplicationPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.ApplicationPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class ApplicationPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr confirmWindowHandlerChangedCallback_;
+        internal static IntPtr environmentChangedCallback_;
+        internal static IntPtr mainWindowChangedCallback_;
+        internal static IntPtr showWindowTypeChangedCallback_;
+        internal static IntPtr taskStateChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return IntPtr.Zero; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return IntPtr.Zero; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void emp(void* callback)
+        {
+            galnenia.view_model.ApplicationPresentationModel.environmentChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void emq(void* callback)
+        {
+            galnenia.view_model.ApplicationPresentationModel.mainWindowChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void emr(void* callback)
+        {
+            galnenia.view_model.ApplicationPresentationModel.showWindowTypeChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ems(void* callback)
+        {
+            galnenia.view_model.ApplicationPresentationModel.confirmWindowHandlerChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void emt(void* callback)
+        {
+            galnenia.view_model.ApplicationPresentationModel.taskStateChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

@@ -1,23 +1,70 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
-
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 120-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 120)]
-	[NativeCppClass]
-	[UnsafeValueType]
-	internal struct CRPSettingDataPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.CRPSettingDataPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class CRPSettingDataPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr canDRPChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr drpTitleChangedCallback_;
+        internal static IntPtr isCRPChangedCallback_;
+        internal static IntPtr isDRPChangedCallback_;
+        internal static IntPtr thumbnailChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class NativeMethods
+    {
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_can_drp_changed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.canDRPChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_constructed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_crp_changed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.isCRPChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_destructing_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_drp_changed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.isDRPChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_drp_title_changed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.drpTitleChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_install_crp_setting_data_thumbnail_changed_callback(void* callback)
+        {
+            galnenia.view_model.CRPSettingDataPresentationModel.thumbnailChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

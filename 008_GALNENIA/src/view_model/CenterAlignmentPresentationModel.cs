@@ -1,22 +1,52 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 104-byte native block; the size must match the native type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 104)]
-	[NativeCppClass]
-	[UnsafeValueType]
-	public struct CenterAlignmentPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.CenterAlignmentPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class CenterAlignmentPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr idChangedCallback_;
+        internal static IntPtr nameChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    partial class CenterAlignmentPresentationModelLink
+    {
+        private static unsafe void ManagedPModelInstallConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.CenterAlignmentPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void ManagedPModelInstallDestructingDelegate(void* callback)
+        {
+            galnenia.view_model.CenterAlignmentPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void ManagedPModelInstallIdChangedDelegate(void* callback)
+        {
+            galnenia.view_model.CenterAlignmentPresentationModel.idChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void ManagedPModelInstallNameChangedDelegate(void* callback)
+        {
+            galnenia.view_model.CenterAlignmentPresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

@@ -1,21 +1,46 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 64-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 64)]
-	[NativeCppClass]
-	internal struct ClipAreaInfoPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.ClipAreaInfoPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class ClipAreaInfoPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr clipRectChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace galnenia.view_model
+{
+    internal static partial class ClipAreaInfoPresentationModelLink
+    {
+        internal static unsafe void InstallClipRectChangedDelegate(void* callback)
+        {
+            galnenia.view_model.ClipAreaInfoPresentationModel.clipRectChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void InstallConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.ClipAreaInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void InstallDestructingDelegate(void* callback)
+        {
+            galnenia.view_model.ClipAreaInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+    }
 }

@@ -1,23 +1,46 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-using System.Windows.Controls;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
-
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 72-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 72)]
-	[NativeCppClass]
-	internal struct ConfirmWindowHandlerPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.ConfirmWindowHandlerPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class ConfirmWindowHandlerPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr confirmWindowChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void fqe(void* callback)
+        {
+            galnenia.view_model.ConfirmWindowHandlerPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fqf(void* callback)
+        {
+            galnenia.view_model.ConfirmWindowHandlerPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fqg(void* callback)
+        {
+            galnenia.view_model.ConfirmWindowHandlerPresentationModel.confirmWindowChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

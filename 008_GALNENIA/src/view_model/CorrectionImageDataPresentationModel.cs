@@ -1,22 +1,52 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 120-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 120)]
-	[NativeCppClass]
-	[UnsafeValueType]
-	internal struct CorrectionImageDataPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.CorrectionImageDataPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class CorrectionImageDataPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr imageChangedCallback_;
+        internal static IntPtr isHRPChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void fqk(void* callback)
+        {
+            galnenia.view_model.CorrectionImageDataPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fql(void* callback)
+        {
+            galnenia.view_model.CorrectionImageDataPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fqm(void* callback)
+        {
+            galnenia.view_model.CorrectionImageDataPresentationModel.imageChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fqn(void* callback)
+        {
+            galnenia.view_model.CorrectionImageDataPresentationModel.isHRPChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

@@ -1,24 +1,31 @@
-using System.ComponentModel.Design;
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
-
-using System.Windows;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 256-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 256)]
-	[NativeCppClass]
-	internal struct DragEventDataPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.DragEventDataPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class DragEventDataPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr allowedEffectsChangedCallback_;
+        internal static IntPtr dropIndexChangedCallback_;
+        internal static IntPtr effectsChangedCallback_;
+        internal static IntPtr filesChangedCallback_;
+        internal static IntPtr itemImageIdsChangedCallback_;
+        internal static IntPtr itemIndexesChangedCallback_;
+        internal static IntPtr positionChangedCallback_;
+        internal static IntPtr sourceTypeChangedCallback_;
+        internal static IntPtr validItemIndexesChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return IntPtr.Zero; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return IntPtr.Zero; }
+        }
+    }
 }

@@ -1,22 +1,58 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 112-byte native block; the size must match the native type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 112)]
-	[NativeCppClass]
-	[UnsafeValueType]
-	public struct EnvironmentPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.EnvironmentPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class EnvironmentPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr currentLanguageIDChangedCallback_;
+        internal static IntPtr currentLanguageTypeChangedCallback_;
+        internal static IntPtr currentUnitTypeChangedCallback_;
+        internal static IntPtr destructingCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void fta(void* callback)
+        {
+            galnenia.view_model.EnvironmentPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ftb(void* callback)
+        {
+            galnenia.view_model.EnvironmentPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ftc(void* callback)
+        {
+            galnenia.view_model.EnvironmentPresentationModel.currentLanguageTypeChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ftd(void* callback)
+        {
+            galnenia.view_model.EnvironmentPresentationModel.currentLanguageIDChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void fte(void* callback)
+        {
+            galnenia.view_model.EnvironmentPresentationModel.currentUnitTypeChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

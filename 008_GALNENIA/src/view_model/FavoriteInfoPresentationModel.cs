@@ -1,22 +1,76 @@
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.InteropServices;
-
-using galnenia.model;
-using msclr;
-using galnenia.log;
-using galnenia.common;
+using System;
 
 namespace galnenia.view_model
 {
-	/// <summary>
-	/// Opaque 224-byte native block, the same size as its Base type.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, Size = 224)]
-	[NativeCppClass]
-	[UnsafeValueType]
-	internal struct FavoriteInfoPresentationModel
-	{
-		private long storage;
-	}
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.FavoriteInfoPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class FavoriteInfoPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr commentChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr imageFileNameChangedCallback_;
+        internal static IntPtr isEnabledChangedCallback_;
+        internal static IntPtr isSeparatorChangedCallback_;
+        internal static IntPtr nameChangedCallback_;
+        internal static IntPtr printTimeChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class NativeMethods
+    {
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_comment_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.commentChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_constructed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_destructing_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_image_file_name_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.imageFileNameChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_is_enabled_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.isEnabledChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_is_separator_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.isSeparatorChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_name_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void uint_uint_LinkPrimitive_fav_framework_favorite_information_install_print_time_changed_callback(void* callback)
+        {
+            galnenia.view_model.FavoriteInfoPresentationModel.printTimeChangedCallback_ = (IntPtr)callback;
+        }
+    }
 }

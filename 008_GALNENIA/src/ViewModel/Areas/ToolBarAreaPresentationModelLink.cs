@@ -34,21 +34,10 @@ namespace GALNENIA.ViewModel.Areas
         /// Finds the managed link for a native toolbar model by reading the model's AnyObject value
         /// and asking ReferencesHandle.GetSecond for the object paired with it.
         /// </summary>
-        public unsafe static ToolBarAreaPresentationModelLink LinkFrom( galnenia.view_model.ToolBarAreaPresentationModelBase* presentationModel )
+        public static ToolBarAreaPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            // The pointer is checked before it is dereferenced, because reading AnyObject through
-            // a null pointer would fault instead of returning null.
-            if( presentationModel != null )
-            {
-                // The explicit cast throws InvalidCastException if the object paired with
-                // AnyObject is not a ToolBarAreaPresentationModelLink, so a mismatch fails here
-                // and not later at a member access.
-                return ( ToolBarAreaPresentationModelLink )( ReferencesHandle.GetSecond( ( *presentationModel ).AnyObject ) );
-            }
-            else
-            {
-                return null;
-            }
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<ToolBarAreaPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

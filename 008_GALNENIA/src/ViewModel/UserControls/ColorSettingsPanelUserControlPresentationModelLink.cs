@@ -34,19 +34,10 @@ namespace GALNENIA.ViewModel.UserControls
         /// Looks up, and never creates, the link paired with a native panel model, going through
         /// the handle obtained for that model.
         /// </summary>
-        public static unsafe ColorSettingsPanelUserControlPresentationModelLink LinkFrom(galnenia.view_model.ColorSettingsPanelUserControlPresentationModelBase* presentationModel)
+        public static ColorSettingsPanelUserControlPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            // Null in, null out: a missing native model is not an error for this lookup.
-            if (presentationModel != null)
-            {
-                // Advancing a byte pointer by 4 moves the address by exactly four bytes before it
-                // is reinterpreted as galnenia.model.Usable* and passed to get_handle_ref. Whatever
-                // ReferencesHandle.GetSecond returns for that handle is cast to this type. The
-                // cast throws InvalidCastException for any other link type and passes null through
-                // unchanged.
-                return (ColorSettingsPanelUserControlPresentationModelLink) ReferencesHandle.GetSecond((IntPtr) galnenia.model.galnenia_model_cli_method.get_handle_ref((galnenia.model.Usable*) (((byte*) presentationModel) + 4)));
-            }
-            return null;
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<ColorSettingsPanelUserControlPresentationModelLink>(presentationModel);
         }
 
         /// <summary>

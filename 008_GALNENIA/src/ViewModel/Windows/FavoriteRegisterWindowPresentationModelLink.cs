@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Cosmos.Windows.ObjectModel;
 using NativePresentationModel = System.IntPtr;
 
 namespace GALNENIA.ViewModel.Windows

@@ -28,17 +28,10 @@ namespace GALNENIA.ViewModel.Windows
         /// Returns the existing link for a native window model, or null when given null; it never
         /// constructs a link.
         /// </summary>
-        public static unsafe GWImageEditWindowPresentationModelLink LinkFrom(galnenia.view_model.GWImageEditWindowPresentationModelBase* presentationModel)
+        public static GWImageEditWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
         {
-            if (presentationModel != null)
-            {
-                // The address moves 4 bytes through a byte pointer and is reinterpreted as
-                // galnenia.model.Usable* for get_handle_ref. The object ReferencesHandle.GetSecond
-                // returns for that handle is cast here, which throws InvalidCastException if it is
-                // another link type.
-                return (GWImageEditWindowPresentationModelLink) ReferencesHandle.GetSecond((IntPtr) galnenia.model.galnenia_model_cli_method.get_handle_ref((galnenia.model.Usable*) (((byte*) presentationModel) + 4)));
-            }
-            return null;
+            // The pointer is the model's GCHandle; its callback data leads back to the link.
+            return LinkOf<GWImageEditWindowPresentationModelLink>(presentationModel);
         }
 
         public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)

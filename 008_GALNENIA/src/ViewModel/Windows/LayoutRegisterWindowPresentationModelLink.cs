@@ -1,4 +1,5 @@
 using System;
+using galnenia.view_model;
 using System.Runtime.InteropServices;
 
 namespace GALNENIA.ViewModel.Windows

@@ -28,22 +28,10 @@ namespace GALNENIA.ViewModel.Windows
 			: base(presentationModel)
 		{ }
 
-		public static unsafe PaperSizeSettingWindowPresentationModelLink LinkFrom(galnenia.view_model.PaperSizeSettingWindowPresentationModelBase* presentationModel)
+		public static PaperSizeSettingWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if (presentationModel != null)
-			{
-				// The id from getSecondPartId_ is wrapped in an IntPtr for
-				// ReferencesHandle.GetSecond. The explicit cast passes null through and throws
-				// InvalidCastException if the stored object is another type.
-				return ((PaperSizeSettingWindowPresentationModelLink)GALNENIA.Common.ReferencesHandle.GetSecond(
-					new System.IntPtr(
-						((galnenia.model.Usable*)(((byte*)(presentationModel)) + 4))->
-						getSecondPartId_())));
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PaperSizeSettingWindowPresentationModelLink>(presentationModel);
 		}
 
 		public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)

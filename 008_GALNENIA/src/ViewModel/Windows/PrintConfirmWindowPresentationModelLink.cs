@@ -9,10 +9,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
-using GALNENIA.View.File;
-using GALNENIA.View.Printer;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -48,25 +44,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrintConfirmWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrintConfirmWindowPresentationModelBase* presentationModel )
+		PrintConfirmWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// A null native model yields a null link without touching native memory, so callers
-			// passing a model pointer here must allow for a null result.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				// The handle is read in place: its address inside the model's attribute block goes
-				// to ReferencesHandle.GetSecond, and the returned IntPtr becomes a link through an
-				// explicit conversion from IntPtr.
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				return ( PrintConfirmWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrintConfirmWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

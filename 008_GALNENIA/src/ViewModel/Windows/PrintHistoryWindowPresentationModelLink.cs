@@ -10,10 +10,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
-using GALNENIA.View.Operation;
-using GALNENIA.View.File;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -71,26 +67,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrintHistoryWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrintHistoryWindowPresentationModelBase* presentationModel )
+		PrintHistoryWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// A null native model gives a null link instead of reading through the pointer.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				// GetSecond receives the address of the link handle inside the model's
-				// m_attribute, so it reads the value where it lives in native memory rather than a
-				// managed copy.
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				// Turning the IntPtr into this class uses an explicit conversion operator; C# has
-				// no built-in conversion from IntPtr to a class.
-				return ( PrintHistoryWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrintHistoryWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

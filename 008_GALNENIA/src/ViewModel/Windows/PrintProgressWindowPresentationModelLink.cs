@@ -8,8 +8,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -51,25 +49,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrintProgressWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrintProgressWindowPresentationModelBase* presentationModel )
+		PrintProgressWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// Skips the handle lookup for a null model and returns null.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				// The link handle is passed by address so that ReferencesHandle.GetSecond reads it
-				// where it lives in the native model.
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				// The explicit IntPtr-to-link conversion produces the result; the language offers
-				// no reference cast from IntPtr.
-				return ( PrintProgressWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrintProgressWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

@@ -7,8 +7,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -41,21 +39,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrinterRemoveWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrinterRemoveWindowPresentationModelBase* presentationModel )
+		PrinterRemoveWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// Null in, null out: no handle lookup happens for a missing model.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				return ( PrinterRemoveWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrinterRemoveWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

@@ -9,9 +9,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
-using GALNENIA.View.Printer;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -50,25 +47,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrinterSearchWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrinterSearchWindowPresentationModelBase* presentationModel )
+		PrinterSearchWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// Checked first because reaching the link handle means dereferencing
-			// presentationModel.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				// The handle embedded in the native model's attribute block is passed by address,
-				// so GetSecond sees the model's own copy rather than a copy made on the managed
-				// stack.
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				return ( PrinterSearchWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrinterSearchWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

@@ -8,9 +8,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
-using GALNENIA.View.Printer;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -41,24 +38,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrinterStatusWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrinterStatusWindowPresentationModelBase* presentationModel )
+		PrinterStatusWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			// A null model maps to a null link. Any non-null pointer is taken to point at a live
-			// native model, since its handle is read without further checks.
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				// The cast relies on an explicit conversion from IntPtr to this link class; C#
-				// allows no plain reference cast from IntPtr.
-				return ( PrinterStatusWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrinterStatusWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

@@ -7,8 +7,6 @@
 using System;
 using System.Runtime.InteropServices;
 using GALNENIA.Common;
-using GALNENIA.ViewModel.Common;
-using GALNENIA.ViewModel.Data;
 
 
 namespace GALNENIA.ViewModel.Windows
@@ -41,22 +39,10 @@ namespace GALNENIA.ViewModel.Windows
 		///リンクオブジェクト取得
 		///</returns>
 		public static
-		PrivacyPolicyWindowPresentationModelLink
-		LinkFrom( galnenia.view_model.PrivacyPolicyWindowPresentationModelBase* presentationModel )
+		PrivacyPolicyWindowPresentationModelLink LinkFrom(System.IntPtr presentationModel)
 		{
-			if ( presentationModel != null )
-			{
-				IntPtr         link;
-
-				// GetSecond gets the address of the handle inside the native model, and an
-				// explicit conversion turns its IntPtr result into this link.
-				link = ReferencesHandle.GetSecond( ( IntPtr )( &( presentationModel->m_attribute.m_view_presentation_link_handle ) ) );
-				return ( PrivacyPolicyWindowPresentationModelLink )link;
-			}
-			else
-			{
-				return null;
-			}
+		    // The pointer is the model's GCHandle; its callback data leads back to the link.
+		    return LinkOf<PrivacyPolicyWindowPresentationModelLink>(presentationModel);
 		}
 
 		/// <summary>

@@ -1,0 +1,46 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.GWFrameSideEffectInfoPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class GWFrameSideEffectInfoPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr nameChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    partial class GWFrameSideEffectInfoPresentationModelLink
+    {
+        private static unsafe void ManagedPModelInstallConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.GWFrameSideEffectInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void ManagedPModelInstallDestructingDelegate(void* callback)
+        {
+            galnenia.view_model.GWFrameSideEffectInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void ManagedPModelInstallNameChangedDelegate(void* callback)
+        {
+            galnenia.view_model.GWFrameSideEffectInfoPresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.ImageDrawPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class ImageDrawPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr alphaChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr dstRectChangedCallback_;
+        internal static IntPtr imageDataChangedCallback_;
+        internal static IntPtr isInscribedChangedCallback_;
+        internal static IntPtr requestStatusChangedCallback_;
+        internal static IntPtr rotateChangedCallback_;
+        internal static IntPtr zIndexChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.LineDrawPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class LineDrawPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr endPoint_100mmChangedCallback_;
+        internal static IntPtr startPoint_100mmChangedCallback_;
+        internal static IntPtr strokeChangedCallback_;
+        internal static IntPtr strokeThicknessChangedCallback_;
+        internal static IntPtr zIndexChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}

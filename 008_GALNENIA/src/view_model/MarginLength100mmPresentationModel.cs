@@ -1,0 +1,64 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.MarginLength100mmPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class MarginLength100mmPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr bottomChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr leftChangedCallback_;
+        internal static IntPtr rightChangedCallback_;
+        internal static IntPtr topChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void gbu(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gbv(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gbw(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.leftChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gbx(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.topChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gby(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.rightChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gbz(void* callback)
+        {
+            galnenia.view_model.MarginLength100mmPresentationModel.bottomChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

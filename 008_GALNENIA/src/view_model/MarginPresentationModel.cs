@@ -1,0 +1,64 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.MarginPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class MarginPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr bottomChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr leftChangedCallback_;
+        internal static IntPtr rightChangedCallback_;
+        internal static IntPtr topChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void gci(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gcj(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gck(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.leftChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gcl(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.topChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gcm(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.rightChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void gcn(void* callback)
+        {
+            galnenia.view_model.MarginPresentationModel.bottomChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

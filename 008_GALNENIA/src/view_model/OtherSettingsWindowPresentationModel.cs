@@ -1,0 +1,58 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.Windows.OtherSettingsWindowPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class OtherSettingsWindowPresentationModel : WindowPresentationModel
+    {
+        internal static IntPtr configurationInfoChangedCallback_;
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr layoutSettingsInfoChangedCallback_;
+        internal static IntPtr otherSettingsInfoChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class Module1
+    {
+        internal static unsafe void igf(void* callback)
+        {
+            galnenia.view_model.OtherSettingsWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void igg(void* callback)
+        {
+            galnenia.view_model.OtherSettingsWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void igh(void* callback)
+        {
+            galnenia.view_model.OtherSettingsWindowPresentationModel.configurationInfoChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void igi(void* callback)
+        {
+            galnenia.view_model.OtherSettingsWindowPresentationModel.otherSettingsInfoChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void igj(void* callback)
+        {
+            galnenia.view_model.OtherSettingsWindowPresentationModel.layoutSettingsInfoChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.PaperSizeDataPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class PaperSizeDataPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr displayNameChangedCallback_;
+        internal static IntPtr fixedFormPaperSize_100mmChangedCallback_;
+        internal static IntPtr idChangedCallback_;
+        internal static IntPtr isCustomChangedCallback_;
+        internal static IntPtr isSeparatorChangedCallback_;
+        internal static IntPtr itemTypeChangedCallback_;
+        internal static IntPtr nameChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    partial class PaperSizeDataPresentationModelLink
+    {
+        private static unsafe void install_constructionhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_destructionhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_displaynamechangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.displayNameChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_fixedformpapersize_100mmchangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.fixedFormPaperSize_100mmChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_idchangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.idChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_iscustomchangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.isCustomChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_isseparatorchangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.isSeparatorChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_itemtypechangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.itemTypeChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void install_namechangedhandler_(void* callback)
+        {
+            galnenia.view_model.PaperSizeDataPresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.PatternPrintParameterSizePresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class PatternPrintParameterSizePresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr nameChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class cli
+    {
+        internal static unsafe void PatternPrintParameterSizePresentationModelLink_installConstructedCallback(void* callback)
+        {
+            galnenia.view_model.PatternPrintParameterSizePresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void PatternPrintParameterSizePresentationModelLink_installDestructingCallback(void* callback)
+        {
+            galnenia.view_model.PatternPrintParameterSizePresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void PatternPrintParameterSizePresentationModelLink_installNameChangedCallback(void* callback)
+        {
+            galnenia.view_model.PatternPrintParameterSizePresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.RectDoublePresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class RectDoublePresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr heightChangedCallback_;
+        internal static IntPtr leftChangedCallback_;
+        internal static IntPtr topChangedCallback_;
+        internal static IntPtr widthChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    partial class RectDoublePresentationModelLink
+    {
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallDestructingDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallHeightChangedDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.heightChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallLeftChangedDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.leftChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallTopChangedDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.topChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void galnenia_view_model_RectDoublePresentationModelLink_InstallWidthChangedDelegate(void* callback)
+        {
+            galnenia.view_model.RectDoublePresentationModel.widthChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}
