@@ -71,11 +71,7 @@ namespace GALNENIA.ViewModel
             sharedPresentationModel_ = null;
             if (model != null)
             {
-                if (!notify)
-                {
-                    model.CallbackData = IntPtr.Zero;
-                }
-                model.Destruct();
+                model.Destruct(notify);
             }
         }
     }

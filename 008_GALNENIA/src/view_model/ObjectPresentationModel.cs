@@ -58,6 +58,11 @@ namespace galnenia.view_model
                 return null;
             }
             var model = GCHandle.FromIntPtr(pointer).Target;
+            if (model is Destructed)
+            {
+                // The model has ended: links that still hold its pointer see no model.
+                return null;
+            }
             var typed = model as T;
             if (typed == null)
             {
@@ -156,6 +161,15 @@ namespace galnenia.view_model
         /// </summary>
         public void Destruct()
         {
+            Destruct(true);
+        }
+
+        /// <summary>
+        /// Ends the model; with <paramref name="notify"/> false no callback fires (the finalizer's
+        /// path, when the view models may be gone).
+        /// </summary>
+        public void Destruct(bool notify)
+        {
             if (IsDestructed)
             {
                 return;
@@ -169,10 +183,13 @@ namespace galnenia.view_model
             }
             foreach (var child in children)
             {
-                child.Destruct();
+                child.Destruct(notify);
             }
             OnDestructing();
-            Fire(DestructingSlot);
+            if (notify)
+            {
+                Fire(DestructingSlot);
+            }
             CallbackData = IntPtr.Zero;
             if (Parent != null)
             {
@@ -183,8 +200,16 @@ namespace galnenia.view_model
             }
             if (handle_.IsAllocated)
             {
-                handle_.Free();
+                // The handle stays allocated with a marker as its target, so a pointer that a link
+                // or a callback still holds resolves to "no model" instead of to a freed handle.
+                handle_.Target = Destructed.Instance;
             }
+        }
+
+        /// <summary>The target of a destructed model's handle.</summary>
+        private sealed class Destructed
+        {
+            public static readonly Destructed Instance = new Destructed();
         }
 
         /// <summary>Releases what the model holds, before its Destructing callback.</summary>
