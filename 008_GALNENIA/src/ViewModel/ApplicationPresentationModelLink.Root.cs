@@ -66,13 +66,10 @@ namespace GALNENIA.ViewModel
             {
                 return;
             }
-            var model = ObjectPresentationModel.From<ApplicationPresentationModel>(new IntPtr(sharedPresentationModel_->model));
+            var presentationModel = sharedPresentationModel_->model;
             Block16_008.Free(sharedPresentationModel_);
             sharedPresentationModel_ = null;
-            if (model != null)
-            {
-                model.Destruct(notify);
-            }
+            EndOwnedModel(presentationModel, notify);
         }
     }
 

@@ -37,13 +37,10 @@ namespace GALNENIA.ViewModel
             {
                 return;
             }
-            var model = ObjectPresentationModel.From<DragEventDataPresentationModel>(new IntPtr(sharedPresentationModel_->model));
+            var presentationModel = sharedPresentationModel_->model;
             NativeBlock16Slot004.Free(sharedPresentationModel_);
             sharedPresentationModel_ = null;
-            if (model != null)
-            {
-                model.Destruct(notify);
-            }
+            EndOwnedModel(presentationModel, notify);
         }
     }
 }

@@ -120,6 +120,19 @@ namespace GALNENIA.ViewModel
         }
 
         /// <summary>
+        /// Ends a model that a link made itself (the links made without a pointer). With
+        /// <paramref name="notify"/> false (finalization) no callback fires.
+        /// </summary>
+        protected static void EndOwnedModel(long presentationModel, bool notify)
+        {
+            var model = ObjectPresentationModel.From<ObjectPresentationModel>(new IntPtr(presentationModel));
+            if (model != null)
+            {
+                model.Destruct(notify);
+            }
+        }
+
+        /// <summary>
         /// Lets go of the model. The model is not destroyed: it belongs to the native side, which
         /// ends it (and fires Destructing) on its own.
         /// </summary>

@@ -15,21 +15,14 @@ namespace NativeLayouts
         public long model;
         private long reserved;
 
-        /// <summary>Allocates a block holding the model pointer; free it with <see cref="Free"/>.</summary>
         public static unsafe Block16_008* Alloc(IntPtr presentationModel)
         {
-            var block = (Block16_008*)Marshal.AllocHGlobal(sizeof(Block16_008));
-            block->model = presentationModel.ToInt64();
-            block->reserved = 0;
-            return block;
+            return (Block16_008*)ModelBlock.Alloc(presentationModel);
         }
 
         public static unsafe void Free(Block16_008* block)
         {
-            if (block != null)
-            {
-                Marshal.FreeHGlobal((IntPtr)block);
-            }
+            ModelBlock.Free(block);
         }
     }
 
@@ -42,13 +35,27 @@ namespace NativeLayouts
 
         public static unsafe NativeBlock16Slot004* Alloc(IntPtr presentationModel)
         {
-            var block = (NativeBlock16Slot004*)Marshal.AllocHGlobal(sizeof(NativeBlock16Slot004));
-            block->model = presentationModel.ToInt64();
-            block->reserved = 0;
-            return block;
+            return (NativeBlock16Slot004*)ModelBlock.Alloc(presentationModel);
         }
 
         public static unsafe void Free(NativeBlock16Slot004* block)
+        {
+            ModelBlock.Free(block);
+        }
+    }
+
+    /// <summary>Allocation of the 16-byte model blocks: the model pointer in the first 8 bytes, zero after.</summary>
+    internal static class ModelBlock
+    {
+        public static unsafe void* Alloc(IntPtr presentationModel)
+        {
+            var block = (long*)Marshal.AllocHGlobal(16);
+            block[0] = presentationModel.ToInt64();
+            block[1] = 0;
+            return block;
+        }
+
+        public static unsafe void Free(void* block)
         {
             if (block != null)
             {
