@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 
 namespace TORVOVIK.Model
 {
@@ -43,7 +44,7 @@ namespace TORVOVIK.Model
         /// <summary>
         /// Uses Object.Equals, so equal values, or two nulls, raise no event and return false.
         /// </summary>
-        protected virtual Boolean SetProperty<T>(ref T field, T value, String propertyName)
+        protected virtual Boolean SetProperty<T>(ref T field, T value, [CallerMemberName] String propertyName = "")
         {
             if (Object.Equals(field, value))
             {

@@ -8,11 +8,9 @@ using GALNENIA.ViewModel.Windows;
 
 using TORVOVIK.ViewModel;
 using TORVOVIK.ViewModel.Areas;
-using TORVOVIK.ViewModel.Controls;
 using TORVOVIK.ViewModel.UserControls;
 using TORVOVIK.ViewModel.Windows;
 
-using TORVOVIK.View.Differences;
 using TORVOVIK.View.Interactions.Commands;
 
 namespace TORVOVIK.ViewModel

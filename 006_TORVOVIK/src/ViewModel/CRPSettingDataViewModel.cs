@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using GALNENIA.ViewModel;
-using EV = GALNENIA.ErrorManagement.ErrorValue;
 namespace TORVOVIK.ViewModel
 {
     /// <summary>

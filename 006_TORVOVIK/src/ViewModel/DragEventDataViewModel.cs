@@ -1,9 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Windows;
-using GALNENIA.UICore;
 using GALNENIA.ViewModel;
-using EV = GALNENIA.ErrorManagement.ErrorValue;
 
 namespace TORVOVIK.ViewModel
 {

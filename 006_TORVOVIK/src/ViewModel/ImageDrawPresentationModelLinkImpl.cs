@@ -1,4 +1,4 @@
-using PSM = GALNENIA.PresentationModel;
+using PSM = TORVOVIK.ViewModel;
 using GALNENIA = GALNENIA.ViewModel;
 
 namespace TORVOVIK.ViewModel {

@@ -1,4 +1,3 @@
-using GARSAVEX.TypeAdapter.Converter.Interface;
 using GALNENIA.ViewModel;
 using System.Windows;
 using System.Windows.Media;

@@ -18,9 +18,9 @@ namespace TORVOVIK.ViewModel
         private static readonly IReadOnlyDictionary<WinLayoutType, string> LAYOUT_TYPE_RESOURCE_MAP =
             new Dictionary<WinLayoutType, string>
         {
-            {WinLayoutType.WIN_LAYOUT_TYPE_CUSTOM,  ResourceManager.GetString("IDS_PRINTSETTING_LAYOUT_CUSTOM")},
-            {WinLayoutType.WIN_LAYOUT_TYPE_INDEX,   ResourceManager.GetString("IDS_MAIN_PRINTSETTINGS_INDEX_PATTERN_SETTINGS")},
-            {WinLayoutType.WIN_LAYOUT_TYPE_MANAGE,  ResourceManager.GetString("IDS_MAIN_PRINTSETTINGS_LAYOUT_MANAGEMENT")}
+            {WinLayoutType.CUSTOMIZING_LAYOUT, ResourceManager.GetString("IDS_PRINTSETTING_LAYOUT_CUSTOM")},
+            {WinLayoutType.CREATE_INDEX_OPERATION, ResourceManager.GetString("IDS_MAIN_PRINTSETTINGS_INDEX_PATTERN_SETTINGS")},
+            {WinLayoutType.SET_LAYOUT_OPERATION, ResourceManager.GetString("IDS_MAIN_PRINTSETTINGS_LAYOUT_MANAGEMENT")}
         };
 
         /// <summary>

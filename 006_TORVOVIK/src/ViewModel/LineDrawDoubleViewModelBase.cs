@@ -1,4 +1,3 @@
-using CNPPLPML;
 using ELREREL;
 using GALNENIA.ViewModel;
 using System;

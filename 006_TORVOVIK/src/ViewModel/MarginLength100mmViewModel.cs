@@ -1,4 +1,3 @@
-using CNPPLPML;
 using GALNENIA.ViewModel;
 using System;
 using System.Collections.ObjectModel;

@@ -661,7 +661,7 @@ namespace TORVOVIK.ViewModel {
         public static OtherSettingsInfoViewModel ViewModelFrom(GALNENIA.ViewModel.OtherSettingsInfoPresentationModelLink link) {
             if (link == null) return null;
 
-            ObjectViewModel viewModel = ObjectViewModel.ViewModelFrom(link.CallbackData);
+            object viewModel = ObjectViewModel.ViewModelFrom(link.CallbackData);
             return viewModel as OtherSettingsInfoViewModel;
         }
 

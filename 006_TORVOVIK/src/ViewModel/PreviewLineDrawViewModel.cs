@@ -7,7 +7,7 @@ namespace TORVOVIK.ViewModel
     /// <summary>
     /// プレビュー用の直線描画情報を扱うビューモデルです。
     /// </summary>
-    public class PreviewLineDrawViewModel : PreviewLineDrawViewModelBase, ILineDrawViewModel
+    public partial class PreviewLineDrawViewModel : PreviewLineDrawViewModelBase, ILineDrawViewModel
     {
         #region コンストラクタ
 

@@ -1,7 +1,6 @@
 using System;
 
 
-using GALNENIA.ViewModel.Util;
 	namespace TORVOVIK.ViewModel
 {
 

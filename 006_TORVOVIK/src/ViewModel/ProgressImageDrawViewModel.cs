@@ -1,6 +1,5 @@
 using System.Drawing;
 
-using GALNENIA.ViewModel.Util;
 	namespace TORVOVIK.ViewModel
 {
 

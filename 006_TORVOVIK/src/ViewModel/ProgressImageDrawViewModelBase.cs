@@ -3,7 +3,6 @@ using System.Linq;
 
 using System.Collections.ObjectModel;
 
-using GALNENIA.ViewModel.Util;
 	namespace TORVOVIK.ViewModel
 {
 	using System.Collections.ObjectModel;

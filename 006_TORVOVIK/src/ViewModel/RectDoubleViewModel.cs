@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 
-using GALNENIA.ViewModel.Util;
 	namespace TORVOVIK.ViewModel
 {
 

@@ -1,6 +1,5 @@
 using System.Windows.Media;
 
-using GALNENIA.ViewModel.Util;
 	namespace TORVOVIK.ViewModel
 {
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows.Controls;
-using GALNENIA =PresentationModel;
 using TORVOVIK;
 using ELREREL;
 using SYBELIX;

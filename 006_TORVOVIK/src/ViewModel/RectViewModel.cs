@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Controls;
-using GALNENIA =PresentationModel;
 using TORVOVIK;
 using ELREREL;
 using SYBELIX;

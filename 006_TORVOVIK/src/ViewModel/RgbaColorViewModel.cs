@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Media;
 using System.Windows.Controls;
-using GALNENIA =PresentationModel;
 using TORVOVIK;
 using ELREREL;
 using SYBELIX;
@@ -12,7 +11,7 @@ namespace TORVOVIK.ViewModel
 	/// <summary>
 	/// Colour view model that can produce a WPF brush for preview.
 	/// </summary>
-	public class RgbaColorViewModel : RgbaColorViewModelBase, TORVOVIK.IConvertibleToSolidColorBrush, System.IDisposable
+	public class RgbaColorViewModel : RgbaColorViewModelBase, TORVOVIK.ViewModel.IConvertibleToSolidColorBrush, System.IDisposable
     {
 		#region ViewModel members definition.
 

@@ -8,7 +8,7 @@ namespace TORVOVIK.ViewModel
     /// <summary>
     /// SelectMediaTypeWindowItemバインディングするためのViewModel
     /// </summary>
-    public class SelectMediaTypeWindowItemViewModel : GALNENIA.ViewModel.ObjectViewModel
+    public class SelectMediaTypeWindowItemViewModel : TORVOVIK.ViewModel.ObjectViewModel
     {
         /// <summary>
         /// Guards the cleanup in Dispose so that a second call only reaches the base class.

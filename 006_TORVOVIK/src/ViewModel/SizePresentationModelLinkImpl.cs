@@ -1,5 +1,5 @@
 using System;
-using PSM = GALNENIA.PresentationModel;
+using PSM = TORVOVIK.ViewModel;
 using GALNENIA = GALNENIA.ViewModel;
 
 namespace TORVOVIK.ViewModel {

@@ -24,4 +24,32 @@ namespace TORVOVIK.ViewModel
         ROTATE_180,
         ROTATE_270
     }
+
+    /// <summary>
+    /// プレビュー右クリックメニュー種別
+    /// </summary>
+    enum PresentWindowMenuConst
+    {
+        /// <summary>
+        /// The value is the Type that a native menu item holds; MenuItemViewModel maps it to the
+        /// item's caption.
+        /// </summary>
+        CREATE_IMAGESLOT = 0,
+        IMAGE_ARRANGEMENT,
+        CREATE_TEXTSLOT,
+        DELETE,
+        COPY,
+        PASTE,
+        ROTATE,
+        ROTATE_RIGHT,
+        ROTATE_LEFT,
+        EDIT_SLOT_ORDER,
+        BRING_TO_FRONT,
+        SEND_TO_BACK,
+        ARRANGE,
+        LAYOUT_ALIGNMENT,
+        LAYOUT_ALIGNMENT_CENTER,
+        LAYOUT_ALIGNMENT_HCENTER,
+        LAYOUT_ALIGNMENT_VCENTER
+    }
 }

@@ -1,4 +1,3 @@
-using SYBELIX.Resource;
 using GALNENIA.ViewModel;
 using System;
 using System.Collections.Generic;

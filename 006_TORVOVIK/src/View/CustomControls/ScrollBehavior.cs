@@ -48,7 +48,7 @@ namespace TORVOVIK.View.CustomControls
             // receive the wheel even though the preview was handled.
             var eventArg = new MouseWheelEventArgs(e.MouseDevice, e.Timestamp, e.Delta)
             {
-                RoutedEvent = MouseWheelEvent
+                RoutedEvent = UIElement.MouseWheelEvent
             };
             AssociatedObject.RaiseEvent(eventArg);
         }

@@ -162,7 +162,7 @@ namespace TORVOVIK.View.CustomControls
         }
 
         /// <summary>
-        /// 현재 Thumbnail의 추가 모드 (INSERT, ADD)
+        /// 현재 Thumbnail의 추가 모드 (INSERT, APPEND)
         /// </summary>
         public ThumbnailAddingMode AddingMode
         {
@@ -313,9 +313,9 @@ namespace TORVOVIK.View.CustomControls
                 return;
             }
 
-            // In ADD mode the line always goes after the last item, whatever the cursor position,
+            // In APPEND mode the line always goes after the last item, whatever the cursor position,
             // because the drop index is the item count.
-            if (AddingMode == ThumbnailAddingMode.ADD)
+            if (AddingMode == ThumbnailAddingMode.APPEND)
             {
                 var selectedIndex = itemCollection.Count - 1;
                 // The last container can be null while the generator has not yet realized it; the
@@ -379,8 +379,8 @@ namespace TORVOVIK.View.CustomControls
                     Debug.Assert(marginRight >= 0, "margin must be non negative number");
 
                     // Only a cursor before the midpoint of a non-final item, or any cursor when
-                    // the item is the last, decides which side; ADD mode always draws after.
-                    if (dropPosition.X < thumbnailMidX && AddingMode != ThumbnailAddingMode.ADD)
+                    // the item is the last, decides which side; APPEND mode always draws after.
+                    if (dropPosition.X < thumbnailMidX && AddingMode != ThumbnailAddingMode.APPEND)
                     {
                         // Subtracting the line thickness shifts the line left so its stroke stays
                         // inside the gap.
@@ -389,7 +389,7 @@ namespace TORVOVIK.View.CustomControls
                     else
                     {
                         // Reached for the last item when the cursor is past its midpoint, and
-                        // always in ADD mode.
+                        // always in APPEND mode.
                         verticalLineGhost_.Left = thumbnailEndX + marginRight - verticalLineGhost_.Thickness;
                     }
                 }
@@ -416,7 +416,7 @@ namespace TORVOVIK.View.CustomControls
                     double marginBottom = thumbnail.Margin.Bottom / 2;
                     Debug.Assert(marginBottom >= 0, "margin must be non negative number");
 
-                    if (dropPosition.Y < thumbnailMidY && AddingMode != ThumbnailAddingMode.ADD)
+                    if (dropPosition.Y < thumbnailMidY && AddingMode != ThumbnailAddingMode.APPEND)
                     {
                         horizontalLineGhost_.Top = thumbnailStartY - marginBottom - horizontalLineGhost_.Thickness;
                     }
@@ -765,9 +765,9 @@ namespace TORVOVIK.View.CustomControls
                 return -1;
             }
 
-            if (AddingMode == ThumbnailAddingMode.ADD)
+            if (AddingMode == ThumbnailAddingMode.APPEND)
             {
-                // ADD always appends, so the index equals the count, one past the last item.
+                // APPEND always appends, so the index equals the count, one past the last item.
                 return (int)itemCollection.Count;
             }
 

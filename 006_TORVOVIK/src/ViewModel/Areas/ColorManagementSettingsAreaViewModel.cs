@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using CNPPLPML.ViewModel.Areas;
 
 namespace TORVOVIK.ViewModel.Areas
 {

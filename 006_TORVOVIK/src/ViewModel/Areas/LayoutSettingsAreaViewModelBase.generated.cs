@@ -749,16 +749,16 @@ namespace TORVOVIK.ViewModel.Areas
       return;
     }
 
-    private global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaVisibilityViewModel visibilities_; 
+    private global::TORVOVIK.ViewModel.LayoutSettingsAreaVisibilityViewModel visibilities_; 
 
     /// <summary>
     /// Visibilities has no setter. Native alone decides which parts of the area are shown.
     /// </summary>
-    public global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaVisibilityViewModel Visibilities {
+    public global::TORVOVIK.ViewModel.LayoutSettingsAreaVisibilityViewModel Visibilities {
       get { return visibilities_; }
     }
 
-    public void VisibilitiesChanged(global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaVisibilityViewModel visibilities)
+    public void VisibilitiesChanged(global::TORVOVIK.ViewModel.LayoutSettingsAreaVisibilityViewModel visibilities)
     {
       visibilities_ = visibilities;
       RaisePropertyChanged("Visibilities");
@@ -1087,7 +1087,7 @@ namespace TORVOVIK.ViewModel.Areas
       centerAlignments_ = global::TORVOVIK.ViewModel.CenterAlignmentViewModel.ViewModelsFrom(link.CenterAlignments);
       currentCenterAlignment_ = global::TORVOVIK.ViewModel.CenterAlignmentViewModel.ViewModelFrom(link.CurrentCenterAlignment);
       isMoveSlotEnabled_ = link.IsMoveSlotEnabled;
-      visibilities_ = global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaVisibilityViewModel.ViewModelFrom(link.Visibilities);
+      visibilities_ = global::TORVOVIK.ViewModel.LayoutSettingsAreaVisibilityViewModel.ViewModelFrom(link.Visibilities);
       return;
     }
 
@@ -1790,7 +1790,7 @@ namespace TORVOVIK.ViewModel.Areas
     {
       global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaViewModelBase viewModel = (global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaViewModelBase)global::TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
       if(viewModel != null) {
-        viewModel.VisibilitiesChanged(global::TORVOVIK.ViewModel.Areas.LayoutSettingsAreaVisibilityViewModel.ViewModelFrom(((global::GALNENIA.ViewModel.Areas.LayoutSettingsAreaPresentationModelLink)viewModel.Link).Visibilities));
+        viewModel.VisibilitiesChanged(global::TORVOVIK.ViewModel.LayoutSettingsAreaVisibilityViewModel.ViewModelFrom(((global::GALNENIA.ViewModel.Areas.LayoutSettingsAreaPresentationModelLink)viewModel.Link).Visibilities));
       }
       return;
     }

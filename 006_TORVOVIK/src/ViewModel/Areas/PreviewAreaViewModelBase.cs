@@ -26,28 +26,28 @@ namespace TORVOVIK.ViewModel.Areas
             link.CallbackData = AllocCallbackData(this, link);
             // Each field is seeded from the link's current state. After this, values change only
             // through the matching *Changed callback or a two-way setter.
-            affine_MtoV_ = TORVOVIK.ViewModel.Areas.AffineTransformViewModelBase.ViewModelFrom(link.Affine_MtoV);
-            previewImageDraws_mm_ = TORVOVIK.ViewModel.Areas.PreviewImageDrawViewModelBase.ViewModelsFrom(link.PreviewImageDraws_mm);
-            previewTextDraws_mm_ = TORVOVIK.ViewModel.Areas.PreviewTextDrawViewModelBase.ViewModelsFrom(link.PreviewTextDraws_mm);
-            previewRectDraws_mm_ = TORVOVIK.ViewModel.Areas.PreviewRectDrawViewModelBase.ViewModelsFrom(link.PreviewRectDraws_mm);
+            affine_MtoV_ = TORVOVIK.ViewModel.AffineTransformViewModelBase.ViewModelFrom(link.Affine_MtoV);
+            previewImageDraws_mm_ = TORVOVIK.ViewModel.PreviewImageDrawViewModelBase.ViewModelsFrom(link.PreviewImageDraws_mm);
+            previewTextDraws_mm_ = TORVOVIK.ViewModel.PreviewTextDrawViewModelBase.ViewModelsFrom(link.PreviewTextDraws_mm);
+            previewRectDraws_mm_ = TORVOVIK.ViewModel.PreviewRectDrawViewModelBase.ViewModelsFrom(link.PreviewRectDraws_mm);
             // Collections are rebuilt through ViewModelsFrom. A null or empty native list becomes
             // an empty collection, never null, and entries with no view model are dropped.
-            auxiliaryDraws_gunit_ = TORVOVIK.ViewModel.Areas.RectDrawDoubleViewModelBase.ViewModelsFrom(link.AuxiliaryDraws_gunit);
-            iconDraws_gunit_ = TORVOVIK.ViewModel.Areas.IconDrawViewModelBase.ViewModelsFrom(link.IconDraws_gunit);
+            auxiliaryDraws_gunit_ = TORVOVIK.ViewModel.RectDrawDoubleViewModelBase.ViewModelsFrom(link.AuxiliaryDraws_gunit);
+            iconDraws_gunit_ = TORVOVIK.ViewModel.IconDrawViewModelBase.ViewModelsFrom(link.IconDraws_gunit);
             drawArea_gunit_ = TORVOVIK.ViewModel.RectDoubleViewModelBase.ViewModelFrom(link.DrawArea_gunit);
             displayArea_gunit_ = TORVOVIK.ViewModel.RectDoubleViewModelBase.ViewModelFrom(link.DisplayArea_gunit);
-            menuController_ = TORVOVIK.ViewModel.Areas.MenuControllerViewModelBase.ViewModelFrom(link.MenuController);
-            previewLineDraws_mm_ = TORVOVIK.ViewModel.Areas.PreviewLineDrawViewModelBase.ViewModelsFrom(link.PreviewLineDraws_mm);
+            menuController_ = TORVOVIK.ViewModel.MenuControllerViewModelBase.ViewModelFrom(link.MenuController);
+            previewLineDraws_mm_ = TORVOVIK.ViewModel.PreviewLineDrawViewModelBase.ViewModelsFrom(link.PreviewLineDraws_mm);
             mouseCursorType_ = link.MouseCursorType;
-            auxiliaryLineDraws_gunit_ = TORVOVIK.ViewModel.Areas.LineDrawDoubleViewModelBase.ViewModelsFrom(link.AuxiliaryLineDraws_gunit);
+            auxiliaryLineDraws_gunit_ = TORVOVIK.ViewModel.LineDrawDoubleViewModelBase.ViewModelsFrom(link.AuxiliaryLineDraws_gunit);
             // This replaces the Collapsed default on the field, so the default only matters if
             // this line is removed.
             isGWPreviewTypeSwitchVisibility_ = link.IsGWPreviewTypeSwitchVisibility;
             isGWWholePreview_ = link.IsGWWholePreview;
             isGWPrintPreview_ = link.IsGWPrintPreview;
-	  		informationArea_ = TORVOVIK.ViewModel.Areas.PreviewInformationAreaViewModelBase.ViewModelFrom(link.InformationArea);
+	  		informationArea_ = TORVOVIK.ViewModel.Areas.PreviewInformationAreaViewModel.ViewModelFrom(link.InformationArea);
             backgroundColor_ = TORVOVIK.ViewModel.RgbaColorViewModelBase.ViewModelFrom(link.BackgroundColor);
-            progressDraws_gunit_ = TORVOVIK.ViewModel.Areas.ProgressImageDrawViewModelBase.ViewModelsFrom(link.ProgressDraws_gunit);
+            progressDraws_gunit_ = TORVOVIK.ViewModel.ProgressImageDrawViewModelBase.ViewModelsFrom(link.ProgressDraws_gunit);
         }
 
         /// <summary>
@@ -91,9 +91,9 @@ namespace TORVOVIK.ViewModel.Areas
 
         bool isDisposed_;
 
-        private TORVOVIK.ViewModel.Areas.AffineTransformViewModel affine_MtoV_;
+        private TORVOVIK.ViewModel.AffineTransformViewModel affine_MtoV_;
 
-        public  TORVOVIK.ViewModel.Areas.AffineTransformViewModel Affine_MtoV
+        public  TORVOVIK.ViewModel.AffineTransformViewModel Affine_MtoV
         {   get { return affine_MtoV_; }
         }
 
@@ -101,62 +101,62 @@ namespace TORVOVIK.ViewModel.Areas
         /// This does not compare values and always raises PropertyChanged. It is virtual, so an
         /// override also runs when the native side reports a change.
         /// </summary>
-        public virtual void Affine_MtoVChanged(TORVOVIK.ViewModel.Areas.AffineTransformViewModel affine_MtoV)
+        public virtual void Affine_MtoVChanged(TORVOVIK.ViewModel.AffineTransformViewModel affine_MtoV)
         {   affine_MtoV_ = affine_MtoV;
             RaisePropertyChanged("Affine_MtoV");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewImageDrawViewModel> previewImageDraws_mm_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewImageDrawViewModel> previewImageDraws_mm_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewImageDrawViewModel> PreviewImageDraws_mm
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewImageDrawViewModel> PreviewImageDraws_mm
         {   get { return previewImageDraws_mm_; }
         }
 
-        public virtual void PreviewImageDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewImageDrawViewModel> previewImageDraws_mm)
+        public virtual void PreviewImageDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewImageDrawViewModel> previewImageDraws_mm)
         {   previewImageDraws_mm_ = previewImageDraws_mm;
             RaisePropertyChanged("PreviewImageDraws_mm");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewTextDrawViewModel> previewTextDraws_mm_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewTextDrawViewModel> previewTextDraws_mm_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewTextDrawViewModel> PreviewTextDraws_mm
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewTextDrawViewModel> PreviewTextDraws_mm
         {   get { return previewTextDraws_mm_; }
         }
 
-        public virtual void PreviewTextDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewTextDrawViewModel> previewTextDraws_mm)
+        public virtual void PreviewTextDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewTextDrawViewModel> previewTextDraws_mm)
         {   previewTextDraws_mm_ = previewTextDraws_mm;
             RaisePropertyChanged("PreviewTextDraws_mm");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewRectDrawViewModel> previewRectDraws_mm_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewRectDrawViewModel> previewRectDraws_mm_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewRectDrawViewModel> PreviewRectDraws_mm
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewRectDrawViewModel> PreviewRectDraws_mm
         {   get { return previewRectDraws_mm_; }
         }
 
-        public virtual void PreviewRectDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewRectDrawViewModel> previewRectDraws_mm)
+        public virtual void PreviewRectDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewRectDrawViewModel> previewRectDraws_mm)
         {   previewRectDraws_mm_ = previewRectDraws_mm;
             RaisePropertyChanged("PreviewRectDraws_mm");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.RectDrawDoubleViewModel> auxiliaryDraws_gunit_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.RectDrawDoubleViewModel> auxiliaryDraws_gunit_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.RectDrawDoubleViewModel> AuxiliaryDraws_gunit
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.RectDrawDoubleViewModel> AuxiliaryDraws_gunit
         {   get { return auxiliaryDraws_gunit_; }
         }
 
-        public virtual void AuxiliaryDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.RectDrawDoubleViewModel> auxiliaryDraws_gunit)
+        public virtual void AuxiliaryDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.RectDrawDoubleViewModel> auxiliaryDraws_gunit)
         {   auxiliaryDraws_gunit_ = auxiliaryDraws_gunit;
             RaisePropertyChanged("AuxiliaryDraws_gunit");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.IconDrawViewModel> iconDraws_gunit_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.IconDrawViewModel> iconDraws_gunit_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.IconDrawViewModel> IconDraws_gunit
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.IconDrawViewModel> IconDraws_gunit
         {   get { return iconDraws_gunit_; }
         }
 
-        public virtual void IconDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.IconDrawViewModel> iconDraws_gunit)
+        public virtual void IconDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.IconDrawViewModel> iconDraws_gunit)
         {   iconDraws_gunit_ = iconDraws_gunit;
             RaisePropertyChanged("IconDraws_gunit");
         }
@@ -199,24 +199,24 @@ namespace TORVOVIK.ViewModel.Areas
             RaisePropertyChanged("DisplayArea_gunit");
         }
 
-        private TORVOVIK.ViewModel.Areas.MenuControllerViewModel menuController_;
+        private TORVOVIK.ViewModel.MenuControllerViewModel menuController_;
 
-        public  TORVOVIK.ViewModel.Areas.MenuControllerViewModel MenuController
+        public  TORVOVIK.ViewModel.MenuControllerViewModel MenuController
         {   get { return menuController_; }
         }
 
-        public void MenuControllerChanged(TORVOVIK.ViewModel.Areas.MenuControllerViewModel menuController)
+        public void MenuControllerChanged(TORVOVIK.ViewModel.MenuControllerViewModel menuController)
         {   menuController_ = menuController;
             RaisePropertyChanged("MenuController");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewLineDrawViewModel> previewLineDraws_mm_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewLineDrawViewModel> previewLineDraws_mm_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewLineDrawViewModel> PreviewLineDraws_mm
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewLineDrawViewModel> PreviewLineDraws_mm
         {   get { return previewLineDraws_mm_; }
         }
 
-        public virtual void PreviewLineDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.PreviewLineDrawViewModel> previewLineDraws_mm)
+        public virtual void PreviewLineDraws_mmChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.PreviewLineDrawViewModel> previewLineDraws_mm)
         {   previewLineDraws_mm_ = previewLineDraws_mm;
             RaisePropertyChanged("PreviewLineDraws_mm");
         }
@@ -242,13 +242,13 @@ namespace TORVOVIK.ViewModel.Areas
             RaisePropertyChanged("MouseCursorType");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.LineDrawDoubleViewModel> auxiliaryLineDraws_gunit_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.LineDrawDoubleViewModel> auxiliaryLineDraws_gunit_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.LineDrawDoubleViewModel> AuxiliaryLineDraws_gunit
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.LineDrawDoubleViewModel> AuxiliaryLineDraws_gunit
         {   get { return auxiliaryLineDraws_gunit_; }
         }
 
-        public virtual void AuxiliaryLineDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.LineDrawDoubleViewModel> auxiliaryLineDraws_gunit)
+        public virtual void AuxiliaryLineDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.LineDrawDoubleViewModel> auxiliaryLineDraws_gunit)
         {   auxiliaryLineDraws_gunit_ = auxiliaryLineDraws_gunit;
             RaisePropertyChanged("AuxiliaryLineDraws_gunit");
         }
@@ -343,13 +343,13 @@ namespace TORVOVIK.ViewModel.Areas
             RaisePropertyChanged("BackgroundColor");
         }
 
-        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.ProgressImageDrawViewModel> progressDraws_gunit_;
+        private System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.ProgressImageDrawViewModel> progressDraws_gunit_;
 
-        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.ProgressImageDrawViewModel> ProgressDraws_gunit
+        public  System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.ProgressImageDrawViewModel> ProgressDraws_gunit
         {   get { return progressDraws_gunit_; }
         }
 
-        public virtual void ProgressDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.Areas.ProgressImageDrawViewModel> progressDraws_gunit)
+        public virtual void ProgressDraws_gunitChanged(System.Collections.ObjectModel.ObservableCollection<TORVOVIK.ViewModel.ProgressImageDrawViewModel> progressDraws_gunit)
         {   progressDraws_gunit_ = progressDraws_gunit;
             RaisePropertyChanged("ProgressDraws_gunit");
         }
@@ -496,42 +496,42 @@ namespace TORVOVIK.ViewModel.Areas
         private static void Affine_MtoVChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.Affine_MtoVChanged(TORVOVIK.ViewModel.Areas.AffineTransformViewModelBase.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).Affine_MtoV));
+            {   viewModel.Affine_MtoVChanged(TORVOVIK.ViewModel.AffineTransformViewModelBase.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).Affine_MtoV));
             }
         }
 
         private static void PreviewImageDraws_mmChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.PreviewImageDraws_mmChanged(TORVOVIK.ViewModel.Areas.PreviewImageDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewImageDraws_mm));
+            {   viewModel.PreviewImageDraws_mmChanged(TORVOVIK.ViewModel.PreviewImageDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewImageDraws_mm));
             }
         }
 
         private static void PreviewTextDraws_mmChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.PreviewTextDraws_mmChanged(TORVOVIK.ViewModel.Areas.PreviewTextDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewTextDraws_mm));
+            {   viewModel.PreviewTextDraws_mmChanged(TORVOVIK.ViewModel.PreviewTextDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewTextDraws_mm));
             }
         }
 
         private static void PreviewRectDraws_mmChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.PreviewRectDraws_mmChanged(TORVOVIK.ViewModel.Areas.PreviewRectDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewRectDraws_mm));
+            {   viewModel.PreviewRectDraws_mmChanged(TORVOVIK.ViewModel.PreviewRectDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewRectDraws_mm));
             }
         }
 
         private static void AuxiliaryDraws_gunitChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.AuxiliaryDraws_gunitChanged(TORVOVIK.ViewModel.Areas.RectDrawDoubleViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).AuxiliaryDraws_gunit));
+            {   viewModel.AuxiliaryDraws_gunitChanged(TORVOVIK.ViewModel.RectDrawDoubleViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).AuxiliaryDraws_gunit));
             }
         }
 
         private static void IconDraws_gunitChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.IconDraws_gunitChanged(TORVOVIK.ViewModel.Areas.IconDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).IconDraws_gunit));
+            {   viewModel.IconDraws_gunitChanged(TORVOVIK.ViewModel.IconDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).IconDraws_gunit));
             }
         }
 
@@ -552,14 +552,14 @@ namespace TORVOVIK.ViewModel.Areas
         private static void MenuControllerChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.MenuControllerChanged(TORVOVIK.ViewModel.Areas.MenuControllerViewModelBase.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).MenuController));
+            {   viewModel.MenuControllerChanged(TORVOVIK.ViewModel.MenuControllerViewModelBase.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).MenuController));
             }
         }
 
         private static void PreviewLineDraws_mmChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.PreviewLineDraws_mmChanged(TORVOVIK.ViewModel.Areas.PreviewLineDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewLineDraws_mm));
+            {   viewModel.PreviewLineDraws_mmChanged(TORVOVIK.ViewModel.PreviewLineDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).PreviewLineDraws_mm));
             }
         }
 
@@ -573,7 +573,7 @@ namespace TORVOVIK.ViewModel.Areas
         private static void AuxiliaryLineDraws_gunitChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.AuxiliaryLineDraws_gunitChanged(TORVOVIK.ViewModel.Areas.LineDrawDoubleViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).AuxiliaryLineDraws_gunit));
+            {   viewModel.AuxiliaryLineDraws_gunitChanged(TORVOVIK.ViewModel.LineDrawDoubleViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).AuxiliaryLineDraws_gunit));
             }
         }
 
@@ -601,7 +601,7 @@ namespace TORVOVIK.ViewModel.Areas
         private static void InformationAreaChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.InformationAreaChanged(TORVOVIK.ViewModel.Areas.PreviewInformationAreaViewModelBase.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).InformationArea));
+            {   viewModel.InformationAreaChanged(TORVOVIK.ViewModel.Areas.PreviewInformationAreaViewModel.ViewModelFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).InformationArea));
             }
         }
 
@@ -615,7 +615,7 @@ namespace TORVOVIK.ViewModel.Areas
         private static void ProgressDraws_gunitChangedCallback(System.IntPtr data)
         {   var viewModel = (TORVOVIK.ViewModel.Areas.PreviewAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
-            {   viewModel.ProgressDraws_gunitChanged(TORVOVIK.ViewModel.Areas.ProgressImageDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).ProgressDraws_gunit));
+            {   viewModel.ProgressDraws_gunitChanged(TORVOVIK.ViewModel.ProgressImageDrawViewModelBase.ViewModelsFrom(((GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink)viewModel.Link).ProgressDraws_gunit));
             }
         }
     } // PreviewAreaViewModelBase

@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.Windows;
 
 using GALNENIA.ViewModel;
-using GALNENIA.Flags;
 
 namespace TORVOVIK.ViewModel.Areas {
     /// <summary>

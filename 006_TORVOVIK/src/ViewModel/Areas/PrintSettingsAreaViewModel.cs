@@ -1,6 +1,3 @@
-using GALNENIA.AnyCPU.Helper.Defines;
-using CNPPLPML.ViewModel;
-using GALNENIA.Utility.Logger;
 using System;
 
 namespace TORVOVIK.ViewModel.Areas

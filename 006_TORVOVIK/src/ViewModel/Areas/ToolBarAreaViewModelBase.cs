@@ -1,13 +1,8 @@
 using System;
-using GALNENIA.Log;
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
-using GALNENIA.View;
-using GALNENIA.View.Interactions.Requests;
 using TORVOVIK.View.Interactions.Commands;
 
-using GALNENIA.View.Request;
-using TORVOVIK.View.Request;
 using System.Collections.ObjectModel;
 using System.Windows;
 
@@ -628,7 +623,7 @@ namespace TORVOVIK.ViewModel.Areas
         /// </summary>
         private static void DisplayPreviewScaleStringChangedCallback(System.IntPtr data)
         {
-            ToolBarAreaViewModelBase viewModel = (ToolBarAreaViewModelBase)GALNENIA.ViewModel.ObjectViewModel.ViewModelFrom(data);
+            ToolBarAreaViewModelBase viewModel = (ToolBarAreaViewModelBase)TORVOVIK.ViewModel.ObjectViewModel.ViewModelFrom(data);
             if (viewModel != null)
             {
                 GALNENIA.ViewModel.Areas.ToolBarAreaPresentationModelLink link = (GALNENIA.ViewModel.Areas.ToolBarAreaPresentationModelLink)viewModel.Link;

@@ -8,7 +8,6 @@ using GALNENIA.ViewModel.Windows;
 using TORVOVIK.View.Service.Interface;
 using TORVOVIK.View.Interactions.Behaviors;
 using TORVOVIK.View.Interactions.Commands;
-using TORVOVIK.View.Interactions.ValidationRule;
 
 
 namespace TORVOVIK.ViewModel.Windows

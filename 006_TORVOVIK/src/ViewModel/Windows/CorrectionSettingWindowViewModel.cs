@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Windows;
-using GALNENIA.Log;
 using TORVOVIK.View.Service.Interface;
 
 namespace TORVOVIK.ViewModel.Windows

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 
-using CNPPLPML.Properties;
-
 using TORVOVIK.View.Interactions.Commands;
 
 using GALNENIA.Utility;

@@ -1,7 +1,5 @@
 using System;
 
-using CNPPLPML.Properties;
-
 using TORVOVIK.View.Interactions.Commands;
 
 using GALNENIA.Utility;

@@ -639,7 +639,7 @@ namespace TORVOVIK.ViewModel.Windows
                         systemDidChangeMonitorProfileCommand_ = null;
                     }
 
-                    selfPointer_      = IntPtr.Zero;
+                    selfPointer_      = null;
                     // Link is cleared before the callback data is freed. After this, any late
                     // native callback that still resolves this object would hit a null Link.
                     Link              = null;

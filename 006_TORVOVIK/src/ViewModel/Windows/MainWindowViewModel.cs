@@ -5,13 +5,10 @@ using System.Diagnostics;
 using System.Runtime.InteropServices;
 using System.Windows;
 using Microsoft.Win32;
-using GALNENIA.Resource;
 using TORVOVIK;
-using TORVOVIK.Model.Assistant;
 using TORVOVIK.View.Windows;
 using TORVOVIK.View.Interactions.Commands;
 using GALNENIA.ViewModel;
-using AppSettings = ELREREL.ConfigurationUtility.Properties.Settings;
 #endregion
 namespace TORVOVIK.ViewModel.Windows
 {

@@ -41,19 +41,19 @@ namespace TORVOVIK.ViewModel.Windows
 		public bool IsEditEnabled
 		{
 			get => isEditEnabled_;
-			set => SetProperty(ref isEditEnabled_, value);
+			set => SetProperty(ref isEditEnabled_, value, "IsEditEnabled");
 		}
 
 		public bool IsRemoveEnabled
 		{
 			get => isRemoveEnabled_;
-			set => SetProperty(ref isRemoveEnabled_, value);
+			set => SetProperty(ref isRemoveEnabled_, value, "IsRemoveEnabled");
 		}
 
 		public bool IsCommitEnabled
 		{
 			get => isCommitEnabled_;
-			set => SetProperty(ref isCommitEnabled_, value);
+			set => SetProperty(ref isCommitEnabled_, value, "IsCommitEnabled");
 		}
 
 		#endregion

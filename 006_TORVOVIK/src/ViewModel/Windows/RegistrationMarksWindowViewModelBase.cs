@@ -4,8 +4,6 @@ namespace TORVOVIK.ViewModel.Windows
     using System.Windows;
 	using System.Windows.Controls;
 	using System.Collections.ObjectModel;
-	using TORVOVIK.View.Interactions.Delegates;
-	using TORVOVIK.View.Interactions.Extensions;
 	using commands = TORVOVIK.View.Interactions.Commands;	
 	/// <summary>
 	/// Base view model for the registration marks dialog: each property mirrors a value held by the

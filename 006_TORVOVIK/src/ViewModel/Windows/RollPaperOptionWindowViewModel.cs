@@ -3,8 +3,6 @@ namespace TORVOVIK.ViewModel.Windows
     using System;
     using System.Windows;
 	using System.Windows.Controls;
-	using TORVOVIK.View.Interactions.Delegates;
-	using TORVOVIK.View.Interactions.Extensions;
 	using commands = TORVOVIK.View.Interactions.Commands;	
     /// <summary>
     /// Concrete roll paper option view model; the behaviour lives in the base class, and this class

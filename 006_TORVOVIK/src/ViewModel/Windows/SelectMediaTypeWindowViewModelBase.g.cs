@@ -3,13 +3,8 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using TORVOVIK.Utility;
 using TORVOVIK.View.Interactions.Commands;
-using TORVOVIK.ViewModel.CanvasUI;
-using TORVOVIK.ViewModel.Resources;
-using TORVOVIK.ViewModel.Structures;
 using GALNENIA.Utility;
 using GALNENIA.ViewModel;
-using GALNENIA.ViewModel.Resources;
-using GALNENIA.ViewModel.Structures;
 
 
 namespace TORVOVIK.ViewModel.Windows

@@ -2,8 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Media;
-using TORVOVIK.ViewModel.CanvasUI;
-using TORVOVIK.ViewModel.Structures;
 using TORVOVIK.View.Interactions.Commands;
 using TORVOVIK.Utility;
 using GALNENIA.Utility;

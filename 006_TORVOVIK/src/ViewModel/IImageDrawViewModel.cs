@@ -1,0 +1,9 @@
+namespace TORVOVIK.ViewModel
+{
+    /// <summary>
+    /// 画像描画ビューモデル
+    /// </summary>
+    public interface IImageDrawViewModel : IDrawViewModel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace TORVOVIK.ViewModel
+{
+    /// <summary>
+    /// テキスト描画ビューモデル
+    /// </summary>
+    public interface ITextDrawViewModel : IDrawViewModel
+    {
+    }
+}
