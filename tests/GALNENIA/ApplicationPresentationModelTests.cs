@@ -238,18 +238,6 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
-        public void InitializeOpensTheMainWindow()
-        {
-            MakeRoot();
-
-            link_.Initialize();
-
-            Assert.Single(Calls("MainWindow.Constructed"));
-            Assert.NotNull(link_.MainWindow);
-            Assert.Equal(0, link_.ShowWindowType);
-        }
-
-        [Fact]
         public void APropertySetThroughTheLinkFiresItsChangedCallbackWithTheCallbackData()
         {
             MakeRoot();

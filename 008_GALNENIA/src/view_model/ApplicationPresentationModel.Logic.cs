@@ -70,15 +70,6 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// The view model has read the model: the application starts by showing its main window.
-        /// </summary>
-        public override void Initialize()
-        {
-            base.Initialize();
-            OpenMainWindow();
-        }
-
-        /// <summary>
         /// Makes the main window's model, announces it through the main window's Constructed
         /// callback and then through MainWindowChanged. A second call while it is open does nothing.
         /// </summary>
