@@ -1,5 +1,6 @@
 using System;
 using System.Windows;
+using System.Windows.Data;
 using PrintJobManager.ViewModel;
 using PrintJobManager.View.Windows;
 
@@ -76,6 +77,9 @@ namespace PrintJobManager.Startup
 				Shutdown();
 				return;
 			}
+
+			// The job list changes on the observer's thread, so WPF must synchronise its binding.
+			BindingOperations.EnableCollectionSynchronization( mainVM.PrintJobManagementAreaViewModel.JobList, new object() );
 
 			// make MainWindow instance
 			MainWindow = new MainWindow() { DataContext = mainVM };

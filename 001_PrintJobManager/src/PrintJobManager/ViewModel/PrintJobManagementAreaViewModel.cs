@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Windows;
-using System.Windows.Data;
 using System.Windows.Input;
 using TORVOVIK.View.Interactions.Commands;
 
@@ -55,23 +53,9 @@ namespace PrintJobManager.ViewModel
         public PJMObservableCollection<PrintJobViewModel> JobList
         {
             get { return jobList_; }
-            private set
-            {
-                // The old collection is released from binding synchronisation before being
-                // replaced, so its lock object is not kept alive.
-                if (JobList != null)
-                {
-                    // It is not necessary in WPF4.5 or later. Because with 4.5, collections are automatically updated across multiple threads.
-                    BindingOperations.DisableCollectionSynchronization(JobList);
-                }
-                this.SetProperty(ref this.jobList_, value);
-                if (JobList != null)
-                {
-                    // A new lock object is registered for each collection, so WPF can take the
-                    // list's changes from the observer's thread.
-                    BindingOperations.EnableCollectionSynchronization(JobList, new object());
-                }
-            }
+            // WPF's binding synchronisation for the observer's thread is enabled by App, so this
+            // view model stays clear of WPF types.
+            private set { this.SetProperty(ref this.jobList_, value); }
         }
 
         /// <summary>Gets/sets can suspend</summary>
@@ -225,20 +209,17 @@ namespace PrintJobManager.ViewModel
         /// <returns>true: success / false: fail</returns>
         public bool TryInit(string path)
         {
+            // UI thread must generate object: TryInit runs on it (App.OnStartup). The list is made
+            // before setup, because the observer may call back as soon as it is set up.
+            this.JobList = new PJMObservableCollection<PrintJobViewModel>();
             this.JobObserver = new pjm.SendJobThreadManagerLink();
-            // On failure the list is never created and the handler is never attached; the caller
-            // should treat the object as unusable.
+            // On failure the handler is never attached; the caller should treat the object as
+            // unusable.
             if (JobObserver.setup(path, JobListChanged) == false)
             {
                 return false;
             }
             this.PropertyChanged += this.MyPropertyChanged;
-            // UI access process via dispatch
-            Application.Current.Dispatcher.Invoke(delegate
-            {
-                // UI thread must generate object
-                this.JobList = new PJMObservableCollection<PrintJobViewModel>();
-            });
             return true;
         }
 
@@ -319,7 +300,7 @@ namespace PrintJobManager.ViewModel
         private void JobListChanged(IDictionary<string, pjm.JobDataViewModelLink> jobList)
         {
             // Runs on the observer's callback thread; the list changes rely on the synchronisation
-            // enabled in the JobList setter.
+            // that App enables for JobList.
             UpdateJobList(JobList, jobList);
             SelectedJobChanged(this);
             // Counts the displayed jobs after exclusion; an empty or missing list gives zero,

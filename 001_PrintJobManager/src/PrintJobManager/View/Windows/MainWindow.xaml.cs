@@ -14,8 +14,26 @@ namespace PrintJobManager.View.Windows
         /// </summary>
         public MainWindow()
         {
-            // The view model and its events are connected elsewhere.
+            // The view model is set by App; its window events are handed on below.
             this.InitializeComponent();
+        }
+
+        /// <summary>Hands Closing to the view model, which hides the window instead</summary>
+        private void MainWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            (this.DataContext as MainWindowViewModel)?.MainWindowClosing(sender, e);
+        }
+
+        /// <summary>Hands Closed to the view model</summary>
+        private void MainWindow_Closed(object sender, System.EventArgs e)
+        {
+            (this.DataContext as MainWindowViewModel)?.MainWindowClosed(sender, e);
+        }
+
+        /// <summary>Hands Activated to the view model</summary>
+        private void MainWindow_Activated(object sender, System.EventArgs e)
+        {
+            (this.DataContext as MainWindowViewModel)?.MainWindowActivated(sender, e);
         }
     }
 }
