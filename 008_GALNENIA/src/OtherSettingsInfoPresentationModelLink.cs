@@ -383,6 +383,194 @@ namespace GALNENIA
 			#endregion
 
 			#endregion
+
+			private galnenia.view_model.OtherSettingsInfoPresentationModel OtherSettingsInfoModel
+			{
+				get { return ModelAs<galnenia.view_model.OtherSettingsInfoPresentationModel>(); }
+			}
+
+			public bool IsShowPrintableArea
+			{
+				get { return OtherSettingsInfoModel.IsShowPrintableArea; }
+				set { OtherSettingsInfoModel.IsShowPrintableArea = value; }
+			}
+
+			public bool IsShowUsingHightDefinition
+			{
+				get { return OtherSettingsInfoModel.IsShowUsingHightDefinition; }
+				set { OtherSettingsInfoModel.IsShowUsingHightDefinition = value; }
+			}
+
+			public bool IsReflectColorAdjustInPreview
+			{
+				get { return OtherSettingsInfoModel.IsReflectColorAdjustInPreview; }
+				set { OtherSettingsInfoModel.IsReflectColorAdjustInPreview = value; }
+			}
+
+			public bool IsTargetOfCurrentImage
+			{
+				get { return OtherSettingsInfoModel.IsTargetOfCurrentImage; }
+				set { OtherSettingsInfoModel.IsTargetOfCurrentImage = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> Languages
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.Languages); }
+				set { OtherSettingsInfoModel.Languages = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentLanguageIndex
+			{
+				get { return OtherSettingsInfoModel.CurrentLanguageIndex; }
+				set { OtherSettingsInfoModel.CurrentLanguageIndex = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> DPPcolorMatchings
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.DPPcolorMatchings); }
+				set { OtherSettingsInfoModel.DPPcolorMatchings = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentMatchingTypeIndexDPP
+			{
+				get { return OtherSettingsInfoModel.CurrentMatchingTypeIndexDPP; }
+				set { OtherSettingsInfoModel.CurrentMatchingTypeIndexDPP = value; }
+			}
+
+			public string SelectedDPPMonitorProfileName
+			{
+				get { return OtherSettingsInfoModel.SelectedDPPMonitorProfileName; }
+				set { OtherSettingsInfoModel.SelectedDPPMonitorProfileName = value; }
+			}
+
+			public bool IsDPPReferenceButtonEnabled
+			{
+				get { return OtherSettingsInfoModel.IsDPPReferenceButtonEnabled; }
+				set { OtherSettingsInfoModel.IsDPPReferenceButtonEnabled = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> PSColorMatchings
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.PSColorMatchings); }
+				set { OtherSettingsInfoModel.PSColorMatchings = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentMatchingTypeIndexPS
+			{
+				get { return OtherSettingsInfoModel.CurrentMatchingTypeIndexPS; }
+				set { OtherSettingsInfoModel.CurrentMatchingTypeIndexPS = value; }
+			}
+
+			public string SelectedPSMonitorProfileName
+			{
+				get { return OtherSettingsInfoModel.SelectedPSMonitorProfileName; }
+				set { OtherSettingsInfoModel.SelectedPSMonitorProfileName = value; }
+			}
+
+			public bool IsPSReferenceButtonEnabled
+			{
+				get { return OtherSettingsInfoModel.IsPSReferenceButtonEnabled; }
+				set { OtherSettingsInfoModel.IsPSReferenceButtonEnabled = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> PSEColorMatchings
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.PSEColorMatchings); }
+				set { OtherSettingsInfoModel.PSEColorMatchings = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentMatchingTypeIndexPSE
+			{
+				get { return OtherSettingsInfoModel.CurrentMatchingTypeIndexPSE; }
+				set { OtherSettingsInfoModel.CurrentMatchingTypeIndexPSE = value; }
+			}
+
+			public string SelectedPSEMonitorProfileName
+			{
+				get { return OtherSettingsInfoModel.SelectedPSEMonitorProfileName; }
+				set { OtherSettingsInfoModel.SelectedPSEMonitorProfileName = value; }
+			}
+
+			public bool IsPSEReferenceButtonEnabled
+			{
+				get { return OtherSettingsInfoModel.IsPSEReferenceButtonEnabled; }
+				set { OtherSettingsInfoModel.IsPSEReferenceButtonEnabled = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> PSLRColorMatchings
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.PSLRColorMatchings); }
+				set { OtherSettingsInfoModel.PSLRColorMatchings = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentMatchingTypeIndexPSLR
+			{
+				get { return OtherSettingsInfoModel.CurrentMatchingTypeIndexPSLR; }
+				set { OtherSettingsInfoModel.CurrentMatchingTypeIndexPSLR = value; }
+			}
+
+			public string SelectedPSLRMonitorProfileName
+			{
+				get { return OtherSettingsInfoModel.SelectedPSLRMonitorProfileName; }
+				set { OtherSettingsInfoModel.SelectedPSLRMonitorProfileName = value; }
+			}
+
+			public bool IsPSLRReferenceButtonEnabled
+			{
+				get { return OtherSettingsInfoModel.IsPSLRReferenceButtonEnabled; }
+				set { OtherSettingsInfoModel.IsPSLRReferenceButtonEnabled = value; }
+			}
+
+			public System.Collections.ObjectModel.ObservableCollection<string> PPLColorMatchings
+			{
+				get { return new System.Collections.ObjectModel.ObservableCollection<string>(OtherSettingsInfoModel.PPLColorMatchings); }
+				set { OtherSettingsInfoModel.PPLColorMatchings = value == null ? new System.Collections.Generic.List<string>() : new System.Collections.Generic.List<string>(value); }
+			}
+
+			public int CurrentMatchingTypeIndexPPL
+			{
+				get { return OtherSettingsInfoModel.CurrentMatchingTypeIndexPPL; }
+				set { OtherSettingsInfoModel.CurrentMatchingTypeIndexPPL = value; }
+			}
+
+			public string SelectedPPLMonitorProfileName
+			{
+				get { return OtherSettingsInfoModel.SelectedPPLMonitorProfileName; }
+				set { OtherSettingsInfoModel.SelectedPPLMonitorProfileName = value; }
+			}
+
+			public bool IsPPLReferenceButtonEnabled
+			{
+				get { return OtherSettingsInfoModel.IsPPLReferenceButtonEnabled; }
+				set { OtherSettingsInfoModel.IsPPLReferenceButtonEnabled = value; }
+			}
+
+			public bool UseOnlyApplyPreview
+			{
+				get { return OtherSettingsInfoModel.UseOnlyApplyPreview; }
+				set { OtherSettingsInfoModel.UseOnlyApplyPreview = value; }
+			}
+
+			public bool UseApplyPreviewThumbnail
+			{
+				get { return OtherSettingsInfoModel.UseApplyPreviewThumbnail; }
+				set { OtherSettingsInfoModel.UseApplyPreviewThumbnail = value; }
+			}
+
+			public void ColorMatchingChanged()
+			{
+				OtherSettingsInfoModel.ColorMatchingChanged();
+			}
+
+			public void ShowReferenceDialog(int index)
+			{
+				OtherSettingsInfoModel.ShowReferenceDialog(index);
+			}
+
+			public void SetDefaultOtherSetting()
+			{
+				OtherSettingsInfoModel.SetDefaultOtherSetting();
+			}
 		}
 	}
 }

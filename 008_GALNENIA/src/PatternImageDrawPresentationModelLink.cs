@@ -127,6 +127,50 @@ namespace GALNENIA
 			#endregion
 
 			#endregion
+
+			private galnenia.view_model.PatternImageDrawPresentationModel PatternImageDrawModel
+			{
+				get { return ModelAs<galnenia.view_model.PatternImageDrawPresentationModel>(); }
+			}
+
+			/// <summary>The model's image file bytes decoded for the view; null while the model has no image.</summary>
+			public System.Windows.Media.Imaging.BitmapSource ImageData
+			{
+				get
+				{
+					var data = PatternImageDrawModel.ImageData;
+					if (data == null)
+					{
+						return null;
+					}
+					return System.Windows.Media.Imaging.BitmapFrame.Create(new System.IO.MemoryStream(data), System.Windows.Media.Imaging.BitmapCreateOptions.None, System.Windows.Media.Imaging.BitmapCacheOption.OnLoad);
+				}
+			}
+
+			public RectDoublePresentationModelLink DstRect
+			{
+				get { return LinkOf<RectDoublePresentationModelLink>(PatternImageDrawModel.DstRect); }
+			}
+
+			public RectPresentationModelLink SrcRect
+			{
+				get { return LinkOf<RectPresentationModelLink>(PatternImageDrawModel.SrcRect); }
+			}
+
+			public int Alpha
+			{
+				get { return PatternImageDrawModel.Alpha; }
+			}
+
+			public int Rotate
+			{
+				get { return PatternImageDrawModel.Rotate; }
+			}
+
+			public int ZIndex
+			{
+				get { return PatternImageDrawModel.ZIndex; }
+			}
 		}
 	}
 }

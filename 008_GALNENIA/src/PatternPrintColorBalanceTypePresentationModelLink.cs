@@ -71,6 +71,17 @@ namespace GALNENIA
 			#endregion
 
 			#endregion
+
+			private galnenia.view_model.PatternPrintColorBalanceTypePresentationModel PatternPrintColorBalanceTypeModel
+			{
+				get { return ModelAs<galnenia.view_model.PatternPrintColorBalanceTypePresentationModel>(); }
+			}
+
+			public string Name
+			{
+				get { return PatternPrintColorBalanceTypeModel.Name; }
+				set { PatternPrintColorBalanceTypeModel.Name = value; }
+			}
 		}
 	}
 }

@@ -71,6 +71,17 @@ namespace GALNENIA
 			#endregion
 
 			#endregion
+
+			private galnenia.view_model.PatternPrintParameterSizePresentationModel PatternPrintParameterSizeModel
+			{
+				get { return ModelAs<galnenia.view_model.PatternPrintParameterSizePresentationModel>(); }
+			}
+
+			public string Name
+			{
+				get { return PatternPrintParameterSizeModel.Name; }
+				set { PatternPrintParameterSizeModel.Name = value; }
+			}
 		}
 	}
 }

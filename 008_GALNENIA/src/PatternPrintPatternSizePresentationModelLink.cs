@@ -71,6 +71,17 @@ namespace GALNENIA
 			#endregion
 
 			#endregion
+
+			private galnenia.view_model.PatternPrintPatternSizePresentationModel PatternPrintPatternSizeModel
+			{
+				get { return ModelAs<galnenia.view_model.PatternPrintPatternSizePresentationModel>(); }
+			}
+
+			public string Name
+			{
+				get { return PatternPrintPatternSizeModel.Name; }
+				set { PatternPrintPatternSizeModel.Name = value; }
+			}
 		}
 	}
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Windows.Media.Imaging;
+using System.Windows;
 using System.Runtime.InteropServices;
 using NativeLayouts;
 
@@ -113,5 +115,38 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate canDRPChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate thumbnailChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate drpTitleChangedDelegate_;
+
+        private galnenia.view_model.CRPSettingDataPresentationModel CRPSettingDataModel
+        {
+            get { return ModelAs<galnenia.view_model.CRPSettingDataPresentationModel>(); }
+        }
+
+        public bool IsCRP
+        {
+            get { return CRPSettingDataModel.IsCRP; }
+            set { CRPSettingDataModel.IsCRP = value; }
+        }
+
+        public bool IsDRP
+        {
+            get { return CRPSettingDataModel.IsDRP; }
+            set { CRPSettingDataModel.IsDRP = value; }
+        }
+
+        public Visibility CanDRP
+        {
+            get { return (Visibility)CRPSettingDataModel.CanDRP; }
+        }
+
+        public BitmapSource Thumbnail
+        {
+            get { return (BitmapSource)CRPSettingDataModel.Thumbnail; }
+        }
+
+        public string DrpTitle
+        {
+            get { return CRPSettingDataModel.DrpTitle; }
+            set { CRPSettingDataModel.DrpTitle = value; }
+        }
     }
 }

@@ -47,5 +47,22 @@ namespace GALNENIA.ViewModel
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallNameChangedDelegate(fpointer.ToPointer());
 		}
+
+		private galnenia.view_model.CenterAlignmentPresentationModel CenterAlignmentModel
+		{
+			get { return ModelAs<galnenia.view_model.CenterAlignmentPresentationModel>(); }
+		}
+
+		public int Id
+		{
+			get { return CenterAlignmentModel.Id; }
+			set { CenterAlignmentModel.Id = value; }
+		}
+
+		public string Name
+		{
+			get { return CenterAlignmentModel.Name; }
+			set { CenterAlignmentModel.Name = value; }
+		}
 	}
 }

@@ -54,5 +54,15 @@ namespace GALNENIA.ViewModel
             private static CallbackDelegate destructingDelegate_;
             private static CallbackDelegate clipRectChangedDelegate_;
         #endregion
+
+        private galnenia.view_model.ClipAreaInfoPresentationModel ClipAreaInfoModel
+        {
+            get { return ModelAs<galnenia.view_model.ClipAreaInfoPresentationModel>(); }
+        }
+
+        public RectDoublePresentationModelLink ClipRect
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(ClipAreaInfoModel.ClipRect); }
+        }
     }
 }

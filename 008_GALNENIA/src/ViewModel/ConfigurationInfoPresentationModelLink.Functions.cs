@@ -1,4 +1,9 @@
 using System;
+using galnenia.view_model;
+using System.Windows;
+using System.Linq;
+using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace GALNENIA.ViewModel
@@ -196,6 +201,159 @@ namespace GALNENIA.ViewModel
         {
             printOneWayVisibilityChangedDelegate_ = @delegate;
             Module1.fpz(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+
+        private galnenia.view_model.ConfigurationInfoPresentationModel ConfigurationInfoModel
+        {
+            get { return ModelAs<galnenia.view_model.ConfigurationInfoPresentationModel>(); }
+        }
+
+        public bool IsPrintPageByPage
+        {
+            get { return ConfigurationInfoModel.IsPrintPageByPage; }
+            set { ConfigurationInfoModel.IsPrintPageByPage = value; }
+        }
+
+        public bool IsPrintUnits
+        {
+            get { return ConfigurationInfoModel.IsPrintUnits; }
+            set { ConfigurationInfoModel.IsPrintUnits = value; }
+        }
+
+        public bool IsPrintUnitsEnabled
+        {
+            get { return ConfigurationInfoModel.IsPrintUnitsEnabled; }
+        }
+
+        public ObservableCollection<string> MarginBorderlessLevels
+        {
+            get { return new ObservableCollection<string>(ConfigurationInfoModel.MarginBorderlessLevels); }
+            set { ConfigurationInfoModel.MarginBorderlessLevels = value == null ? new List<string>() : value.ToList(); }
+        }
+
+        public int CurrentMarginBorderlessIndex
+        {
+            get { return ConfigurationInfoModel.CurrentMarginBorderlessIndex; }
+            set { ConfigurationInfoModel.CurrentMarginBorderlessIndex = value; }
+        }
+
+        public bool IsPrintTopQuality
+        {
+            get { return ConfigurationInfoModel.IsPrintTopQuality; }
+            set { ConfigurationInfoModel.IsPrintTopQuality = value; }
+        }
+
+        public bool UseMilimeter
+        {
+            get { return ConfigurationInfoModel.UseMilimeter; }
+            set { ConfigurationInfoModel.UseMilimeter = value; }
+        }
+
+        public bool UseInch
+        {
+            get { return ConfigurationInfoModel.UseInch; }
+            set { ConfigurationInfoModel.UseInch = value; }
+        }
+
+        public Visibility OutputMethodVisibility
+        {
+            get { return (Visibility)ConfigurationInfoModel.OutputMethodVisibility; }
+            set { ConfigurationInfoModel.OutputMethodVisibility = (int)value; }
+        }
+
+        public bool UsePrint
+        {
+            get { return ConfigurationInfoModel.UsePrint; }
+            set { ConfigurationInfoModel.UsePrint = value; }
+        }
+
+        public bool UseSaveBox
+        {
+            get { return ConfigurationInfoModel.UseSaveBox; }
+            set { ConfigurationInfoModel.UseSaveBox = value; }
+        }
+
+        public ObservableCollection<int> BoxNumbers
+        {
+            get { return new ObservableCollection<int>(ConfigurationInfoModel.BoxNumbers); }
+        }
+
+        public int CurrentBoxNumber
+        {
+            get { return ConfigurationInfoModel.CurrentBoxNumber; }
+            set { ConfigurationInfoModel.CurrentBoxNumber = value; }
+        }
+
+        public string SelectionRangeBoxNumber
+        {
+            get { return ConfigurationInfoModel.SelectionRangeBoxNumber; }
+            set { ConfigurationInfoModel.SelectionRangeBoxNumber = value; }
+        }
+
+        public string SavedDataName
+        {
+            get { return ConfigurationInfoModel.SavedDataName; }
+            set { ConfigurationInfoModel.SavedDataName = value; }
+        }
+
+        public byte MaxLengthOfSaveDataName
+        {
+            get { return ConfigurationInfoModel.MaxLengthOfSaveDataName; }
+        }
+
+        public bool PrintAfterCompleteReception
+        {
+            get { return ConfigurationInfoModel.PrintAfterCompleteReception; }
+            set { ConfigurationInfoModel.PrintAfterCompleteReception = value; }
+        }
+
+        public bool ShowAllConfirmDialogs
+        {
+            get { return ConfigurationInfoModel.ShowAllConfirmDialogs; }
+            set { ConfigurationInfoModel.ShowAllConfirmDialogs = value; }
+        }
+
+        public bool CanChangeShowAllConfirmDialogs
+        {
+            get { return ConfigurationInfoModel.CanChangeShowAllConfirmDialogs; }
+        }
+
+        public Windows.ProgressWindowPresentationModelLink ProgressWindow
+        {
+            get { return LinkOf<Windows.ProgressWindowPresentationModelLink>(ConfigurationInfoModel.ProgressWindow); }
+            set { ConfigurationInfoModel.ProgressWindow = ModelOf<ProgressWindowPresentationModel>(value); }
+        }
+
+        public bool IsPrintAfterCompleteReceptionEnabled
+        {
+            get { return ConfigurationInfoModel.IsPrintAfterCompleteReceptionEnabled; }
+        }
+
+        public bool IsPrintOneWay
+        {
+            get { return ConfigurationInfoModel.IsPrintOneWay; }
+            set { ConfigurationInfoModel.IsPrintOneWay = value; }
+        }
+
+        public Visibility PrintOneWayVisibility
+        {
+            get { return (Visibility)ConfigurationInfoModel.PrintOneWayVisibility; }
+            set { ConfigurationInfoModel.PrintOneWayVisibility = (int)value; }
+        }
+
+        public void UpdatePaperInfo()
+        {
+            ConfigurationInfoModel.UpdatePaperInfo();
+        }
+
+        public void SetDefaultConfiguration()
+        {
+            ConfigurationInfoModel.SetDefaultConfiguration();
+        }
+
+        public void OpenProgressWindow()
+        {
+            ConfigurationInfoModel.OpenProgressWindow();
         }
     }
 }

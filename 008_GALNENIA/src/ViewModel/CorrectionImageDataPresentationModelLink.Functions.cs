@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Media.Imaging;
 using System.Runtime.InteropServices;
 
 namespace GALNENIA.ViewModel
@@ -46,6 +47,22 @@ namespace GALNENIA.ViewModel
         {
             isHRPChangedDelegate_ = @delegate;
             Module1.fqn(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+
+        private galnenia.view_model.CorrectionImageDataPresentationModel CorrectionImageDataModel
+        {
+            get { return ModelAs<galnenia.view_model.CorrectionImageDataPresentationModel>(); }
+        }
+
+        public BitmapSource Image
+        {
+            get { return (BitmapSource)CorrectionImageDataModel.Image; }
+        }
+
+        public bool IsHRP
+        {
+            get { return CorrectionImageDataModel.IsHRP; }
+            set { CorrectionImageDataModel.IsHRP = value; }
         }
     }
 }

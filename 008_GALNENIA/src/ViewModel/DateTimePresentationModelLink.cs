@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -56,5 +57,15 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate dateTimeChangedDelegate_;
+
+        private DateTimePresentationModel DateTimeModel
+        {
+            get { return ModelAs<DateTimePresentationModel>(); }
+        }
+
+        public string DateTime
+        {
+            get { return DateTimeModel.DateTime; }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using galnenia.view_model;
 namespace GALNENIA.ViewModel
 {
     using System;
@@ -77,5 +78,22 @@ namespace GALNENIA.ViewModel
         private static GALNENIA.ViewModel.ObjectPresentationModelLink.CallbackDelegate typeChangedDelegate_;
 
         private static GALNENIA.ViewModel.ObjectPresentationModelLink.CallbackDelegate nameChangedDelegate_;
+
+        private DisplayPrintQualityInfoPresentationModel DisplayPrintQualityInfoModel
+        {
+            get { return ModelAs<DisplayPrintQualityInfoPresentationModel>(); }
+        }
+
+        public string Name
+        {
+            get { return DisplayPrintQualityInfoModel.Name; }
+            set { DisplayPrintQualityInfoModel.Name = value; }
+        }
+
+        public int Type
+        {
+            get { return DisplayPrintQualityInfoModel.Type; }
+            set { DisplayPrintQualityInfoModel.Type = value; }
+        }
     }
 }

@@ -2,6 +2,8 @@ using System;
 
 using galnenia.view_model;
 using NativeLayouts;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace GALNENIA.ViewModel
 {
@@ -41,6 +43,41 @@ namespace GALNENIA.ViewModel
             NativeBlock16Slot004.Free(sharedPresentationModel_);
             sharedPresentationModel_ = null;
             EndOwnedModel(presentationModel, notify);
+        }
+
+        private DragEventDataPresentationModel DragEventDataModel
+        {
+            get { return ModelAs<DragEventDataPresentationModel>(); }
+        }
+
+        public ObservableCollection<string> Files
+        {
+            get { return new ObservableCollection<string>(DragEventDataModel.Files); }
+            set { DragEventDataModel.Files = new List<string>(value); }
+        }
+
+        public ObservableCollection<int> ItemImageIds
+        {
+            get { return new ObservableCollection<int>(DragEventDataModel.ItemImageIds); }
+            set { DragEventDataModel.ItemImageIds = new List<int>(value); }
+        }
+
+        public ObservableCollection<int> ItemIndexes
+        {
+            get { return new ObservableCollection<int>(DragEventDataModel.ItemIndexes); }
+            set { DragEventDataModel.ItemIndexes = new List<int>(value); }
+        }
+
+        public PointDoublePresentationModelLink Position
+        {
+            get { return LinkOf<PointDoublePresentationModelLink>(DragEventDataModel.Position); }
+            set { DragEventDataModel.Position = ModelOf<PointDoublePresentationModel>(value); }
+        }
+
+        public ObservableCollection<int> ValidItemIndexes
+        {
+            get { return new ObservableCollection<int>(DragEventDataModel.ValidItemIndexes); }
+            set { DragEventDataModel.ValidItemIndexes = new List<int>(value); }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -68,5 +69,20 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate drawAreaRectChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate outsideAlphaChangedDelegate_;
+
+        private DrawFilterInfoPresentationModel DrawFilterInfoModel
+        {
+            get { return ModelAs<DrawFilterInfoPresentationModel>(); }
+        }
+
+        public RectDoublePresentationModelLink DrawAreaRect
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(DrawFilterInfoModel.DrawAreaRect); }
+        }
+
+        public int OutsideAlpha
+        {
+            get { return DrawFilterInfoModel.OutsideAlpha; }
+        }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -56,5 +59,15 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate excludeRectsChangedDelegate_;
+
+        private ExcludeAreaInfoPresentationModel ExcludeAreaInfoModel
+        {
+            get { return ModelAs<ExcludeAreaInfoPresentationModel>(); }
+        }
+
+        public ObservableCollection<RectDoublePresentationModelLink> ExcludeRects
+        {
+            get { return new ObservableCollection<RectDoublePresentationModelLink>(ExcludeAreaInfoModel.ExcludeRects.Select(LinkOf<RectDoublePresentationModelLink>)); }
+        }
     }
 }

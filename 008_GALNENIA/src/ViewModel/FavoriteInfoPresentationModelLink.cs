@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -120,5 +121,43 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate commentChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate isSeparatorChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate isEnabledChangedDelegate_;
+
+        private FavoriteInfoPresentationModel FavoriteInfoModel
+        {
+            get { return ModelAs<FavoriteInfoPresentationModel>(); }
+        }
+
+        public string Comment
+        {
+            get { return FavoriteInfoModel.Comment; }
+            set { FavoriteInfoModel.Comment = value; }
+        }
+
+        public string ImageFileName
+        {
+            get { return FavoriteInfoModel.ImageFileName; }
+        }
+
+        public bool IsEnabled
+        {
+            get { return FavoriteInfoModel.IsEnabled; }
+        }
+
+        public bool IsSeparator
+        {
+            get { return FavoriteInfoModel.IsSeparator; }
+            set { FavoriteInfoModel.IsSeparator = value; }
+        }
+
+        public string Name
+        {
+            get { return FavoriteInfoModel.Name; }
+            set { FavoriteInfoModel.Name = value; }
+        }
+
+        public DateTimePresentationModelLink PrintTime
+        {
+            get { return LinkOf<DateTimePresentationModelLink>(FavoriteInfoModel.PrintTime); }
+        }
     }
 }

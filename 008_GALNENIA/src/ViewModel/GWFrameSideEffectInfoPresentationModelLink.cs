@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -39,6 +40,16 @@ namespace GALNENIA.ViewModel
 			nameChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallNameChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWFrameSideEffectInfoPresentationModel GWFrameSideEffectInfoModel
+		{
+			get { return ModelAs<GWFrameSideEffectInfoPresentationModel>(); }
+		}
+
+		public string Name
+		{
+			get { return GWFrameSideEffectInfoModel.Name; }
 		}
 	}
 }

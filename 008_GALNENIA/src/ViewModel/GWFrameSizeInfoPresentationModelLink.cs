@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -56,6 +57,27 @@ namespace GALNENIA.ViewModel
 			displayNameChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallDisplayNameChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWFrameSizeInfoPresentationModel GWFrameSizeInfoModel
+		{
+			get { return ModelAs<GWFrameSizeInfoPresentationModel>(); }
+		}
+
+		public string DisplayName
+		{
+			get { return GWFrameSizeInfoModel.DisplayName; }
+		}
+
+		public bool IsSeparator
+		{
+			get { return GWFrameSizeInfoModel.IsSeparator; }
+			set { GWFrameSizeInfoModel.IsSeparator = value; }
+		}
+
+		public string Name
+		{
+			get { return GWFrameSizeInfoModel.Name; }
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -45,6 +46,21 @@ namespace GALNENIA.ViewModel
 			isCustomChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallIsCustomChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWFrameThicknessInfoPresentationModel GWFrameThicknessInfoModel
+		{
+			get { return ModelAs<GWFrameThicknessInfoPresentationModel>(); }
+		}
+
+		public string DisplayName
+		{
+			get { return GWFrameThicknessInfoModel.DisplayName; }
+		}
+
+		public bool IsCustom
+		{
+			get { return GWFrameThicknessInfoModel.IsCustom; }
 		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -45,6 +46,21 @@ namespace GALNENIA.ViewModel
 			iconNameChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallIconNameChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWImageSplitInfoPresentationModel GWImageSplitInfoModel
+		{
+			get { return ModelAs<GWImageSplitInfoPresentationModel>(); }
+		}
+
+		public string IconName
+		{
+			get { return GWImageSplitInfoModel.IconName; }
+		}
+
+		public string Name
+		{
+			get { return GWImageSplitInfoModel.Name; }
 		}
 	}
 }

@@ -120,7 +120,7 @@ namespace GALNENIA.ViewModel
             }
         }
     }
-    public class AffineTransformPresentationModelLink : ObjectPresentationModelLink
+    public partial class AffineTransformPresentationModelLink : ObjectPresentationModelLink
     {
         /// <summary>
         /// Each static field keeps its delegate alive for as long as native code holds the pointer

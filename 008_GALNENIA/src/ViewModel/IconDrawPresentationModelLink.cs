@@ -1,3 +1,4 @@
+using System.Windows.Media.Imaging;
 namespace GALNENIA.ViewModel
 {
     using System;
@@ -126,5 +127,30 @@ namespace GALNENIA.ViewModel
         private static CallbackDelegate dstRect_gunitChangedDelegate_;
         private static CallbackDelegate alphaChangedDelegate_;
         private static CallbackDelegate zIndexChangedDelegate_;
+
+        private IconDrawPresentationModel IconDrawModel
+        {
+            get { return ModelAs<IconDrawPresentationModel>(); }
+        }
+
+        public int Alpha
+        {
+            get { return IconDrawModel.Alpha; }
+        }
+
+        public RectDoublePresentationModelLink DstRect_gunit
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(IconDrawModel.DstRect_gunit); }
+        }
+
+        public BitmapSource ImageData
+        {
+            get { return (BitmapSource)IconDrawModel.ImageData; }
+        }
+
+        public int ZIndex
+        {
+            get { return IconDrawModel.ZIndex; }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Windows.Media.Imaging;
 namespace GALNENIA.ViewModel
 {
     using System;
@@ -173,5 +174,45 @@ namespace GALNENIA.ViewModel
         private static CallbackDelegate zIndexChangedDelegate_;
         private static CallbackDelegate isInscribedChangedDelegate_;
         private static CallbackDelegate requestStatusChangedDelegate_;
+
+        private ImageDrawPresentationModel ImageDrawModel
+        {
+            get { return ModelAs<ImageDrawPresentationModel>(); }
+        }
+
+        public int Alpha
+        {
+            get { return ImageDrawModel.Alpha; }
+        }
+
+        public RectPresentationModelLink DstRect
+        {
+            get { return LinkOf<RectPresentationModelLink>(ImageDrawModel.DstRect); }
+        }
+
+        public BitmapSource ImageData
+        {
+            get { return (BitmapSource)ImageDrawModel.ImageData; }
+        }
+
+        public bool IsInscribed
+        {
+            get { return ImageDrawModel.IsInscribed; }
+        }
+
+        public int RequestStatus
+        {
+            get { return ImageDrawModel.RequestStatus; }
+        }
+
+        public int Rotate
+        {
+            get { return ImageDrawModel.Rotate; }
+        }
+
+        public int ZIndex
+        {
+            get { return ImageDrawModel.ZIndex; }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -45,5 +46,15 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate idChangedDelegate_;
+
+        private ImageIDPresentationModel ImageIDModel
+        {
+            get { return ModelAs<ImageIDPresentationModel>(); }
+        }
+
+        public int Id
+        {
+            get { return ImageIDModel.Id; }
+        }
     }
 }

@@ -72,5 +72,16 @@ namespace GALNENIA.ViewModel
         private static CallbackDelegate constructedDelegate_;
         private static CallbackDelegate destructingDelegate_;
         private static CallbackDelegate nameChangedDelegate_;
+
+        private InputBinPresentationModel InputBinModel
+        {
+            get { return ModelAs<InputBinPresentationModel>(); }
+        }
+
+        public string Name
+        {
+            get { return InputBinModel.Name; }
+            set { InputBinModel.Name = value; }
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -58,5 +59,20 @@ namespace GALNENIA.ViewModel
         static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate itemChangedDelegate_;
         static ObjectPresentationModelLink.CallbackDelegate contentChangedDelegate_;
+
+        private ItemContentPresentationModel ItemContentModel
+        {
+            get { return ModelAs<ItemContentPresentationModel>(); }
+        }
+
+        public string Content
+        {
+            get { return ItemContentModel.Content; }
+        }
+
+        public string Item
+        {
+            get { return ItemContentModel.Item; }
+        }
     }
 }

@@ -9,6 +9,8 @@
  * method has run.
  */
 using System;
+using System.Windows;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -191,5 +193,79 @@ namespace GALNENIA.ViewModel
 			Module1.fwq(callback.ToPointer());
 		}
 
+		private LayoutSettingsAreaVisibilityPresentationModel LayoutSettingsAreaVisibilityModel
+		{
+			get { return ModelAs<LayoutSettingsAreaVisibilityPresentationModel>(); }
+		}
+
+		public Visibility ApplyingAllImageSlotsVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.ApplyingAllImageSlotsVisibility; }
+		}
+
+		public Visibility ApplyingAllPagesVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.ApplyingAllPagesVisibility; }
+		}
+
+		public Visibility AspectRatioFixedVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.AspectRatioFixedVisibility; }
+		}
+
+		public Visibility BlackBlankAreaVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.BlackBlankAreaVisibility; }
+		}
+
+		public Visibility CenterAlignmentsVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.CenterAlignmentsVisibility; }
+		}
+
+		public Visibility ImagePositionAndMarginVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.ImagePositionAndMarginVisibility; }
+		}
+
+		public bool IsCenterAlignmentsEnabled
+		{
+			get { return LayoutSettingsAreaVisibilityModel.IsCenterAlignmentsEnabled; }
+		}
+
+		public Visibility MarginPanelVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.MarginPanelVisibility; }
+		}
+
+		public Visibility MoveImageSlotVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.MoveImageSlotVisibility; }
+		}
+
+		public Visibility PositionAndSizePanelVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.PositionAndSizePanelVisibility; }
+		}
+
+		public Visibility RegisterLayoutVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.RegisterLayoutVisibility; }
+		}
+
+		public Visibility RegistrationMarksVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.RegistrationMarksVisibility; }
+		}
+
+		public Visibility SlotMoveAndResizeForCutPaperVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.SlotMoveAndResizeForCutPaperVisibility; }
+		}
+
+		public Visibility SlotMoveAndResizeForRollPaperVisibility
+		{
+			get { return (Visibility)LayoutSettingsAreaVisibilityModel.SlotMoveAndResizeForRollPaperVisibility; }
+		}
 	}
 }

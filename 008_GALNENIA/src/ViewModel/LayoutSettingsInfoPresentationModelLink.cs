@@ -1,5 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel {
 	/// <summary>
@@ -176,5 +179,112 @@ namespace GALNENIA.ViewModel {
 			LayoutSettingsInfoPresentationModelLinkNative.installUseSlotSizeSettingLaunchOtherAppChangedDelegate(delegatePointer.ToPointer());
 		}
 
+		private LayoutSettingsInfoPresentationModel LayoutSettingsInfoModel
+		{
+			get { return ModelAs<LayoutSettingsInfoPresentationModel>(); }
+		}
+
+		public bool CanSetSlotSizeSetting
+		{
+			get { return LayoutSettingsInfoModel.CanSetSlotSizeSetting; }
+		}
+
+		public string IncrementConstant
+		{
+			get { return LayoutSettingsInfoModel.IncrementConstant; }
+		}
+
+		public bool IsCircumscribe
+		{
+			get { return LayoutSettingsInfoModel.IsCircumscribe; }
+			set { LayoutSettingsInfoModel.IsCircumscribe = value; }
+		}
+
+		public bool IsInscribe
+		{
+			get { return LayoutSettingsInfoModel.IsInscribe; }
+			set { LayoutSettingsInfoModel.IsInscribe = value; }
+		}
+
+		public bool IsRegisteredLayoutAddNewPages
+		{
+			get { return LayoutSettingsInfoModel.IsRegisteredLayoutAddNewPages; }
+			set { LayoutSettingsInfoModel.IsRegisteredLayoutAddNewPages = value; }
+		}
+
+		public bool IsRegisteredLayoutApplyAllPages
+		{
+			get { return LayoutSettingsInfoModel.IsRegisteredLayoutApplyAllPages; }
+			set { LayoutSettingsInfoModel.IsRegisteredLayoutApplyAllPages = value; }
+		}
+
+		public string MaxSlotMargin
+		{
+			get { return LayoutSettingsInfoModel.MaxSlotMargin; }
+		}
+
+		public string MinSlotMargin
+		{
+			get { return LayoutSettingsInfoModel.MinSlotMargin; }
+		}
+
+		public int NumberOfDecimals
+		{
+			get { return LayoutSettingsInfoModel.NumberOfDecimals; }
+			set { LayoutSettingsInfoModel.NumberOfDecimals = value; }
+		}
+
+		public ObservableCollection<PaperSizeDataPresentationModelLink> PaperSizeItems
+		{
+			get { return new ObservableCollection<PaperSizeDataPresentationModelLink>(LayoutSettingsInfoModel.PaperSizeItems.Select(LinkOf<PaperSizeDataPresentationModelLink>)); }
+			set { LayoutSettingsInfoModel.PaperSizeItems = value.Select(ModelOf<PaperSizeDataPresentationModel>).ToList(); }
+		}
+
+		public PaperSizeDataPresentationModelLink SelectedPaperSize
+		{
+			get { return LinkOf<PaperSizeDataPresentationModelLink>(LayoutSettingsInfoModel.SelectedPaperSize); }
+			set { LayoutSettingsInfoModel.SelectedPaperSize = ModelOf<PaperSizeDataPresentationModel>(value); }
+		}
+
+		public string SlotMargin
+		{
+			get { return LayoutSettingsInfoModel.SlotMargin; }
+			set { LayoutSettingsInfoModel.SlotMargin = value; }
+		}
+
+		public string Unit
+		{
+			get { return LayoutSettingsInfoModel.Unit; }
+			set { LayoutSettingsInfoModel.Unit = value; }
+		}
+
+		public bool UseLastLaunchSettingLaunchOtherApp
+		{
+			get { return LayoutSettingsInfoModel.UseLastLaunchSettingLaunchOtherApp; }
+			set { LayoutSettingsInfoModel.UseLastLaunchSettingLaunchOtherApp = value; }
+		}
+
+		public bool UseLastSlotSize
+		{
+			get { return LayoutSettingsInfoModel.UseLastSlotSize; }
+			set { LayoutSettingsInfoModel.UseLastSlotSize = value; }
+		}
+
+		public bool UseSettingSlotSize
+		{
+			get { return LayoutSettingsInfoModel.UseSettingSlotSize; }
+			set { LayoutSettingsInfoModel.UseSettingSlotSize = value; }
+		}
+
+		public bool UseSlotSizeSettingLaunchOtherApp
+		{
+			get { return LayoutSettingsInfoModel.UseSlotSizeSettingLaunchOtherApp; }
+			set { LayoutSettingsInfoModel.UseSlotSizeSettingLaunchOtherApp = value; }
+		}
+
+		public void SetDefaultLayoutSettings()
+		{
+			LayoutSettingsInfoModel.SetDefaultLayoutSettings();
+		}
 	}
 }

@@ -5,6 +5,7 @@
  * unmanaged pointer to one of the Module1 functions fyx through fzc.
  */
 using System;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -77,5 +78,33 @@ namespace GALNENIA.ViewModel
 			Module1.fzc(callback.ToPointer());
 		}
 
+		private LayoutTypeInfoPresentationModel LayoutTypeInfoModel
+		{
+			get { return ModelAs<LayoutTypeInfoPresentationModel>(); }
+		}
+
+		public bool IsOperation
+		{
+			get { return LayoutTypeInfoModel.IsOperation; }
+			set { LayoutTypeInfoModel.IsOperation = value; }
+		}
+
+		public bool IsSeparator
+		{
+			get { return LayoutTypeInfoModel.IsSeparator; }
+			set { LayoutTypeInfoModel.IsSeparator = value; }
+		}
+
+		public string Name
+		{
+			get { return LayoutTypeInfoModel.Name; }
+			set { LayoutTypeInfoModel.Name = value; }
+		}
+
+		public int Type
+		{
+			get { return LayoutTypeInfoModel.Type; }
+			set { LayoutTypeInfoModel.Type = value; }
+		}
 	}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -37,6 +38,17 @@ namespace GALNENIA.ViewModel
 			textChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallTextChangedDelegate(fpointer.ToPointer());
+		}
+
+		private Length100mmPresentationModel Length100mmModel
+		{
+			get { return ModelAs<Length100mmPresentationModel>(); }
+		}
+
+		public string Text
+		{
+			get { return Length100mmModel.Text; }
+			set { Length100mmModel.Text = value; }
 		}
 	}
 }

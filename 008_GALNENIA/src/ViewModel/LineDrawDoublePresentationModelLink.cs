@@ -185,5 +185,50 @@ namespace GALNENIA.ViewModel
         private static CallbackDelegate strokeThicknessChangedDelegate_;
         private static CallbackDelegate zIndexChangedDelegate_;
         private static CallbackDelegate excludeAreas_gunitChangedDelegate_;
+
+        private LineDrawDoublePresentationModel LineDrawDoubleModel
+        {
+            get { return ModelAs<LineDrawDoublePresentationModel>(); }
+        }
+
+        public double DashLength_gunit
+        {
+            get { return LineDrawDoubleModel.DashLength_gunit; }
+        }
+
+        public double DashSpace_gunit
+        {
+            get { return LineDrawDoubleModel.DashSpace_gunit; }
+        }
+
+        public PointDoublePresentationModelLink EndPoint_gunit
+        {
+            get { return LinkOf<PointDoublePresentationModelLink>(LineDrawDoubleModel.EndPoint_gunit); }
+        }
+
+        public ExcludeAreaInfoPresentationModelLink ExcludeAreas_gunit
+        {
+            get { return LinkOf<ExcludeAreaInfoPresentationModelLink>(LineDrawDoubleModel.ExcludeAreas_gunit); }
+        }
+
+        public PointDoublePresentationModelLink StartPoint_gunit
+        {
+            get { return LinkOf<PointDoublePresentationModelLink>(LineDrawDoubleModel.StartPoint_gunit); }
+        }
+
+        public RgbaColorPresentationModelLink Stroke
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(LineDrawDoubleModel.Stroke); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return LineDrawDoubleModel.StrokeThickness; }
+        }
+
+        public int ZIndex
+        {
+            get { return LineDrawDoubleModel.ZIndex; }
+        }
     }
 }

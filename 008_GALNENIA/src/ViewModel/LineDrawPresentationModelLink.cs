@@ -138,5 +138,35 @@ namespace GALNENIA.ViewModel
         private static CallbackDelegate strokeChangedDelegate_;
         private static CallbackDelegate strokeThicknessChangedDelegate_;
         private static CallbackDelegate zIndexChangedDelegate_;
+
+        private LineDrawPresentationModel LineDrawModel
+        {
+            get { return ModelAs<LineDrawPresentationModel>(); }
+        }
+
+        public PointPresentationModelLink EndPoint_100mm
+        {
+            get { return LinkOf<PointPresentationModelLink>(LineDrawModel.EndPoint_100mm); }
+        }
+
+        public PointPresentationModelLink StartPoint_100mm
+        {
+            get { return LinkOf<PointPresentationModelLink>(LineDrawModel.StartPoint_100mm); }
+        }
+
+        public RgbaColorPresentationModelLink Stroke
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(LineDrawModel.Stroke); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return LineDrawModel.StrokeThickness; }
+        }
+
+        public int ZIndex
+        {
+            get { return LineDrawModel.ZIndex; }
+        }
     }
 }

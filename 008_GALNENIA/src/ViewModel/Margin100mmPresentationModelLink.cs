@@ -67,5 +67,28 @@ namespace GALNENIA.ViewModel {
 			Margin100mmPresentationModelLinkNative.installBottomChangedDelegate(delegatePointer.ToPointer());
 		}
 
+		private galnenia.view_model.Margin100mmPresentationModel MarginModel {
+			get { return ModelAs<galnenia.view_model.Margin100mmPresentationModel>(); }
+		}
+
+		public Length100mmPresentationModelLink Left {
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Left); }
+			set { MarginModel.Left = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Top {
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Top); }
+			set { MarginModel.Top = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Right {
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Right); }
+			set { MarginModel.Right = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Bottom {
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Bottom); }
+			set { MarginModel.Bottom = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
 	}
 }

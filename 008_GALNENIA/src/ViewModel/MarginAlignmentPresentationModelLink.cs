@@ -77,5 +77,31 @@ namespace GALNENIA.ViewModel
 			Module1.gbl(callback.ToPointer());
 		}
 
+		private galnenia.view_model.MarginAlignmentPresentationModel MarginAlignmentModel
+		{
+			get { return ModelAs<galnenia.view_model.MarginAlignmentPresentationModel>(); }
+		}
+
+		public int Id
+		{
+			get { return MarginAlignmentModel.Id; }
+		}
+
+		public string Name
+		{
+			get { return MarginAlignmentModel.Name; }
+		}
+
+		public bool IsEnableChangeImageRectLeft
+		{
+			get { return MarginAlignmentModel.IsEnableChangeImageRectLeft; }
+			set { MarginAlignmentModel.IsEnableChangeImageRectLeft = value; }
+		}
+
+		public bool IsEnableChangeImageRectTop
+		{
+			get { return MarginAlignmentModel.IsEnableChangeImageRectTop; }
+			set { MarginAlignmentModel.IsEnableChangeImageRectTop = value; }
+		}
 	}
 }

@@ -77,5 +77,33 @@ namespace GALNENIA.ViewModel
 			Module1.gbz(callback.ToPointer());
 		}
 
+		private galnenia.view_model.MarginLength100mmPresentationModel MarginModel
+		{
+			get { return ModelAs<galnenia.view_model.MarginLength100mmPresentationModel>(); }
+		}
+
+		public Length100mmPresentationModelLink Left
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Left); }
+			set { MarginModel.Left = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Top
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Top); }
+			set { MarginModel.Top = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Right
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Right); }
+			set { MarginModel.Right = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
+
+		public Length100mmPresentationModelLink Bottom
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(MarginModel.Bottom); }
+			set { MarginModel.Bottom = ModelOf<galnenia.view_model.Length100mmPresentationModel>(value); }
+		}
 	}
 }

@@ -76,5 +76,33 @@ namespace GALNENIA.ViewModel
 			Module1.gcn(callback.ToPointer());
 		}
 
+		private galnenia.view_model.MarginPresentationModel MarginModel
+		{
+			get { return ModelAs<galnenia.view_model.MarginPresentationModel>(); }
+		}
+
+		public int Left
+		{
+			get { return MarginModel.Left; }
+			set { MarginModel.Left = value; }
+		}
+
+		public int Top
+		{
+			get { return MarginModel.Top; }
+			set { MarginModel.Top = value; }
+		}
+
+		public int Right
+		{
+			get { return MarginModel.Right; }
+			set { MarginModel.Right = value; }
+		}
+
+		public int Bottom
+		{
+			get { return MarginModel.Bottom; }
+			set { MarginModel.Bottom = value; }
+		}
 	}
 }

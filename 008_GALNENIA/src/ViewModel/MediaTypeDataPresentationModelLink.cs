@@ -57,5 +57,40 @@ namespace GALNENIA.ViewModel
 				ToPointer());
 		}
 
+		private galnenia.view_model.MediaTypeDataPresentationModel MediaTypeDataModel
+		{
+			get { return ModelAs<galnenia.view_model.MediaTypeDataPresentationModel>(); }
+		}
+
+		public string Name
+		{
+			get { return MediaTypeDataModel.Name; }
+			set { MediaTypeDataModel.Name = value; }
+		}
+
+		public System.Collections.ObjectModel.ObservableCollection<MediaTypeDataPresentationModelLink> Items
+		{
+			get
+			{
+				var links = new System.Collections.ObjectModel.ObservableCollection<MediaTypeDataPresentationModelLink>();
+				foreach (var item in MediaTypeDataModel.Items)
+				{
+					links.Add(LinkOf<MediaTypeDataPresentationModelLink>(item));
+				}
+				return links;
+			}
+			set
+			{
+				var models = new System.Collections.Generic.List<galnenia.view_model.MediaTypeDataPresentationModel>();
+				if (value != null)
+				{
+					foreach (var link in value)
+					{
+						models.Add(ModelOf<galnenia.view_model.MediaTypeDataPresentationModel>(link));
+					}
+				}
+				MediaTypeDataModel.Items = models;
+			}
+		}
 	}
 }

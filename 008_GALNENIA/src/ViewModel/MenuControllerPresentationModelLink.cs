@@ -88,5 +88,26 @@ namespace GALNENIA.ViewModel
         }
 
         #endregion // method
+
+        private MenuControllerPresentationModel MenuControllerModel
+        {
+            get { return ModelAs<MenuControllerPresentationModel>(); }
+        }
+
+        public RectDoublePresentationModelLink DisplayArea_gunit
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(MenuControllerModel.DisplayArea_gunit); }
+            set { MenuControllerModel.DisplayArea_gunit = ModelOf<RectDoublePresentationModel>(value); }
+        }
+
+        public PreviewFloatingMenuPresentationModelLink LeftClickMenu
+        {
+            get { return LinkOf<PreviewFloatingMenuPresentationModelLink>(MenuControllerModel.LeftClickMenu); }
+        }
+
+        public RightClickMenuPresentationModelLink RightClickMenu
+        {
+            get { return LinkOf<RightClickMenuPresentationModelLink>(MenuControllerModel.RightClickMenu); }
+        }
     }
 }

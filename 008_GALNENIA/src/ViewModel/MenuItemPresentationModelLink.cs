@@ -65,5 +65,53 @@ namespace GALNENIA.ViewModel
             IntPtr ptr = Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate);
             NativeMethods.MenuItemPresentationModelLink_InstallIsVisibilityChangedDelegate(ptr.ToPointer());
         }
+
+        private galnenia.view_model.MenuItemPresentationModel MenuItemModel
+        {
+            get { return ModelAs<galnenia.view_model.MenuItemPresentationModel>(); }
+        }
+
+        public int Type
+        {
+            get { return MenuItemModel.Type; }
+            set { MenuItemModel.Type = value; }
+        }
+
+        public System.Collections.ObjectModel.ObservableCollection<MenuItemPresentationModelLink> Children
+        {
+            get
+            {
+                var links = new System.Collections.ObjectModel.ObservableCollection<MenuItemPresentationModelLink>();
+                foreach (var item in MenuItemModel.Children)
+                {
+                    links.Add(LinkOf<MenuItemPresentationModelLink>(item));
+                }
+                return links;
+            }
+            set
+            {
+                var models = new System.Collections.Generic.List<galnenia.view_model.MenuItemPresentationModel>();
+                if (value != null)
+                {
+                    foreach (var link in value)
+                    {
+                        models.Add(ModelOf<galnenia.view_model.MenuItemPresentationModel>(link));
+                    }
+                }
+                MenuItemModel.Children = models;
+            }
+        }
+
+        public bool IsEnabled
+        {
+            get { return MenuItemModel.IsEnabled; }
+            set { MenuItemModel.IsEnabled = value; }
+        }
+
+        public System.Windows.Visibility IsVisibility
+        {
+            get { return MenuItemModel.IsVisibility ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed; }
+            set { MenuItemModel.IsVisibility = value == System.Windows.Visibility.Visible; }
+        }
     }
 }

@@ -47,5 +47,22 @@ namespace GALNENIA.ViewModel
             IntPtr ptr = Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate);
             NativeMethods.MonochroToneDataPresentationModelLink_InstallNameChangedDelegate(ptr.ToPointer());
         }
+
+        private galnenia.view_model.MonochroToneDataPresentationModel MonochroToneDataModel
+        {
+            get { return ModelAs<galnenia.view_model.MonochroToneDataPresentationModel>(); }
+        }
+
+        public int Id
+        {
+            get { return MonochroToneDataModel.Id; }
+            set { MonochroToneDataModel.Id = value; }
+        }
+
+        public string Name
+        {
+            get { return MonochroToneDataModel.Name; }
+            set { MonochroToneDataModel.Name = value; }
+        }
     }
 }

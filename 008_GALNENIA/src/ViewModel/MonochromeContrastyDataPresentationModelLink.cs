@@ -47,5 +47,22 @@ namespace GALNENIA.ViewModel
             IntPtr ptr = Marshal.GetFunctionPointerForDelegate<CallbackDelegate>(@delegate);
             NativeMethods.MonochromeContrastyDataPresentationModelLink_InstallNameChangedDelegate(ptr.ToPointer());
         }
+
+        private galnenia.view_model.MonochromeContrastyDataPresentationModel MonochromeContrastyDataModel
+        {
+            get { return ModelAs<galnenia.view_model.MonochromeContrastyDataPresentationModel>(); }
+        }
+
+        public int Id
+        {
+            get { return MonochromeContrastyDataModel.Id; }
+            set { MonochromeContrastyDataModel.Id = value; }
+        }
+
+        public string Name
+        {
+            get { return MonochromeContrastyDataModel.Name; }
+            set { MonochromeContrastyDataModel.Name = value; }
+        }
     }
 }

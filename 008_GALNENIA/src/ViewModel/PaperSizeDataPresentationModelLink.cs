@@ -124,5 +124,51 @@ namespace GALNENIA.ViewModel
         }
 
         #endregion // method
+
+        private PaperSizeDataPresentationModel PaperSizeDataModel
+        {
+            get { return ModelAs<PaperSizeDataPresentationModel>(); }
+        }
+
+        public string Id
+        {
+            get { return PaperSizeDataModel.Id; }
+            set { PaperSizeDataModel.Id = value; }
+        }
+
+        public string Name
+        {
+            get { return PaperSizeDataModel.Name; }
+            set { PaperSizeDataModel.Name = value; }
+        }
+
+        public string DisplayName
+        {
+            get { return PaperSizeDataModel.DisplayName; }
+        }
+
+        public bool IsSeparator
+        {
+            get { return PaperSizeDataModel.IsSeparator; }
+            set { PaperSizeDataModel.IsSeparator = value; }
+        }
+
+        public int ItemType
+        {
+            get { return PaperSizeDataModel.ItemType; }
+            set { PaperSizeDataModel.ItemType = value; }
+        }
+
+        public bool IsCustom
+        {
+            get { return PaperSizeDataModel.IsCustom; }
+            set { PaperSizeDataModel.IsCustom = value; }
+        }
+
+        public Size100mmPresentationModelLink FixedFormPaperSize_100mm
+        {
+            get { return LinkOf<Size100mmPresentationModelLink>(PaperSizeDataModel.FixedFormPaperSize_100mm); }
+            set { PaperSizeDataModel.FixedFormPaperSize_100mm = ModelOf<Size100mmPresentationModel>(value); }
+        }
     }
 }

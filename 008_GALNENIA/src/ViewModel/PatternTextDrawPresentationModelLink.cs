@@ -157,5 +157,65 @@ namespace GALNENIA.ViewModel
         private static ObjectPresentationModelLink.CallbackDelegate colorChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate alignmentChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate rotateChangedDelegate_;
+
+        private galnenia.view_model.PatternTextDrawPresentationModel PatternTextDrawModel
+        {
+            get { return ModelAs<galnenia.view_model.PatternTextDrawPresentationModel>(); }
+        }
+
+        public string TextData
+        {
+            get { return PatternTextDrawModel.TextData; }
+        }
+
+        public int ZIndex
+        {
+            get { return PatternTextDrawModel.ZIndex; }
+        }
+
+        public RectDoublePresentationModelLink DstRect
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(PatternTextDrawModel.DstRect); }
+        }
+
+        public string FontName
+        {
+            get { return PatternTextDrawModel.FontName; }
+        }
+
+        public double FontSize
+        {
+            get { return PatternTextDrawModel.FontSize; }
+        }
+
+        public bool IsFontFamily
+        {
+            get { return PatternTextDrawModel.IsFontFamily; }
+        }
+
+        public bool IsBold
+        {
+            get { return PatternTextDrawModel.IsBold; }
+        }
+
+        public bool IsItalic
+        {
+            get { return PatternTextDrawModel.IsItalic; }
+        }
+
+        public RgbaColorPresentationModelLink Color
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(PatternTextDrawModel.Color); }
+        }
+
+        public int Alignment
+        {
+            get { return PatternTextDrawModel.Alignment; }
+        }
+
+        public int Rotate
+        {
+            get { return PatternTextDrawModel.Rotate; }
+        }
     }
 }

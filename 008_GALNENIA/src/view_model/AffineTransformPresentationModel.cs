@@ -18,6 +18,57 @@ namespace galnenia.view_model
         internal static IntPtr offsetYChangedCallback_;
         internal static IntPtr rotateChangedCallback_;
 
+        // The identity transform until it is set.
+        private double m11_ = 1;
+        private double m12_;
+        private double m21_;
+        private double m22_ = 1;
+        private double offsetX_;
+        private double offsetY_;
+        private int rotate_;
+
+        public double M11
+        {
+            get { return m11_; }
+            set { Set(ref m11_, value, m11ChangedCallback_); }
+        }
+
+        public double M12
+        {
+            get { return m12_; }
+            set { Set(ref m12_, value, m12ChangedCallback_); }
+        }
+
+        public double M21
+        {
+            get { return m21_; }
+            set { Set(ref m21_, value, m21ChangedCallback_); }
+        }
+
+        public double M22
+        {
+            get { return m22_; }
+            set { Set(ref m22_, value, m22ChangedCallback_); }
+        }
+
+        public double OffsetX
+        {
+            get { return offsetX_; }
+            set { Set(ref offsetX_, value, offsetXChangedCallback_); }
+        }
+
+        public double OffsetY
+        {
+            get { return offsetY_; }
+            set { Set(ref offsetY_, value, offsetYChangedCallback_); }
+        }
+
+        public int Rotate
+        {
+            get { return rotate_; }
+            set { Set(ref rotate_, value, rotateChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

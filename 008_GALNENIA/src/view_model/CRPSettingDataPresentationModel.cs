@@ -16,6 +16,44 @@ namespace galnenia.view_model
         internal static IntPtr isDRPChangedCallback_;
         internal static IntPtr thumbnailChangedCallback_;
 
+        private bool isCRP_;
+        private bool isDRP_;
+        private int canDRP_ = 1;
+        private object thumbnail_;
+        private string drpTitle_;
+
+        public bool IsCRP
+        {
+            get { return isCRP_; }
+            set { Set(ref isCRP_, value, isCRPChangedCallback_); }
+        }
+
+        public bool IsDRP
+        {
+            get { return isDRP_; }
+            set { Set(ref isDRP_, value, isDRPChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int CanDRP
+        {
+            get { return canDRP_; }
+            set { Set(ref canDRP_, value, canDRPChangedCallback_); }
+        }
+
+        /// <summary>The image the view shows (a BitmapSource); null while there is none.</summary>
+        public object Thumbnail
+        {
+            get { return thumbnail_; }
+            set { Set(ref thumbnail_, value, thumbnailChangedCallback_); }
+        }
+
+        public string DrpTitle
+        {
+            get { return drpTitle_; }
+            set { Set(ref drpTitle_, value, drpTitleChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

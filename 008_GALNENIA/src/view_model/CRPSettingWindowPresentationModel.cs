@@ -1,1 +1,73 @@
+using System;
+using System.Collections.Generic;
 
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.Windows.CRPSettingWindowPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class CRPSettingWindowPresentationModel : WindowPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr crpSrttingDatasChangedCallback_;
+        internal static IntPtr destructingCallback_;
+
+        private List<CRPSettingDataPresentationModel> crpSrttingDatas_ = new List<CRPSettingDataPresentationModel>();
+
+        public List<CRPSettingDataPresentationModel> CrpSrttingDatas
+        {
+            get { return crpSrttingDatas_; }
+            set { Set(ref crpSrttingDatas_, value, crpSrttingDatasChangedCallback_); }
+        }
+
+        /// <summary>Applies the chosen DRP setting (color: a later issue).</summary>
+        public void SetDRPSetting()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void CancelDRPSetting()
+        {
+            throw new NotImplementedException(); // CLOSE-PENDING
+        }
+
+        /// <summary>Redraws the thumbnails for a new monitor profile (color: a later issue).</summary>
+        public void SystemDidChangeMonitorProfile()
+        {
+            throw new NotImplementedException();
+        }
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class NativeModule
+    {
+        internal static unsafe void CRPSettingWindowPresentationModelLink__set_ConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.CRPSettingWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void CRPSettingWindowPresentationModelLink__set_CrpSrttingDatasChangedDelegate(void* callback)
+        {
+            galnenia.view_model.CRPSettingWindowPresentationModel.crpSrttingDatasChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void CRPSettingWindowPresentationModelLink__set_DestructingDelegate(void* callback)
+        {
+            galnenia.view_model.CRPSettingWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+    }
+}

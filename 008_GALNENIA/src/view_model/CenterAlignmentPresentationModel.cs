@@ -13,6 +13,21 @@ namespace galnenia.view_model
         internal static IntPtr idChangedCallback_;
         internal static IntPtr nameChangedCallback_;
 
+        private int id_;
+        private string name_;
+
+        public int Id
+        {
+            get { return id_; }
+            set { Set(ref id_, value, idChangedCallback_); }
+        }
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -1,1 +1,54 @@
+using System;
 
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.ClearCoatInfoPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class ClearCoatInfoPresentationModel : ObjectPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr nameChangedCallback_;
+
+        private string name_;
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class NativeModule
+    {
+        internal static unsafe void ClearCoatInfoPresentationModelLink__set_ConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.ClearCoatInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ClearCoatInfoPresentationModelLink__set_DestructingDelegate(void* callback)
+        {
+            galnenia.view_model.ClearCoatInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void ClearCoatInfoPresentationModelLink__set_NameChangedDelegate(void* callback)
+        {
+            galnenia.view_model.ClearCoatInfoPresentationModel.nameChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}

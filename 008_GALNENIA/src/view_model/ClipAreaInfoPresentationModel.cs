@@ -12,6 +12,20 @@ namespace galnenia.view_model
         internal static IntPtr constructedCallback_;
         internal static IntPtr destructingCallback_;
 
+        private RectDoublePresentationModel clipRect_;
+
+        public RectDoublePresentationModel ClipRect
+        {
+            get { return clipRect_; }
+            set { Set(ref clipRect_, value, clipRectChangedCallback_); }
+        }
+
+        /// <summary>The clip area owns its rectangle: it is made here and announced through its Constructed callback.</summary>
+        public ClipAreaInfoPresentationModel()
+        {
+            clipRect_ = Construct(new RectDoublePresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -36,6 +37,246 @@ namespace galnenia.view_model
         internal static IntPtr shadowChangedCallback_;
         internal static IntPtr toneCurveChannelsChangedCallback_;
         internal static IntPtr toneCurvePointsChangedCallback_;
+
+        private PatternPrintWindowPresentationModel patternPrintWindow_;
+        private bool isExpanded_;
+        private int colorBalanceC_;
+        private int colorBalanceY_;
+        private int colorBalanceM_;
+        private int brightness_;
+        private int contrast_;
+        private List<MonochromeContrastyDataPresentationModel> monochromeContrasties_ = new List<MonochromeContrastyDataPresentationModel>();
+        private MonochromeContrastyDataPresentationModel currentMonochromeContrasty_;
+        private List<MonochroToneDataPresentationModel> monochromeTones_ = new List<MonochroToneDataPresentationModel>();
+        private MonochroToneDataPresentationModel currentMonochromeTone_;
+        private System.Windows.Point monochromePoint_;
+        private int highlight_;
+        private int shadow_;
+        private bool applyDarkerTone_;
+        private int darkerToneValue_;
+        private bool isDarkerToneValueEnabled_;
+        private List<ToneCurveChannelPresentationModel> toneCurveChannels_ = new List<ToneCurveChannelPresentationModel>();
+        private ToneCurveChannelPresentationModel currentToneCurveChannel_;
+        private List<PointPresentationModel> toneCurvePoints_ = new List<PointPresentationModel>();
+        private int selectedToneCurvePointIndex_;
+        private int colorVisibility_ = 2;
+        private int monochromeVisibility_ = 2;
+        private int mainWindowColorSettingVisibility_ = 2;
+        private bool canMonochromeTone_;
+        private bool patternPrintEnabled_;
+
+        public PatternPrintWindowPresentationModel PatternPrintWindow
+        {
+            get { return patternPrintWindow_; }
+            set { Set(ref patternPrintWindow_, value, patternPrintWindowChangedCallback_); }
+        }
+
+        public bool IsExpanded
+        {
+            get { return isExpanded_; }
+            set { Set(ref isExpanded_, value, isExpandedChangedCallback_); }
+        }
+
+        public int ColorBalanceC
+        {
+            get { return colorBalanceC_; }
+            set { Set(ref colorBalanceC_, value, colorBalanceCChangedCallback_); }
+        }
+
+        public int ColorBalanceY
+        {
+            get { return colorBalanceY_; }
+            set { Set(ref colorBalanceY_, value, colorBalanceYChangedCallback_); }
+        }
+
+        public int ColorBalanceM
+        {
+            get { return colorBalanceM_; }
+            set { Set(ref colorBalanceM_, value, colorBalanceMChangedCallback_); }
+        }
+
+        public int Brightness
+        {
+            get { return brightness_; }
+            set { Set(ref brightness_, value, brightnessChangedCallback_); }
+        }
+
+        public int Contrast
+        {
+            get { return contrast_; }
+            set { Set(ref contrast_, value, contrastChangedCallback_); }
+        }
+
+        public List<MonochromeContrastyDataPresentationModel> MonochromeContrasties
+        {
+            get { return monochromeContrasties_; }
+            set { Set(ref monochromeContrasties_, value, monochromeContrastiesChangedCallback_); }
+        }
+
+        public MonochromeContrastyDataPresentationModel CurrentMonochromeContrasty
+        {
+            get { return currentMonochromeContrasty_; }
+            set { Set(ref currentMonochromeContrasty_, value, currentMonochromeContrastyChangedCallback_); }
+        }
+
+        public List<MonochroToneDataPresentationModel> MonochromeTones
+        {
+            get { return monochromeTones_; }
+            set { Set(ref monochromeTones_, value, monochromeTonesChangedCallback_); }
+        }
+
+        public MonochroToneDataPresentationModel CurrentMonochromeTone
+        {
+            get { return currentMonochromeTone_; }
+            set { Set(ref currentMonochromeTone_, value, currentMonochromeToneChangedCallback_); }
+        }
+
+        public System.Windows.Point MonochromePoint
+        {
+            get { return monochromePoint_; }
+            set { Set(ref monochromePoint_, value, monochromePointChangedCallback_); }
+        }
+
+        public int Highlight
+        {
+            get { return highlight_; }
+            set { Set(ref highlight_, value, highlightChangedCallback_); }
+        }
+
+        public int Shadow
+        {
+            get { return shadow_; }
+            set { Set(ref shadow_, value, shadowChangedCallback_); }
+        }
+
+        public bool ApplyDarkerTone
+        {
+            get { return applyDarkerTone_; }
+            set { Set(ref applyDarkerTone_, value, applyDarkerToneChangedCallback_); }
+        }
+
+        public int DarkerToneValue
+        {
+            get { return darkerToneValue_; }
+            set { Set(ref darkerToneValue_, value, darkerToneValueChangedCallback_); }
+        }
+
+        public bool IsDarkerToneValueEnabled
+        {
+            get { return isDarkerToneValueEnabled_; }
+            set { Set(ref isDarkerToneValueEnabled_, value, isDarkerToneValueEnabledChangedCallback_); }
+        }
+
+        public List<ToneCurveChannelPresentationModel> ToneCurveChannels
+        {
+            get { return toneCurveChannels_; }
+            set { Set(ref toneCurveChannels_, value, toneCurveChannelsChangedCallback_); }
+        }
+
+        public ToneCurveChannelPresentationModel CurrentToneCurveChannel
+        {
+            get { return currentToneCurveChannel_; }
+            set { Set(ref currentToneCurveChannel_, value, currentToneCurveChannelChangedCallback_); }
+        }
+
+        public List<PointPresentationModel> ToneCurvePoints
+        {
+            get { return toneCurvePoints_; }
+            set { Set(ref toneCurvePoints_, value, toneCurvePointsChangedCallback_); }
+        }
+
+        public int SelectedToneCurvePointIndex
+        {
+            get { return selectedToneCurvePointIndex_; }
+            set { Set(ref selectedToneCurvePointIndex_, value, selectedToneCurvePointIndexChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int ColorVisibility
+        {
+            get { return colorVisibility_; }
+            set { Set(ref colorVisibility_, value, colorVisibilityChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int MonochromeVisibility
+        {
+            get { return monochromeVisibility_; }
+            set { Set(ref monochromeVisibility_, value, monochromeVisibilityChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int MainWindowColorSettingVisibility
+        {
+            get { return mainWindowColorSettingVisibility_; }
+            set { Set(ref mainWindowColorSettingVisibility_, value, mainWindowColorSettingVisibilityChangedCallback_); }
+        }
+
+        public bool CanMonochromeTone
+        {
+            get { return canMonochromeTone_; }
+            set { Set(ref canMonochromeTone_, value, canMonochromeToneChangedCallback_); }
+        }
+
+        public bool PatternPrintEnabled
+        {
+            get { return patternPrintEnabled_; }
+            set { Set(ref patternPrintEnabled_, value, patternPrintEnabledChangedCallback_); }
+        }
+
+        /// <summary>Puts the color corrections back to their defaults (color: a later issue).</summary>
+        public void ResetCorrection()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Puts the tone curves back to straight lines (color: a later issue).</summary>
+        public void ResetToneCurves()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Loads tone curves from a file (color: a later issue).</summary>
+        public void LoadToneCurves()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Saves the tone curves to a file (color: a later issue).</summary>
+        public void SaveToneCurves()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Applies the monochrome tone just chosen (color: a later issue).</summary>
+        public void ReactionCurrentMonochromeToneChanged()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Begins a run of continuous changes of a color value (color: a later issue).</summary>
+        public void StartChangeColorParameterContinuous()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Ends a run of continuous changes of a color value (color: a later issue).</summary>
+        public void EndChangeColorParameterContinuous()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Makes the pattern print window's model, announced through its Constructed callback and
+        /// PatternPrintWindowChanged. A second call while it is open does nothing.
+        /// </summary>
+        public void OpenPatternPrintWindow()
+        {
+            if (patternPrintWindow_ == null)
+            {
+                PatternPrintWindow = Construct(new PatternPrintWindowPresentationModel());
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

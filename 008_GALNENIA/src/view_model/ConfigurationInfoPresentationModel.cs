@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -33,6 +34,194 @@ namespace galnenia.view_model
         internal static IntPtr useMilimeterChangedCallback_;
         internal static IntPtr usePrintChangedCallback_;
         internal static IntPtr useSaveBoxChangedCallback_;
+
+        private bool isPrintPageByPage_;
+        private bool isPrintUnits_;
+        private bool isPrintUnitsEnabled_;
+        private List<string> marginBorderlessLevels_ = new List<string>();
+        private int currentMarginBorderlessIndex_;
+        private bool isPrintTopQuality_;
+        private bool useMilimeter_;
+        private bool useInch_;
+        private int outputMethodVisibility_ = 2;
+        private bool usePrint_;
+        private bool useSaveBox_;
+        private List<int> boxNumbers_ = new List<int>();
+        private int currentBoxNumber_;
+        private string selectionRangeBoxNumber_;
+        private string savedDataName_;
+        private byte maxLengthOfSaveDataName_;
+        private bool printAfterCompleteReception_;
+        private bool showAllConfirmDialogs_;
+        private bool canChangeShowAllConfirmDialogs_;
+        private ProgressWindowPresentationModel progressWindow_;
+        private bool isPrintAfterCompleteReceptionEnabled_;
+        private bool isPrintOneWay_;
+        private int printOneWayVisibility_ = 2;
+
+        public bool IsPrintPageByPage
+        {
+            get { return isPrintPageByPage_; }
+            set { Set(ref isPrintPageByPage_, value, isPrintPageByPageChangedCallback_); }
+        }
+
+        public bool IsPrintUnits
+        {
+            get { return isPrintUnits_; }
+            set { Set(ref isPrintUnits_, value, isPrintUnitsChangedCallback_); }
+        }
+
+        public bool IsPrintUnitsEnabled
+        {
+            get { return isPrintUnitsEnabled_; }
+            set { Set(ref isPrintUnitsEnabled_, value, isPrintUnitsEnabledChangedCallback_); }
+        }
+
+        public List<string> MarginBorderlessLevels
+        {
+            get { return marginBorderlessLevels_; }
+            set { Set(ref marginBorderlessLevels_, value, marginBorderlessLevelsChangedCallback_); }
+        }
+
+        public int CurrentMarginBorderlessIndex
+        {
+            get { return currentMarginBorderlessIndex_; }
+            set { Set(ref currentMarginBorderlessIndex_, value, currentMarginBorderlessIndexChangedCallback_); }
+        }
+
+        public bool IsPrintTopQuality
+        {
+            get { return isPrintTopQuality_; }
+            set { Set(ref isPrintTopQuality_, value, isPrintTopQualityChangedCallback_); }
+        }
+
+        public bool UseMilimeter
+        {
+            get { return useMilimeter_; }
+            set { Set(ref useMilimeter_, value, useMilimeterChangedCallback_); }
+        }
+
+        public bool UseInch
+        {
+            get { return useInch_; }
+            set { Set(ref useInch_, value, useInchChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int OutputMethodVisibility
+        {
+            get { return outputMethodVisibility_; }
+            set { Set(ref outputMethodVisibility_, value, outputMethodVisibilityChangedCallback_); }
+        }
+
+        public bool UsePrint
+        {
+            get { return usePrint_; }
+            set { Set(ref usePrint_, value, usePrintChangedCallback_); }
+        }
+
+        public bool UseSaveBox
+        {
+            get { return useSaveBox_; }
+            set { Set(ref useSaveBox_, value, useSaveBoxChangedCallback_); }
+        }
+
+        public List<int> BoxNumbers
+        {
+            get { return boxNumbers_; }
+            set { Set(ref boxNumbers_, value, boxNumbersChangedCallback_); }
+        }
+
+        public int CurrentBoxNumber
+        {
+            get { return currentBoxNumber_; }
+            set { Set(ref currentBoxNumber_, value, currentBoxNumberChangedCallback_); }
+        }
+
+        public string SelectionRangeBoxNumber
+        {
+            get { return selectionRangeBoxNumber_; }
+            set { Set(ref selectionRangeBoxNumber_, value, selectionRangeBoxNumberChangedCallback_); }
+        }
+
+        public string SavedDataName
+        {
+            get { return savedDataName_; }
+            set { Set(ref savedDataName_, value, savedDataNameChangedCallback_); }
+        }
+
+        public byte MaxLengthOfSaveDataName
+        {
+            get { return maxLengthOfSaveDataName_; }
+            set { Set(ref maxLengthOfSaveDataName_, value, maxLengthOfSaveDataNameChangedCallback_); }
+        }
+
+        public bool PrintAfterCompleteReception
+        {
+            get { return printAfterCompleteReception_; }
+            set { Set(ref printAfterCompleteReception_, value, printAfterCompleteReceptionChangedCallback_); }
+        }
+
+        public bool ShowAllConfirmDialogs
+        {
+            get { return showAllConfirmDialogs_; }
+            set { Set(ref showAllConfirmDialogs_, value, showAllConfirmDialogsChangedCallback_); }
+        }
+
+        public bool CanChangeShowAllConfirmDialogs
+        {
+            get { return canChangeShowAllConfirmDialogs_; }
+            set { Set(ref canChangeShowAllConfirmDialogs_, value, canChangeShowAllConfirmDialogsChangedCallback_); }
+        }
+
+        public ProgressWindowPresentationModel ProgressWindow
+        {
+            get { return progressWindow_; }
+            set { Set(ref progressWindow_, value, progressWindowChangedCallback_); }
+        }
+
+        public bool IsPrintAfterCompleteReceptionEnabled
+        {
+            get { return isPrintAfterCompleteReceptionEnabled_; }
+            set { Set(ref isPrintAfterCompleteReceptionEnabled_, value, isPrintAfterCompleteReceptionEnabledChangedCallback_); }
+        }
+
+        public bool IsPrintOneWay
+        {
+            get { return isPrintOneWay_; }
+            set { Set(ref isPrintOneWay_, value, isPrintOneWayChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int PrintOneWayVisibility
+        {
+            get { return printOneWayVisibility_; }
+            set { Set(ref printOneWayVisibility_, value, printOneWayVisibilityChangedCallback_); }
+        }
+
+        /// <summary>Reads the paper information from the printer (printers: a later issue).</summary>
+        public void UpdatePaperInfo()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Puts the configuration back to the printer's defaults (print settings: a later issue).</summary>
+        public void SetDefaultConfiguration()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Makes the progress window's model, announced through its Constructed callback and
+        /// ProgressWindowChanged. A second call while it is open does nothing.
+        /// </summary>
+        public void OpenProgressWindow()
+        {
+            if (progressWindow_ == null)
+            {
+                ProgressWindow = Construct(new ProgressWindowPresentationModel());
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -29,6 +29,162 @@ namespace galnenia.view_model
         internal static IntPtr textChangedCallback_;
         internal static IntPtr titleChangedCallback_;
 
+        private string title_;
+        private string text_;
+        private string firstButtonTitle_;
+        private string secondButtonTitle_;
+        private string checkboxText_;
+        private int checkboxVisibility_ = 2;
+        private bool isFirstButtonDefault_;
+        private bool isSecondButtonDefault_;
+        private bool isSecondButtonCancel_;
+        private bool isCheckboxChecked_;
+        private int isSecondButtonVisibility_ = 2;
+        private int radioButtonGroupVisibility_ = 2;
+        private bool isSelectedFirstRadioButton_;
+        private bool isSelectedSecondRadioButton_;
+        private bool isEnableFirstRadioButton_;
+        private bool isEnableSecondRadioButton_;
+        private string firstRadioButtonTitle_;
+        private string secondRadioButtonTitle_;
+
+        public string Title
+        {
+            get { return title_; }
+            set { Set(ref title_, value, titleChangedCallback_); }
+        }
+
+        public string Text
+        {
+            get { return text_; }
+            set { Set(ref text_, value, textChangedCallback_); }
+        }
+
+        public string FirstButtonTitle
+        {
+            get { return firstButtonTitle_; }
+            set { Set(ref firstButtonTitle_, value, firstButtonTitleChangedCallback_); }
+        }
+
+        public string SecondButtonTitle
+        {
+            get { return secondButtonTitle_; }
+            set { Set(ref secondButtonTitle_, value, secondButtonTitleChangedCallback_); }
+        }
+
+        public string CheckboxText
+        {
+            get { return checkboxText_; }
+            set { Set(ref checkboxText_, value, checkboxTextChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int CheckboxVisibility
+        {
+            get { return checkboxVisibility_; }
+            set { Set(ref checkboxVisibility_, value, checkboxVisibilityChangedCallback_); }
+        }
+
+        public bool IsFirstButtonDefault
+        {
+            get { return isFirstButtonDefault_; }
+            set { Set(ref isFirstButtonDefault_, value, isFirstButtonDefaultChangedCallback_); }
+        }
+
+        public bool IsSecondButtonDefault
+        {
+            get { return isSecondButtonDefault_; }
+            set { Set(ref isSecondButtonDefault_, value, isSecondButtonDefaultChangedCallback_); }
+        }
+
+        public bool IsSecondButtonCancel
+        {
+            get { return isSecondButtonCancel_; }
+            set { Set(ref isSecondButtonCancel_, value, isSecondButtonCancelChangedCallback_); }
+        }
+
+        public bool IsCheckboxChecked
+        {
+            get { return isCheckboxChecked_; }
+            set { Set(ref isCheckboxChecked_, value, isCheckboxCheckedChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsSecondButtonVisibility
+        {
+            get { return isSecondButtonVisibility_; }
+            set { Set(ref isSecondButtonVisibility_, value, isSecondButtonVisibilityChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int RadioButtonGroupVisibility
+        {
+            get { return radioButtonGroupVisibility_; }
+            set { Set(ref radioButtonGroupVisibility_, value, radioButtonGroupVisibilityChangedCallback_); }
+        }
+
+        public bool IsSelectedFirstRadioButton
+        {
+            get { return isSelectedFirstRadioButton_; }
+            set { Set(ref isSelectedFirstRadioButton_, value, isSelectedFirstRadioButtonChangedCallback_); }
+        }
+
+        public bool IsSelectedSecondRadioButton
+        {
+            get { return isSelectedSecondRadioButton_; }
+            set { Set(ref isSelectedSecondRadioButton_, value, isSelectedSecondRadioButtonChangedCallback_); }
+        }
+
+        public bool IsEnableFirstRadioButton
+        {
+            get { return isEnableFirstRadioButton_; }
+            set { Set(ref isEnableFirstRadioButton_, value, isEnableFirstRadioButtonChangedCallback_); }
+        }
+
+        public bool IsEnableSecondRadioButton
+        {
+            get { return isEnableSecondRadioButton_; }
+            set { Set(ref isEnableSecondRadioButton_, value, isEnableSecondRadioButtonChangedCallback_); }
+        }
+
+        public string FirstRadioButtonTitle
+        {
+            get { return firstRadioButtonTitle_; }
+            set { Set(ref firstRadioButtonTitle_, value, firstRadioButtonTitleChangedCallback_); }
+        }
+
+        public string SecondRadioButtonTitle
+        {
+            get { return secondRadioButtonTitle_; }
+            set { Set(ref secondRadioButtonTitle_, value, secondRadioButtonTitleChangedCallback_); }
+        }
+
+        /// <summary>The button that answered the window: 1 the first, 2 the second, 0 none yet.</summary>
+        public int ClickedButton { get; private set; }
+
+        /// <summary>Answers with the first button and closes the window through its handler.</summary>
+        public void FirstButtonClicked()
+        {
+            ClickedButton = 1;
+            Close();
+        }
+
+        /// <summary>Answers with the second button and closes the window through its handler.</summary>
+        public void SecondButtonClicked()
+        {
+            ClickedButton = 2;
+            Close();
+        }
+
+        private void Close()
+        {
+            var handler = Parent as ConfirmWindowHandlerPresentationModel;
+            if (handler != null)
+            {
+                handler.CloseConfirmWindow();
+            }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

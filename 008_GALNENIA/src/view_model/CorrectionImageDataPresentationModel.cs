@@ -13,6 +13,22 @@ namespace galnenia.view_model
         internal static IntPtr imageChangedCallback_;
         internal static IntPtr isHRPChangedCallback_;
 
+        private object image_;
+        private bool isHRP_;
+
+        /// <summary>The image the view shows (a BitmapSource); null while there is none.</summary>
+        public object Image
+        {
+            get { return image_; }
+            set { Set(ref image_, value, imageChangedCallback_); }
+        }
+
+        public bool IsHRP
+        {
+            get { return isHRP_; }
+            set { Set(ref isHRP_, value, isHRPChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -1,1 +1,80 @@
+using System;
+using System.Collections.Generic;
 
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.Windows.CustomPrintQualityWindowPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class CustomPrintQualityWindowPresentationModel : WindowPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr currentCustomPrintQualityIndexChangedCallback_;
+        internal static IntPtr customPrintQualitiesChangedCallback_;
+        internal static IntPtr destructingCallback_;
+
+        private List<PrintQualityInfoPresentationModel> customPrintQualities_ = new List<PrintQualityInfoPresentationModel>();
+        private int currentCustomPrintQualityIndex_;
+
+        public List<PrintQualityInfoPresentationModel> CustomPrintQualities
+        {
+            get { return customPrintQualities_; }
+            set { Set(ref customPrintQualities_, value, customPrintQualitiesChangedCallback_); }
+        }
+
+        public int CurrentCustomPrintQualityIndex
+        {
+            get { return currentCustomPrintQualityIndex_; }
+            set { Set(ref currentCustomPrintQualityIndex_, value, currentCustomPrintQualityIndexChangedCallback_); }
+        }
+
+        /// <summary>Applies the chosen custom print quality to the print settings (print settings: a later issue).</summary>
+        public void OK()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void Cancel()
+        {
+            throw new NotImplementedException(); // CLOSE-PENDING
+        }
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel
+{
+    internal static partial class NativeModule
+    {
+        internal static unsafe void CustomPrintQualityWindowPresentationModelLink__set_ConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.CustomPrintQualityWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void CustomPrintQualityWindowPresentationModelLink__set_CurrentCustomPrintQualityIndexChangedDelegate(void* callback)
+        {
+            galnenia.view_model.CustomPrintQualityWindowPresentationModel.currentCustomPrintQualityIndexChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void CustomPrintQualityWindowPresentationModelLink__set_CustomPrintQualitiesChangedDelegate(void* callback)
+        {
+            galnenia.view_model.CustomPrintQualityWindowPresentationModel.customPrintQualitiesChangedCallback_ = (IntPtr)callback;
+        }
+
+        internal static unsafe void CustomPrintQualityWindowPresentationModelLink__set_DestructingDelegate(void* callback)
+        {
+            galnenia.view_model.CustomPrintQualityWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+    }
+}

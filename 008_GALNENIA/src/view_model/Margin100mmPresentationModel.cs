@@ -15,6 +15,43 @@ namespace galnenia.view_model
         internal static IntPtr rightChangedCallback_;
         internal static IntPtr topChangedCallback_;
 
+        private Length100mmPresentationModel left_;
+        private Length100mmPresentationModel top_;
+        private Length100mmPresentationModel right_;
+        private Length100mmPresentationModel bottom_;
+
+        public Margin100mmPresentationModel()
+        {
+            Left = Construct(new Length100mmPresentationModel());
+            Top = Construct(new Length100mmPresentationModel());
+            Right = Construct(new Length100mmPresentationModel());
+            Bottom = Construct(new Length100mmPresentationModel());
+        }
+
+        public Length100mmPresentationModel Left
+        {
+            get { return left_; }
+            set { Set(ref left_, value, leftChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Top
+        {
+            get { return top_; }
+            set { Set(ref top_, value, topChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Right
+        {
+            get { return right_; }
+            set { Set(ref right_, value, rightChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Bottom
+        {
+            get { return bottom_; }
+            set { Set(ref bottom_, value, bottomChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

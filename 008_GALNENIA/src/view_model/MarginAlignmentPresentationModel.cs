@@ -15,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr isEnableChangeImageRectTopChangedCallback_;
         internal static IntPtr nameChangedCallback_;
 
+        private int id_;
+        private string name_;
+        private bool isEnableChangeImageRectLeft_;
+        private bool isEnableChangeImageRectTop_;
+
+        public int Id
+        {
+            get { return id_; }
+            set { Set(ref id_, value, idChangedCallback_); }
+        }
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public bool IsEnableChangeImageRectLeft
+        {
+            get { return isEnableChangeImageRectLeft_; }
+            set { Set(ref isEnableChangeImageRectLeft_, value, isEnableChangeImageRectLeftChangedCallback_); }
+        }
+
+        public bool IsEnableChangeImageRectTop
+        {
+            get { return isEnableChangeImageRectTop_; }
+            set { Set(ref isEnableChangeImageRectTop_, value, isEnableChangeImageRectTopChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -15,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr rightChangedCallback_;
         internal static IntPtr topChangedCallback_;
 
+        private int left_;
+        private int top_;
+        private int right_;
+        private int bottom_;
+
+        public int Left
+        {
+            get { return left_; }
+            set { Set(ref left_, value, leftChangedCallback_); }
+        }
+
+        public int Top
+        {
+            get { return top_; }
+            set { Set(ref top_, value, topChangedCallback_); }
+        }
+
+        public int Right
+        {
+            get { return right_; }
+            set { Set(ref right_, value, rightChangedCallback_); }
+        }
+
+        public int Bottom
+        {
+            get { return bottom_; }
+            set { Set(ref bottom_, value, bottomChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

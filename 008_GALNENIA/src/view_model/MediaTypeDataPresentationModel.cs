@@ -13,6 +13,21 @@ namespace galnenia.view_model
         internal static IntPtr itemsChangedCallback_;
         internal static IntPtr nameChangedCallback_;
 
+        private string name_;
+        private System.Collections.Generic.List<MediaTypeDataPresentationModel> items_ = new System.Collections.Generic.List<MediaTypeDataPresentationModel>();
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<MediaTypeDataPresentationModel> Items
+        {
+            get { return items_; }
+            set { Set(ref items_, value, itemsChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

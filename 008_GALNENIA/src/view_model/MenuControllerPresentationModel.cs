@@ -14,6 +14,35 @@ namespace galnenia.view_model
         internal static IntPtr leftClickMenuChangedCallback_;
         internal static IntPtr rightClickMenuChangedCallback_;
 
+        private RectDoublePresentationModel displayArea_gunit_;
+        private PreviewFloatingMenuPresentationModel leftClickMenu_;
+        private RightClickMenuPresentationModel rightClickMenu_;
+
+        public MenuControllerPresentationModel()
+        {
+            DisplayArea_gunit = Construct(new RectDoublePresentationModel());
+            LeftClickMenu = Construct(new PreviewFloatingMenuPresentationModel());
+            RightClickMenu = Construct(new RightClickMenuPresentationModel());
+        }
+
+        public RectDoublePresentationModel DisplayArea_gunit
+        {
+            get { return displayArea_gunit_; }
+            set { Set(ref displayArea_gunit_, value, displayArea_gunitChangedCallback_); }
+        }
+
+        public PreviewFloatingMenuPresentationModel LeftClickMenu
+        {
+            get { return leftClickMenu_; }
+            set { Set(ref leftClickMenu_, value, leftClickMenuChangedCallback_); }
+        }
+
+        public RightClickMenuPresentationModel RightClickMenu
+        {
+            get { return rightClickMenu_; }
+            set { Set(ref rightClickMenu_, value, rightClickMenuChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

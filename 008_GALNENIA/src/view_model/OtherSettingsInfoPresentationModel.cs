@@ -39,6 +39,229 @@ namespace galnenia.view_model
         internal static IntPtr useApplyPreviewThumbnailChangedCallback_;
         internal static IntPtr useOnlyApplyPreviewChangedCallback_;
 
+        private bool isShowPrintableArea_;
+        private bool isShowUsingHightDefinition_;
+        private bool isReflectColorAdjustInPreview_;
+        private bool isTargetOfCurrentImage_;
+        private System.Collections.Generic.List<string> languages_ = new System.Collections.Generic.List<string>();
+        private int currentLanguageIndex_;
+        private System.Collections.Generic.List<string> dPPcolorMatchings_ = new System.Collections.Generic.List<string>();
+        private int currentMatchingTypeIndexDPP_;
+        private string selectedDPPMonitorProfileName_;
+        private bool isDPPReferenceButtonEnabled_;
+        private System.Collections.Generic.List<string> pSColorMatchings_ = new System.Collections.Generic.List<string>();
+        private int currentMatchingTypeIndexPS_;
+        private string selectedPSMonitorProfileName_;
+        private bool isPSReferenceButtonEnabled_;
+        private System.Collections.Generic.List<string> pSEColorMatchings_ = new System.Collections.Generic.List<string>();
+        private int currentMatchingTypeIndexPSE_;
+        private string selectedPSEMonitorProfileName_;
+        private bool isPSEReferenceButtonEnabled_;
+        private System.Collections.Generic.List<string> pSLRColorMatchings_ = new System.Collections.Generic.List<string>();
+        private int currentMatchingTypeIndexPSLR_;
+        private string selectedPSLRMonitorProfileName_;
+        private bool isPSLRReferenceButtonEnabled_;
+        private System.Collections.Generic.List<string> pPLColorMatchings_ = new System.Collections.Generic.List<string>();
+        private int currentMatchingTypeIndexPPL_;
+        private string selectedPPLMonitorProfileName_;
+        private bool isPPLReferenceButtonEnabled_;
+        private bool useOnlyApplyPreview_;
+        private bool useApplyPreviewThumbnail_;
+
+        public bool IsShowPrintableArea
+        {
+            get { return isShowPrintableArea_; }
+            set { Set(ref isShowPrintableArea_, value, isShowPrintableAreaChangedCallback_); }
+        }
+
+        public bool IsShowUsingHightDefinition
+        {
+            get { return isShowUsingHightDefinition_; }
+            set { Set(ref isShowUsingHightDefinition_, value, isShowUsingHightDefinitionChangedCallback_); }
+        }
+
+        public bool IsReflectColorAdjustInPreview
+        {
+            get { return isReflectColorAdjustInPreview_; }
+            set { Set(ref isReflectColorAdjustInPreview_, value, isReflectColorAdjustInPreviewChangedCallback_); }
+        }
+
+        public bool IsTargetOfCurrentImage
+        {
+            get { return isTargetOfCurrentImage_; }
+            set { Set(ref isTargetOfCurrentImage_, value, isTargetOfCurrentImageChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> Languages
+        {
+            get { return languages_; }
+            set { Set(ref languages_, value, languagesChangedCallback_); }
+        }
+
+        public int CurrentLanguageIndex
+        {
+            get { return currentLanguageIndex_; }
+            set { Set(ref currentLanguageIndex_, value, currentLanguageIndexChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> DPPcolorMatchings
+        {
+            get { return dPPcolorMatchings_; }
+            set { Set(ref dPPcolorMatchings_, value, dPPcolorMatchingsChangedCallback_); }
+        }
+
+        public int CurrentMatchingTypeIndexDPP
+        {
+            get { return currentMatchingTypeIndexDPP_; }
+            set { Set(ref currentMatchingTypeIndexDPP_, value, currentMatchingTypeIndexDPPChangedCallback_); }
+        }
+
+        public string SelectedDPPMonitorProfileName
+        {
+            get { return selectedDPPMonitorProfileName_; }
+            set { Set(ref selectedDPPMonitorProfileName_, value, selectedDPPMonitorProfileNameChangedCallback_); }
+        }
+
+        public bool IsDPPReferenceButtonEnabled
+        {
+            get { return isDPPReferenceButtonEnabled_; }
+            set { Set(ref isDPPReferenceButtonEnabled_, value, isDPPReferenceButtonEnabledChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> PSColorMatchings
+        {
+            get { return pSColorMatchings_; }
+            set { Set(ref pSColorMatchings_, value, pSColorMatchingsChangedCallback_); }
+        }
+
+        public int CurrentMatchingTypeIndexPS
+        {
+            get { return currentMatchingTypeIndexPS_; }
+            set { Set(ref currentMatchingTypeIndexPS_, value, currentMatchingTypeIndexPSChangedCallback_); }
+        }
+
+        public string SelectedPSMonitorProfileName
+        {
+            get { return selectedPSMonitorProfileName_; }
+            set { Set(ref selectedPSMonitorProfileName_, value, selectedPSMonitorProfileNameChangedCallback_); }
+        }
+
+        public bool IsPSReferenceButtonEnabled
+        {
+            get { return isPSReferenceButtonEnabled_; }
+            set { Set(ref isPSReferenceButtonEnabled_, value, isPSReferenceButtonEnabledChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> PSEColorMatchings
+        {
+            get { return pSEColorMatchings_; }
+            set { Set(ref pSEColorMatchings_, value, pSEColorMatchingsChangedCallback_); }
+        }
+
+        public int CurrentMatchingTypeIndexPSE
+        {
+            get { return currentMatchingTypeIndexPSE_; }
+            set { Set(ref currentMatchingTypeIndexPSE_, value, currentMatchingTypeIndexPSEChangedCallback_); }
+        }
+
+        public string SelectedPSEMonitorProfileName
+        {
+            get { return selectedPSEMonitorProfileName_; }
+            set { Set(ref selectedPSEMonitorProfileName_, value, selectedPSEMonitorProfileNameChangedCallback_); }
+        }
+
+        public bool IsPSEReferenceButtonEnabled
+        {
+            get { return isPSEReferenceButtonEnabled_; }
+            set { Set(ref isPSEReferenceButtonEnabled_, value, isPSEReferenceButtonEnabledChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> PSLRColorMatchings
+        {
+            get { return pSLRColorMatchings_; }
+            set { Set(ref pSLRColorMatchings_, value, pSLRColorMatchingsChangedCallback_); }
+        }
+
+        public int CurrentMatchingTypeIndexPSLR
+        {
+            get { return currentMatchingTypeIndexPSLR_; }
+            set { Set(ref currentMatchingTypeIndexPSLR_, value, currentMatchingTypeIndexPSLRChangedCallback_); }
+        }
+
+        public string SelectedPSLRMonitorProfileName
+        {
+            get { return selectedPSLRMonitorProfileName_; }
+            set { Set(ref selectedPSLRMonitorProfileName_, value, selectedPSLRMonitorProfileNameChangedCallback_); }
+        }
+
+        public bool IsPSLRReferenceButtonEnabled
+        {
+            get { return isPSLRReferenceButtonEnabled_; }
+            set { Set(ref isPSLRReferenceButtonEnabled_, value, isPSLRReferenceButtonEnabledChangedCallback_); }
+        }
+
+        public System.Collections.Generic.List<string> PPLColorMatchings
+        {
+            get { return pPLColorMatchings_; }
+            set { Set(ref pPLColorMatchings_, value, pPLColorMatchingsChangedCallback_); }
+        }
+
+        public int CurrentMatchingTypeIndexPPL
+        {
+            get { return currentMatchingTypeIndexPPL_; }
+            set { Set(ref currentMatchingTypeIndexPPL_, value, currentMatchingTypeIndexPPLChangedCallback_); }
+        }
+
+        public string SelectedPPLMonitorProfileName
+        {
+            get { return selectedPPLMonitorProfileName_; }
+            set { Set(ref selectedPPLMonitorProfileName_, value, selectedPPLMonitorProfileNameChangedCallback_); }
+        }
+
+        public bool IsPPLReferenceButtonEnabled
+        {
+            get { return isPPLReferenceButtonEnabled_; }
+            set { Set(ref isPPLReferenceButtonEnabled_, value, isPPLReferenceButtonEnabledChangedCallback_); }
+        }
+
+        public bool UseOnlyApplyPreview
+        {
+            get { return useOnlyApplyPreview_; }
+            set { Set(ref useOnlyApplyPreview_, value, useOnlyApplyPreviewChangedCallback_); }
+        }
+
+        public bool UseApplyPreviewThumbnail
+        {
+            get { return useApplyPreviewThumbnail_; }
+            set { Set(ref useApplyPreviewThumbnail_, value, useApplyPreviewThumbnailChangedCallback_); }
+        }
+
+        /// <summary>
+        /// Follows a change of the color matching choices (which reference buttons are enabled);
+        /// the color matching belongs to the color settings, which a later issue writes.
+        /// </summary>
+        public void ColorMatchingChanged()
+        {
+            throw new NotImplementedException("The color matching belongs to the color settings, which a later issue writes.");
+        }
+
+        /// <summary>
+        /// Lets the user pick the monitor profile of one application (0 DPP, 1 PS, 2 PSE, 3 PSLR,
+        /// 4 PPL); the color matching belongs to the color settings, which a later issue writes.
+        /// </summary>
+        public void ShowReferenceDialog(int index)
+        {
+            throw new NotImplementedException("The monitor profiles belong to the color settings, which a later issue writes.");
+        }
+
+        /// <summary>
+        /// Restores the default other settings; which values are the defaults is not known yet.
+        /// </summary>
+        public void SetDefaultOtherSetting()
+        {
+            throw new NotImplementedException("The defaults of the other settings are not known yet.");
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -14,6 +14,56 @@ namespace galnenia.view_model
         internal static IntPtr layoutSettingsInfoChangedCallback_;
         internal static IntPtr otherSettingsInfoChangedCallback_;
 
+        private ConfigurationInfoPresentationModel configurationInfo_;
+        private OtherSettingsInfoPresentationModel otherSettingsInfo_;
+        private LayoutSettingsInfoPresentationModel layoutSettingsInfo_;
+
+        public OtherSettingsWindowPresentationModel()
+        {
+            ConfigurationInfo = Construct(new ConfigurationInfoPresentationModel());
+            OtherSettingsInfo = Construct(new OtherSettingsInfoPresentationModel());
+            LayoutSettingsInfo = Construct(new LayoutSettingsInfoPresentationModel());
+        }
+
+        public ConfigurationInfoPresentationModel ConfigurationInfo
+        {
+            get { return configurationInfo_; }
+            set { Set(ref configurationInfo_, value, configurationInfoChangedCallback_); }
+        }
+
+        public OtherSettingsInfoPresentationModel OtherSettingsInfo
+        {
+            get { return otherSettingsInfo_; }
+            set { Set(ref otherSettingsInfo_, value, otherSettingsInfoChangedCallback_); }
+        }
+
+        public LayoutSettingsInfoPresentationModel LayoutSettingsInfo
+        {
+            get { return layoutSettingsInfo_; }
+            set { Set(ref layoutSettingsInfo_, value, layoutSettingsInfoChangedCallback_); }
+        }
+
+        /// <summary>Closes the window through the main window that opened it.</summary>
+        public void OK()
+        {
+            CloseThroughOwner();
+        }
+
+        /// <summary>Closes the window through the main window that opened it.</summary>
+        public void Cancel()
+        {
+            CloseThroughOwner();
+        }
+
+        private void CloseThroughOwner()
+        {
+            var owner = Parent as MainWindowPresentationModel;
+            if (owner != null)
+            {
+                owner.CloseOtherSettingsWindow();
+            }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -18,6 +18,61 @@ namespace galnenia.view_model
         internal static IntPtr itemTypeChangedCallback_;
         internal static IntPtr nameChangedCallback_;
 
+        private string id_;
+        private string name_;
+        private string displayName_;
+        private bool isSeparator_;
+        private int itemType_;
+        private bool isCustom_;
+        private Size100mmPresentationModel fixedFormPaperSize_100mm_;
+
+        public PaperSizeDataPresentationModel()
+        {
+            FixedFormPaperSize_100mm = Construct(new Size100mmPresentationModel());
+        }
+
+        public string Id
+        {
+            get { return id_; }
+            set { Set(ref id_, value, idChangedCallback_); }
+        }
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public string DisplayName
+        {
+            get { return displayName_; }
+            set { Set(ref displayName_, value, displayNameChangedCallback_); }
+        }
+
+        public bool IsSeparator
+        {
+            get { return isSeparator_; }
+            set { Set(ref isSeparator_, value, isSeparatorChangedCallback_); }
+        }
+
+        public int ItemType
+        {
+            get { return itemType_; }
+            set { Set(ref itemType_, value, itemTypeChangedCallback_); }
+        }
+
+        public bool IsCustom
+        {
+            get { return isCustom_; }
+            set { Set(ref isCustom_, value, isCustomChangedCallback_); }
+        }
+
+        public Size100mmPresentationModel FixedFormPaperSize_100mm
+        {
+            get { return fixedFormPaperSize_100mm_; }
+            set { Set(ref fixedFormPaperSize_100mm_, value, fixedFormPaperSize_100mmChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

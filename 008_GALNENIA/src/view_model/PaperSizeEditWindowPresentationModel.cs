@@ -26,6 +26,131 @@ namespace galnenia.view_model
         internal static IntPtr widthChangedCallback_;
         internal static IntPtr widthRangeChangedCallback_;
 
+        private string name_;
+        private string width_;
+        private string height_;
+        private string widthRange_;
+        private string heightRange_;
+        private string minWidth_;
+        private string maxWidth_;
+        private string minHeight_;
+        private string maxHeight_;
+        private byte numberOfDecimals_;
+        private byte maxLengthOfName_;
+        private byte maxLengthOfLength_;
+        private bool isMetric_;
+        private string unit_;
+        private string incrementConstant_;
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public string Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public string Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
+        public string WidthRange
+        {
+            get { return widthRange_; }
+            set { Set(ref widthRange_, value, widthRangeChangedCallback_); }
+        }
+
+        public string HeightRange
+        {
+            get { return heightRange_; }
+            set { Set(ref heightRange_, value, heightRangeChangedCallback_); }
+        }
+
+        public string MinWidth
+        {
+            get { return minWidth_; }
+            set { Set(ref minWidth_, value, minWidthChangedCallback_); }
+        }
+
+        public string MaxWidth
+        {
+            get { return maxWidth_; }
+            set { Set(ref maxWidth_, value, maxWidthChangedCallback_); }
+        }
+
+        public string MinHeight
+        {
+            get { return minHeight_; }
+            set { Set(ref minHeight_, value, minHeightChangedCallback_); }
+        }
+
+        public string MaxHeight
+        {
+            get { return maxHeight_; }
+            set { Set(ref maxHeight_, value, maxHeightChangedCallback_); }
+        }
+
+        public byte NumberOfDecimals
+        {
+            get { return numberOfDecimals_; }
+            set { Set(ref numberOfDecimals_, value, numberOfDecimalsChangedCallback_); }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return maxLengthOfName_; }
+            set { Set(ref maxLengthOfName_, value, maxLengthOfNameChangedCallback_); }
+        }
+
+        public byte MaxLengthOfLength
+        {
+            get { return maxLengthOfLength_; }
+            set { Set(ref maxLengthOfLength_, value, maxLengthOfLengthChangedCallback_); }
+        }
+
+        public bool IsMetric
+        {
+            get { return isMetric_; }
+            set { Set(ref isMetric_, value, isMetricChangedCallback_); }
+        }
+
+        public string Unit
+        {
+            get { return unit_; }
+            set { Set(ref unit_, value, unitChangedCallback_); }
+        }
+
+        public string IncrementConstant
+        {
+            get { return incrementConstant_; }
+            set { Set(ref incrementConstant_, value, incrementConstantChangedCallback_); }
+        }
+
+        /// <summary>
+        /// Registers the entered paper size. Storing a custom paper size belongs to the print
+        /// settings, which are not written yet.
+        /// </summary>
+        public void Ok()
+        {
+            throw new NotImplementedException("Registering a custom paper size belongs to the print settings.");
+        }
+
+        /// <summary>Closes the window through the paper size setting window that opened it.</summary>
+        public void Cancel()
+        {
+            var owner = Parent as PaperSizeSettingWindowPresentationModel;
+            if (owner != null)
+            {
+                owner.ClosePaperSizeEditWindow();
+            }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -15,6 +15,79 @@ namespace galnenia.view_model
         internal static IntPtr paperSizesChangedCallback_;
         internal static IntPtr selectedIndexChangedCallback_;
 
+        private System.Collections.Generic.List<PaperSizeDataPresentationModel> paperSizes_ = new System.Collections.Generic.List<PaperSizeDataPresentationModel>();
+        private int selectedIndex_;
+        private PaperSizeEditWindowPresentationModel paperSizeEditWindow_;
+        private bool hasEdited_;
+
+        public System.Collections.Generic.List<PaperSizeDataPresentationModel> PaperSizes
+        {
+            get { return paperSizes_; }
+            set { Set(ref paperSizes_, value, paperSizesChangedCallback_); }
+        }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex_; }
+            set { Set(ref selectedIndex_, value, selectedIndexChangedCallback_); }
+        }
+
+        public PaperSizeEditWindowPresentationModel PaperSizeEditWindow
+        {
+            get { return paperSizeEditWindow_; }
+            set { Set(ref paperSizeEditWindow_, value, paperSizeEditWindowChangedCallback_); }
+        }
+
+        public bool HasEdited
+        {
+            get { return hasEdited_; }
+            set { Set(ref hasEdited_, value, hasEditedChangedCallback_); }
+        }
+
+        /// <summary>Makes the paper size edit window's model; it is announced through its Constructed callback and PaperSizeEditWindowChanged.</summary>
+        public void OpenPaperSizeEditWindow()
+        {
+            if (paperSizeEditWindow_ == null)
+            {
+                PaperSizeEditWindow = Construct(new PaperSizeEditWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the paper size edit window's model (its Destructing callback fires) and clears PaperSizeEditWindow.</summary>
+        public void ClosePaperSizeEditWindow()
+        {
+            var paperSizeEditWindow = paperSizeEditWindow_;
+            if (paperSizeEditWindow != null)
+            {
+                paperSizeEditWindow.Destruct();
+                PaperSizeEditWindow = null;
+            }
+        }
+
+        /// <summary>Stores the edited custom paper sizes; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        public void Commit()
+        {
+            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+        }
+
+        /// <summary>Adds a custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        public void Add()
+        {
+            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+        }
+
+        /// <summary>Edits the selected custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        public void Edit()
+        {
+            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+        }
+
+        /// <summary>Removes the selected custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        public void Remove()
+        {
+            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

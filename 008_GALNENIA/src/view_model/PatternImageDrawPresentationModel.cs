@@ -17,6 +17,56 @@ namespace galnenia.view_model
         internal static IntPtr srcRectChangedCallback_;
         internal static IntPtr zIndexChangedCallback_;
 
+        private byte[] imageData_;
+        private RectDoublePresentationModel dstRect_;
+        private RectPresentationModel srcRect_;
+        private int alpha_;
+        private int rotate_;
+        private int zIndex_;
+
+        public PatternImageDrawPresentationModel()
+        {
+            DstRect = Construct(new RectDoublePresentationModel());
+            SrcRect = Construct(new RectPresentationModel());
+        }
+
+        /// <summary>The image as the bytes of an image file (any format the view decodes); null for none.</summary>
+        public byte[] ImageData
+        {
+            get { return imageData_; }
+            set { Set(ref imageData_, value, imageDataChangedCallback_); }
+        }
+
+        public RectDoublePresentationModel DstRect
+        {
+            get { return dstRect_; }
+            set { Set(ref dstRect_, value, dstRectChangedCallback_); }
+        }
+
+        public RectPresentationModel SrcRect
+        {
+            get { return srcRect_; }
+            set { Set(ref srcRect_, value, srcRectChangedCallback_); }
+        }
+
+        public int Alpha
+        {
+            get { return alpha_; }
+            set { Set(ref alpha_, value, alphaChangedCallback_); }
+        }
+
+        public int Rotate
+        {
+            get { return rotate_; }
+            set { Set(ref rotate_, value, rotateChangedCallback_); }
+        }
+
+        public int ZIndex
+        {
+            get { return zIndex_; }
+            set { Set(ref zIndex_, value, zIndexChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

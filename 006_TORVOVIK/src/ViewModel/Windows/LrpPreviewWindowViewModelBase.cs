@@ -181,7 +181,7 @@ namespace TORVOVIK.ViewModel.Windows
                 // is set to null only during Dispose, and Dispose frees the callback data in the
                 // same step.
                 viewModel.NormalImageChanged(
-                            viewModel.Link.NormalImage);
+                            ((LrpPreviewWindowPresentationModelLink)viewModel.Link).NormalImage);
             }
         }
         #endregion CNBxIiGvPR.IiGxCA
@@ -203,7 +203,7 @@ namespace TORVOVIK.ViewModel.Windows
 
             if (viewModel != null) {
                 viewModel.MiddleImageChanged(
-                            viewModel.Link.MiddleImage);
+                            ((LrpPreviewWindowPresentationModelLink)viewModel.Link).MiddleImage);
             }
         }
         #endregion CNBxIiGvPR.IiGxCg
@@ -225,7 +225,7 @@ namespace TORVOVIK.ViewModel.Windows
 
             if (viewModel != null) {
                 viewModel.HighImageChanged(
-                            viewModel.Link.HighImage);
+                            ((LrpPreviewWindowPresentationModelLink)viewModel.Link).HighImage);
             }
         }
         #endregion CNBxIiGvPR.IiGxDA
@@ -247,7 +247,7 @@ namespace TORVOVIK.ViewModel.Windows
 
             if (viewModel != null) {
                 viewModel.IsLoadedImageChanged(
-                            viewModel.Link.IsLoadedImage);
+                            ((LrpPreviewWindowPresentationModelLink)viewModel.Link).IsLoadedImage);
             }
         }
         #endregion CNBxIiGvPR.IiGxDg

@@ -2,6 +2,10 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows;
 using GALNENIA.ViewModel;
+using GALNENIA.ViewModel.Windows;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel.Areas
 {
@@ -252,6 +256,172 @@ namespace GALNENIA.ViewModel.Areas
 			maxFoldingAmount_100mmChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallMaxFoldingAmount_100mmChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWFrameSettingsAreaPresentationModel GWFrameSettingsAreaModel
+		{
+			get { return ModelAs<GWFrameSettingsAreaPresentationModel>(); }
+		}
+
+		public GWFrameSideEffectInfoPresentationModelLink CurrentFrameSideEffect
+		{
+			get { return LinkOf<GWFrameSideEffectInfoPresentationModelLink>(GWFrameSettingsAreaModel.CurrentFrameSideEffect); }
+			set { GWFrameSettingsAreaModel.CurrentFrameSideEffect = ModelOf<GWFrameSideEffectInfoPresentationModel>(value); }
+		}
+
+		public GWFrameSizeInfoPresentationModelLink CurrentFrameSize
+		{
+			get { return LinkOf<GWFrameSizeInfoPresentationModelLink>(GWFrameSettingsAreaModel.CurrentFrameSize); }
+			set { GWFrameSettingsAreaModel.CurrentFrameSize = ModelOf<GWFrameSizeInfoPresentationModel>(value); }
+		}
+
+		public GWFrameThicknessInfoPresentationModelLink CurrentFrameThickness
+		{
+			get { return LinkOf<GWFrameThicknessInfoPresentationModelLink>(GWFrameSettingsAreaModel.CurrentFrameThickness); }
+			set { GWFrameSettingsAreaModel.CurrentFrameThickness = ModelOf<GWFrameThicknessInfoPresentationModel>(value); }
+		}
+
+		public GWImageSplitInfoPresentationModelLink CurrentImageSplit
+		{
+			get { return LinkOf<GWImageSplitInfoPresentationModelLink>(GWFrameSettingsAreaModel.CurrentImageSplit); }
+			set { GWFrameSettingsAreaModel.CurrentImageSplit = ModelOf<GWImageSplitInfoPresentationModel>(value); }
+		}
+
+		public string CustomFrameThicknessLabel
+		{
+			get { return GWFrameSettingsAreaModel.CustomFrameThicknessLabel; }
+		}
+
+		public Visibility CustomFrameThicknessLabelVisibility
+		{
+			get { return (Visibility)GWFrameSettingsAreaModel.CustomFrameThicknessLabelVisibility; }
+		}
+
+		public ObservableCollection<GWFrameSizeInfoPresentationModelLink> DisplayFrameSizes
+		{
+			get { return new ObservableCollection<GWFrameSizeInfoPresentationModelLink>(GWFrameSettingsAreaModel.DisplayFrameSizes.Select(LinkOf<GWFrameSizeInfoPresentationModelLink>)); }
+		}
+
+		public string FoldingAmountLabel
+		{
+			get { return GWFrameSettingsAreaModel.FoldingAmountLabel; }
+		}
+
+		public string FoldingAmount_100mm
+		{
+			get { return GWFrameSettingsAreaModel.FoldingAmount_100mm; }
+			set { GWFrameSettingsAreaModel.FoldingAmount_100mm = value; }
+		}
+
+		public ObservableCollection<GWFrameSideEffectInfoPresentationModelLink> FrameSideEffects
+		{
+			get { return new ObservableCollection<GWFrameSideEffectInfoPresentationModelLink>(GWFrameSettingsAreaModel.FrameSideEffects.Select(LinkOf<GWFrameSideEffectInfoPresentationModelLink>)); }
+		}
+
+		public GWFrameSizeSettingWindowPresentationModelLink FrameSizeSettingWindow
+		{
+			get { return LinkOf<GWFrameSizeSettingWindowPresentationModelLink>(GWFrameSettingsAreaModel.FrameSizeSettingWindow); }
+			set { GWFrameSettingsAreaModel.FrameSizeSettingWindow = ModelOf<GWFrameSizeSettingWindowPresentationModel>(value); }
+		}
+
+		public string FrameThickness_100mm
+		{
+			get { return GWFrameSettingsAreaModel.FrameThickness_100mm; }
+			set { GWFrameSettingsAreaModel.FrameThickness_100mm = value; }
+		}
+
+		public ObservableCollection<GWFrameThicknessInfoPresentationModelLink> FrameThicknesses
+		{
+			get { return new ObservableCollection<GWFrameThicknessInfoPresentationModelLink>(GWFrameSettingsAreaModel.FrameThicknesses.Select(LinkOf<GWFrameThicknessInfoPresentationModelLink>)); }
+		}
+
+		public Visibility GwFrameSettingsAreaVisibility
+		{
+			get { return (Visibility)GWFrameSettingsAreaModel.GwFrameSettingsAreaVisibility; }
+		}
+
+		public bool HasFoldLine
+		{
+			get { return GWFrameSettingsAreaModel.HasFoldLine; }
+			set { GWFrameSettingsAreaModel.HasFoldLine = value; }
+		}
+
+		public ObservableCollection<GWImageSplitInfoPresentationModelLink> ImageSplits
+		{
+			get { return new ObservableCollection<GWImageSplitInfoPresentationModelLink>(GWFrameSettingsAreaModel.ImageSplits.Select(LinkOf<GWImageSplitInfoPresentationModelLink>)); }
+		}
+
+		public double IncrementConstant
+		{
+			get { return GWFrameSettingsAreaModel.IncrementConstant; }
+		}
+
+		public bool IsExpanded
+		{
+			get { return GWFrameSettingsAreaModel.IsExpanded; }
+			set { GWFrameSettingsAreaModel.IsExpanded = value; }
+		}
+
+		public bool IsImageRotate90
+		{
+			get { return GWFrameSettingsAreaModel.IsImageRotate90; }
+			set { GWFrameSettingsAreaModel.IsImageRotate90 = value; }
+		}
+
+		public bool IsUsingFoldingAmount
+		{
+			get { return GWFrameSettingsAreaModel.IsUsingFoldingAmount; }
+			set { GWFrameSettingsAreaModel.IsUsingFoldingAmount = value; }
+		}
+
+		public Length100mmPresentationModelLink MaxFoldingAmount_100mm
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(GWFrameSettingsAreaModel.MaxFoldingAmount_100mm); }
+		}
+
+		public Length100mmPresentationModelLink MaxFrameThickness_100mm
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(GWFrameSettingsAreaModel.MaxFrameThickness_100mm); }
+		}
+
+		public Length100mmPresentationModelLink MinFoldingAmount_100mm
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(GWFrameSettingsAreaModel.MinFoldingAmount_100mm); }
+		}
+
+		public Length100mmPresentationModelLink MinFrameThickness_100mm
+		{
+			get { return LinkOf<Length100mmPresentationModelLink>(GWFrameSettingsAreaModel.MinFrameThickness_100mm); }
+		}
+
+		public uint NumberOfDecimals
+		{
+			get { return GWFrameSettingsAreaModel.NumberOfDecimals; }
+		}
+
+		public void SelectedFrameSize()
+		{
+			GWFrameSettingsAreaModel.SelectedFrameSize();
+		}
+
+		public void SetDefaultSettings()
+		{
+			GWFrameSettingsAreaModel.SetDefaultSettings();
+		}
+
+		public void StartChangeFrameSettingContinuous()
+		{
+			GWFrameSettingsAreaModel.StartChangeFrameSettingContinuous();
+		}
+
+		public void EndChangeFrameSettingContinuous()
+		{
+			GWFrameSettingsAreaModel.EndChangeFrameSettingContinuous();
+		}
+
+		public void OpenFrameSizeSettingWindow()
+		{
+			GWFrameSettingsAreaModel.OpenFrameSizeSettingWindow();
 		}
 	}
 }

@@ -1,3 +1,7 @@
+using GALNENIA.ViewModel.Windows;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 namespace GALNENIA.ViewModel.Areas {
     /// <summary>
     /// Every Install method follows the same three steps: keep the delegate in a static field, take
@@ -422,6 +426,348 @@ namespace GALNENIA.ViewModel.Areas {
             LayoutSettingsAreaPresentationModelLink.visibilitiesChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
             GALNENIA.ViewModel.Areas.Module1.exk(ptr.ToPointer());
+        }
+
+        private LayoutSettingsAreaPresentationModel LayoutSettingsAreaModel
+        {
+            get { return ModelAs<LayoutSettingsAreaPresentationModel>(); }
+        }
+
+        public ObservableCollection<CenterAlignmentPresentationModelLink> CenterAlignments
+        {
+            get { return new ObservableCollection<CenterAlignmentPresentationModelLink>(LayoutSettingsAreaModel.CenterAlignments.Select(LinkOf<CenterAlignmentPresentationModelLink>)); }
+            set { LayoutSettingsAreaModel.CenterAlignments = value.Select(ModelOf<CenterAlignmentPresentationModel>).ToList(); }
+        }
+
+        public CenterAlignmentPresentationModelLink CurrentCenterAlignment
+        {
+            get { return LinkOf<CenterAlignmentPresentationModelLink>(LayoutSettingsAreaModel.CurrentCenterAlignment); }
+            set { LayoutSettingsAreaModel.CurrentCenterAlignment = ModelOf<CenterAlignmentPresentationModel>(value); }
+        }
+
+        public string CurrentImageMarginBottom_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageMarginBottom_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageMarginBottom_100mm = value; }
+        }
+
+        public string CurrentImageMarginLeft_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageMarginLeft_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageMarginLeft_100mm = value; }
+        }
+
+        public string CurrentImageMarginRight_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageMarginRight_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageMarginRight_100mm = value; }
+        }
+
+        public string CurrentImageMarginTop_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageMarginTop_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageMarginTop_100mm = value; }
+        }
+
+        public PositionTypePresentationModelLink CurrentImagePositionType
+        {
+            get { return LinkOf<PositionTypePresentationModelLink>(LayoutSettingsAreaModel.CurrentImagePositionType); }
+            set { LayoutSettingsAreaModel.CurrentImagePositionType = ModelOf<PositionTypePresentationModel>(value); }
+        }
+
+        public string CurrentImageRectHeight_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageRectHeight_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageRectHeight_100mm = value; }
+        }
+
+        public string CurrentImageRectLeft_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageRectLeft_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageRectLeft_100mm = value; }
+        }
+
+        public string CurrentImageRectTop_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageRectTop_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageRectTop_100mm = value; }
+        }
+
+        public string CurrentImageRectWidth_100mm
+        {
+            get { return LayoutSettingsAreaModel.CurrentImageRectWidth_100mm; }
+            set { LayoutSettingsAreaModel.CurrentImageRectWidth_100mm = value; }
+        }
+
+        public bool CurrentIsAspectRatioFixed
+        {
+            get { return LayoutSettingsAreaModel.CurrentIsAspectRatioFixed; }
+            set { LayoutSettingsAreaModel.CurrentIsAspectRatioFixed = value; }
+        }
+
+        public LayoutTypeInfoPresentationModelLink CurrentLayoutTypeInfo
+        {
+            get { return LinkOf<LayoutTypeInfoPresentationModelLink>(LayoutSettingsAreaModel.CurrentLayoutTypeInfo); }
+            set { LayoutSettingsAreaModel.CurrentLayoutTypeInfo = ModelOf<LayoutTypeInfoPresentationModel>(value); }
+        }
+
+        public MarginAlignmentPresentationModelLink CurrentMarginAlignment
+        {
+            get { return LinkOf<MarginAlignmentPresentationModelLink>(LayoutSettingsAreaModel.CurrentMarginAlignment); }
+            set { LayoutSettingsAreaModel.CurrentMarginAlignment = ModelOf<MarginAlignmentPresentationModel>(value); }
+        }
+
+        public string ImagePositionSettingText
+        {
+            get { return LayoutSettingsAreaModel.ImagePositionSettingText; }
+        }
+
+        public ObservableCollection<PositionTypePresentationModelLink> ImagePositionTypes
+        {
+            get { return new ObservableCollection<PositionTypePresentationModelLink>(LayoutSettingsAreaModel.ImagePositionTypes.Select(LinkOf<PositionTypePresentationModelLink>)); }
+            set { LayoutSettingsAreaModel.ImagePositionTypes = value.Select(ModelOf<PositionTypePresentationModel>).ToList(); }
+        }
+
+        public string ImageSizeSettingText
+        {
+            get { return LayoutSettingsAreaModel.ImageSizeSettingText; }
+        }
+
+        public double IncrementConstant
+        {
+            get { return LayoutSettingsAreaModel.IncrementConstant; }
+        }
+
+        public IndexLayoutSettingsWindowPresentationModelLink IndexLayoutSettingsWindow
+        {
+            get { return LinkOf<IndexLayoutSettingsWindowPresentationModelLink>(LayoutSettingsAreaModel.IndexLayoutSettingsWindow); }
+            set { LayoutSettingsAreaModel.IndexLayoutSettingsWindow = ModelOf<IndexLayoutSettingsWindowPresentationModel>(value); }
+        }
+
+        public bool IsApplyingAllImages
+        {
+            get { return LayoutSettingsAreaModel.IsApplyingAllImages; }
+            set { LayoutSettingsAreaModel.IsApplyingAllImages = value; }
+        }
+
+        public bool IsApplyingAllPages
+        {
+            get { return LayoutSettingsAreaModel.IsApplyingAllPages; }
+            set { LayoutSettingsAreaModel.IsApplyingAllPages = value; }
+        }
+
+        public bool IsBlackBlankArea
+        {
+            get { return LayoutSettingsAreaModel.IsBlackBlankArea; }
+            set { LayoutSettingsAreaModel.IsBlackBlankArea = value; }
+        }
+
+        public bool IsExpanded
+        {
+            get { return LayoutSettingsAreaModel.IsExpanded; }
+            set { LayoutSettingsAreaModel.IsExpanded = value; }
+        }
+
+        public bool IsLandscape
+        {
+            get { return LayoutSettingsAreaModel.IsLandscape; }
+            set { LayoutSettingsAreaModel.IsLandscape = value; }
+        }
+
+        public bool IsMoveSlotEnabled
+        {
+            get { return LayoutSettingsAreaModel.IsMoveSlotEnabled; }
+            set { LayoutSettingsAreaModel.IsMoveSlotEnabled = value; }
+        }
+
+        public bool IsPortrate
+        {
+            get { return LayoutSettingsAreaModel.IsPortrate; }
+            set { LayoutSettingsAreaModel.IsPortrate = value; }
+        }
+
+        public bool IsUsingRegistrationMarks
+        {
+            get { return LayoutSettingsAreaModel.IsUsingRegistrationMarks; }
+            set { LayoutSettingsAreaModel.IsUsingRegistrationMarks = value; }
+        }
+
+        public LayoutRegisterWindowPresentationModelLink LayoutRegisterWindow
+        {
+            get { return LinkOf<LayoutRegisterWindowPresentationModelLink>(LayoutSettingsAreaModel.LayoutRegisterWindow); }
+            set { LayoutSettingsAreaModel.LayoutRegisterWindow = ModelOf<LayoutRegisterWindowPresentationModel>(value); }
+        }
+
+        public ObservableCollection<MarginAlignmentPresentationModelLink> MarginAlignments
+        {
+            get { return new ObservableCollection<MarginAlignmentPresentationModelLink>(LayoutSettingsAreaModel.MarginAlignments.Select(LinkOf<MarginAlignmentPresentationModelLink>)); }
+            set { LayoutSettingsAreaModel.MarginAlignments = value.Select(ModelOf<MarginAlignmentPresentationModel>).ToList(); }
+        }
+
+        public string MarginLimitBottomText
+        {
+            get { return LayoutSettingsAreaModel.MarginLimitBottomText; }
+        }
+
+        public string MarginLimitLeftText
+        {
+            get { return LayoutSettingsAreaModel.MarginLimitLeftText; }
+        }
+
+        public string MarginLimitRightText
+        {
+            get { return LayoutSettingsAreaModel.MarginLimitRightText; }
+        }
+
+        public string MarginLimitTopText
+        {
+            get { return LayoutSettingsAreaModel.MarginLimitTopText; }
+        }
+
+        public MarginLength100mmPresentationModelLink MaxImageMargin_Length100mm
+        {
+            get { return LinkOf<MarginLength100mmPresentationModelLink>(LayoutSettingsAreaModel.MaxImageMargin_Length100mm); }
+            set { LayoutSettingsAreaModel.MaxImageMargin_Length100mm = ModelOf<MarginLength100mmPresentationModel>(value); }
+        }
+
+        public MarginLength100mmPresentationModelLink MinImageMargin_Length100mm
+        {
+            get { return LinkOf<MarginLength100mmPresentationModelLink>(LayoutSettingsAreaModel.MinImageMargin_Length100mm); }
+            set { LayoutSettingsAreaModel.MinImageMargin_Length100mm = ModelOf<MarginLength100mmPresentationModel>(value); }
+        }
+
+        public RectLength100mmPresentationModelLink MaxImageRect_Length100mm
+        {
+            get { return LinkOf<RectLength100mmPresentationModelLink>(LayoutSettingsAreaModel.MaxImageRect_Length100mm); }
+            set { LayoutSettingsAreaModel.MaxImageRect_Length100mm = ModelOf<RectLength100mmPresentationModel>(value); }
+        }
+
+        public RectLength100mmPresentationModelLink MinImageRect_Length100mm
+        {
+            get { return LinkOf<RectLength100mmPresentationModelLink>(LayoutSettingsAreaModel.MinImageRect_Length100mm); }
+            set { LayoutSettingsAreaModel.MinImageRect_Length100mm = ModelOf<RectLength100mmPresentationModel>(value); }
+        }
+
+        public RegistrationMarksWindowPresentationModelLink RegistrationMarksWindow
+        {
+            get { return LinkOf<RegistrationMarksWindowPresentationModelLink>(LayoutSettingsAreaModel.RegistrationMarksWindow); }
+            set { LayoutSettingsAreaModel.RegistrationMarksWindow = ModelOf<RegistrationMarksWindowPresentationModel>(value); }
+        }
+
+        public uint NumberOfDecimals
+        {
+            get { return LayoutSettingsAreaModel.NumberOfDecimals; }
+        }
+
+        public string RectLimitHeightText
+        {
+            get { return LayoutSettingsAreaModel.RectLimitHeightText; }
+        }
+
+        public string RectLimitLeftText
+        {
+            get { return LayoutSettingsAreaModel.RectLimitLeftText; }
+        }
+
+        public string RectLimitTopText
+        {
+            get { return LayoutSettingsAreaModel.RectLimitTopText; }
+        }
+
+        public string RectLimitWidthText
+        {
+            get { return LayoutSettingsAreaModel.RectLimitWidthText; }
+        }
+
+        public ObservableCollection<LayoutTypeInfoPresentationModelLink> RegisteredLayoutTypeItems
+        {
+            get { return new ObservableCollection<LayoutTypeInfoPresentationModelLink>(LayoutSettingsAreaModel.RegisteredLayoutTypeItems.Select(LinkOf<LayoutTypeInfoPresentationModelLink>)); }
+            set { LayoutSettingsAreaModel.RegisteredLayoutTypeItems = value.Select(ModelOf<LayoutTypeInfoPresentationModel>).ToList(); }
+        }
+
+        public LayoutSettingsAreaVisibilityPresentationModelLink Visibilities
+        {
+            get { return LinkOf<LayoutSettingsAreaVisibilityPresentationModelLink>(LayoutSettingsAreaModel.Visibilities); }
+        }
+
+        public void SelectLayout()
+        {
+            LayoutSettingsAreaModel.SelectLayout();
+        }
+
+        public void CorrectCurrentImageMarginTop_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageMarginTop_100mm();
+        }
+
+        public void CorrectCurrentImageMarginBottom_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageMarginBottom_100mm();
+        }
+
+        public void CorrectCurrentImageMarginLeft_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageMarginLeft_100mm();
+        }
+
+        public void CorrectCurrentImageMarginRight_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageMarginRight_100mm();
+        }
+
+        public void CorrectCurrentImageRectLeft_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageRectLeft_100mm();
+        }
+
+        public void CorrectCurrentImageRectTop_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageRectTop_100mm();
+        }
+
+        public void CorrectCurrentImageRectWidth_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageRectWidth_100mm();
+        }
+
+        public void CorrectCurrentImageRectHeight_100mm()
+        {
+            LayoutSettingsAreaModel.CorrectCurrentImageRectHeight_100mm();
+        }
+
+        public void StartChangeCurrentImageSlotMarginContinuous()
+        {
+            LayoutSettingsAreaModel.StartChangeCurrentImageSlotMarginContinuous();
+        }
+
+        public void EndChangeCurrentImageSlotMarginContinuous()
+        {
+            LayoutSettingsAreaModel.EndChangeCurrentImageSlotMarginContinuous();
+        }
+
+        public void StartChangeCurrentImageSlotSizeContinuous()
+        {
+            LayoutSettingsAreaModel.StartChangeCurrentImageSlotSizeContinuous();
+        }
+
+        public void EndChangeCurrentImageSlotSizeContinuous()
+        {
+            LayoutSettingsAreaModel.EndChangeCurrentImageSlotSizeContinuous();
+        }
+
+        public void OpenIndexLayoutSettingsWindow()
+        {
+            LayoutSettingsAreaModel.OpenIndexLayoutSettingsWindow();
+        }
+
+        public void OpenLayoutRegisterWindow()
+        {
+            LayoutSettingsAreaModel.OpenLayoutRegisterWindow();
+        }
+
+        public void OpenRegistrationMarksWindow()
+        {
+            LayoutSettingsAreaModel.OpenRegistrationMarksWindow();
         }
     }
 }

@@ -11,6 +11,11 @@ namespace GALNENIA.ViewModel.UserControls
 {
     using GALNENIA.Common;
     using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Linq;
+    using System.Windows;
+    using galnenia.view_model;
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
 
@@ -338,5 +343,205 @@ namespace GALNENIA.ViewModel.UserControls
         private static ObjectPresentationModelLink.CallbackDelegate mainWindowColorSettingVisibilityChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate canMonochromeToneChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate patternPrintEnabledChangedDelegate_;
+
+        private galnenia.view_model.ColorSettingsPanelUserControlPresentationModel ColorSettingsPanelUserControlModel
+        {
+            get { return ModelAs<galnenia.view_model.ColorSettingsPanelUserControlPresentationModel>(); }
+        }
+
+        public Windows.PatternPrintWindowPresentationModelLink PatternPrintWindow
+        {
+            get { return LinkOf<Windows.PatternPrintWindowPresentationModelLink>(ColorSettingsPanelUserControlModel.PatternPrintWindow); }
+            set { ColorSettingsPanelUserControlModel.PatternPrintWindow = ModelOf<PatternPrintWindowPresentationModel>(value); }
+        }
+
+        public bool IsExpanded
+        {
+            get { return ColorSettingsPanelUserControlModel.IsExpanded; }
+            set { ColorSettingsPanelUserControlModel.IsExpanded = value; }
+        }
+
+        public int ColorBalanceC
+        {
+            get { return ColorSettingsPanelUserControlModel.ColorBalanceC; }
+            set { ColorSettingsPanelUserControlModel.ColorBalanceC = value; }
+        }
+
+        public int ColorBalanceY
+        {
+            get { return ColorSettingsPanelUserControlModel.ColorBalanceY; }
+            set { ColorSettingsPanelUserControlModel.ColorBalanceY = value; }
+        }
+
+        public int ColorBalanceM
+        {
+            get { return ColorSettingsPanelUserControlModel.ColorBalanceM; }
+            set { ColorSettingsPanelUserControlModel.ColorBalanceM = value; }
+        }
+
+        public int Brightness
+        {
+            get { return ColorSettingsPanelUserControlModel.Brightness; }
+            set { ColorSettingsPanelUserControlModel.Brightness = value; }
+        }
+
+        public int Contrast
+        {
+            get { return ColorSettingsPanelUserControlModel.Contrast; }
+            set { ColorSettingsPanelUserControlModel.Contrast = value; }
+        }
+
+        public ObservableCollection<MonochromeContrastyDataPresentationModelLink> MonochromeContrasties
+        {
+            get { return new ObservableCollection<MonochromeContrastyDataPresentationModelLink>(ColorSettingsPanelUserControlModel.MonochromeContrasties.Select(LinkOf<MonochromeContrastyDataPresentationModelLink>)); }
+            set { ColorSettingsPanelUserControlModel.MonochromeContrasties = value == null ? new List<MonochromeContrastyDataPresentationModel>() : value.Select(ModelOf<MonochromeContrastyDataPresentationModel>).ToList(); }
+        }
+
+        public MonochromeContrastyDataPresentationModelLink CurrentMonochromeContrasty
+        {
+            get { return LinkOf<MonochromeContrastyDataPresentationModelLink>(ColorSettingsPanelUserControlModel.CurrentMonochromeContrasty); }
+            set { ColorSettingsPanelUserControlModel.CurrentMonochromeContrasty = ModelOf<MonochromeContrastyDataPresentationModel>(value); }
+        }
+
+        public ObservableCollection<MonochroToneDataPresentationModelLink> MonochromeTones
+        {
+            get { return new ObservableCollection<MonochroToneDataPresentationModelLink>(ColorSettingsPanelUserControlModel.MonochromeTones.Select(LinkOf<MonochroToneDataPresentationModelLink>)); }
+            set { ColorSettingsPanelUserControlModel.MonochromeTones = value == null ? new List<MonochroToneDataPresentationModel>() : value.Select(ModelOf<MonochroToneDataPresentationModel>).ToList(); }
+        }
+
+        public MonochroToneDataPresentationModelLink CurrentMonochromeTone
+        {
+            get { return LinkOf<MonochroToneDataPresentationModelLink>(ColorSettingsPanelUserControlModel.CurrentMonochromeTone); }
+            set { ColorSettingsPanelUserControlModel.CurrentMonochromeTone = ModelOf<MonochroToneDataPresentationModel>(value); }
+        }
+
+        public Point MonochromePoint
+        {
+            get { return ColorSettingsPanelUserControlModel.MonochromePoint; }
+            set { ColorSettingsPanelUserControlModel.MonochromePoint = value; }
+        }
+
+        public int Highlight
+        {
+            get { return ColorSettingsPanelUserControlModel.Highlight; }
+            set { ColorSettingsPanelUserControlModel.Highlight = value; }
+        }
+
+        public int Shadow
+        {
+            get { return ColorSettingsPanelUserControlModel.Shadow; }
+            set { ColorSettingsPanelUserControlModel.Shadow = value; }
+        }
+
+        public bool ApplyDarkerTone
+        {
+            get { return ColorSettingsPanelUserControlModel.ApplyDarkerTone; }
+            set { ColorSettingsPanelUserControlModel.ApplyDarkerTone = value; }
+        }
+
+        public int DarkerToneValue
+        {
+            get { return ColorSettingsPanelUserControlModel.DarkerToneValue; }
+            set { ColorSettingsPanelUserControlModel.DarkerToneValue = value; }
+        }
+
+        public bool IsDarkerToneValueEnabled
+        {
+            get { return ColorSettingsPanelUserControlModel.IsDarkerToneValueEnabled; }
+            set { ColorSettingsPanelUserControlModel.IsDarkerToneValueEnabled = value; }
+        }
+
+        public ObservableCollection<ToneCurveChannelPresentationModelLink> ToneCurveChannels
+        {
+            get { return new ObservableCollection<ToneCurveChannelPresentationModelLink>(ColorSettingsPanelUserControlModel.ToneCurveChannels.Select(LinkOf<ToneCurveChannelPresentationModelLink>)); }
+            set { ColorSettingsPanelUserControlModel.ToneCurveChannels = value == null ? new List<ToneCurveChannelPresentationModel>() : value.Select(ModelOf<ToneCurveChannelPresentationModel>).ToList(); }
+        }
+
+        public ToneCurveChannelPresentationModelLink CurrentToneCurveChannel
+        {
+            get { return LinkOf<ToneCurveChannelPresentationModelLink>(ColorSettingsPanelUserControlModel.CurrentToneCurveChannel); }
+            set { ColorSettingsPanelUserControlModel.CurrentToneCurveChannel = ModelOf<ToneCurveChannelPresentationModel>(value); }
+        }
+
+        public ObservableCollection<PointPresentationModelLink> ToneCurvePoints
+        {
+            get { return new ObservableCollection<PointPresentationModelLink>(ColorSettingsPanelUserControlModel.ToneCurvePoints.Select(LinkOf<PointPresentationModelLink>)); }
+            set { ColorSettingsPanelUserControlModel.ToneCurvePoints = value == null ? new List<PointPresentationModel>() : value.Select(ModelOf<PointPresentationModel>).ToList(); }
+        }
+
+        public int SelectedToneCurvePointIndex
+        {
+            get { return ColorSettingsPanelUserControlModel.SelectedToneCurvePointIndex; }
+            set { ColorSettingsPanelUserControlModel.SelectedToneCurvePointIndex = value; }
+        }
+
+        public Visibility ColorVisibility
+        {
+            get { return (Visibility)ColorSettingsPanelUserControlModel.ColorVisibility; }
+            set { ColorSettingsPanelUserControlModel.ColorVisibility = (int)value; }
+        }
+
+        public Visibility MonochromeVisibility
+        {
+            get { return (Visibility)ColorSettingsPanelUserControlModel.MonochromeVisibility; }
+            set { ColorSettingsPanelUserControlModel.MonochromeVisibility = (int)value; }
+        }
+
+        public Visibility MainWindowColorSettingVisibility
+        {
+            get { return (Visibility)ColorSettingsPanelUserControlModel.MainWindowColorSettingVisibility; }
+            set { ColorSettingsPanelUserControlModel.MainWindowColorSettingVisibility = (int)value; }
+        }
+
+        public bool CanMonochromeTone
+        {
+            get { return ColorSettingsPanelUserControlModel.CanMonochromeTone; }
+            set { ColorSettingsPanelUserControlModel.CanMonochromeTone = value; }
+        }
+
+        public bool PatternPrintEnabled
+        {
+            get { return ColorSettingsPanelUserControlModel.PatternPrintEnabled; }
+        }
+
+        public void ResetCorrection()
+        {
+            ColorSettingsPanelUserControlModel.ResetCorrection();
+        }
+
+        public void ResetToneCurves()
+        {
+            ColorSettingsPanelUserControlModel.ResetToneCurves();
+        }
+
+        public void LoadToneCurves()
+        {
+            ColorSettingsPanelUserControlModel.LoadToneCurves();
+        }
+
+        public void SaveToneCurves()
+        {
+            ColorSettingsPanelUserControlModel.SaveToneCurves();
+        }
+
+        public void ReactionCurrentMonochromeToneChanged()
+        {
+            ColorSettingsPanelUserControlModel.ReactionCurrentMonochromeToneChanged();
+        }
+
+        public void StartChangeColorParameterContinuous()
+        {
+            ColorSettingsPanelUserControlModel.StartChangeColorParameterContinuous();
+        }
+
+        public void EndChangeColorParameterContinuous()
+        {
+            ColorSettingsPanelUserControlModel.EndChangeColorParameterContinuous();
+        }
+
+        public void OpenPatternPrintWindow()
+        {
+            ColorSettingsPanelUserControlModel.OpenPatternPrintWindow();
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Runtime.InteropServices;
 
 namespace GALNENIA.ViewModel.Windows
@@ -155,6 +156,114 @@ namespace GALNENIA.ViewModel.Windows
         {
             secondRadioButtonTitleChangedDelegate_ = @delegate;
             Module1.hnj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+        }
+
+        private galnenia.view_model.ConfirmWindowPresentationModel ConfirmWindowModel
+        {
+            get { return ModelAs<galnenia.view_model.ConfirmWindowPresentationModel>(); }
+        }
+
+        public string Title
+        {
+            get { return ConfirmWindowModel.Title; }
+        }
+
+        public string Text
+        {
+            get { return ConfirmWindowModel.Text; }
+        }
+
+        public string FirstButtonTitle
+        {
+            get { return ConfirmWindowModel.FirstButtonTitle; }
+        }
+
+        public string SecondButtonTitle
+        {
+            get { return ConfirmWindowModel.SecondButtonTitle; }
+        }
+
+        public string CheckboxText
+        {
+            get { return ConfirmWindowModel.CheckboxText; }
+        }
+
+        public Visibility CheckboxVisibility
+        {
+            get { return (Visibility)ConfirmWindowModel.CheckboxVisibility; }
+        }
+
+        public bool IsFirstButtonDefault
+        {
+            get { return ConfirmWindowModel.IsFirstButtonDefault; }
+        }
+
+        public bool IsSecondButtonDefault
+        {
+            get { return ConfirmWindowModel.IsSecondButtonDefault; }
+        }
+
+        public bool IsSecondButtonCancel
+        {
+            get { return ConfirmWindowModel.IsSecondButtonCancel; }
+        }
+
+        public bool IsCheckboxChecked
+        {
+            get { return ConfirmWindowModel.IsCheckboxChecked; }
+            set { ConfirmWindowModel.IsCheckboxChecked = value; }
+        }
+
+        public Visibility IsSecondButtonVisibility
+        {
+            get { return (Visibility)ConfirmWindowModel.IsSecondButtonVisibility; }
+        }
+
+        public Visibility RadioButtonGroupVisibility
+        {
+            get { return (Visibility)ConfirmWindowModel.RadioButtonGroupVisibility; }
+        }
+
+        public bool IsSelectedFirstRadioButton
+        {
+            get { return ConfirmWindowModel.IsSelectedFirstRadioButton; }
+            set { ConfirmWindowModel.IsSelectedFirstRadioButton = value; }
+        }
+
+        public bool IsSelectedSecondRadioButton
+        {
+            get { return ConfirmWindowModel.IsSelectedSecondRadioButton; }
+            set { ConfirmWindowModel.IsSelectedSecondRadioButton = value; }
+        }
+
+        public bool IsEnableFirstRadioButton
+        {
+            get { return ConfirmWindowModel.IsEnableFirstRadioButton; }
+        }
+
+        public bool IsEnableSecondRadioButton
+        {
+            get { return ConfirmWindowModel.IsEnableSecondRadioButton; }
+        }
+
+        public string FirstRadioButtonTitle
+        {
+            get { return ConfirmWindowModel.FirstRadioButtonTitle; }
+        }
+
+        public string SecondRadioButtonTitle
+        {
+            get { return ConfirmWindowModel.SecondRadioButtonTitle; }
+        }
+
+        public void FirstButtonClicked()
+        {
+            ConfirmWindowModel.FirstButtonClicked();
+        }
+
+        public void SecondButtonClicked()
+        {
+            ConfirmWindowModel.SecondButtonClicked();
         }
     }
 }

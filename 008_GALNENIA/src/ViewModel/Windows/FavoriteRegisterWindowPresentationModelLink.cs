@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 using NativePresentationModel = System.IntPtr;
 
 namespace GALNENIA.ViewModel.Windows
@@ -74,6 +75,45 @@ namespace GALNENIA.ViewModel.Windows
             isOKChangedDelegate_ = @delegate;
             var delegatePointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             NativeModule.FavoriteRegisterWindowPresentationModelLink__set_IsOKChangedDelegate(delegatePointer.ToPointer());
+        }
+
+        private FavoriteRegisterWindowPresentationModel FavoriteRegisterWindowModel
+        {
+            get { return ModelAs<FavoriteRegisterWindowPresentationModel>(); }
+        }
+
+        public bool IsOK
+        {
+            get { return FavoriteRegisterWindowModel.IsOK; }
+            set { FavoriteRegisterWindowModel.IsOK = value; }
+        }
+
+        public bool IsRegisterEnabled
+        {
+            get { return FavoriteRegisterWindowModel.IsRegisterEnabled; }
+            set { FavoriteRegisterWindowModel.IsRegisterEnabled = value; }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return FavoriteRegisterWindowModel.MaxLengthOfName; }
+            set { FavoriteRegisterWindowModel.MaxLengthOfName = value; }
+        }
+
+        public string Name
+        {
+            get { return FavoriteRegisterWindowModel.Name; }
+            set { FavoriteRegisterWindowModel.Name = value; }
+        }
+
+        public void Ok()
+        {
+            FavoriteRegisterWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            FavoriteRegisterWindowModel.Cancel();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 using NativePresentationModel = System.IntPtr;
 
 namespace GALNENIA.ViewModel.Windows
@@ -200,6 +201,117 @@ namespace GALNENIA.ViewModel.Windows
             incrementConstantChangedDelegate_ = @delegate;
             var delegatePointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             NativeModule.GWFrameSizeEditWindowPresentationModelLink__set_IncrementConstantChangedDelegate(delegatePointer.ToPointer());
+        }
+
+        private GWFrameSizeEditWindowPresentationModel GWFrameSizeEditWindowModel
+        {
+            get { return ModelAs<GWFrameSizeEditWindowPresentationModel>(); }
+        }
+
+        public bool CanBeAspectRatioFixed
+        {
+            get { return GWFrameSizeEditWindowModel.CanBeAspectRatioFixed; }
+        }
+
+        public string Height
+        {
+            get { return GWFrameSizeEditWindowModel.Height; }
+            set { GWFrameSizeEditWindowModel.Height = value; }
+        }
+
+        public string HeightRange
+        {
+            get { return GWFrameSizeEditWindowModel.HeightRange; }
+        }
+
+        public string IncrementConstant
+        {
+            get { return GWFrameSizeEditWindowModel.IncrementConstant; }
+        }
+
+        public bool IsAspectRatioFixed
+        {
+            get { return GWFrameSizeEditWindowModel.IsAspectRatioFixed; }
+            set { GWFrameSizeEditWindowModel.IsAspectRatioFixed = value; }
+        }
+
+        public string MaxHeight
+        {
+            get { return GWFrameSizeEditWindowModel.MaxHeight; }
+        }
+
+        public byte MaxLengthOfLength
+        {
+            get { return GWFrameSizeEditWindowModel.MaxLengthOfLength; }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return GWFrameSizeEditWindowModel.MaxLengthOfName; }
+        }
+
+        public string MaxWidth
+        {
+            get { return GWFrameSizeEditWindowModel.MaxWidth; }
+        }
+
+        public string MinHeight
+        {
+            get { return GWFrameSizeEditWindowModel.MinHeight; }
+        }
+
+        public string MinWidth
+        {
+            get { return GWFrameSizeEditWindowModel.MinWidth; }
+        }
+
+        public string Name
+        {
+            get { return GWFrameSizeEditWindowModel.Name; }
+            set { GWFrameSizeEditWindowModel.Name = value; }
+        }
+
+        public byte NumberOfDecimals
+        {
+            get { return GWFrameSizeEditWindowModel.NumberOfDecimals; }
+        }
+
+        public string Unit
+        {
+            get { return GWFrameSizeEditWindowModel.Unit; }
+        }
+
+        public bool UseInch
+        {
+            get { return GWFrameSizeEditWindowModel.UseInch; }
+            set { GWFrameSizeEditWindowModel.UseInch = value; }
+        }
+
+        public bool UseMilimeter
+        {
+            get { return GWFrameSizeEditWindowModel.UseMilimeter; }
+            set { GWFrameSizeEditWindowModel.UseMilimeter = value; }
+        }
+
+        public string Width
+        {
+            get { return GWFrameSizeEditWindowModel.Width; }
+            set { GWFrameSizeEditWindowModel.Width = value; }
+        }
+
+        public string WidthRange
+        {
+            get { return GWFrameSizeEditWindowModel.WidthRange; }
+        }
+
+        public void Ok()
+        {
+            GWFrameSizeEditWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            GWFrameSizeEditWindowModel.Cancel();
         }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 using NativeLayouts;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -73,6 +76,70 @@ namespace GALNENIA.ViewModel.Windows
 			hasEditedChangedDelegate_ = @delegate;
 			IntPtr fpointer = Marshal.GetFunctionPointerForDelegate(@delegate);
 			ManagedPModelInstallHasEditedChangedDelegate(fpointer.ToPointer());
+		}
+
+		private GWFrameSizeSettingWindowPresentationModel GWFrameSizeSettingWindowModel
+		{
+			get { return ModelAs<GWFrameSizeSettingWindowPresentationModel>(); }
+		}
+
+		public bool CanBeAspectRatioFixed
+		{
+			get { return GWFrameSizeSettingWindowModel.CanBeAspectRatioFixed; }
+		}
+
+		public GWFrameSizeEditWindowPresentationModelLink FrameSizeEditWindow
+		{
+			get { return LinkOf<GWFrameSizeEditWindowPresentationModelLink>(GWFrameSizeSettingWindowModel.FrameSizeEditWindow); }
+			set { GWFrameSizeSettingWindowModel.FrameSizeEditWindow = ModelOf<GWFrameSizeEditWindowPresentationModel>(value); }
+		}
+
+		public ObservableCollection<GWFrameSizeInfoPresentationModelLink> FrameSizes
+		{
+			get { return new ObservableCollection<GWFrameSizeInfoPresentationModelLink>(GWFrameSizeSettingWindowModel.FrameSizes.Select(LinkOf<GWFrameSizeInfoPresentationModelLink>)); }
+			set { GWFrameSizeSettingWindowModel.FrameSizes = value.Select(ModelOf<GWFrameSizeInfoPresentationModel>).ToList(); }
+		}
+
+		public bool HasEdited
+		{
+			get { return GWFrameSizeSettingWindowModel.HasEdited; }
+			set { GWFrameSizeSettingWindowModel.HasEdited = value; }
+		}
+
+		public int SelectedIndex
+		{
+			get { return GWFrameSizeSettingWindowModel.SelectedIndex; }
+			set { GWFrameSizeSettingWindowModel.SelectedIndex = value; }
+		}
+
+		public void Add()
+		{
+			GWFrameSizeSettingWindowModel.Add();
+		}
+
+		public void Edit()
+		{
+			GWFrameSizeSettingWindowModel.Edit();
+		}
+
+		public void Remove()
+		{
+			GWFrameSizeSettingWindowModel.Remove();
+		}
+
+		public void Commit()
+		{
+			GWFrameSizeSettingWindowModel.Commit();
+		}
+
+		public void Cancel()
+		{
+			GWFrameSizeSettingWindowModel.Cancel();
+		}
+
+		public void OpenFrameSizeEditWindow()
+		{
+			GWFrameSizeSettingWindowModel.OpenFrameSizeEditWindow();
 		}
 	}
 }

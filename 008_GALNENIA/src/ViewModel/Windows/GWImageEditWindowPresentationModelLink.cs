@@ -1,3 +1,7 @@
+using GALNENIA.Utility;
+using System.Collections.ObjectModel;
+using System.Linq;
+using galnenia.view_model;
 /*
  * Pairs a native image-editing window presentation model with a managed link and lets managed code
  * subscribe to its change notifications. These cover affine transform, displayArea_gunit,
@@ -111,5 +115,86 @@ namespace GALNENIA.ViewModel.Windows
         private static ObjectPresentationModelLink.CallbackDelegate auxiliaryDrawsChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate mouseCursorTypeChangedDelegate_;
         private static ObjectPresentationModelLink.CallbackDelegate isEnableClearChangedDelegate_;
+
+        private GWImageEditWindowPresentationModel GWImageEditWindowModel
+        {
+            get { return ModelAs<GWImageEditWindowPresentationModel>(); }
+        }
+
+        public AffineTransformPresentationModelLink AffineTransform
+        {
+            get { return LinkOf<AffineTransformPresentationModelLink>(GWImageEditWindowModel.AffineTransform); }
+        }
+
+        public ObservableCollection<RectDrawDoublePresentationModelLink> AuxiliaryDraws
+        {
+            get { return new ObservableCollection<RectDrawDoublePresentationModelLink>(GWImageEditWindowModel.AuxiliaryDraws.Select(LinkOf<RectDrawDoublePresentationModelLink>)); }
+        }
+
+        public RectDoublePresentationModelLink DisplayArea_gunit
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(GWImageEditWindowModel.DisplayArea_gunit); }
+            set { GWImageEditWindowModel.DisplayArea_gunit = ModelOf<RectDoublePresentationModel>(value); }
+        }
+
+        public ImageDrawPresentationModelLink ImageDraw_px
+        {
+            get { return LinkOf<ImageDrawPresentationModelLink>(GWImageEditWindowModel.ImageDraw_px); }
+        }
+
+        public bool IsEnableClear
+        {
+            get { return GWImageEditWindowModel.IsEnableClear; }
+        }
+
+        public int MouseCursorType
+        {
+            get { return GWImageEditWindowModel.MouseCursorType; }
+        }
+
+        public void Ok()
+        {
+            GWImageEditWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            GWImageEditWindowModel.Cancel();
+        }
+
+        public void Clear()
+        {
+            GWImageEditWindowModel.Clear();
+        }
+
+        public void MouseDown(WinMouseEventData mouseEventData)
+        {
+            GWImageEditWindowModel.MouseDown(mouseEventData);
+        }
+
+        public void MouseDrag(WinMouseEventData mouseEventData)
+        {
+            GWImageEditWindowModel.MouseDrag(mouseEventData);
+        }
+
+        public void MouseDragEnd(WinMouseEventData mouseEventData)
+        {
+            GWImageEditWindowModel.MouseDragEnd(mouseEventData);
+        }
+
+        public void MouseLeave(WinMouseEventData mouseEventData)
+        {
+            GWImageEditWindowModel.MouseLeave(mouseEventData);
+        }
+
+        public void MouseUp(WinMouseEventData mouseEventData)
+        {
+            GWImageEditWindowModel.MouseUp(mouseEventData);
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            GWImageEditWindowModel.SystemDidChangeMonitorProfile();
+        }
     }
 }

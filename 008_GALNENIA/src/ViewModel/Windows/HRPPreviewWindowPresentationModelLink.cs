@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Media.Imaging;
+using galnenia.view_model;
 using NativePresentationModel = System.IntPtr;
 
 namespace GALNENIA.ViewModel.Windows
@@ -86,6 +88,53 @@ namespace GALNENIA.ViewModel.Windows
             isLoadedImageChangedDelegate_ = @delegate;
             var delegatePointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             NativeModule.HrpPreviewWindowPresentationModelLink__set_IsLoadedImageChangedDelegate(delegatePointer.ToPointer());
+        }
+
+        private HrpPreviewWindowPresentationModel HrpPreviewWindowModel
+        {
+            get { return ModelAs<HrpPreviewWindowPresentationModel>(); }
+        }
+
+        public BitmapSource CurrentImage
+        {
+            get { return (BitmapSource)HrpPreviewWindowModel.CurrentImage; }
+        }
+
+        public BitmapSource HrpImage
+        {
+            get { return (BitmapSource)HrpPreviewWindowModel.HrpImage; }
+        }
+
+        public bool IsHRP
+        {
+            get { return HrpPreviewWindowModel.IsHRP; }
+            set { HrpPreviewWindowModel.IsHRP = value; }
+        }
+
+        public bool IsLoadedImage
+        {
+            get { return HrpPreviewWindowModel.IsLoadedImage; }
+            set { HrpPreviewWindowModel.IsLoadedImage = value; }
+        }
+
+        public BitmapSource NormalImage
+        {
+            get { return (BitmapSource)HrpPreviewWindowModel.NormalImage; }
+        }
+
+        public void ClosingWindow()
+        {
+            HrpPreviewWindowModel.ClosingWindow();
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            HrpPreviewWindowModel.SystemDidChangeMonitorProfile();
+        }
+
+        public void UpdateCheck()
+        {
+            HrpPreviewWindowModel.UpdateCheck();
         }
     }
 }

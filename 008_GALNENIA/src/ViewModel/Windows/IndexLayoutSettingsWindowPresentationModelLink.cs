@@ -109,5 +109,42 @@ namespace GALNENIA.ViewModel.Windows
                 IndexLayoutSettingsWindowPresentationModel.galnenia_IndexLayoutSettingsWindowPresentationModel_set_ColumnsChangedDelegate(ptr);
             }
         }
+
+        private IndexLayoutSettingsWindowPresentationModel IndexLayoutSettingsWindowModel
+        {
+            get { return ModelAs<IndexLayoutSettingsWindowPresentationModel>(); }
+        }
+
+        public uint Columns
+        {
+            get { return IndexLayoutSettingsWindowModel.Columns; }
+            set { IndexLayoutSettingsWindowModel.Columns = value; }
+        }
+
+        public string ColumnsTitle
+        {
+            get { return IndexLayoutSettingsWindowModel.ColumnsTitle; }
+        }
+
+        public uint Rows
+        {
+            get { return IndexLayoutSettingsWindowModel.Rows; }
+            set { IndexLayoutSettingsWindowModel.Rows = value; }
+        }
+
+        public string RowsTitle
+        {
+            get { return IndexLayoutSettingsWindowModel.RowsTitle; }
+        }
+
+        public void Ok()
+        {
+            IndexLayoutSettingsWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            IndexLayoutSettingsWindowModel.Cancel();
+        }
     }
 }

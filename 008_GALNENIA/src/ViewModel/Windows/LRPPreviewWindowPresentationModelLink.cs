@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows.Media.Imaging;
+using galnenia.view_model;
 using NativePresentationModel = System.IntPtr;
 
 namespace GALNENIA.ViewModel.Windows
@@ -75,6 +77,42 @@ namespace GALNENIA.ViewModel.Windows
             isLoadedImageChangedDelegate_ = @delegate;
             var delegatePointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             NativeModule.LrpPreviewWindowPresentationModelLink__set_IsLoadedImageChangedDelegate(delegatePointer.ToPointer());
+        }
+
+        private LrpPreviewWindowPresentationModel LrpPreviewWindowModel
+        {
+            get { return ModelAs<LrpPreviewWindowPresentationModel>(); }
+        }
+
+        public BitmapSource HighImage
+        {
+            get { return (BitmapSource)LrpPreviewWindowModel.HighImage; }
+        }
+
+        public bool IsLoadedImage
+        {
+            get { return LrpPreviewWindowModel.IsLoadedImage; }
+            set { LrpPreviewWindowModel.IsLoadedImage = value; }
+        }
+
+        public BitmapSource MiddleImage
+        {
+            get { return (BitmapSource)LrpPreviewWindowModel.MiddleImage; }
+        }
+
+        public BitmapSource NormalImage
+        {
+            get { return (BitmapSource)LrpPreviewWindowModel.NormalImage; }
+        }
+
+        public void ClosingWindow()
+        {
+            LrpPreviewWindowModel.ClosingWindow();
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            LrpPreviewWindowModel.SystemDidChangeMonitorProfile();
         }
     }
 }

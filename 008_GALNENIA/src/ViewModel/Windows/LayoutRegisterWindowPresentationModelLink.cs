@@ -1,6 +1,8 @@
 using System;
 using galnenia.view_model;
 using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -140,6 +142,65 @@ namespace GALNENIA.ViewModel.Windows
                 var ptr = functionPointerForDelegate.ToPointer();
                 LayoutRegisterWindowPresentationModel.galnenia_LayoutRegisterWindowPresentationModel_set_MaxLengthOfNameChangedDelegate(ptr);
             }
+        }
+
+        private LayoutRegisterWindowPresentationModel LayoutRegisterWindowModel
+        {
+            get { return ModelAs<LayoutRegisterWindowPresentationModel>(); }
+        }
+
+        public int DeleteLayoutIndex
+        {
+            get { return LayoutRegisterWindowModel.DeleteLayoutIndex; }
+            set { LayoutRegisterWindowModel.DeleteLayoutIndex = value; }
+        }
+
+        public ObservableCollection<string> EditingRegisterLayoutItems
+        {
+            get { return new ObservableCollection<string>(LayoutRegisterWindowModel.EditingRegisterLayoutItems); }
+        }
+
+        public bool IsDeleteEnable
+        {
+            get { return LayoutRegisterWindowModel.IsDeleteEnable; }
+            set { LayoutRegisterWindowModel.IsDeleteEnable = value; }
+        }
+
+        public bool IsRegisterEnabled
+        {
+            get { return LayoutRegisterWindowModel.IsRegisterEnabled; }
+            set { LayoutRegisterWindowModel.IsRegisterEnabled = value; }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return LayoutRegisterWindowModel.MaxLengthOfName; }
+        }
+
+        public string RegisterlayoutName
+        {
+            get { return LayoutRegisterWindowModel.RegisterlayoutName; }
+            set { LayoutRegisterWindowModel.RegisterlayoutName = value; }
+        }
+
+        public void Ok()
+        {
+            LayoutRegisterWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            LayoutRegisterWindowModel.Cancel();
+        }
+
+        public void RegisterLayout(string name)
+        {
+            LayoutRegisterWindowModel.RegisterLayout(name);
+        }
+
+        public void DeleteLayout(int index)
+        {
+            LayoutRegisterWindowModel.DeleteLayout(index);
         }
     }
 }

@@ -54,5 +54,38 @@ namespace GALNENIA.ViewModel.Windows
             layoutSettingsInfoChangedDelegate_ = @delegate;
             Module1.igj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
+
+        private galnenia.view_model.OtherSettingsWindowPresentationModel OtherSettingsWindowModel
+        {
+            get { return ModelAs<galnenia.view_model.OtherSettingsWindowPresentationModel>(); }
+        }
+
+        public ConfigurationInfoPresentationModelLink ConfigurationInfo
+        {
+            get { return LinkOf<ConfigurationInfoPresentationModelLink>(OtherSettingsWindowModel.ConfigurationInfo); }
+            set { OtherSettingsWindowModel.ConfigurationInfo = ModelOf<galnenia.view_model.ConfigurationInfoPresentationModel>(value); }
+        }
+
+        public OtherSettingsInfoPresentationModelLink OtherSettingsInfo
+        {
+            get { return LinkOf<OtherSettingsInfoPresentationModelLink>(OtherSettingsWindowModel.OtherSettingsInfo); }
+            set { OtherSettingsWindowModel.OtherSettingsInfo = ModelOf<galnenia.view_model.OtherSettingsInfoPresentationModel>(value); }
+        }
+
+        public LayoutSettingsInfoPresentationModelLink LayoutSettingsInfo
+        {
+            get { return LinkOf<LayoutSettingsInfoPresentationModelLink>(OtherSettingsWindowModel.LayoutSettingsInfo); }
+            set { OtherSettingsWindowModel.LayoutSettingsInfo = ModelOf<galnenia.view_model.LayoutSettingsInfoPresentationModel>(value); }
+        }
+
+        public void OK()
+        {
+            OtherSettingsWindowModel.OK();
+        }
+
+        public void Cancel()
+        {
+            OtherSettingsWindowModel.Cancel();
+        }
     }
 }

@@ -184,5 +184,98 @@ namespace GALNENIA.ViewModel.Windows
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
             Module1.ihu(ptr.ToPointer());
         }
+
+        private galnenia.view_model.PaperSizeEditWindowPresentationModel PaperSizeEditWindowModel
+        {
+            get { return ModelAs<galnenia.view_model.PaperSizeEditWindowPresentationModel>(); }
+        }
+
+        public string Name
+        {
+            get { return PaperSizeEditWindowModel.Name; }
+            set { PaperSizeEditWindowModel.Name = value; }
+        }
+
+        public string Width
+        {
+            get { return PaperSizeEditWindowModel.Width; }
+            set { PaperSizeEditWindowModel.Width = value; }
+        }
+
+        public string Height
+        {
+            get { return PaperSizeEditWindowModel.Height; }
+            set { PaperSizeEditWindowModel.Height = value; }
+        }
+
+        public string WidthRange
+        {
+            get { return PaperSizeEditWindowModel.WidthRange; }
+        }
+
+        public string HeightRange
+        {
+            get { return PaperSizeEditWindowModel.HeightRange; }
+        }
+
+        public string MinWidth
+        {
+            get { return PaperSizeEditWindowModel.MinWidth; }
+        }
+
+        public string MaxWidth
+        {
+            get { return PaperSizeEditWindowModel.MaxWidth; }
+        }
+
+        public string MinHeight
+        {
+            get { return PaperSizeEditWindowModel.MinHeight; }
+        }
+
+        public string MaxHeight
+        {
+            get { return PaperSizeEditWindowModel.MaxHeight; }
+        }
+
+        public byte NumberOfDecimals
+        {
+            get { return PaperSizeEditWindowModel.NumberOfDecimals; }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return PaperSizeEditWindowModel.MaxLengthOfName; }
+        }
+
+        public byte MaxLengthOfLength
+        {
+            get { return PaperSizeEditWindowModel.MaxLengthOfLength; }
+        }
+
+        public bool IsMetric
+        {
+            get { return PaperSizeEditWindowModel.IsMetric; }
+        }
+
+        public string Unit
+        {
+            get { return PaperSizeEditWindowModel.Unit; }
+        }
+
+        public string IncrementConstant
+        {
+            get { return PaperSizeEditWindowModel.IncrementConstant; }
+        }
+
+        public void Ok()
+        {
+            PaperSizeEditWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            PaperSizeEditWindowModel.Cancel();
+        }
     }
 }

@@ -74,5 +74,77 @@ namespace GALNENIA.ViewModel.Windows
 				ToPointer());
 		}
 
+		private galnenia.view_model.PaperSizeSettingWindowPresentationModel PaperSizeSettingWindowModel
+		{
+			get { return ModelAs<galnenia.view_model.PaperSizeSettingWindowPresentationModel>(); }
+		}
+
+		public System.Collections.ObjectModel.ObservableCollection<PaperSizeDataPresentationModelLink> PaperSizes
+		{
+			get
+			{
+				var links = new System.Collections.ObjectModel.ObservableCollection<PaperSizeDataPresentationModelLink>();
+				foreach (var item in PaperSizeSettingWindowModel.PaperSizes)
+				{
+					links.Add(LinkOf<PaperSizeDataPresentationModelLink>(item));
+				}
+				return links;
+			}
+			set
+			{
+				var models = new System.Collections.Generic.List<galnenia.view_model.PaperSizeDataPresentationModel>();
+				if (value != null)
+				{
+					foreach (var link in value)
+					{
+						models.Add(ModelOf<galnenia.view_model.PaperSizeDataPresentationModel>(link));
+					}
+				}
+				PaperSizeSettingWindowModel.PaperSizes = models;
+			}
+		}
+
+		public int SelectedIndex
+		{
+			get { return PaperSizeSettingWindowModel.SelectedIndex; }
+			set { PaperSizeSettingWindowModel.SelectedIndex = value; }
+		}
+
+		public PaperSizeEditWindowPresentationModelLink PaperSizeEditWindow
+		{
+			get { return LinkOf<PaperSizeEditWindowPresentationModelLink>(PaperSizeSettingWindowModel.PaperSizeEditWindow); }
+			set { PaperSizeSettingWindowModel.PaperSizeEditWindow = ModelOf<galnenia.view_model.PaperSizeEditWindowPresentationModel>(value); }
+		}
+
+		public bool HasEdited
+		{
+			get { return PaperSizeSettingWindowModel.HasEdited; }
+			set { PaperSizeSettingWindowModel.HasEdited = value; }
+		}
+
+		public void Commit()
+		{
+			PaperSizeSettingWindowModel.Commit();
+		}
+
+		public void Add()
+		{
+			PaperSizeSettingWindowModel.Add();
+		}
+
+		public void Edit()
+		{
+			PaperSizeSettingWindowModel.Edit();
+		}
+
+		public void Remove()
+		{
+			PaperSizeSettingWindowModel.Remove();
+		}
+
+		public void OpenPaperSizeEditWindow()
+		{
+			PaperSizeSettingWindowModel.OpenPaperSizeEditWindow();
+		}
 	}
 }

@@ -1,0 +1,81 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GALNENIA.ViewModel.Areas
+{
+    public partial class ThumbnailAreaPresentationModelLink : ViewPresentationModelLink
+    {
+        /// <summary>
+        /// The static fields root the callbacks: native code holds only their function pointers.
+        /// </summary>
+        private static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate arrangedThumbnailItemsChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate canSortChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isDeployedChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate isSingleSelectChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate maxCountPerImageChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate thumbnailAddingModeChangedDelegate_;
+
+        public ThumbnailAreaPresentationModelLink(IntPtr presentationModel)
+            : base(presentationModel)
+        {
+        }
+
+        public static unsafe void InstallConstructedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallConstructedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallDestructingDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallDestructingDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallArrangedThumbnailItemsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            arrangedThumbnailItemsChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallArrangedThumbnailItemsChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallCanSortChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            canSortChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallCanSortChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallIsDeployedChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            isDeployedChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallIsDeployedChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallIsSingleSelectChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            isSingleSelectChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallIsSingleSelectChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallMaxCountPerImageChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            maxCountPerImageChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallMaxCountPerImageChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallThumbnailAddingModeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            thumbnailAddingModeChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            ThumbnailAreaPresentationModelLink_InstallThumbnailAddingModeChangedDelegate(pointer.ToPointer());
+        }
+    }
+}

@@ -1,0 +1,65 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace GALNENIA.ViewModel
+{
+    public partial class RectLength100mmPresentationModelLink : ObjectPresentationModelLink
+    {
+        /// <summary>
+        /// The static fields root the callbacks: native code holds only their function pointers.
+        /// </summary>
+        private static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate heightChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate leftChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate topChangedDelegate_;
+        private static ObjectPresentationModelLink.CallbackDelegate widthChangedDelegate_;
+
+        public RectLength100mmPresentationModelLink(IntPtr presentationModel)
+            : base(presentationModel)
+        {
+        }
+
+        public static unsafe void InstallConstructedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            constructedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallConstructedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallDestructingDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            destructingDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallDestructingDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            heightChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallHeightChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallLeftChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            leftChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallLeftChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallTopChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            topChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallTopChangedDelegate(pointer.ToPointer());
+        }
+
+        public static unsafe void InstallWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
+        {
+            widthChangedDelegate_ = @delegate;
+            IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
+            RectLength100mmPresentationModelLink_InstallWidthChangedDelegate(pointer.ToPointer());
+        }
+    }
+}

@@ -1,0 +1,49 @@
+using System;
+using System.Collections.Generic;
+
+namespace galnenia.view_model
+{
+    public partial class FavoriteRegisterWindowPresentationModel
+    {
+        private bool isOK_;
+        private bool isRegisterEnabled_;
+        private byte maxLengthOfName_;
+        private string name_;
+
+        public bool IsOK
+        {
+            get { return isOK_; }
+            set { Set(ref isOK_, value, isOKChangedCallback_); }
+        }
+
+        public bool IsRegisterEnabled
+        {
+            get { return isRegisterEnabled_; }
+            set { Set(ref isRegisterEnabled_, value, isRegisterEnabledChangedCallback_); }
+        }
+
+        public byte MaxLengthOfName
+        {
+            get { return maxLengthOfName_; }
+            set { Set(ref maxLengthOfName_, value, maxLengthOfNameChangedCallback_); }
+        }
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public void Ok()
+        {
+            // Registering the favorite belongs to the favorites work.
+            throw new NotImplementedException();
+        }
+
+        public void Cancel()
+        {
+            // The window belongs to the favorites work; its owner (the main window) closes it.
+            throw new NotImplementedException();
+        }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The images are kept as object (the BitmapSource that the view shows), so the model loads no
+    /// WPF assembly.
+    /// </summary>
+    public partial class HrpPreviewWindowPresentationModel
+    {
+        private object currentImage_;
+        private object hrpImage_;
+        private bool isHRP_;
+        private bool isLoadedImage_;
+        private object normalImage_;
+
+        public object CurrentImage
+        {
+            get { return currentImage_; }
+            set { Set(ref currentImage_, value, currentImageChangedCallback_); }
+        }
+
+        public object HrpImage
+        {
+            get { return hrpImage_; }
+            set { Set(ref hrpImage_, value, hrpImageChangedCallback_); }
+        }
+
+        public bool IsHRP
+        {
+            get { return isHRP_; }
+            set { Set(ref isHRP_, value, isHRPChangedCallback_); }
+        }
+
+        public bool IsLoadedImage
+        {
+            get { return isLoadedImage_; }
+            set { Set(ref isLoadedImage_, value, isLoadedImageChangedCallback_); }
+        }
+
+        public object NormalImage
+        {
+            get { return normalImage_; }
+            set { Set(ref normalImage_, value, normalImageChangedCallback_); }
+        }
+
+        public void ClosingWindow()
+        {
+            // The preview belongs to the color correction work; its owner (the correction setting window) closes it.
+            throw new NotImplementedException();
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            // Redrawing for the monitor profile belongs to the color work.
+            throw new NotImplementedException();
+        }
+
+        public void UpdateCheck()
+        {
+            // Making the preview images belongs to the color work.
+            throw new NotImplementedException();
+        }
+    }
+}

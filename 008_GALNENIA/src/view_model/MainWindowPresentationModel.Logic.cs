@@ -1,0 +1,910 @@
+using System;
+using System.Collections.Generic;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The main window: made by the application's OpenMainWindow, it makes its areas and panels
+    /// with itself, opens its child windows (each announced through its Constructed callback and
+    /// the main window's Changed callback) and closes them again.
+    /// </summary>
+    public partial class MainWindowPresentationModel
+    {
+        private BasicSettingsPanelUserControlPresentationModel basicSettingsPanelUserControlViewModel_;
+        private ColorSettingsPanelUserControlPresentationModel colorSettingsPanelUserControlViewModel_;
+        private LayoutSettingsAreaPresentationModel layoutSettingsArea_;
+        private ToolBarAreaPresentationModel toolBarArea_;
+        private ThumbnailAreaPresentationModel thumbnailArea_;
+        private PreviewAreaPresentationModel previewArea_;
+        private int printMode_;
+        private int numberOfCopy_ = 1;
+        private List<TypeInfoPresentationModel> types_ = new List<TypeInfoPresentationModel>();
+        private TypeInfoPresentationModel currentType_;
+        private List<FavoriteInfoPresentationModel> favoriteItems_ = new List<FavoriteInfoPresentationModel>();
+        private FavoriteInfoPresentationModel currentFavorite_;
+        private int currentFavoriteIndex_;
+        private PrinterInfoPresentationModel currentPrinter_;
+        private List<PrinterInfoPresentationModel> registeredPrinterItems_ = new List<PrinterInfoPresentationModel>();
+        private PrinterStatusWindowPresentationModel printerStatusWindow_;
+        private PrinterSearchWindowPresentationModel printerSearchWindow_;
+        private PrinterRemoveWindowPresentationModel printerRemoveWindow_;
+        private OtherSettingsWindowPresentationModel otherSettingsWindow_;
+        private FavoriteRegisterWindowPresentationModel favoriteRegisterWindow_;
+        private PrintConfirmWindowPresentationModel printConfirmWindow_;
+        private PrintHistoryWindowPresentationModel printHistoryWindow_;
+        private PrintProgressWindowPresentationModel printProgressWindow_;
+        private PrivacyPolicyWindowPresentationModel privacyPolicyWindow_;
+        private bool canOpenImageFile_;
+        private bool canSortByDefaults_;
+        private bool canSortByDate_;
+        private bool canSortByName_;
+        private bool canSortByOrientation_;
+        private bool canSortByReversing_;
+        private int currentLayout_;
+        private int orientation_;
+        private bool isFavoriteAreaExpanded_;
+        private bool isThumbnailAreaDeployed_ = true;
+        private bool isSettingsAreaDeployed_ = true;
+        private bool isVisiblePrivacyPolicy_;
+        private bool isVisiblePrivacyPolicyMenuItem_;
+        private bool canPasteSlot_;
+        private bool canCopySlot_;
+        private bool canCreateImageSlot_;
+        private bool canDeleteSlot_;
+        private bool canRotateSlotRight_;
+        private bool canRotateSlotLeft_;
+        private bool canBingToFront_;
+        private bool canSendToBack_;
+        private bool isPrintEnable_;
+        private bool canPageAdd_;
+        private bool canPageDelete_;
+        private bool canZoomOut_;
+        private bool canZoomIn_;
+        private bool canGotoPreviousPage_;
+        private bool canGotoNextPage_;
+        private bool canAutoArrangeSlots_;
+        private bool canDeleteThumbnail_;
+        private bool isVisibleThumbnailContextMenu_;
+        private bool canAlignSlotCenter_;
+        private bool canAlignSlotHorizontalCenter_;
+        private bool canAlignSlotVerticalCenter_;
+        private bool canUndoAction_;
+        private bool canRedoAction_;
+        private bool canSelectAllSlot_;
+        private bool canDeselectAllSlot_;
+        private int mouseCursorType_;
+
+        /// <summary>Makes the areas and panels of the main window; each is announced through its Constructed callback.</summary>
+        public MainWindowPresentationModel()
+        {
+            BasicSettingsPanelUserControlViewModel = Construct(new BasicSettingsPanelUserControlPresentationModel());
+            ColorSettingsPanelUserControlViewModel = Construct(new ColorSettingsPanelUserControlPresentationModel());
+            LayoutSettingsArea = Construct(new LayoutSettingsAreaPresentationModel());
+            ToolBarArea = Construct(new ToolBarAreaPresentationModel());
+            ThumbnailArea = Construct(new ThumbnailAreaPresentationModel());
+            PreviewArea = Construct(new PreviewAreaPresentationModel());
+        }
+
+        public BasicSettingsPanelUserControlPresentationModel BasicSettingsPanelUserControlViewModel
+        {
+            get { return basicSettingsPanelUserControlViewModel_; }
+            set { Set(ref basicSettingsPanelUserControlViewModel_, value, basicSettingsPanelUserControlViewModelChangedCallback_); }
+        }
+
+        public ColorSettingsPanelUserControlPresentationModel ColorSettingsPanelUserControlViewModel
+        {
+            get { return colorSettingsPanelUserControlViewModel_; }
+            set { Set(ref colorSettingsPanelUserControlViewModel_, value, colorSettingsPanelUserControlViewModelChangedCallback_); }
+        }
+
+        public LayoutSettingsAreaPresentationModel LayoutSettingsArea
+        {
+            get { return layoutSettingsArea_; }
+            set { Set(ref layoutSettingsArea_, value, layoutSettingsAreaChangedCallback_); }
+        }
+
+        public ToolBarAreaPresentationModel ToolBarArea
+        {
+            get { return toolBarArea_; }
+            set { Set(ref toolBarArea_, value, toolBarAreaChangedCallback_); }
+        }
+
+        public ThumbnailAreaPresentationModel ThumbnailArea
+        {
+            get { return thumbnailArea_; }
+            set { Set(ref thumbnailArea_, value, thumbnailAreaChangedCallback_); }
+        }
+
+        public PreviewAreaPresentationModel PreviewArea
+        {
+            get { return previewArea_; }
+            set { Set(ref previewArea_, value, previewAreaChangedCallback_); }
+        }
+
+        public int PrintMode
+        {
+            get { return printMode_; }
+            set { Set(ref printMode_, value, printModeChangedCallback_); }
+        }
+
+        public int NumberOfCopy
+        {
+            get { return numberOfCopy_; }
+            set { Set(ref numberOfCopy_, value, numberOfCopyChangedCallback_); }
+        }
+
+        public List<TypeInfoPresentationModel> Types
+        {
+            get { return types_; }
+            set { Set(ref types_, value, typesChangedCallback_); }
+        }
+
+        public TypeInfoPresentationModel CurrentType
+        {
+            get { return currentType_; }
+            set { Set(ref currentType_, value, currentTypeChangedCallback_); }
+        }
+
+        public List<FavoriteInfoPresentationModel> FavoriteItems
+        {
+            get { return favoriteItems_; }
+            set { Set(ref favoriteItems_, value, favoriteItemsChangedCallback_); }
+        }
+
+        public FavoriteInfoPresentationModel CurrentFavorite
+        {
+            get { return currentFavorite_; }
+            set { Set(ref currentFavorite_, value, currentFavoriteChangedCallback_); }
+        }
+
+        public int CurrentFavoriteIndex
+        {
+            get { return currentFavoriteIndex_; }
+            set { Set(ref currentFavoriteIndex_, value, currentFavoriteIndexChangedCallback_); }
+        }
+
+        public PrinterInfoPresentationModel CurrentPrinter
+        {
+            get { return currentPrinter_; }
+            set { Set(ref currentPrinter_, value, currentPrinterChangedCallback_); }
+        }
+
+        public List<PrinterInfoPresentationModel> RegisteredPrinterItems
+        {
+            get { return registeredPrinterItems_; }
+            set { Set(ref registeredPrinterItems_, value, registeredPrinterItemsChangedCallback_); }
+        }
+
+        public PrinterStatusWindowPresentationModel PrinterStatusWindow
+        {
+            get { return printerStatusWindow_; }
+            set { Set(ref printerStatusWindow_, value, printerStatusWindowChangedCallback_); }
+        }
+
+        public PrinterSearchWindowPresentationModel PrinterSearchWindow
+        {
+            get { return printerSearchWindow_; }
+            set { Set(ref printerSearchWindow_, value, printerSearchWindowChangedCallback_); }
+        }
+
+        public PrinterRemoveWindowPresentationModel PrinterRemoveWindow
+        {
+            get { return printerRemoveWindow_; }
+            set { Set(ref printerRemoveWindow_, value, printerRemoveWindowChangedCallback_); }
+        }
+
+        public OtherSettingsWindowPresentationModel OtherSettingsWindow
+        {
+            get { return otherSettingsWindow_; }
+            set { Set(ref otherSettingsWindow_, value, otherSettingsWindowChangedCallback_); }
+        }
+
+        public FavoriteRegisterWindowPresentationModel FavoriteRegisterWindow
+        {
+            get { return favoriteRegisterWindow_; }
+            set { Set(ref favoriteRegisterWindow_, value, favoriteRegisterWindowChangedCallback_); }
+        }
+
+        public PrintConfirmWindowPresentationModel PrintConfirmWindow
+        {
+            get { return printConfirmWindow_; }
+            set { Set(ref printConfirmWindow_, value, printConfirmWindowChangedCallback_); }
+        }
+
+        public PrintHistoryWindowPresentationModel PrintHistoryWindow
+        {
+            get { return printHistoryWindow_; }
+            set { Set(ref printHistoryWindow_, value, printHistoryWindowChangedCallback_); }
+        }
+
+        public PrintProgressWindowPresentationModel PrintProgressWindow
+        {
+            get { return printProgressWindow_; }
+            set { Set(ref printProgressWindow_, value, printProgressWindowChangedCallback_); }
+        }
+
+        public PrivacyPolicyWindowPresentationModel PrivacyPolicyWindow
+        {
+            get { return privacyPolicyWindow_; }
+            set { Set(ref privacyPolicyWindow_, value, privacyPolicyWindowChangedCallback_); }
+        }
+
+        public bool CanOpenImageFile
+        {
+            get { return canOpenImageFile_; }
+            set { Set(ref canOpenImageFile_, value, canOpenImageFileChangedCallback_); }
+        }
+
+        public bool CanSortByDefaults
+        {
+            get { return canSortByDefaults_; }
+            set { Set(ref canSortByDefaults_, value, canSortByDefaultsChangedCallback_); }
+        }
+
+        public bool CanSortByDate
+        {
+            get { return canSortByDate_; }
+            set { Set(ref canSortByDate_, value, canSortByDateChangedCallback_); }
+        }
+
+        public bool CanSortByName
+        {
+            get { return canSortByName_; }
+            set { Set(ref canSortByName_, value, canSortByNameChangedCallback_); }
+        }
+
+        public bool CanSortByOrientation
+        {
+            get { return canSortByOrientation_; }
+            set { Set(ref canSortByOrientation_, value, canSortByOrientationChangedCallback_); }
+        }
+
+        public bool CanSortByReversing
+        {
+            get { return canSortByReversing_; }
+            set { Set(ref canSortByReversing_, value, canSortByReversingChangedCallback_); }
+        }
+
+        public int CurrentLayout
+        {
+            get { return currentLayout_; }
+            set { Set(ref currentLayout_, value, currentLayoutChangedCallback_); }
+        }
+
+        public int Orientation
+        {
+            get { return orientation_; }
+            set { Set(ref orientation_, value, orientationChangedCallback_); }
+        }
+
+        public bool IsFavoriteAreaExpanded
+        {
+            get { return isFavoriteAreaExpanded_; }
+            set { Set(ref isFavoriteAreaExpanded_, value, isFavoriteAreaExpandedChangedCallback_); }
+        }
+
+        public bool IsThumbnailAreaDeployed
+        {
+            get { return isThumbnailAreaDeployed_; }
+            set { Set(ref isThumbnailAreaDeployed_, value, isThumbnailAreaDeployedChangedCallback_); }
+        }
+
+        public bool IsSettingsAreaDeployed
+        {
+            get { return isSettingsAreaDeployed_; }
+            set { Set(ref isSettingsAreaDeployed_, value, isSettingsAreaDeployedChangedCallback_); }
+        }
+
+        /// <summary>True when shown (the link hands the view Visible), false when collapsed.</summary>
+        public bool IsVisiblePrivacyPolicy
+        {
+            get { return isVisiblePrivacyPolicy_; }
+            set { Set(ref isVisiblePrivacyPolicy_, value, isVisiblePrivacyPolicyChangedCallback_); }
+        }
+
+        /// <summary>True when shown (the link hands the view Visible), false when collapsed.</summary>
+        public bool IsVisiblePrivacyPolicyMenuItem
+        {
+            get { return isVisiblePrivacyPolicyMenuItem_; }
+            set { Set(ref isVisiblePrivacyPolicyMenuItem_, value, isVisiblePrivacyPolicyMenuItemChangedCallback_); }
+        }
+
+        public bool CanPasteSlot
+        {
+            get { return canPasteSlot_; }
+            set { Set(ref canPasteSlot_, value, canPasteSlotChangedCallback_); }
+        }
+
+        public bool CanCopySlot
+        {
+            get { return canCopySlot_; }
+            set { Set(ref canCopySlot_, value, canCopySlotChangedCallback_); }
+        }
+
+        public bool CanCreateImageSlot
+        {
+            get { return canCreateImageSlot_; }
+            set { Set(ref canCreateImageSlot_, value, canCreateImageSlotChangedCallback_); }
+        }
+
+        public bool CanDeleteSlot
+        {
+            get { return canDeleteSlot_; }
+            set { Set(ref canDeleteSlot_, value, canDeleteSlotChangedCallback_); }
+        }
+
+        public bool CanRotateSlotRight
+        {
+            get { return canRotateSlotRight_; }
+            set { Set(ref canRotateSlotRight_, value, canRotateSlotRightChangedCallback_); }
+        }
+
+        public bool CanRotateSlotLeft
+        {
+            get { return canRotateSlotLeft_; }
+            set { Set(ref canRotateSlotLeft_, value, canRotateSlotLeftChangedCallback_); }
+        }
+
+        public bool CanBingToFront
+        {
+            get { return canBingToFront_; }
+            set { Set(ref canBingToFront_, value, canBingToFrontChangedCallback_); }
+        }
+
+        public bool CanSendToBack
+        {
+            get { return canSendToBack_; }
+            set { Set(ref canSendToBack_, value, canSendToBackChangedCallback_); }
+        }
+
+        public bool IsPrintEnable
+        {
+            get { return isPrintEnable_; }
+            set { Set(ref isPrintEnable_, value, isPrintEnableChangedCallback_); }
+        }
+
+        public bool CanPageAdd
+        {
+            get { return canPageAdd_; }
+            set { Set(ref canPageAdd_, value, canPageAddChangedCallback_); }
+        }
+
+        public bool CanPageDelete
+        {
+            get { return canPageDelete_; }
+            set { Set(ref canPageDelete_, value, canPageDeleteChangedCallback_); }
+        }
+
+        public bool CanZoomOut
+        {
+            get { return canZoomOut_; }
+            set { Set(ref canZoomOut_, value, canZoomOutChangedCallback_); }
+        }
+
+        public bool CanZoomIn
+        {
+            get { return canZoomIn_; }
+            set { Set(ref canZoomIn_, value, canZoomInChangedCallback_); }
+        }
+
+        public bool CanGotoPreviousPage
+        {
+            get { return canGotoPreviousPage_; }
+            set { Set(ref canGotoPreviousPage_, value, canGotoPreviousPageChangedCallback_); }
+        }
+
+        public bool CanGotoNextPage
+        {
+            get { return canGotoNextPage_; }
+            set { Set(ref canGotoNextPage_, value, canGotoNextPageChangedCallback_); }
+        }
+
+        public bool CanAutoArrangeSlots
+        {
+            get { return canAutoArrangeSlots_; }
+            set { Set(ref canAutoArrangeSlots_, value, canAutoArrangeSlotsChangedCallback_); }
+        }
+
+        public bool CanDeleteThumbnail
+        {
+            get { return canDeleteThumbnail_; }
+            set { Set(ref canDeleteThumbnail_, value, canDeleteThumbnailChangedCallback_); }
+        }
+
+        /// <summary>True when shown (the link hands the view Visible), false when collapsed.</summary>
+        public bool IsVisibleThumbnailContextMenu
+        {
+            get { return isVisibleThumbnailContextMenu_; }
+            set { Set(ref isVisibleThumbnailContextMenu_, value, isVisibleThumbnailContextMenuChangedCallback_); }
+        }
+
+        public bool CanAlignSlotCenter
+        {
+            get { return canAlignSlotCenter_; }
+            set { Set(ref canAlignSlotCenter_, value, canAlignSlotCenterChangedCallback_); }
+        }
+
+        public bool CanAlignSlotHorizontalCenter
+        {
+            get { return canAlignSlotHorizontalCenter_; }
+            set { Set(ref canAlignSlotHorizontalCenter_, value, canAlignSlotHorizontalCenterChangedCallback_); }
+        }
+
+        public bool CanAlignSlotVerticalCenter
+        {
+            get { return canAlignSlotVerticalCenter_; }
+            set { Set(ref canAlignSlotVerticalCenter_, value, canAlignSlotVerticalCenterChangedCallback_); }
+        }
+
+        public bool CanUndoAction
+        {
+            get { return canUndoAction_; }
+            set { Set(ref canUndoAction_, value, canUndoActionChangedCallback_); }
+        }
+
+        public bool CanRedoAction
+        {
+            get { return canRedoAction_; }
+            set { Set(ref canRedoAction_, value, canRedoActionChangedCallback_); }
+        }
+
+        public bool CanSelectAllSlot
+        {
+            get { return canSelectAllSlot_; }
+            set { Set(ref canSelectAllSlot_, value, canSelectAllSlotChangedCallback_); }
+        }
+
+        public bool CanDeselectAllSlot
+        {
+            get { return canDeselectAllSlot_; }
+            set { Set(ref canDeselectAllSlot_, value, canDeselectAllSlotChangedCallback_); }
+        }
+
+        public int MouseCursorType
+        {
+            get { return mouseCursorType_; }
+            set { Set(ref mouseCursorType_, value, mouseCursorTypeChangedCallback_); }
+        }
+
+        /// <summary>Makes the PrinterStatusWindow's model; it is announced through its Constructed callback and PrinterStatusWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrinterStatusWindow()
+        {
+            if (printerStatusWindow_ == null)
+            {
+                PrinterStatusWindow = Construct(new PrinterStatusWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrinterStatusWindow's model (its Destructing callback fires) and clears PrinterStatusWindow.</summary>
+        public void ClosePrinterStatusWindow()
+        {
+            var window = printerStatusWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrinterStatusWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrinterSearchWindow's model; it is announced through its Constructed callback and PrinterSearchWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrinterSearchWindow()
+        {
+            if (printerSearchWindow_ == null)
+            {
+                PrinterSearchWindow = Construct(new PrinterSearchWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrinterSearchWindow's model (its Destructing callback fires) and clears PrinterSearchWindow.</summary>
+        public void ClosePrinterSearchWindow()
+        {
+            var window = printerSearchWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrinterSearchWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrinterRemoveWindow's model; it is announced through its Constructed callback and PrinterRemoveWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrinterRemoveWindow()
+        {
+            if (printerRemoveWindow_ == null)
+            {
+                PrinterRemoveWindow = Construct(new PrinterRemoveWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrinterRemoveWindow's model (its Destructing callback fires) and clears PrinterRemoveWindow.</summary>
+        public void ClosePrinterRemoveWindow()
+        {
+            var window = printerRemoveWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrinterRemoveWindow = null;
+            }
+        }
+
+        /// <summary>Makes the OtherSettingsWindow's model; it is announced through its Constructed callback and OtherSettingsWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenOtherSettingsWindow()
+        {
+            if (otherSettingsWindow_ == null)
+            {
+                OtherSettingsWindow = Construct(new OtherSettingsWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the OtherSettingsWindow's model (its Destructing callback fires) and clears OtherSettingsWindow.</summary>
+        public void CloseOtherSettingsWindow()
+        {
+            var window = otherSettingsWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                OtherSettingsWindow = null;
+            }
+        }
+
+        /// <summary>Makes the FavoriteRegisterWindow's model; it is announced through its Constructed callback and FavoriteRegisterWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenFavoriteRegisterWindow()
+        {
+            if (favoriteRegisterWindow_ == null)
+            {
+                FavoriteRegisterWindow = Construct(new FavoriteRegisterWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the FavoriteRegisterWindow's model (its Destructing callback fires) and clears FavoriteRegisterWindow.</summary>
+        public void CloseFavoriteRegisterWindow()
+        {
+            var window = favoriteRegisterWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                FavoriteRegisterWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrintConfirmWindow's model; it is announced through its Constructed callback and PrintConfirmWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrintConfirmWindow()
+        {
+            if (printConfirmWindow_ == null)
+            {
+                PrintConfirmWindow = Construct(new PrintConfirmWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrintConfirmWindow's model (its Destructing callback fires) and clears PrintConfirmWindow.</summary>
+        public void ClosePrintConfirmWindow()
+        {
+            var window = printConfirmWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrintConfirmWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrintHistoryWindow's model; it is announced through its Constructed callback and PrintHistoryWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrintHistoryWindow()
+        {
+            if (printHistoryWindow_ == null)
+            {
+                PrintHistoryWindow = Construct(new PrintHistoryWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrintHistoryWindow's model (its Destructing callback fires) and clears PrintHistoryWindow.</summary>
+        public void ClosePrintHistoryWindow()
+        {
+            var window = printHistoryWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrintHistoryWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrintProgressWindow's model; it is announced through its Constructed callback and PrintProgressWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrintProgressWindow()
+        {
+            if (printProgressWindow_ == null)
+            {
+                PrintProgressWindow = Construct(new PrintProgressWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrintProgressWindow's model (its Destructing callback fires) and clears PrintProgressWindow.</summary>
+        public void ClosePrintProgressWindow()
+        {
+            var window = printProgressWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrintProgressWindow = null;
+            }
+        }
+
+        /// <summary>Makes the PrivacyPolicyWindow's model; it is announced through its Constructed callback and PrivacyPolicyWindowChanged. A second call while it is open does nothing.</summary>
+        public void OpenPrivacyPolicyWindow()
+        {
+            if (privacyPolicyWindow_ == null)
+            {
+                PrivacyPolicyWindow = Construct(new PrivacyPolicyWindowPresentationModel());
+            }
+        }
+
+        /// <summary>Ends the PrivacyPolicyWindow's model (its Destructing callback fires) and clears PrivacyPolicyWindow.</summary>
+        public void ClosePrivacyPolicyWindow()
+        {
+            var window = privacyPolicyWindow_;
+            if (window != null)
+            {
+                window.Destruct();
+                PrivacyPolicyWindow = null;
+            }
+        }
+
+        /// <summary>The privacy policy is shown in its own window.</summary>
+        public void ShowPrivacyPolicy()
+        {
+            OpenPrivacyPolicyWindow();
+        }
+
+        /// <summary>Shows or folds the settings area.</summary>
+        public void SwitchSettingsAreaDeployed()
+        {
+            IsSettingsAreaDeployed = !isSettingsAreaDeployed_;
+        }
+
+        /// <summary>Shows or folds the thumbnail area.</summary>
+        public void SwitchThumbnailAreaDeployed()
+        {
+            IsThumbnailAreaDeployed = !isThumbnailAreaDeployed_;
+        }
+
+        /// <summary>
+        /// Opens the instructions for use; where they are kept is not known yet.
+        /// </summary>
+        public void ShowInstructions()
+        {
+            throw new NotImplementedException("Where the instructions for use are kept is not known yet.");
+        }
+
+        public void ShowPrintSettings()
+        {
+            throw new NotImplementedException("ShowPrintSettings belongs to the print settings, which a later issue writes.");
+        }
+
+        public void PrinterSelectionChanged()
+        {
+            throw new NotImplementedException("PrinterSelectionChanged belongs to the print settings, which a later issue writes.");
+        }
+
+        public void UpdatePaperInfo()
+        {
+            throw new NotImplementedException("UpdatePaperInfo belongs to the print settings, which a later issue writes.");
+        }
+
+        public void StartPrint()
+        {
+            throw new NotImplementedException("StartPrint belongs to printing, which a later issue writes.");
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            throw new NotImplementedException("SystemDidChangeMonitorProfile belongs to the color settings, which a later issue writes.");
+        }
+
+        public void FavoriteSelectChanged()
+        {
+            throw new NotImplementedException("FavoriteSelectChanged belongs to the favorites, which a later issue writes.");
+        }
+
+        public void AlignSlotCenter()
+        {
+            throw new NotImplementedException("AlignSlotCenter belongs to the layout, which a later issue writes.");
+        }
+
+        public void AlignSlotHorizontalCenter()
+        {
+            throw new NotImplementedException("AlignSlotHorizontalCenter belongs to the layout, which a later issue writes.");
+        }
+
+        public void AlignSlotVerticalCenter()
+        {
+            throw new NotImplementedException("AlignSlotVerticalCenter belongs to the layout, which a later issue writes.");
+        }
+
+        public void AutoArrangeSlots()
+        {
+            throw new NotImplementedException("AutoArrangeSlots belongs to the layout, which a later issue writes.");
+        }
+
+        public void BingToFront()
+        {
+            throw new NotImplementedException("BingToFront belongs to the layout, which a later issue writes.");
+        }
+
+        public void SendToBack()
+        {
+            throw new NotImplementedException("SendToBack belongs to the layout, which a later issue writes.");
+        }
+
+        public void PageAdd()
+        {
+            throw new NotImplementedException("PageAdd belongs to the layout, which a later issue writes.");
+        }
+
+        public void PageDelete()
+        {
+            throw new NotImplementedException("PageDelete belongs to the layout, which a later issue writes.");
+        }
+
+        public void GotoNextPage()
+        {
+            throw new NotImplementedException("GotoNextPage belongs to the layout, which a later issue writes.");
+        }
+
+        public void GotoPreviousPage()
+        {
+            throw new NotImplementedException("GotoPreviousPage belongs to the layout, which a later issue writes.");
+        }
+
+        public void ZoomIn()
+        {
+            throw new NotImplementedException("ZoomIn belongs to the layout, which a later issue writes.");
+        }
+
+        public void ZoomOut()
+        {
+            throw new NotImplementedException("ZoomOut belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset25()
+        {
+            throw new NotImplementedException("SetZoomPreset25 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset50()
+        {
+            throw new NotImplementedException("SetZoomPreset50 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset75()
+        {
+            throw new NotImplementedException("SetZoomPreset75 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset100()
+        {
+            throw new NotImplementedException("SetZoomPreset100 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset200()
+        {
+            throw new NotImplementedException("SetZoomPreset200 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPreset400()
+        {
+            throw new NotImplementedException("SetZoomPreset400 belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPresetAllDisplay()
+        {
+            throw new NotImplementedException("SetZoomPresetAllDisplay belongs to the layout, which a later issue writes.");
+        }
+
+        public void SetZoomPresetWidthFit()
+        {
+            throw new NotImplementedException("SetZoomPresetWidthFit belongs to the layout, which a later issue writes.");
+        }
+
+        public void CopySlot()
+        {
+            throw new NotImplementedException("CopySlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void PasteSlot()
+        {
+            throw new NotImplementedException("PasteSlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void CreateImageSlot()
+        {
+            throw new NotImplementedException("CreateImageSlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void DeleteSlot()
+        {
+            throw new NotImplementedException("DeleteSlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void RotateSlotLeft()
+        {
+            throw new NotImplementedException("RotateSlotLeft belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void RotateSlotRight()
+        {
+            throw new NotImplementedException("RotateSlotRight belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void SelectAllSlot()
+        {
+            throw new NotImplementedException("SelectAllSlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void DeselectAllSlot()
+        {
+            throw new NotImplementedException("DeselectAllSlot belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void UndoAction()
+        {
+            throw new NotImplementedException("UndoAction belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void RedoAction()
+        {
+            throw new NotImplementedException("RedoAction belongs to editing the layout, which a later issue writes.");
+        }
+
+        public void OpenImageFile()
+        {
+            throw new NotImplementedException("OpenImageFile belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void DeleteThumbnail()
+        {
+            throw new NotImplementedException("DeleteThumbnail belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void SortByDefaults()
+        {
+            throw new NotImplementedException("SortByDefaults belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void SortByDate()
+        {
+            throw new NotImplementedException("SortByDate belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void SortByName()
+        {
+            throw new NotImplementedException("SortByName belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void SortByOrientation()
+        {
+            throw new NotImplementedException("SortByOrientation belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void SortByReversing()
+        {
+            throw new NotImplementedException("SortByReversing belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void DraggingOver(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("DraggingOver belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void AcceptDrop(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("AcceptDrop belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void DraggingOverImageFile(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("DraggingOverImageFile belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void AcceptDropImageFile(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("AcceptDropImageFile belongs to the images of the layout, which a later issue writes.");
+        }
+    }
+}

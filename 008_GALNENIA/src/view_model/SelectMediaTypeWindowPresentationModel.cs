@@ -1,0 +1,52 @@
+using System;
+
+namespace galnenia.view_model
+{
+    /// <summary>
+    /// The presentation model behind <see cref="GALNENIA.ViewModel.Windows.SelectMediaTypeWindowPresentationModelLink"/>. Each callback that the link's
+    /// installers hand over is kept in a static slot below and fired by the model.
+    /// </summary>
+    public partial class SelectMediaTypeWindowPresentationModel : WindowPresentationModel
+    {
+        internal static IntPtr constructedCallback_;
+        internal static IntPtr destructingCallback_;
+        internal static IntPtr itemsChangedCallback_;
+        internal static IntPtr selectedItemChangedCallback_;
+
+        protected override IntPtr ConstructedSlot
+        {
+            get { return constructedCallback_; }
+        }
+
+        protected override IntPtr DestructingSlot
+        {
+            get { return destructingCallback_; }
+        }
+    }
+}
+
+namespace GALNENIA.ViewModel.Windows
+{
+    partial class SelectMediaTypeWindowPresentationModelLink
+    {
+        private static unsafe void SelectMediaTypeWindowPresentationModelLink_InstallConstructedDelegate(void* callback)
+        {
+            galnenia.view_model.SelectMediaTypeWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void SelectMediaTypeWindowPresentationModelLink_InstallDestructingDelegate(void* callback)
+        {
+            galnenia.view_model.SelectMediaTypeWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void SelectMediaTypeWindowPresentationModelLink_InstallItemsChangedDelegate(void* callback)
+        {
+            galnenia.view_model.SelectMediaTypeWindowPresentationModel.itemsChangedCallback_ = (IntPtr)callback;
+        }
+
+        private static unsafe void SelectMediaTypeWindowPresentationModelLink_InstallSelectedItemChangedDelegate(void* callback)
+        {
+            galnenia.view_model.SelectMediaTypeWindowPresentationModel.selectedItemChangedCallback_ = (IntPtr)callback;
+        }
+    }
+}
