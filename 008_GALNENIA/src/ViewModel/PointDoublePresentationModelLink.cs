@@ -4,21 +4,36 @@ using System.Runtime.InteropServices;
 namespace GALNENIA.ViewModel
 {
     /// <summary>
-    /// Links a native point model to its screen; unlike the other links it can be created without a
-    /// native model, passing a zero pointer.
+    /// Links a native point model to its screen; unlike the other links it can also be created by
+    /// its view model without a model pointer, and then makes its own model.
     /// </summary>
-    public class PointDoublePresentationModelLink : ObjectPresentationModelLink
+    public partial class PointDoublePresentationModelLink : ObjectPresentationModelLink
     {
         public PointDoublePresentationModelLink(IntPtr presentationModel)
             : base(presentationModel)
         { }
 
         /// <summary>
-        /// Builds an unbound link; the base receives a zero pointer.
+        /// Builds a link with a model of its own (006's <c>new PointDoubleViewModel()</c>); the link
+        /// ends that model when it is disposed.
         /// </summary>
         public PointDoublePresentationModelLink()
             : base(IntPtr.Zero)
-        { }
+        {
+            presentationModel_ = new galnenia.view_model.PointDoublePresentationModel().Pointer;
+            ownsModel_ = true;
+        }
+
+        /// <summary>Ends the model the link made itself; on finalization without its callbacks.</summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (ownsModel_)
+            {
+                ownsModel_ = false;
+                EndOwnedModel(presentationModel_.ToInt64(), disposing);
+            }
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// The value is kept here as well as passed to the base, so reads return this copy whatever
@@ -92,6 +107,7 @@ namespace GALNENIA.ViewModel
         }
 
         IntPtr callbackData_;
+        bool ownsModel_;
         /// <summary>
         /// Static roots for delegates whose pointers native code holds.
         /// </summary>

@@ -6,8 +6,9 @@ namespace GALNENIA.ViewModel {
 	/// Links a point model to native code. Unlike the other link classes, it also keeps its own
 	/// copy of the callback data.
 	/// </summary>
-	public class PointPresentationModelLink : ObjectPresentationModelLink {
+	public partial class PointPresentationModelLink : ObjectPresentationModelLink {
 		private IntPtr callbackData_;
+		private bool ownsModel_;
 		private static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
 		private static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;
 		private static ObjectPresentationModelLink.CallbackDelegate makeAllPropertiesDelegate_;
@@ -17,10 +18,24 @@ namespace GALNENIA.ViewModel {
 		public PointPresentationModelLink(IntPtr presentationModel) : base(presentationModel) { }
 
 		/// <summary>
-		/// The parameterless form passes IntPtr.Zero to the base, so no native presentation model
-		/// is attached.
+		/// The parameterless form (006's <c>new PointViewModel()</c>) makes a model of its own, which
+		/// the link ends when it is disposed.
 		/// </summary>
-		public PointPresentationModelLink() : base() { }
+		public PointPresentationModelLink() : base() {
+			presentationModel_ = new galnenia.view_model.PointPresentationModel().Pointer;
+			ownsModel_ = true;
+		}
+
+		/// <summary>
+		/// Ends the model the link made itself; on finalization without its callbacks.
+		/// </summary>
+		protected override void Dispose(bool disposing) {
+			if (ownsModel_) {
+				ownsModel_ = false;
+				EndOwnedModel(presentationModel_.ToInt64(), disposing);
+			}
+			base.Dispose(disposing);
+		}
 
 		/// <summary>
 		/// The getter returns the locally stored value. The setter writes both the local copy and

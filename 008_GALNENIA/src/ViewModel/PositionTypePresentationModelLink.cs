@@ -8,7 +8,7 @@ using System;
 
 namespace GALNENIA.ViewModel
 {
-	unsafe public class PositionTypePresentationModelLink : ObjectPresentationModelLink
+	unsafe public partial class PositionTypePresentationModelLink : ObjectPresentationModelLink
 	{
 		static ObjectPresentationModelLink.CallbackDelegate constructedDelegate_;
 		static ObjectPresentationModelLink.CallbackDelegate destructingDelegate_;

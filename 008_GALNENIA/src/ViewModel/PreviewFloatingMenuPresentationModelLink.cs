@@ -6,7 +6,7 @@ namespace GALNENIA.ViewModel {
 	/// Links the preview floating menu view model to native code. Each Install method registers one
 	/// callback, shared by all instances of this class.
 	/// </summary>
-	public class PreviewFloatingMenuPresentationModelLink : ViewPresentationModelLink {
+	public partial class PreviewFloatingMenuPresentationModelLink : ViewPresentationModelLink {
 		/// <summary>
 		/// Each static field keeps its delegate reachable. The native side stores only the raw
 		/// function pointer, which does not keep the delegate alive.

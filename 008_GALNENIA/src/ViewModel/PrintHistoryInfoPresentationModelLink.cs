@@ -7,7 +7,7 @@ namespace GALNENIA.ViewModel
     /// Links a print-history entry's native model to managed callbacks for its name, result, image
     /// file name and print time.
     /// </summary>
-    public class PrintHistoryInfoPresentationModelLink : ObjectPresentationModelLink
+    public partial class PrintHistoryInfoPresentationModelLink : ObjectPresentationModelLink
     {
         /// <summary>
         /// Each static field keeps its delegate alive after the matching Install call returns,

@@ -8,7 +8,7 @@ namespace GALNENIA.ViewModel
     /// Links a printer-info native model to managed callbacks, following the same install pattern
     /// as the other link classes. The delegates are static, so one set serves every printer entry.
     /// </summary>
-    public class PrinterInfoPresentationModelLink : ObjectPresentationModelLink
+    public partial class PrinterInfoPresentationModelLink : ObjectPresentationModelLink
     {
         /// <summary>
         /// The static fields root the delegates against garbage collection for as long as native

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -36,6 +37,16 @@ namespace GALNENIA.ViewModel
             displayNameChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             ProfileDataPresentationModelLink_InstallDisplayNameChangedDelegate(pointer.ToPointer());
+        }
+
+        private ProfileDataPresentationModel ProfileDataModel
+        {
+            get { return ModelAs<ProfileDataPresentationModel>(); }
+        }
+
+        public string DisplayName
+        {
+            get { return ProfileDataModel.DisplayName; }
         }
     }
 }

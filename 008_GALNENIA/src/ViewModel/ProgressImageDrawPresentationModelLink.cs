@@ -98,5 +98,30 @@ namespace GALNENIA.ViewModel
             galnenia_view_model_ProgressImageDrawPresentationModelLink_InstallZIndexChangedDelegate(delegateIntPtr.ToPointer());
         }
         #endregion
+
+        private ProgressImageDrawPresentationModel ProgressImageDrawModel
+        {
+            get { return ModelAs<ProgressImageDrawPresentationModel>(); }
+        }
+
+        public PointDoublePresentationModelLink DstCenterPoint
+        {
+            get { return LinkOf<PointDoublePresentationModelLink>(ProgressImageDrawModel.DstCenterPoint); }
+        }
+
+        public bool IsPlaying
+        {
+            get { return ProgressImageDrawModel.IsPlaying; }
+        }
+
+        public string ResourceKey
+        {
+            get { return ProgressImageDrawModel.ResourceKey; }
+        }
+
+        public int ZIndex
+        {
+            get { return ProgressImageDrawModel.ZIndex; }
+        }
     }
 }

@@ -132,5 +132,34 @@ namespace GALNENIA.ViewModel
         }
 
         #endregion
+
+        private RectDoublePresentationModel RectDoubleModel
+        {
+            get { return ModelAs<RectDoublePresentationModel>(); }
+        }
+
+        public double Left
+        {
+            get { return RectDoubleModel.Left; }
+            set { RectDoubleModel.Left = value; }
+        }
+
+        public double Top
+        {
+            get { return RectDoubleModel.Top; }
+            set { RectDoubleModel.Top = value; }
+        }
+
+        public double Width
+        {
+            get { return RectDoubleModel.Width; }
+            set { RectDoubleModel.Width = value; }
+        }
+
+        public double Height
+        {
+            get { return RectDoubleModel.Height; }
+            set { RectDoubleModel.Height = value; }
+        }
     }
 }

@@ -117,5 +117,40 @@ namespace GALNENIA.ViewModel
             galnenia_view_model_RectDrawDoublePresentationModelLink_InstallExcludeArea_gunitChangedDelegate(delegateIntPtr.ToPointer());
         }
         #endregion
+
+        private RectDrawDoublePresentationModel RectDrawDoubleModel
+        {
+            get { return ModelAs<RectDrawDoublePresentationModel>(); }
+        }
+
+        public RectDoublePresentationModelLink DstRect_gunit
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(RectDrawDoubleModel.DstRect_gunit); }
+        }
+
+        public ExcludeAreaInfoPresentationModelLink ExcludeArea_gunit
+        {
+            get { return LinkOf<ExcludeAreaInfoPresentationModelLink>(RectDrawDoubleModel.ExcludeArea_gunit); }
+        }
+
+        public RgbaColorPresentationModelLink Stroke
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(RectDrawDoubleModel.Stroke); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return RectDrawDoubleModel.StrokeThickness; }
+        }
+
+        public RgbaColorPresentationModelLink Fill
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(RectDrawDoubleModel.Fill); }
+        }
+
+        public int ZIndex
+        {
+            get { return RectDrawDoubleModel.ZIndex; }
+        }
     }
 }

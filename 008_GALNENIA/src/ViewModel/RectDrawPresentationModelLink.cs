@@ -109,5 +109,35 @@ namespace GALNENIA.ViewModel
             galnenia_view_model_RectDrawPresentationModelLink_InstallZIndexChangedDelegate(delegateIntPtr.ToPointer());
         }
         #endregion
+
+        private RectDrawPresentationModel RectDrawModel
+        {
+            get { return ModelAs<RectDrawPresentationModel>(); }
+        }
+
+        public RectPresentationModelLink DstRect
+        {
+            get { return LinkOf<RectPresentationModelLink>(RectDrawModel.DstRect); }
+        }
+
+        public RgbaColorPresentationModelLink Stroke
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(RectDrawModel.Stroke); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return RectDrawModel.StrokeThickness; }
+        }
+
+        public RgbaColorPresentationModelLink Fill
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(RectDrawModel.Fill); }
+        }
+
+        public int ZIndex
+        {
+            get { return RectDrawModel.ZIndex; }
+        }
     }
 }

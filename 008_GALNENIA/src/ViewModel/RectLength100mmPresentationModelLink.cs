@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -60,6 +61,35 @@ namespace GALNENIA.ViewModel
             widthChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             RectLength100mmPresentationModelLink_InstallWidthChangedDelegate(pointer.ToPointer());
+        }
+
+        private RectLength100mmPresentationModel RectLength100mmModel
+        {
+            get { return ModelAs<RectLength100mmPresentationModel>(); }
+        }
+
+        public Length100mmPresentationModelLink Left
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(RectLength100mmModel.Left); }
+            set { RectLength100mmModel.Left = ModelOf<Length100mmPresentationModel>(value); }
+        }
+
+        public Length100mmPresentationModelLink Top
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(RectLength100mmModel.Top); }
+            set { RectLength100mmModel.Top = ModelOf<Length100mmPresentationModel>(value); }
+        }
+
+        public Length100mmPresentationModelLink Width
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(RectLength100mmModel.Width); }
+            set { RectLength100mmModel.Width = ModelOf<Length100mmPresentationModel>(value); }
+        }
+
+        public Length100mmPresentationModelLink Height
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(RectLength100mmModel.Height); }
+            set { RectLength100mmModel.Height = ModelOf<Length100mmPresentationModel>(value); }
         }
     }
 }

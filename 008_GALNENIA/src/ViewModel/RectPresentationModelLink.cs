@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -60,6 +61,35 @@ namespace GALNENIA.ViewModel
             widthChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             RectPresentationModelLink_InstallWidthChangedDelegate(pointer.ToPointer());
+        }
+
+        private RectPresentationModel RectModel
+        {
+            get { return ModelAs<RectPresentationModel>(); }
+        }
+
+        public int Left
+        {
+            get { return RectModel.Left; }
+            set { RectModel.Left = value; }
+        }
+
+        public int Top
+        {
+            get { return RectModel.Top; }
+            set { RectModel.Top = value; }
+        }
+
+        public int Width
+        {
+            get { return RectModel.Width; }
+            set { RectModel.Width = value; }
+        }
+
+        public int Height
+        {
+            get { return RectModel.Height; }
+            set { RectModel.Height = value; }
         }
     }
 }

@@ -101,5 +101,34 @@ namespace GALNENIA.ViewModel
         }
 
         #endregion
+
+        private RgbaColorPresentationModel RgbaColorModel
+        {
+            get { return ModelAs<RgbaColorPresentationModel>(); }
+        }
+
+        public byte Red
+        {
+            get { return RgbaColorModel.Red; }
+            set { RgbaColorModel.Red = value; }
+        }
+
+        public byte Green
+        {
+            get { return RgbaColorModel.Green; }
+            set { RgbaColorModel.Green = value; }
+        }
+
+        public byte Blue
+        {
+            get { return RgbaColorModel.Blue; }
+            set { RgbaColorModel.Blue = value; }
+        }
+
+        public byte Alpha
+        {
+            get { return RgbaColorModel.Alpha; }
+            set { RgbaColorModel.Alpha = value; }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -55,6 +56,17 @@ namespace GALNENIA.ViewModel
             {
                 GlobalMethods.SearchTypeInfoPresentationModelLink_1(funcPtr.ToPointer());
             }
+        }
+
+        private SearchTypeInfoPresentationModel SearchTypeInfoModel
+        {
+            get { return ModelAs<SearchTypeInfoPresentationModel>(); }
+        }
+
+        public string Name
+        {
+            get { return SearchTypeInfoModel.Name; }
+            set { SearchTypeInfoModel.Name = value; }
         }
     }
 }

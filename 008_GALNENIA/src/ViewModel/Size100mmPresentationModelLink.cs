@@ -80,5 +80,22 @@ namespace GALNENIA.ViewModel
         }
 
         #endregion
+
+        private Size100mmPresentationModel Size100mmModel
+        {
+            get { return ModelAs<Size100mmPresentationModel>(); }
+        }
+
+        public Length100mmPresentationModelLink Width
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(Size100mmModel.Width); }
+            set { Size100mmModel.Width = ModelOf<Length100mmPresentationModel>(value); }
+        }
+
+        public Length100mmPresentationModelLink Height
+        {
+            get { return LinkOf<Length100mmPresentationModelLink>(Size100mmModel.Height); }
+            set { Size100mmModel.Height = ModelOf<Length100mmPresentationModel>(value); }
+        }
     }
 }

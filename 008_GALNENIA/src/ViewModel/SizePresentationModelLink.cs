@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -44,6 +45,23 @@ namespace GALNENIA.ViewModel
             widthChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             SizePresentationModelLink_InstallWidthChangedDelegate(pointer.ToPointer());
+        }
+
+        private SizePresentationModel SizeModel
+        {
+            get { return ModelAs<SizePresentationModel>(); }
+        }
+
+        public int Width
+        {
+            get { return SizeModel.Width; }
+            set { SizeModel.Width = value; }
+        }
+
+        public int Height
+        {
+            get { return SizeModel.Height; }
+            set { SizeModel.Height = value; }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -124,6 +125,71 @@ namespace GALNENIA.ViewModel
             zIndexChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             TextDrawPresentationModelLink_InstallZIndexChangedDelegate(pointer.ToPointer());
+        }
+
+        private TextDrawPresentationModel TextDrawModel
+        {
+            get { return ModelAs<TextDrawPresentationModel>(); }
+        }
+
+        public RectPresentationModelLink DstRect
+        {
+            get { return LinkOf<RectPresentationModelLink>(TextDrawModel.DstRect); }
+        }
+
+        public string TextData
+        {
+            get { return TextDrawModel.TextData; }
+        }
+
+        public string FontName
+        {
+            get { return TextDrawModel.FontName; }
+        }
+
+        public bool IsFontFamily
+        {
+            get { return TextDrawModel.IsFontFamily; }
+        }
+
+        public double FontSize
+        {
+            get { return TextDrawModel.FontSize; }
+        }
+
+        public bool IsBold
+        {
+            get { return TextDrawModel.IsBold; }
+        }
+
+        public bool IsItalic
+        {
+            get { return TextDrawModel.IsItalic; }
+        }
+
+        public RgbaColorPresentationModelLink Color
+        {
+            get { return LinkOf<RgbaColorPresentationModelLink>(TextDrawModel.Color); }
+        }
+
+        public int Alignment
+        {
+            get { return TextDrawModel.Alignment; }
+        }
+
+        public int Rotate
+        {
+            get { return TextDrawModel.Rotate; }
+        }
+
+        public uint MaxLineCount
+        {
+            get { return TextDrawModel.MaxLineCount; }
+        }
+
+        public int ZIndex
+        {
+            get { return TextDrawModel.ZIndex; }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel
 {
@@ -36,6 +37,17 @@ namespace GALNENIA.ViewModel
             nameChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             TypeInfoPresentationModelLink_InstallNameChangedDelegate(pointer.ToPointer());
+        }
+
+        private TypeInfoPresentationModel TypeInfoModel
+        {
+            get { return ModelAs<TypeInfoPresentationModel>(); }
+        }
+
+        public string Name
+        {
+            get { return TypeInfoModel.Name; }
+            set { TypeInfoModel.Name = value; }
         }
     }
 }

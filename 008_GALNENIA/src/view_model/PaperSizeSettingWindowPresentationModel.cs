@@ -88,6 +88,22 @@ namespace galnenia.view_model
             throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
         }
 
+        /// <summary>Closes the window through the print settings area or the preview's floating menu that opened it.</summary>
+        public void Cancel()
+        {
+            var area = Parent as PrintSettingsAreaPresentationModel;
+            if (area != null)
+            {
+                area.ClosePaperSizeSettingWindow();
+                return;
+            }
+            var menu = Parent as PreviewFloatingMenuPresentationModel;
+            if (menu != null)
+            {
+                menu.ClosePaperSizeSettingWindow();
+            }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

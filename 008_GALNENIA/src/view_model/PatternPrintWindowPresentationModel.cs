@@ -172,6 +172,17 @@ namespace galnenia.view_model
             throw new NotImplementedException("Taking the chosen pattern into the color settings belongs to the color settings, which a later issue writes.");
         }
 
+        /// <summary>Closes the window through the color settings panel that opened it.</summary>
+        public void Cancel()
+        {
+            var owner = Parent as ColorSettingsPanelUserControlPresentationModel;
+            if (owner != null)
+            {
+                Destruct();
+                owner.PatternPrintWindow = null;
+            }
+        }
+
         /// <summary>
         /// Sets TaskState to whether an image task of the window runs. The pattern images are made
         /// by a later issue; until then the window runs no image task.

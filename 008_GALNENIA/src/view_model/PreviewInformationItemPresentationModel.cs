@@ -9,7 +9,9 @@ namespace galnenia.view_model
     public partial class PreviewInformationItemPresentationModel : ObjectPresentationModel
     {
         internal static IntPtr constructedCallback_;
+        internal static IntPtr contentChangedCallback_;
         internal static IntPtr destructingCallback_;
+        internal static IntPtr isVisibilityChangedCallback_;
 
         protected override IntPtr ConstructedSlot
         {

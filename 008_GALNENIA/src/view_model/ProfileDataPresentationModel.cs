@@ -12,6 +12,14 @@ namespace galnenia.view_model
         internal static IntPtr destructingCallback_;
         internal static IntPtr displayNameChangedCallback_;
 
+        private string displayName_;
+
+        public string DisplayName
+        {
+            get { return displayName_; }
+            set { Set(ref displayName_, value, displayNameChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -15,6 +15,41 @@ namespace galnenia.view_model
         internal static IntPtr resourceKeyChangedCallback_;
         internal static IntPtr zIndexChangedCallback_;
 
+        private PointDoublePresentationModel dstCenterPoint_;
+        private bool isPlaying_;
+        private string resourceKey_;
+        private int zIndex_;
+
+        public PointDoublePresentationModel DstCenterPoint
+        {
+            get { return dstCenterPoint_; }
+            set { Set(ref dstCenterPoint_, value, dstCenterPointChangedCallback_); }
+        }
+
+        public bool IsPlaying
+        {
+            get { return isPlaying_; }
+            set { Set(ref isPlaying_, value, isPlayingChangedCallback_); }
+        }
+
+        public string ResourceKey
+        {
+            get { return resourceKey_; }
+            set { Set(ref resourceKey_, value, resourceKeyChangedCallback_); }
+        }
+
+        public int ZIndex
+        {
+            get { return zIndex_; }
+            set { Set(ref zIndex_, value, zIndexChangedCallback_); }
+        }
+
+        /// <summary>The draw owns its centre point, announced through its Constructed callback.</summary>
+        public ProgressImageDrawPresentationModel()
+        {
+            dstCenterPoint_ = Construct(new PointDoublePresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

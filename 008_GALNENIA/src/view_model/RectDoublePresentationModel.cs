@@ -15,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr topChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private double left_;
+        private double top_;
+        private double width_;
+        private double height_;
+
+        public double Left
+        {
+            get { return left_; }
+            set { Set(ref left_, value, leftChangedCallback_); }
+        }
+
+        public double Top
+        {
+            get { return top_; }
+            set { Set(ref top_, value, topChangedCallback_); }
+        }
+
+        public double Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public double Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

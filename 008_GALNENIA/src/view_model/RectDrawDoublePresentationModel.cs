@@ -17,6 +17,60 @@ namespace galnenia.view_model
         internal static IntPtr strokeThicknessChangedCallback_;
         internal static IntPtr zIndexChangedCallback_;
 
+        private RectDoublePresentationModel dstRect_gunit_;
+        private ExcludeAreaInfoPresentationModel excludeArea_gunit_;
+        private RgbaColorPresentationModel stroke_;
+        private uint strokeThickness_;
+        private RgbaColorPresentationModel fill_;
+        private int zIndex_;
+
+        public RectDoublePresentationModel DstRect_gunit
+        {
+            get { return dstRect_gunit_; }
+            set { Set(ref dstRect_gunit_, value, dstRect_gunitChangedCallback_); }
+        }
+
+        public ExcludeAreaInfoPresentationModel ExcludeArea_gunit
+        {
+            get { return excludeArea_gunit_; }
+            set { Set(ref excludeArea_gunit_, value, excludeArea_gunitChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel Stroke
+        {
+            get { return stroke_; }
+            set { Set(ref stroke_, value, strokeChangedCallback_); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return strokeThickness_; }
+            set { Set(ref strokeThickness_, value, strokeThicknessChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel Fill
+        {
+            get { return fill_; }
+            set { Set(ref fill_, value, fillChangedCallback_); }
+        }
+
+        public int ZIndex
+        {
+            get { return zIndex_; }
+            set { Set(ref zIndex_, value, zIndexChangedCallback_); }
+        }
+
+        /// <summary>
+        /// The draw owns its rectangle and colours, each announced through its Constructed callback;
+        /// the exclude area stays empty until one is set.
+        /// </summary>
+        public RectDrawDoublePresentationModel()
+        {
+            dstRect_gunit_ = Construct(new RectDoublePresentationModel());
+            stroke_ = Construct(new RgbaColorPresentationModel());
+            fill_ = Construct(new RgbaColorPresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -16,6 +16,50 @@ namespace galnenia.view_model
         internal static IntPtr strokeThicknessChangedCallback_;
         internal static IntPtr zIndexChangedCallback_;
 
+        private RectPresentationModel dstRect_;
+        private RgbaColorPresentationModel stroke_;
+        private uint strokeThickness_;
+        private RgbaColorPresentationModel fill_;
+        private int zIndex_;
+
+        public RectPresentationModel DstRect
+        {
+            get { return dstRect_; }
+            set { Set(ref dstRect_, value, dstRectChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel Stroke
+        {
+            get { return stroke_; }
+            set { Set(ref stroke_, value, strokeChangedCallback_); }
+        }
+
+        public uint StrokeThickness
+        {
+            get { return strokeThickness_; }
+            set { Set(ref strokeThickness_, value, strokeThicknessChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel Fill
+        {
+            get { return fill_; }
+            set { Set(ref fill_, value, fillChangedCallback_); }
+        }
+
+        public int ZIndex
+        {
+            get { return zIndex_; }
+            set { Set(ref zIndex_, value, zIndexChangedCallback_); }
+        }
+
+        /// <summary>The draw owns its rectangle and colours, each announced through its Constructed callback.</summary>
+        public RectDrawPresentationModel()
+        {
+            dstRect_ = Construct(new RectPresentationModel());
+            stroke_ = Construct(new RgbaColorPresentationModel());
+            fill_ = Construct(new RgbaColorPresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

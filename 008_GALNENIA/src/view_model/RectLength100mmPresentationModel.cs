@@ -15,6 +15,44 @@ namespace galnenia.view_model
         internal static IntPtr topChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private Length100mmPresentationModel left_;
+        private Length100mmPresentationModel top_;
+        private Length100mmPresentationModel width_;
+        private Length100mmPresentationModel height_;
+
+        public Length100mmPresentationModel Left
+        {
+            get { return left_; }
+            set { Set(ref left_, value, leftChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Top
+        {
+            get { return top_; }
+            set { Set(ref top_, value, topChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
+        /// <summary>A rectangle owns its four lengths; each is announced through its Constructed callback.</summary>
+        public RectLength100mmPresentationModel()
+        {
+            left_ = Construct(new Length100mmPresentationModel());
+            top_ = Construct(new Length100mmPresentationModel());
+            width_ = Construct(new Length100mmPresentationModel());
+            height_ = Construct(new Length100mmPresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -15,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr topChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private int left_;
+        private int top_;
+        private int width_;
+        private int height_;
+
+        public int Left
+        {
+            get { return left_; }
+            set { Set(ref left_, value, leftChangedCallback_); }
+        }
+
+        public int Top
+        {
+            get { return top_; }
+            set { Set(ref top_, value, topChangedCallback_); }
+        }
+
+        public int Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public int Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -15,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr greenChangedCallback_;
         internal static IntPtr redChangedCallback_;
 
+        private byte red_;
+        private byte green_;
+        private byte blue_;
+        private byte alpha_;
+
+        public byte Red
+        {
+            get { return red_; }
+            set { Set(ref red_, value, redChangedCallback_); }
+        }
+
+        public byte Green
+        {
+            get { return green_; }
+            set { Set(ref green_, value, greenChangedCallback_); }
+        }
+
+        public byte Blue
+        {
+            get { return blue_; }
+            set { Set(ref blue_, value, blueChangedCallback_); }
+        }
+
+        public byte Alpha
+        {
+            get { return alpha_; }
+            set { Set(ref alpha_, value, alphaChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

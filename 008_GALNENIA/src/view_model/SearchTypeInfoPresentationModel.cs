@@ -12,6 +12,14 @@ namespace galnenia.view_model
         internal static IntPtr destructingCallback_;
         internal static IntPtr nameChangedCallback_;
 
+        private string name_;
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -13,6 +13,28 @@ namespace galnenia.view_model
         internal static IntPtr heightChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private Length100mmPresentationModel width_;
+        private Length100mmPresentationModel height_;
+
+        public Length100mmPresentationModel Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public Length100mmPresentationModel Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
+        /// <summary>A size owns its two lengths; each is announced through its Constructed callback.</summary>
+        public Size100mmPresentationModel()
+        {
+            width_ = Construct(new Length100mmPresentationModel());
+            height_ = Construct(new Length100mmPresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

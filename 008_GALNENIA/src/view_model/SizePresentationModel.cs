@@ -13,6 +13,21 @@ namespace galnenia.view_model
         internal static IntPtr heightChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private int width_;
+        private int height_;
+
+        public int Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
+        public int Height
+        {
+            get { return height_; }
+            set { Set(ref height_, value, heightChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

@@ -23,6 +23,98 @@ namespace galnenia.view_model
         internal static IntPtr textDataChangedCallback_;
         internal static IntPtr zIndexChangedCallback_;
 
+        private RectPresentationModel dstRect_;
+        private string textData_;
+        private string fontName_;
+        private bool isFontFamily_;
+        private double fontSize_;
+        private bool isBold_;
+        private bool isItalic_;
+        private RgbaColorPresentationModel color_;
+        private int alignment_;
+        private int rotate_;
+        private uint maxLineCount_;
+        private int zIndex_;
+
+        public RectPresentationModel DstRect
+        {
+            get { return dstRect_; }
+            set { Set(ref dstRect_, value, dstRectChangedCallback_); }
+        }
+
+        public string TextData
+        {
+            get { return textData_; }
+            set { Set(ref textData_, value, textDataChangedCallback_); }
+        }
+
+        public string FontName
+        {
+            get { return fontName_; }
+            set { Set(ref fontName_, value, fontNameChangedCallback_); }
+        }
+
+        public bool IsFontFamily
+        {
+            get { return isFontFamily_; }
+            set { Set(ref isFontFamily_, value, isFontFamilyChangedCallback_); }
+        }
+
+        public double FontSize
+        {
+            get { return fontSize_; }
+            set { Set(ref fontSize_, value, fontSizeChangedCallback_); }
+        }
+
+        public bool IsBold
+        {
+            get { return isBold_; }
+            set { Set(ref isBold_, value, isBoldChangedCallback_); }
+        }
+
+        public bool IsItalic
+        {
+            get { return isItalic_; }
+            set { Set(ref isItalic_, value, isItalicChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel Color
+        {
+            get { return color_; }
+            set { Set(ref color_, value, colorChangedCallback_); }
+        }
+
+        public int Alignment
+        {
+            get { return alignment_; }
+            set { Set(ref alignment_, value, alignmentChangedCallback_); }
+        }
+
+        public int Rotate
+        {
+            get { return rotate_; }
+            set { Set(ref rotate_, value, rotateChangedCallback_); }
+        }
+
+        public uint MaxLineCount
+        {
+            get { return maxLineCount_; }
+            set { Set(ref maxLineCount_, value, maxLineCountChangedCallback_); }
+        }
+
+        public int ZIndex
+        {
+            get { return zIndex_; }
+            set { Set(ref zIndex_, value, zIndexChangedCallback_); }
+        }
+
+        /// <summary>The draw owns its rectangle and colour, each announced through its Constructed callback.</summary>
+        public TextDrawPresentationModel()
+        {
+            dstRect_ = Construct(new RectPresentationModel());
+            color_ = Construct(new RgbaColorPresentationModel());
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

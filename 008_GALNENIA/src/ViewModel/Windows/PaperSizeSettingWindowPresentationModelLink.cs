@@ -146,5 +146,10 @@ namespace GALNENIA.ViewModel.Windows
 		{
 			PaperSizeSettingWindowModel.OpenPaperSizeEditWindow();
 		}
+
+		public void Cancel()
+		{
+			PaperSizeSettingWindowModel.Cancel();
+		}
 	}
 }

@@ -254,5 +254,10 @@ namespace GALNENIA.ViewModel.Windows
         {
             PatternPrintWindowModel.OpenPrintProgressWindow();
         }
+
+        public void Cancel()
+        {
+            PatternPrintWindowModel.Cancel();
+        }
     }
 }

@@ -16,7 +16,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrintConfirmWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrintConfirmWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrintConfirmWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// Static fields keep each installed delegate reachable. The native side holds only the

@@ -17,7 +17,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrintHistoryWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrintHistoryWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrintHistoryWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// All fifteen fields exist only to keep their delegates alive. The native model type

@@ -15,7 +15,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrintProgressWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrintProgressWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrintProgressWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// These static fields are the only managed references to the installed delegates. Clearing

@@ -4,7 +4,7 @@ namespace GALNENIA.ViewModel.Windows
     /// Link for the printer address input window. Its static callbacks cover the address kind, each
     /// IPv4 octet field, the IPv6 text and the suitability flag, shared across instances.
     /// </summary>
-    public class PrinterIPInputWindowPresentationModelLink : WindowPresentationModelLink
+    public partial class PrinterIPInputWindowPresentationModelLink : WindowPresentationModelLink
     {
         /// <summary>
         /// These fields only keep the delegates alive while native code holds their function

@@ -14,7 +14,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrinterRemoveWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrinterRemoveWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrinterRemoveWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// Holding each delegate here keeps it alive for as long as native code may call its

@@ -16,7 +16,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrinterSearchWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrinterSearchWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrinterSearchWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// One static slot per callback. The delegate object backs the function pointer that native

@@ -15,7 +15,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrinterStatusWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrinterStatusWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrinterStatusWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		private static CallbackDelegate constructedDelegate_;
 		private static CallbackDelegate destructingDelegate_;

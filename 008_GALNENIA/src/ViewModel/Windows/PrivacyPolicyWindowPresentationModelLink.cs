@@ -14,7 +14,7 @@ namespace GALNENIA.ViewModel.Windows
 	/// <summary>
 	/// PrivacyPolicyWindowのビューにデータを連結するプレゼンテーションモデルのリンク
 	/// </summary>
-	public unsafe class PrivacyPolicyWindowPresentationModelLink : WindowPresentationModelLink
+	public unsafe partial class PrivacyPolicyWindowPresentationModelLink : WindowPresentationModelLink
 	{
 		/// <summary>
 		/// Kept static so the delegates outlive any native call through their pointers; the Install

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PointDoublePresentationModel"/>).</summary>
+    public partial class PointDoublePresentationModelLink
+    {
+        private PointDoublePresentationModel PointDoubleModel
+        {
+            get { return ModelAs<PointDoublePresentationModel>(); }
+        }
+
+        public double X
+        {
+            get { return PointDoubleModel.X; }
+            set { PointDoubleModel.X = value; }
+        }
+
+        public double Y
+        {
+            get { return PointDoubleModel.Y; }
+            set { PointDoubleModel.Y = value; }
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PositionTypePresentationModel"/>).</summary>
+    public partial class PositionTypePresentationModelLink
+    {
+        private PositionTypePresentationModel PositionTypeModel
+        {
+            get { return ModelAs<PositionTypePresentationModel>(); }
+        }
+
+        public int Id
+        {
+            get { return PositionTypeModel.Id; }
+        }
+
+        public string Name
+        {
+            get { return PositionTypeModel.Name; }
+        }
+    }
+}

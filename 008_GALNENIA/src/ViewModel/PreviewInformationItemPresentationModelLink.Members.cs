@@ -1,0 +1,31 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PreviewInformationItemPresentationModel"/>).</summary>
+    public partial class PreviewInformationItemPresentationModelLink
+    {
+        private PreviewInformationItemPresentationModel PreviewInformationItemModel
+        {
+            get { return ModelAs<PreviewInformationItemPresentationModel>(); }
+        }
+
+        public string Content
+        {
+            get { return PreviewInformationItemModel.Content; }
+        }
+
+        public Visibility IsVisibility
+        {
+            get { return (Visibility)PreviewInformationItemModel.IsVisibility; }
+        }
+    }
+}

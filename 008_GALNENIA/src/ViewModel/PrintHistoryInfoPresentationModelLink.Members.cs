@@ -1,0 +1,41 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PrintHistoryInfoPresentationModel"/>).</summary>
+    public partial class PrintHistoryInfoPresentationModelLink
+    {
+        private PrintHistoryInfoPresentationModel PrintHistoryInfoModel
+        {
+            get { return ModelAs<PrintHistoryInfoPresentationModel>(); }
+        }
+
+        public string ImageFileName
+        {
+            get { return PrintHistoryInfoModel.ImageFileName; }
+        }
+
+        public string Name
+        {
+            get { return PrintHistoryInfoModel.Name; }
+        }
+
+        public DateTimePresentationModelLink PrintTime
+        {
+            get { return LinkOf<DateTimePresentationModelLink>(PrintHistoryInfoModel.PrintTime); }
+        }
+
+        public int Result
+        {
+            get { return PrintHistoryInfoModel.Result; }
+        }
+    }
+}

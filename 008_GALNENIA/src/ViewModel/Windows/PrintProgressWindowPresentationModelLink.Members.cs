@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel.Windows
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PrintProgressWindowPresentationModel"/>).</summary>
+    public partial class PrintProgressWindowPresentationModelLink
+    {
+        private PrintProgressWindowPresentationModel PrintProgressWindowModel
+        {
+            get { return ModelAs<PrintProgressWindowPresentationModel>(); }
+        }
+
+        public uint CopiesNumber
+        {
+            get { return PrintProgressWindowModel.CopiesNumber; }
+        }
+
+        public Visibility CopiesVisibility
+        {
+            get { return (Visibility)PrintProgressWindowModel.CopiesVisibility; }
+        }
+
+        public Visibility CrpMessageVisibility
+        {
+            get { return (Visibility)PrintProgressWindowModel.CrpMessageVisibility; }
+        }
+
+        public int CurrentPageNumber
+        {
+            get { return PrintProgressWindowModel.CurrentPageNumber; }
+            set { PrintProgressWindowModel.CurrentPageNumber = value; }
+        }
+
+        public byte CurrentPrintProgressValue
+        {
+            get { return PrintProgressWindowModel.CurrentPrintProgressValue; }
+            set { PrintProgressWindowModel.CurrentPrintProgressValue = value; }
+        }
+
+        public uint MaxPageNumber
+        {
+            get { return PrintProgressWindowModel.MaxPageNumber; }
+            set { PrintProgressWindowModel.MaxPageNumber = value; }
+        }
+
+        public void StopPrint()
+        {
+            PrintProgressWindowModel.StopPrint();
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+
+using galnenia.view_model;
+using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
+
+namespace GALNENIA.ViewModel.Windows
+{
+    /// <summary>The properties and commands of the link: each reads, writes or calls its model (<see cref="PrivacyPolicyWindowPresentationModel"/>).</summary>
+    public partial class PrivacyPolicyWindowPresentationModelLink
+    {
+        private PrivacyPolicyWindowPresentationModel PrivacyPolicyWindowModel
+        {
+            get { return ModelAs<PrivacyPolicyWindowPresentationModel>(); }
+        }
+
+        public string Text
+        {
+            get { return PrivacyPolicyWindowModel.Text; }
+            set { PrivacyPolicyWindowModel.Text = value; }
+        }
+
+        public string Title
+        {
+            get { return PrivacyPolicyWindowModel.Title; }
+            set { PrivacyPolicyWindowModel.Title = value; }
+        }
+
+        public void Cancel()
+        {
+            PrivacyPolicyWindowModel.Cancel();
+        }
+
+        public void Ok()
+        {
+            PrivacyPolicyWindowModel.Ok();
+        }
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+
+namespace galnenia.view_model
+{
+    public partial class PreviewAreaPresentationModel
+    {
+        private AffineTransformPresentationModel affine_MtoV_;
+        private List<RectDrawDoublePresentationModel> auxiliaryDraws_gunit_ = new List<RectDrawDoublePresentationModel>();
+        private List<LineDrawDoublePresentationModel> auxiliaryLineDraws_gunit_ = new List<LineDrawDoublePresentationModel>();
+        private RgbaColorPresentationModel backgroundColor_;
+        private RectDoublePresentationModel displayArea_gunit_;
+        private RectDoublePresentationModel drawArea_gunit_;
+        private List<IconDrawPresentationModel> iconDraws_gunit_ = new List<IconDrawPresentationModel>();
+        private PreviewInformationAreaPresentationModel informationArea_;
+        private int isGWPreviewTypeSwitchVisibility_;
+        private bool isGWPrintPreview_;
+        private bool isGWWholePreview_;
+        private MenuControllerPresentationModel menuController_;
+        private int mouseCursorType_;
+        private List<PreviewImageDrawPresentationModel> previewImageDraws_mm_ = new List<PreviewImageDrawPresentationModel>();
+        private List<PreviewLineDrawPresentationModel> previewLineDraws_mm_ = new List<PreviewLineDrawPresentationModel>();
+        private List<PreviewRectDrawPresentationModel> previewRectDraws_mm_ = new List<PreviewRectDrawPresentationModel>();
+        private List<PreviewTextDrawPresentationModel> previewTextDraws_mm_ = new List<PreviewTextDrawPresentationModel>();
+        private List<ProgressImageDrawPresentationModel> progressDraws_gunit_ = new List<ProgressImageDrawPresentationModel>();
+
+        public PreviewAreaPresentationModel()
+        {
+            Affine_MtoV = Construct(new AffineTransformPresentationModel());
+            BackgroundColor = Construct(new RgbaColorPresentationModel());
+            DisplayArea_gunit = Construct(new RectDoublePresentationModel());
+            DrawArea_gunit = Construct(new RectDoublePresentationModel());
+            InformationArea = Construct(new PreviewInformationAreaPresentationModel());
+            MenuController = Construct(new MenuControllerPresentationModel());
+        }
+
+        public AffineTransformPresentationModel Affine_MtoV
+        {
+            get { return affine_MtoV_; }
+            set { Set(ref affine_MtoV_, value, affine_MtoVChangedCallback_); }
+        }
+
+        public List<RectDrawDoublePresentationModel> AuxiliaryDraws_gunit
+        {
+            get { return auxiliaryDraws_gunit_; }
+            set { Set(ref auxiliaryDraws_gunit_, value, auxiliaryDraws_gunitChangedCallback_); }
+        }
+
+        public List<LineDrawDoublePresentationModel> AuxiliaryLineDraws_gunit
+        {
+            get { return auxiliaryLineDraws_gunit_; }
+            set { Set(ref auxiliaryLineDraws_gunit_, value, auxiliaryLineDraws_gunitChangedCallback_); }
+        }
+
+        public RgbaColorPresentationModel BackgroundColor
+        {
+            get { return backgroundColor_; }
+            set { Set(ref backgroundColor_, value, backgroundColorChangedCallback_); }
+        }
+
+        public RectDoublePresentationModel DisplayArea_gunit
+        {
+            get { return displayArea_gunit_; }
+            set { Set(ref displayArea_gunit_, value, displayArea_gunitChangedCallback_); }
+        }
+
+        public RectDoublePresentationModel DrawArea_gunit
+        {
+            get { return drawArea_gunit_; }
+            set { Set(ref drawArea_gunit_, value, drawArea_gunitChangedCallback_); }
+        }
+
+        public List<IconDrawPresentationModel> IconDraws_gunit
+        {
+            get { return iconDraws_gunit_; }
+            set { Set(ref iconDraws_gunit_, value, iconDraws_gunitChangedCallback_); }
+        }
+
+        public PreviewInformationAreaPresentationModel InformationArea
+        {
+            get { return informationArea_; }
+            set { Set(ref informationArea_, value, informationAreaChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value: 0 Visible, 1 Hidden, 2 Collapsed.</summary>
+        public int IsGWPreviewTypeSwitchVisibility
+        {
+            get { return isGWPreviewTypeSwitchVisibility_; }
+            set { Set(ref isGWPreviewTypeSwitchVisibility_, value, isGWPreviewTypeSwitchVisibilityChangedCallback_); }
+        }
+
+        public bool IsGWPrintPreview
+        {
+            get { return isGWPrintPreview_; }
+            set { Set(ref isGWPrintPreview_, value, isGWPrintPreviewChangedCallback_); }
+        }
+
+        public bool IsGWWholePreview
+        {
+            get { return isGWWholePreview_; }
+            set { Set(ref isGWWholePreview_, value, isGWWholePreviewChangedCallback_); }
+        }
+
+        public MenuControllerPresentationModel MenuController
+        {
+            get { return menuController_; }
+            set { Set(ref menuController_, value, menuControllerChangedCallback_); }
+        }
+
+        public int MouseCursorType
+        {
+            get { return mouseCursorType_; }
+            set { Set(ref mouseCursorType_, value, mouseCursorTypeChangedCallback_); }
+        }
+
+        public List<PreviewImageDrawPresentationModel> PreviewImageDraws_mm
+        {
+            get { return previewImageDraws_mm_; }
+            set { Set(ref previewImageDraws_mm_, value, previewImageDraws_mmChangedCallback_); }
+        }
+
+        public List<PreviewLineDrawPresentationModel> PreviewLineDraws_mm
+        {
+            get { return previewLineDraws_mm_; }
+            set { Set(ref previewLineDraws_mm_, value, previewLineDraws_mmChangedCallback_); }
+        }
+
+        public List<PreviewRectDrawPresentationModel> PreviewRectDraws_mm
+        {
+            get { return previewRectDraws_mm_; }
+            set { Set(ref previewRectDraws_mm_, value, previewRectDraws_mmChangedCallback_); }
+        }
+
+        public List<PreviewTextDrawPresentationModel> PreviewTextDraws_mm
+        {
+            get { return previewTextDraws_mm_; }
+            set { Set(ref previewTextDraws_mm_, value, previewTextDraws_mmChangedCallback_); }
+        }
+
+        public List<ProgressImageDrawPresentationModel> ProgressDraws_gunit
+        {
+            get { return progressDraws_gunit_; }
+            set { Set(ref progressDraws_gunit_, value, progressDraws_gunitChangedCallback_); }
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseClick(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseDrag(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseUp(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseDragEnd(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseLeave(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        public void MouseEnter(GALNENIA.Utility.WinMouseEventData param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Answers a drag over the preview (editing: a later issue).</summary>
+        public void DraggingOver(DragEventDataPresentationModel param)
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>Accepts a drop on the preview (editing: a later issue).</summary>
+        public void AcceptDrop(DragEventDataPresentationModel param)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}
