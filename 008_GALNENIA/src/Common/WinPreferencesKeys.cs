@@ -8,5 +8,8 @@ namespace GALNENIA.Common
         private WinPreferencesKeys()
         {
         }
+
+        // メインウィンドウの位置とサイズ
+        public const string KeyRestoreMainWindowFrame = "MainWindowFrame";
     }
 }

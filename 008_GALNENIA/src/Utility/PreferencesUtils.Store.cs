@@ -121,20 +121,93 @@ namespace GALNENIA.Utility
             return int.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0;
         }
 
-        public static void SetIntValue(string key, int value)
-        {
-            SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
-        }
-
         public static uint GetUintValue(string key)
         {
             uint value;
             return uint.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0u;
         }
 
-        public static void SetUintValue(string key, uint value)
+        public static bool GetBoolValue(string key)
+        {
+            bool value;
+            return bool.TryParse(GetStringValue(key), out value) && value;
+        }
+
+        public static sbyte GetCharValue(string key)
+        {
+            sbyte value;
+            return sbyte.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (sbyte)0;
+        }
+
+        public static byte GetUcharValue(string key)
+        {
+            byte value;
+            return byte.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (byte)0;
+        }
+
+        public static short GetShortValue(string key)
+        {
+            short value;
+            return short.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (short)0;
+        }
+
+        public static ushort GetUshortValue(string key)
+        {
+            ushort value;
+            return ushort.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (ushort)0;
+        }
+
+        public static long GetLonglongValue(string key)
+        {
+            long value;
+            return long.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0L;
+        }
+
+        public static ulong GetUlonglongValue(string key)
+        {
+            ulong value;
+            return ulong.TryParse(GetStringValue(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : 0UL;
+        }
+
+        public static double GetDoubleValue(string key)
+        {
+            double value;
+            return double.TryParse(GetStringValue(key), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : 0.0;
+        }
+
+        public static void SetValue(string key, bool value)
         {
             SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, int value)
+        {
+            SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, uint value)
+        {
+            SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, long value)
+        {
+            SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, ulong value)
+        {
+            SetStringValue(key, value.ToString(CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, double value)
+        {
+            SetStringValue(key, value.ToString("R", CultureInfo.InvariantCulture));
+        }
+
+        public static void SetValue(string key, string value)
+        {
+            SetStringValue(key, value);
         }
     }
 }
