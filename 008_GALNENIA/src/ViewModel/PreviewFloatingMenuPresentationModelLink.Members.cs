@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Windows;
-using System.Windows.Media.Imaging;
 
 using galnenia.view_model;
-using GALNENIA.ViewModel.Areas;
 using GALNENIA.ViewModel.Windows;
 
 namespace GALNENIA.ViewModel

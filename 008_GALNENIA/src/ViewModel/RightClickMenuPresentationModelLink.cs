@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel {
 	/// <summary>
@@ -61,5 +65,33 @@ namespace GALNENIA.ViewModel {
 			RightClickMenuPresentationModelLinkNative.installMenuListChangedDelegate(delegatePointer.ToPointer());
 		}
 
+
+		private RightClickMenuPresentationModel RightClickMenuModel
+		{
+			get { return ModelAs<RightClickMenuPresentationModel>(); }
+		}
+
+		public bool IsShow
+		{
+			get { return RightClickMenuModel.IsShow; }
+			set { RightClickMenuModel.IsShow = value; }
+		}
+
+		public PointDoublePresentationModelLink ShowPosition_gunit
+		{
+			get { return LinkOf<PointDoublePresentationModelLink>(RightClickMenuModel.ShowPosition_gunit); }
+			set { RightClickMenuModel.ShowPosition_gunit = ModelOf<PointDoublePresentationModel>(value); }
+		}
+
+		public ObservableCollection<MenuItemPresentationModelLink> MenuList
+		{
+			get { return new ObservableCollection<MenuItemPresentationModelLink>(RightClickMenuModel.MenuList.Select(LinkOf<MenuItemPresentationModelLink>)); }
+			set { RightClickMenuModel.MenuList = value == null ? new List<MenuItemPresentationModel>() : value.Select(ModelOf<MenuItemPresentationModel>).ToList(); }
+		}
+
+		public void SelectMenu(int type)
+		{
+			RightClickMenuModel.SelectMenu(type);
+		}
 	}
 }

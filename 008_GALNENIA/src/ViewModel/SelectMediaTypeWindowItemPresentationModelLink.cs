@@ -1,5 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Windows;
 
 namespace GALNENIA.ViewModel
 {
@@ -110,6 +112,47 @@ namespace GALNENIA.ViewModel
             {
                 GlobalMethods.SelectMediaTypeWindowItemPresentationModelLink_6(funcPtr.ToPointer());
             }
+        }
+
+        private SelectMediaTypeWindowItemPresentationModel SelectMediaTypeWindowItemModel
+        {
+            get { return ModelAs<SelectMediaTypeWindowItemPresentationModel>(); }
+        }
+
+        public string MediaTypeName
+        {
+            get { return SelectMediaTypeWindowItemModel.MediaTypeName; }
+            set { SelectMediaTypeWindowItemModel.MediaTypeName = value; }
+        }
+
+        public string InputBinName
+        {
+            get { return SelectMediaTypeWindowItemModel.InputBinName; }
+            set { SelectMediaTypeWindowItemModel.InputBinName = value; }
+        }
+
+        public string RollPaperName
+        {
+            get { return SelectMediaTypeWindowItemModel.RollPaperName; }
+            set { SelectMediaTypeWindowItemModel.RollPaperName = value; }
+        }
+
+        public bool IsEnabled
+        {
+            get { return SelectMediaTypeWindowItemModel.IsEnabled; }
+            set { SelectMediaTypeWindowItemModel.IsEnabled = value; }
+        }
+
+        public bool IsEnabledRollPaperName
+        {
+            get { return SelectMediaTypeWindowItemModel.IsEnabledRollPaperName; }
+            set { SelectMediaTypeWindowItemModel.IsEnabledRollPaperName = value; }
+        }
+
+        public Visibility IsVisibleRollPaperName
+        {
+            get { return (Visibility)SelectMediaTypeWindowItemModel.IsVisibleRollPaperName; }
+            set { SelectMediaTypeWindowItemModel.IsVisibleRollPaperName = (int)value; }
         }
     }
 }

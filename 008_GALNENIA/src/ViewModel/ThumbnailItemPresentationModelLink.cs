@@ -2,6 +2,8 @@ using NativeLayouts;
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
+using galnenia.view_model;
+using System.Windows.Media.Imaging;
 
 namespace GALNENIA.ViewModel
 {
@@ -177,5 +179,76 @@ namespace GALNENIA.ViewModel
 
 		private static ObjectPresentationModelLink.CallbackDelegate splitIndexChangedDelegate_;
 		#endregion
+
+        private ThumbnailItemPresentationModel ThumbnailItemModel
+        {
+            get { return ModelAs<ThumbnailItemPresentationModel>(); }
+        }
+
+        public ImageIDPresentationModelLink ImageID
+        {
+            get { return LinkOf<ImageIDPresentationModelLink>(ThumbnailItemModel.ImageID); }
+            set { ThumbnailItemModel.ImageID = ModelOf<ImageIDPresentationModel>(value); }
+        }
+
+        public int SplitIndex
+        {
+            get { return ThumbnailItemModel.SplitIndex; }
+        }
+
+        public int Count
+        {
+            get { return ThumbnailItemModel.Count; }
+            set { ThumbnailItemModel.Count = value; }
+        }
+
+        public Visibility CountOperationVisibility
+        {
+            get { return (Visibility)ThumbnailItemModel.CountOperationVisibility; }
+        }
+
+        public bool IsInvalid
+        {
+            get { return ThumbnailItemModel.IsInvalid; }
+        }
+
+        public BitmapSource DisplayThumbnail
+        {
+            get { return (BitmapSource)ThumbnailItemModel.DisplayThumbnail; }
+        }
+
+        public string DisplayLabelContent
+        {
+            get { return ThumbnailItemModel.DisplayLabelContent; }
+        }
+
+        public bool IsSelected
+        {
+            get { return ThumbnailItemModel.IsSelected; }
+            set { ThumbnailItemModel.IsSelected = value; }
+        }
+
+        public bool IsShown
+        {
+            get { return ThumbnailItemModel.IsShown; }
+            set { ThumbnailItemModel.IsShown = value; }
+        }
+
+        public bool IsPrint
+        {
+            get { return ThumbnailItemModel.IsPrint; }
+            set { ThumbnailItemModel.IsPrint = value; }
+        }
+
+        public Visibility IsPrintVisibility
+        {
+            get { return (Visibility)ThumbnailItemModel.IsPrintVisibility; }
+        }
+
+        public uint Width
+        {
+            get { return ThumbnailItemModel.Width; }
+            set { ThumbnailItemModel.Width = value; }
+        }
     }
 }

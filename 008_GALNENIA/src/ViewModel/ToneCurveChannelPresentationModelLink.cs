@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel
 {
@@ -85,6 +89,35 @@ namespace GALNENIA.ViewModel
             {
                 GlobalMethods.ToneCurveChannelPresentationModelLink_4(funcPtr.ToPointer());
             }
+        }
+
+        private ToneCurveChannelPresentationModel ToneCurveChannelModel
+        {
+            get { return ModelAs<ToneCurveChannelPresentationModel>(); }
+        }
+
+        public int Id
+        {
+            get { return ToneCurveChannelModel.Id; }
+            set { ToneCurveChannelModel.Id = value; }
+        }
+
+        public string Name
+        {
+            get { return ToneCurveChannelModel.Name; }
+            set { ToneCurveChannelModel.Name = value; }
+        }
+
+        public ObservableCollection<PointPresentationModelLink> Anchors
+        {
+            get { return new ObservableCollection<PointPresentationModelLink>(ToneCurveChannelModel.Anchors.Select(LinkOf<PointPresentationModelLink>)); }
+            set { ToneCurveChannelModel.Anchors = value == null ? new List<PointPresentationModel>() : value.Select(ModelOf<PointPresentationModel>).ToList(); }
+        }
+
+        public int SelectedIndex
+        {
+            get { return ToneCurveChannelModel.SelectedIndex; }
+            set { ToneCurveChannelModel.SelectedIndex = value; }
         }
     }
 }

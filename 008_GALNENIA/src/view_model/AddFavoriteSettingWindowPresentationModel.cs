@@ -83,7 +83,11 @@ namespace galnenia.view_model
         /// <summary>Closes the window through the print history window that opened it.</summary>
         public void Cancel()
         {
-            throw new NotImplementedException(); // CLOSE-PENDING
+            var parent = Parent as PrintHistoryWindowPresentationModel;
+            if (parent != null)
+            {
+                parent.CloseAddFavoriteSettingWindow();
+            }
         }
 
         protected override IntPtr ConstructedSlot

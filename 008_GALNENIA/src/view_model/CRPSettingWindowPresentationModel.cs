@@ -30,7 +30,11 @@ namespace galnenia.view_model
         /// <summary>Closes the window through the print settings area that opened it.</summary>
         public void CancelDRPSetting()
         {
-            throw new NotImplementedException(); // CLOSE-PENDING
+            var parent = Parent as PrintSettingsAreaPresentationModel;
+            if (parent != null)
+            {
+                parent.CloseCrpSettingWindow();
+            }
         }
 
         /// <summary>Redraws the thumbnails for a new monitor profile (color: a later issue).</summary>

@@ -143,10 +143,10 @@ namespace galnenia.view_model
         /// <summary>Closes the window through the color-management settings area that opened it.</summary>
         public void CancelCorrectionSetting()
         {
-            var area = Parent as ColorManagementSettingsAreaPresentationModel;
-            if (area != null)
+            var parent = Parent as ColorManagementSettingsAreaPresentationModel;
+            if (parent != null)
             {
-                area.CloseCorrectionSettingWindow();
+                parent.CloseCorrectionSettingWindow();
             }
         }
 

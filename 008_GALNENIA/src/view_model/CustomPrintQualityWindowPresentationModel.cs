@@ -38,7 +38,11 @@ namespace galnenia.view_model
         /// <summary>Closes the window through the print settings area that opened it.</summary>
         public void Cancel()
         {
-            throw new NotImplementedException(); // CLOSE-PENDING
+            var parent = Parent as PrintSettingsAreaPresentationModel;
+            if (parent != null)
+            {
+                parent.CloseCustomPrintQualityWindow();
+            }
         }
 
         protected override IntPtr ConstructedSlot

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace galnenia.view_model
 {
     public partial class PointDoublePresentationModel

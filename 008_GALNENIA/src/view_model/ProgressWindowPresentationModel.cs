@@ -13,6 +13,27 @@ namespace galnenia.view_model
         internal static IntPtr isCanceledChangedCallback_;
         internal static IntPtr messageChangedCallback_;
 
+        private string message_;
+        private bool isCanceled_;
+
+        public string Message
+        {
+            get { return message_; }
+            set { Set(ref message_, value, messageChangedCallback_); }
+        }
+
+        public bool IsCanceled
+        {
+            get { return isCanceled_; }
+            set { Set(ref isCanceled_, value, isCanceledChangedCallback_); }
+        }
+
+        /// <summary>Asks the work behind the window to stop: IsCanceled turns true and its owner sees it.</summary>
+        public void Cancel()
+        {
+            IsCanceled = true;
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

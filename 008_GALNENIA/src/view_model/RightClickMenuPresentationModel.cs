@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace galnenia.view_model
@@ -13,6 +14,46 @@ namespace galnenia.view_model
         internal static IntPtr isShowChangedCallback_;
         internal static IntPtr menuListChangedCallback_;
         internal static IntPtr showPosition_gunitChangedCallback_;
+
+        private bool isShow_;
+        private PointDoublePresentationModel showPosition_gunit_;
+        private List<MenuItemPresentationModel> menuList_ = new List<MenuItemPresentationModel>();
+
+        public bool IsShow
+        {
+            get { return isShow_; }
+            set { Set(ref isShow_, value, isShowChangedCallback_); }
+        }
+
+        public PointDoublePresentationModel ShowPosition_gunit
+        {
+            get { return showPosition_gunit_; }
+            set { Set(ref showPosition_gunit_, value, showPosition_gunitChangedCallback_); }
+        }
+
+        public List<MenuItemPresentationModel> MenuList
+        {
+            get { return menuList_; }
+            set { Set(ref menuList_, value, menuListChangedCallback_); }
+        }
+
+        /// <summary>
+        /// The menu owns the point it is shown at, announced through its Constructed callback.
+        /// </summary>
+        public RightClickMenuPresentationModel()
+        {
+            showPosition_gunit_ = Construct(new PointDoublePresentationModel());
+        }
+
+        /// <summary>
+        /// A menu item was chosen (its Type): the menu closes. What the item then does (make, delete,
+        /// copy, rotate or arrange slots) belongs to the layout editing, which a later issue writes.
+        /// </summary>
+        public void SelectMenu(int type)
+        {
+            IsShow = false;
+            throw new NotImplementedException("SelectMenu belongs to the layout editing, which a later issue writes.");
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -17,6 +17,50 @@ namespace galnenia.view_model
         internal static IntPtr mediaTypeNameChangedCallback_;
         internal static IntPtr rollPaperNameChangedCallback_;
 
+        private string mediaTypeName_;
+        private string inputBinName_;
+        private string rollPaperName_;
+        private bool isEnabled_;
+        private bool isEnabledRollPaperName_;
+        private int isVisibleRollPaperName_ = 2;
+
+        public string MediaTypeName
+        {
+            get { return mediaTypeName_; }
+            set { Set(ref mediaTypeName_, value, mediaTypeNameChangedCallback_); }
+        }
+
+        public string InputBinName
+        {
+            get { return inputBinName_; }
+            set { Set(ref inputBinName_, value, inputBinNameChangedCallback_); }
+        }
+
+        public string RollPaperName
+        {
+            get { return rollPaperName_; }
+            set { Set(ref rollPaperName_, value, rollPaperNameChangedCallback_); }
+        }
+
+        public bool IsEnabled
+        {
+            get { return isEnabled_; }
+            set { Set(ref isEnabled_, value, isEnabledChangedCallback_); }
+        }
+
+        public bool IsEnabledRollPaperName
+        {
+            get { return isEnabledRollPaperName_; }
+            set { Set(ref isEnabledRollPaperName_, value, isEnabledRollPaperNameChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsVisibleRollPaperName
+        {
+            get { return isVisibleRollPaperName_; }
+            set { Set(ref isVisibleRollPaperName_, value, isVisibleRollPaperNameChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

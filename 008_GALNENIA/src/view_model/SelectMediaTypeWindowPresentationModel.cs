@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace galnenia.view_model
@@ -12,6 +13,42 @@ namespace galnenia.view_model
         internal static IntPtr destructingCallback_;
         internal static IntPtr itemsChangedCallback_;
         internal static IntPtr selectedItemChangedCallback_;
+
+        private List<SelectMediaTypeWindowItemPresentationModel> items_ = new List<SelectMediaTypeWindowItemPresentationModel>();
+        private SelectMediaTypeWindowItemPresentationModel selectedItem_;
+
+        public List<SelectMediaTypeWindowItemPresentationModel> Items
+        {
+            get { return items_; }
+            set { Set(ref items_, value, itemsChangedCallback_); }
+        }
+
+        public SelectMediaTypeWindowItemPresentationModel SelectedItem
+        {
+            get { return selectedItem_; }
+            set { Set(ref selectedItem_, value, selectedItemChangedCallback_); }
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void Ok()
+        {
+            Close();
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void Cancel()
+        {
+            Close();
+        }
+
+        private void Close()
+        {
+            var owner = Parent as PrintSettingsAreaPresentationModel;
+            if (owner != null)
+            {
+                owner.CloseSelectMediaTypeWindow();
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

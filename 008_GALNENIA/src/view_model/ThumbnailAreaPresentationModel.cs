@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace galnenia.view_model
@@ -16,6 +17,64 @@ namespace galnenia.view_model
         internal static IntPtr isSingleSelectChangedCallback_;
         internal static IntPtr maxCountPerImageChangedCallback_;
         internal static IntPtr thumbnailAddingModeChangedCallback_;
+
+        private List<ThumbnailItemPresentationModel> arrangedThumbnailItems_ = new List<ThumbnailItemPresentationModel>();
+        private uint maxCountPerImage_;
+        private bool isDeployed_;
+        private bool isSingleSelect_;
+        private bool canSort_;
+        private int thumbnailAddingMode_;
+
+        public List<ThumbnailItemPresentationModel> ArrangedThumbnailItems
+        {
+            get { return arrangedThumbnailItems_; }
+            set { Set(ref arrangedThumbnailItems_, value, arrangedThumbnailItemsChangedCallback_); }
+        }
+
+        public uint MaxCountPerImage
+        {
+            get { return maxCountPerImage_; }
+            set { Set(ref maxCountPerImage_, value, maxCountPerImageChangedCallback_); }
+        }
+
+        public bool IsDeployed
+        {
+            get { return isDeployed_; }
+            set { Set(ref isDeployed_, value, isDeployedChangedCallback_); }
+        }
+
+        public bool IsSingleSelect
+        {
+            get { return isSingleSelect_; }
+            set { Set(ref isSingleSelect_, value, isSingleSelectChangedCallback_); }
+        }
+
+        public bool CanSort
+        {
+            get { return canSort_; }
+            set { Set(ref canSort_, value, canSortChangedCallback_); }
+        }
+
+        public int ThumbnailAddingMode
+        {
+            get { return thumbnailAddingMode_; }
+            set { Set(ref thumbnailAddingMode_, value, thumbnailAddingModeChangedCallback_); }
+        }
+
+        public void DraggingPrepare(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("DraggingPrepare belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void DraggingOver(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("DraggingOver belongs to the images of the layout, which a later issue writes.");
+        }
+
+        public void AcceptDrop(DragEventDataPresentationModel dragEventData)
+        {
+            throw new NotImplementedException("AcceptDrop belongs to the images of the layout, which a later issue writes.");
+        }
 
         protected override IntPtr ConstructedSlot
         {

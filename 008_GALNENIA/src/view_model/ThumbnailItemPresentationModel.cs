@@ -23,6 +23,94 @@ namespace galnenia.view_model
         internal static IntPtr splitIndexChangedCallback_;
         internal static IntPtr widthChangedCallback_;
 
+        private ImageIDPresentationModel imageID_;
+        private int splitIndex_;
+        private int count_;
+        private int countOperationVisibility_ = 2;
+        private bool isInvalid_;
+        private object displayThumbnail_;
+        private string displayLabelContent_;
+        private bool isSelected_;
+        private bool isShown_;
+        private bool isPrint_;
+        private int isPrintVisibility_ = 2;
+        private uint width_;
+
+        public ImageIDPresentationModel ImageID
+        {
+            get { return imageID_; }
+            set { Set(ref imageID_, value, imageIDChangedCallback_); }
+        }
+
+        public int SplitIndex
+        {
+            get { return splitIndex_; }
+            set { Set(ref splitIndex_, value, splitIndexChangedCallback_); }
+        }
+
+        public int Count
+        {
+            get { return count_; }
+            set { Set(ref count_, value, countChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int CountOperationVisibility
+        {
+            get { return countOperationVisibility_; }
+            set { Set(ref countOperationVisibility_, value, countOperationVisibilityChangedCallback_); }
+        }
+
+        public bool IsInvalid
+        {
+            get { return isInvalid_; }
+            set { Set(ref isInvalid_, value, isInvalidChangedCallback_); }
+        }
+
+        /// <summary>A BitmapSource, kept as object so that the model does not load PresentationCore.</summary>
+        public object DisplayThumbnail
+        {
+            get { return displayThumbnail_; }
+            set { Set(ref displayThumbnail_, value, displayThumbnailChangedCallback_); }
+        }
+
+        public string DisplayLabelContent
+        {
+            get { return displayLabelContent_; }
+            set { Set(ref displayLabelContent_, value, displayLabelContentChangedCallback_); }
+        }
+
+        public bool IsSelected
+        {
+            get { return isSelected_; }
+            set { Set(ref isSelected_, value, isSelectedChangedCallback_); }
+        }
+
+        public bool IsShown
+        {
+            get { return isShown_; }
+            set { Set(ref isShown_, value, isShownChangedCallback_); }
+        }
+
+        public bool IsPrint
+        {
+            get { return isPrint_; }
+            set { Set(ref isPrint_, value, isPrintChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsPrintVisibility
+        {
+            get { return isPrintVisibility_; }
+            set { Set(ref isPrintVisibility_, value, isPrintVisibilityChangedCallback_); }
+        }
+
+        public uint Width
+        {
+            get { return width_; }
+            set { Set(ref width_, value, widthChangedCallback_); }
+        }
+
         protected override IntPtr ConstructedSlot
         {
             get { return constructedCallback_; }

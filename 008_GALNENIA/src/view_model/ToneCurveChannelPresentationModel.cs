@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 
 namespace galnenia.view_model
@@ -14,6 +15,35 @@ namespace galnenia.view_model
         internal static IntPtr idChangedCallback_;
         internal static IntPtr nameChangedCallback_;
         internal static IntPtr selectedIndexChangedCallback_;
+
+        private int id_;
+        private string name_;
+        private List<PointPresentationModel> anchors_ = new List<PointPresentationModel>();
+        private int selectedIndex_;
+
+        public int Id
+        {
+            get { return id_; }
+            set { Set(ref id_, value, idChangedCallback_); }
+        }
+
+        public string Name
+        {
+            get { return name_; }
+            set { Set(ref name_, value, nameChangedCallback_); }
+        }
+
+        public List<PointPresentationModel> Anchors
+        {
+            get { return anchors_; }
+            set { Set(ref anchors_, value, anchorsChangedCallback_); }
+        }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex_; }
+            set { Set(ref selectedIndex_, value, selectedIndexChangedCallback_); }
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel.Areas
 {
@@ -76,6 +80,59 @@ namespace GALNENIA.ViewModel.Areas
             thumbnailAddingModeChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             ThumbnailAreaPresentationModelLink_InstallThumbnailAddingModeChangedDelegate(pointer.ToPointer());
+        }
+
+        private ThumbnailAreaPresentationModel ThumbnailAreaModel
+        {
+            get { return ModelAs<ThumbnailAreaPresentationModel>(); }
+        }
+
+        public ObservableCollection<ThumbnailItemPresentationModelLink> ArrangedThumbnailItems
+        {
+            get { return new ObservableCollection<ThumbnailItemPresentationModelLink>(ThumbnailAreaModel.ArrangedThumbnailItems.Select(LinkOf<ThumbnailItemPresentationModelLink>)); }
+            set { ThumbnailAreaModel.ArrangedThumbnailItems = value == null ? new List<ThumbnailItemPresentationModel>() : value.Select(ModelOf<ThumbnailItemPresentationModel>).ToList(); }
+        }
+
+        public uint MaxCountPerImage
+        {
+            get { return ThumbnailAreaModel.MaxCountPerImage; }
+            set { ThumbnailAreaModel.MaxCountPerImage = value; }
+        }
+
+        public bool IsDeployed
+        {
+            get { return ThumbnailAreaModel.IsDeployed; }
+            set { ThumbnailAreaModel.IsDeployed = value; }
+        }
+
+        public bool IsSingleSelect
+        {
+            get { return ThumbnailAreaModel.IsSingleSelect; }
+        }
+
+        public bool CanSort
+        {
+            get { return ThumbnailAreaModel.CanSort; }
+        }
+
+        public int ThumbnailAddingMode
+        {
+            get { return ThumbnailAreaModel.ThumbnailAddingMode; }
+        }
+
+        public void DraggingPrepare(DragEventDataPresentationModelLink dragEventData)
+        {
+            ThumbnailAreaModel.DraggingPrepare(ModelOf<DragEventDataPresentationModel>(dragEventData));
+        }
+
+        public void DraggingOver(DragEventDataPresentationModelLink dragEventData)
+        {
+            ThumbnailAreaModel.DraggingOver(ModelOf<DragEventDataPresentationModel>(dragEventData));
+        }
+
+        public void AcceptDrop(DragEventDataPresentationModelLink dragEventData)
+        {
+            ThumbnailAreaModel.AcceptDrop(ModelOf<DragEventDataPresentationModel>(dragEventData));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Windows;
+using galnenia.view_model;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -85,6 +86,28 @@ namespace GALNENIA.ViewModel.Windows
                 >(@delegate);
 
             ProgressWindowPresentationModelLink_InstallIsCanceledChangedDelegate(i.ToPointer());
+        }
+
+        private ProgressWindowPresentationModel ProgressWindowModel
+        {
+            get { return ModelAs<ProgressWindowPresentationModel>(); }
+        }
+
+        public string Message
+        {
+            get { return ProgressWindowModel.Message; }
+            set { ProgressWindowModel.Message = value; }
+        }
+
+        public bool IsCanceled
+        {
+            get { return ProgressWindowModel.IsCanceled; }
+            set { ProgressWindowModel.IsCanceled = value; }
+        }
+
+        public void Cancel()
+        {
+            ProgressWindowModel.Cancel();
         }
     }
 }

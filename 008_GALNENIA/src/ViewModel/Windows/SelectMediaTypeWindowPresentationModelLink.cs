@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -44,6 +48,33 @@ namespace GALNENIA.ViewModel.Windows
             selectedItemChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             SelectMediaTypeWindowPresentationModelLink_InstallSelectedItemChangedDelegate(pointer.ToPointer());
+        }
+
+        private SelectMediaTypeWindowPresentationModel SelectMediaTypeWindowModel
+        {
+            get { return ModelAs<SelectMediaTypeWindowPresentationModel>(); }
+        }
+
+        public ObservableCollection<SelectMediaTypeWindowItemPresentationModelLink> Items
+        {
+            get { return new ObservableCollection<SelectMediaTypeWindowItemPresentationModelLink>(SelectMediaTypeWindowModel.Items.Select(LinkOf<SelectMediaTypeWindowItemPresentationModelLink>)); }
+            set { SelectMediaTypeWindowModel.Items = value == null ? new List<SelectMediaTypeWindowItemPresentationModel>() : value.Select(ModelOf<SelectMediaTypeWindowItemPresentationModel>).ToList(); }
+        }
+
+        public SelectMediaTypeWindowItemPresentationModelLink SelectedItem
+        {
+            get { return LinkOf<SelectMediaTypeWindowItemPresentationModelLink>(SelectMediaTypeWindowModel.SelectedItem); }
+            set { SelectMediaTypeWindowModel.SelectedItem = ModelOf<SelectMediaTypeWindowItemPresentationModel>(value); }
+        }
+
+        public void Ok()
+        {
+            SelectMediaTypeWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            SelectMediaTypeWindowModel.Cancel();
         }
     }
 }
