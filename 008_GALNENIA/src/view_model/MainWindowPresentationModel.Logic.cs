@@ -79,7 +79,8 @@ namespace galnenia.view_model
         {
             BasicSettingsPanelUserControlViewModel = Construct(new BasicSettingsPanelUserControlPresentationModel());
             ColorSettingsPanelUserControlViewModel = Construct(new ColorSettingsPanelUserControlPresentationModel());
-            LayoutSettingsArea = Construct(new LayoutSettingsAreaPresentationModel());
+            // The layout area is the one that the basic settings panel shows.
+            LayoutSettingsArea = BasicSettingsPanelUserControlViewModel.LayoutSettingsAreaViewModel;
             ToolBarArea = Construct(new ToolBarAreaPresentationModel());
             ThumbnailArea = Construct(new ThumbnailAreaPresentationModel());
             PreviewArea = Construct(new PreviewAreaPresentationModel());
