@@ -367,6 +367,19 @@ namespace TORVOVIK.View.Windows
             }
         }
 
+        /// <summary>
+        /// The thumbnail area view model updates each item's IsSelected from the change.
+        /// </summary>
+        private void ListBoxImageThumbnail_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            _mainWindowViewModel?.ThumbnailArea?.SelectionChanged(sender, e);
+        }
+
+        private void ComboBoxPrinter_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            _mainWindowViewModel?.PrinterSelectionChanged();
+        }
+
         private void VersionInfoWindwoOpen_Click(object send, System.Windows.RoutedEventArgs e)
         {
             AboutDialogWindow window = new AboutDialogWindow();
