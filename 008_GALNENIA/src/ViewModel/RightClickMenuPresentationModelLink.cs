@@ -65,7 +65,6 @@ namespace GALNENIA.ViewModel {
 			RightClickMenuPresentationModelLinkNative.installMenuListChangedDelegate(delegatePointer.ToPointer());
 		}
 
-
 		private RightClickMenuPresentationModel RightClickMenuModel
 		{
 			get { return ModelAs<RightClickMenuPresentationModel>(); }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -24,6 +25,126 @@ namespace galnenia.view_model
         internal static IntPtr offsetPositionUnitChangedCallback_;
         internal static IntPtr offsetPositionUnitStrChangedCallback_;
         internal static IntPtr usingInnerCornerMarksEnableChangedCallback_;
+
+        private bool isUsingCornerMarks_;
+        private List<string> cornerMarksItems_ = new List<string>();
+        private List<int> cornerMarksTypes_ = new List<int>();
+        private int currentCornerMarksTypeIndex_;
+        private bool isUsingInnerCornerMarks_;
+        private bool usingInnerCornerMarksEnable_;
+        private bool isUsingCenterMarks_;
+        private string offsetPositionStr_;
+        private int offsetPositionUnit_;
+        private string offsetPositionUnitStr_;
+        private string offsetPositionRangeLabel_;
+        private string offsetPositionMinimumStr_;
+        private string offsetPositionMaximumStr_;
+        private int numberOfDecimals_;
+
+        public bool IsUsingCornerMarks
+        {
+            get { return isUsingCornerMarks_; }
+            set { Set(ref isUsingCornerMarks_, value, isUsingCornerMarksChangedCallback_); }
+        }
+
+        public List<string> CornerMarksItems
+        {
+            get { return cornerMarksItems_; }
+            set { Set(ref cornerMarksItems_, value, cornerMarksItemsChangedCallback_); }
+        }
+
+        public List<int> CornerMarksTypes
+        {
+            get { return cornerMarksTypes_; }
+            set { Set(ref cornerMarksTypes_, value, cornerMarksTypesChangedCallback_); }
+        }
+
+        public int CurrentCornerMarksTypeIndex
+        {
+            get { return currentCornerMarksTypeIndex_; }
+            set { Set(ref currentCornerMarksTypeIndex_, value, currentCornerMarksTypeIndexChangedCallback_); }
+        }
+
+        public bool IsUsingInnerCornerMarks
+        {
+            get { return isUsingInnerCornerMarks_; }
+            set { Set(ref isUsingInnerCornerMarks_, value, isUsingInnerCornerMarksChangedCallback_); }
+        }
+
+        public bool UsingInnerCornerMarksEnable
+        {
+            get { return usingInnerCornerMarksEnable_; }
+            set { Set(ref usingInnerCornerMarksEnable_, value, usingInnerCornerMarksEnableChangedCallback_); }
+        }
+
+        public bool IsUsingCenterMarks
+        {
+            get { return isUsingCenterMarks_; }
+            set { Set(ref isUsingCenterMarks_, value, isUsingCenterMarksChangedCallback_); }
+        }
+
+        public string OffsetPositionStr
+        {
+            get { return offsetPositionStr_; }
+            set { Set(ref offsetPositionStr_, value, offsetPositionStrChangedCallback_); }
+        }
+
+        public int OffsetPositionUnit
+        {
+            get { return offsetPositionUnit_; }
+            set { Set(ref offsetPositionUnit_, value, offsetPositionUnitChangedCallback_); }
+        }
+
+        public string OffsetPositionUnitStr
+        {
+            get { return offsetPositionUnitStr_; }
+            set { Set(ref offsetPositionUnitStr_, value, offsetPositionUnitStrChangedCallback_); }
+        }
+
+        public string OffsetPositionRangeLabel
+        {
+            get { return offsetPositionRangeLabel_; }
+            set { Set(ref offsetPositionRangeLabel_, value, offsetPositionRangeLabelChangedCallback_); }
+        }
+
+        public string OffsetPositionMinimumStr
+        {
+            get { return offsetPositionMinimumStr_; }
+            set { Set(ref offsetPositionMinimumStr_, value, offsetPositionMinimumStrChangedCallback_); }
+        }
+
+        public string OffsetPositionMaximumStr
+        {
+            get { return offsetPositionMaximumStr_; }
+            set { Set(ref offsetPositionMaximumStr_, value, offsetPositionMaximumStrChangedCallback_); }
+        }
+
+        public int NumberOfDecimals
+        {
+            get { return numberOfDecimals_; }
+            set { Set(ref numberOfDecimals_, value, numberOfDecimalsChangedCallback_); }
+        }
+
+        /// <summary>Closes the window through the layout settings area that opened it.</summary>
+        public void Ok()
+        {
+            Close();
+        }
+
+        /// <summary>Closes the window through the layout settings area that opened it.</summary>
+        public void Cancel()
+        {
+            Close();
+        }
+
+        private void Close()
+        {
+            var owner = Parent as LayoutSettingsAreaPresentationModel;
+            if (owner != null)
+            {
+                owner.CloseRegistrationMarksWindow();
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

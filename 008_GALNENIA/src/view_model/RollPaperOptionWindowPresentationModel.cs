@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -16,6 +17,75 @@ namespace galnenia.view_model
         internal static IntPtr installedRollPaperNameChangedCallback_;
         internal static IntPtr isNoSpacesTopButtonChangedCallback_;
         internal static IntPtr rollPaperOptionsChangedCallback_;
+
+        private string installedRollPaperName_;
+        private List<string> rollPaperOptions_ = new List<string>();
+        private int currentRollPaperIndex_;
+        private List<string> autoCuttings_ = new List<string>();
+        private int currentAutoCuttingIndex_;
+        private bool isNoSpacesTopButton_;
+
+        public string InstalledRollPaperName
+        {
+            get { return installedRollPaperName_; }
+            set { Set(ref installedRollPaperName_, value, installedRollPaperNameChangedCallback_); }
+        }
+
+        public List<string> RollPaperOptions
+        {
+            get { return rollPaperOptions_; }
+            set { Set(ref rollPaperOptions_, value, rollPaperOptionsChangedCallback_); }
+        }
+
+        public int CurrentRollPaperIndex
+        {
+            get { return currentRollPaperIndex_; }
+            set { Set(ref currentRollPaperIndex_, value, currentRollPaperIndexChangedCallback_); }
+        }
+
+        public List<string> AutoCuttings
+        {
+            get { return autoCuttings_; }
+            set { Set(ref autoCuttings_, value, autoCuttingsChangedCallback_); }
+        }
+
+        public int CurrentAutoCuttingIndex
+        {
+            get { return currentAutoCuttingIndex_; }
+            set { Set(ref currentAutoCuttingIndex_, value, currentAutoCuttingIndexChangedCallback_); }
+        }
+
+        public bool IsNoSpacesTopButton
+        {
+            get { return isNoSpacesTopButton_; }
+            set { Set(ref isNoSpacesTopButton_, value, isNoSpacesTopButtonChangedCallback_); }
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void SetRollPaperOption()
+        {
+            Close();
+        }
+
+        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        public void CancelRollPaperOption()
+        {
+            Close();
+        }
+
+        public void SetDefaultSetting()
+        {
+            throw new NotImplementedException("SetDefaultSetting belongs to the print settings, which a later issue writes.");
+        }
+
+        private void Close()
+        {
+            var owner = Parent as PrintSettingsAreaPresentationModel;
+            if (owner != null)
+            {
+                owner.CloseRollPaperOptionWindow();
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -33,6 +34,173 @@ namespace galnenia.view_model
         internal static IntPtr isPrintPhotoInfoChangedCallback_;
         internal static IntPtr isPrintPrintSettingsChangedCallback_;
         internal static IntPtr textSettingsAreaVisibilityChangedCallback_;
+
+        private bool isExpanded_;
+        private int textSettingsAreaVisibility_;
+        private bool isPrintPhotoInfo_;
+        private bool isEnabledPrintPhotoInfo_;
+        private bool isPrintPrintSettings_;
+        private bool isEnabledPrintPrintSettings_;
+        private bool isPrintHeaderSettings_;
+        private bool isEnabledPrintHeaderSettings_;
+        private int headerPrintSettingsVisibility_;
+        private string headerText_;
+        private uint headerTextMaxLength_;
+        private bool isPrintFooterSettings_;
+        private bool isEnabledPrintFooterSettings_;
+        private int footerSettingsVisibility_;
+        private string footerText_;
+        private uint footerTextMaxLength_;
+        private int headerFooterPositionSettingsVisibility_;
+        private bool isEnabledHeaderFooterPositionSettings_;
+        private List<string> headerFooterPositionItems_ = new List<string>();
+        private int currentHeaderFooterPositionIndex_;
+        private int alignPhotoInfoWithHFPositionSettingsVisibility_;
+        private bool isAlignPhotoInfoWithHFPosition_;
+        private bool isEnabledAlignPhotoInfoWithHFPosition_;
+
+        public bool IsExpanded
+        {
+            get { return isExpanded_; }
+            set { Set(ref isExpanded_, value, isExpandedChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int TextSettingsAreaVisibility
+        {
+            get { return textSettingsAreaVisibility_; }
+            set { Set(ref textSettingsAreaVisibility_, value, textSettingsAreaVisibilityChangedCallback_); }
+        }
+
+        public bool IsPrintPhotoInfo
+        {
+            get { return isPrintPhotoInfo_; }
+            set { Set(ref isPrintPhotoInfo_, value, isPrintPhotoInfoChangedCallback_); }
+        }
+
+        public bool IsEnabledPrintPhotoInfo
+        {
+            get { return isEnabledPrintPhotoInfo_; }
+            set { Set(ref isEnabledPrintPhotoInfo_, value, isEnabledPrintPhotoInfoChangedCallback_); }
+        }
+
+        public bool IsPrintPrintSettings
+        {
+            get { return isPrintPrintSettings_; }
+            set { Set(ref isPrintPrintSettings_, value, isPrintPrintSettingsChangedCallback_); }
+        }
+
+        public bool IsEnabledPrintPrintSettings
+        {
+            get { return isEnabledPrintPrintSettings_; }
+            set { Set(ref isEnabledPrintPrintSettings_, value, isEnabledPrintPrintSettingsChangedCallback_); }
+        }
+
+        public bool IsPrintHeaderSettings
+        {
+            get { return isPrintHeaderSettings_; }
+            set { Set(ref isPrintHeaderSettings_, value, isPrintHeaderSettingsChangedCallback_); }
+        }
+
+        public bool IsEnabledPrintHeaderSettings
+        {
+            get { return isEnabledPrintHeaderSettings_; }
+            set { Set(ref isEnabledPrintHeaderSettings_, value, isEnabledPrintHeaderSettingsChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int HeaderPrintSettingsVisibility
+        {
+            get { return headerPrintSettingsVisibility_; }
+            set { Set(ref headerPrintSettingsVisibility_, value, headerPrintSettingsVisibilityChangedCallback_); }
+        }
+
+        public string HeaderText
+        {
+            get { return headerText_; }
+            set { Set(ref headerText_, value, headerTextChangedCallback_); }
+        }
+
+        public uint HeaderTextMaxLength
+        {
+            get { return headerTextMaxLength_; }
+            set { Set(ref headerTextMaxLength_, value, headerTextMaxLengthChangedCallback_); }
+        }
+
+        public bool IsPrintFooterSettings
+        {
+            get { return isPrintFooterSettings_; }
+            set { Set(ref isPrintFooterSettings_, value, isPrintFooterSettingsChangedCallback_); }
+        }
+
+        public bool IsEnabledPrintFooterSettings
+        {
+            get { return isEnabledPrintFooterSettings_; }
+            set { Set(ref isEnabledPrintFooterSettings_, value, isEnabledPrintFooterSettingsChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int FooterSettingsVisibility
+        {
+            get { return footerSettingsVisibility_; }
+            set { Set(ref footerSettingsVisibility_, value, footerSettingsVisibilityChangedCallback_); }
+        }
+
+        public string FooterText
+        {
+            get { return footerText_; }
+            set { Set(ref footerText_, value, footerTextChangedCallback_); }
+        }
+
+        public uint FooterTextMaxLength
+        {
+            get { return footerTextMaxLength_; }
+            set { Set(ref footerTextMaxLength_, value, footerTextMaxLengthChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int HeaderFooterPositionSettingsVisibility
+        {
+            get { return headerFooterPositionSettingsVisibility_; }
+            set { Set(ref headerFooterPositionSettingsVisibility_, value, headerFooterPositionSettingsVisibilityChangedCallback_); }
+        }
+
+        public bool IsEnabledHeaderFooterPositionSettings
+        {
+            get { return isEnabledHeaderFooterPositionSettings_; }
+            set { Set(ref isEnabledHeaderFooterPositionSettings_, value, isEnabledHeaderFooterPositionSettingsChangedCallback_); }
+        }
+
+        public List<string> HeaderFooterPositionItems
+        {
+            get { return headerFooterPositionItems_; }
+            set { Set(ref headerFooterPositionItems_, value, headerFooterPositionItemsChangedCallback_); }
+        }
+
+        public int CurrentHeaderFooterPositionIndex
+        {
+            get { return currentHeaderFooterPositionIndex_; }
+            set { Set(ref currentHeaderFooterPositionIndex_, value, currentHeaderFooterPositionIndexChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int AlignPhotoInfoWithHFPositionSettingsVisibility
+        {
+            get { return alignPhotoInfoWithHFPositionSettingsVisibility_; }
+            set { Set(ref alignPhotoInfoWithHFPositionSettingsVisibility_, value, alignPhotoInfoWithHFPositionSettingsVisibilityChangedCallback_); }
+        }
+
+        public bool IsAlignPhotoInfoWithHFPosition
+        {
+            get { return isAlignPhotoInfoWithHFPosition_; }
+            set { Set(ref isAlignPhotoInfoWithHFPosition_, value, isAlignPhotoInfoWithHFPositionChangedCallback_); }
+        }
+
+        public bool IsEnabledAlignPhotoInfoWithHFPosition
+        {
+            get { return isEnabledAlignPhotoInfoWithHFPosition_; }
+            set { Set(ref isEnabledAlignPhotoInfoWithHFPosition_, value, isEnabledAlignPhotoInfoWithHFPositionChangedCallback_); }
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -1,4 +1,7 @@
 using System;
+using System.Windows.Input;
+using System.Windows;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -19,6 +22,111 @@ namespace galnenia.view_model
         internal static IntPtr movableDisplayAreaChangedCallback_;
         internal static IntPtr outputChangedCallback_;
         internal static IntPtr selectedAnchorIndexChangedCallback_;
+
+        private List<Point> anchors_ = new List<Point>();
+        private List<Point> displayAnchors_ = new List<Point>();
+        private List<Point> displayCurve_ = new List<Point>();
+        private RectDoublePresentationModel movableDisplayArea_;
+        private int selectedAnchorIndex_;
+        private int input_;
+        private int output_;
+        private bool eventHandled_;
+        private int cursor_;
+
+        public List<Point> Anchors
+        {
+            get { return anchors_; }
+            set { Set(ref anchors_, value, anchorsChangedCallback_); }
+        }
+
+        public List<Point> DisplayAnchors
+        {
+            get { return displayAnchors_; }
+            set { Set(ref displayAnchors_, value, displayAnchorsChangedCallback_); }
+        }
+
+        public List<Point> DisplayCurve
+        {
+            get { return displayCurve_; }
+            set { Set(ref displayCurve_, value, displayCurveChangedCallback_); }
+        }
+
+        public RectDoublePresentationModel MovableDisplayArea
+        {
+            get { return movableDisplayArea_; }
+            set { Set(ref movableDisplayArea_, value, movableDisplayAreaChangedCallback_); }
+        }
+
+        public int SelectedAnchorIndex
+        {
+            get { return selectedAnchorIndex_; }
+            set { Set(ref selectedAnchorIndex_, value, selectedAnchorIndexChangedCallback_); }
+        }
+
+        public int Input
+        {
+            get { return input_; }
+            set { Set(ref input_, value, inputChangedCallback_); }
+        }
+
+        public int Output
+        {
+            get { return output_; }
+            set { Set(ref output_, value, outputChangedCallback_); }
+        }
+
+        public bool EventHandled
+        {
+            get { return eventHandled_; }
+            set { Set(ref eventHandled_, value, eventHandledChangedCallback_); }
+        }
+
+        public int Cursor
+        {
+            get { return cursor_; }
+            set { Set(ref cursor_, value, cursorChangedCallback_); }
+        }
+
+        /// <summary>The curve owns the area its anchors move in, announced through its Constructed callback.</summary>
+        public ToneCurvePresentationModel()
+        {
+            movableDisplayArea_ = Construct(new RectDoublePresentationModel());
+        }
+
+        public void MouseEnter(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseEnter belongs to the color settings, which a later issue writes.");
+        }
+
+        public void MouseLeave(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseLeave belongs to the color settings, which a later issue writes.");
+        }
+
+        public void MouseLeftButtonDown(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseLeftButtonDown belongs to the color settings, which a later issue writes.");
+        }
+
+        public void MouseLeftButtonUp(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseLeftButtonUp belongs to the color settings, which a later issue writes.");
+        }
+
+        public void MouseMove(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseMove belongs to the color settings, which a later issue writes.");
+        }
+
+        public void KeyDown(Key key)
+        {
+            throw new NotImplementedException("KeyDown belongs to the color settings, which a later issue writes.");
+        }
+
+        public void CorrectInputAndOutputValues()
+        {
+            throw new NotImplementedException("CorrectInputAndOutputValues belongs to the color settings, which a later issue writes.");
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -37,6 +38,240 @@ namespace galnenia.view_model
         internal static IntPtr pageDirectionStandToolTipChangedCallback_;
         internal static IntPtr totalPageCountChangedCallback_;
         internal static IntPtr zoomPresetItemsChangedCallback_;
+
+        private uint currentPageNum_;
+        private uint totalPageCount_;
+        private bool isGotoPreviousPageEnable_;
+        private bool isGotoNextPageEnable_;
+        private bool isPageAddEnable_;
+        private bool isPageDeleteEnable_;
+        private int isPageAddDeleteVisibility_;
+        private bool isPageDirectionEnable_;
+        private int currentPageDirectionID_;
+        private string pageDirectionStandImageName_;
+        private string pageDirectionStandToolTip_;
+        private string pageDirectionLiedImageName_;
+        private string pageDirectionLiedToolTip_;
+        private bool isAutoArrangeSlotEnable_;
+        private int isAutoArrangeSlotVisibility_;
+        private bool isPreviewTypeEnable_;
+        private int isPreviewTypeVisibility_;
+        private int currentPreviewTypeID_;
+        private bool isSoftProofing_;
+        private bool isEnableSoftProofing_;
+        private int nestingVisibility_;
+        private List<string> zoomPresetItems_ = new List<string>();
+        private int currentZoomPresetID_;
+        private string displayPreviewScaleString_;
+        private bool isZoomInEnable_;
+        private bool isZoomOutEnable_;
+        private bool isFitEnable_;
+
+        public uint CurrentPageNum
+        {
+            get { return currentPageNum_; }
+            set { Set(ref currentPageNum_, value, currentPageNumChangedCallback_); }
+        }
+
+        public uint TotalPageCount
+        {
+            get { return totalPageCount_; }
+            set { Set(ref totalPageCount_, value, totalPageCountChangedCallback_); }
+        }
+
+        public bool IsGotoPreviousPageEnable
+        {
+            get { return isGotoPreviousPageEnable_; }
+            set { Set(ref isGotoPreviousPageEnable_, value, isGotoPreviousPageEnableChangedCallback_); }
+        }
+
+        public bool IsGotoNextPageEnable
+        {
+            get { return isGotoNextPageEnable_; }
+            set { Set(ref isGotoNextPageEnable_, value, isGotoNextPageEnableChangedCallback_); }
+        }
+
+        public bool IsPageAddEnable
+        {
+            get { return isPageAddEnable_; }
+            set { Set(ref isPageAddEnable_, value, isPageAddEnableChangedCallback_); }
+        }
+
+        public bool IsPageDeleteEnable
+        {
+            get { return isPageDeleteEnable_; }
+            set { Set(ref isPageDeleteEnable_, value, isPageDeleteEnableChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsPageAddDeleteVisibility
+        {
+            get { return isPageAddDeleteVisibility_; }
+            set { Set(ref isPageAddDeleteVisibility_, value, isPageAddDeleteVisibilityChangedCallback_); }
+        }
+
+        public bool IsPageDirectionEnable
+        {
+            get { return isPageDirectionEnable_; }
+            set { Set(ref isPageDirectionEnable_, value, isPageDirectionEnableChangedCallback_); }
+        }
+
+        public int CurrentPageDirectionID
+        {
+            get { return currentPageDirectionID_; }
+            set { Set(ref currentPageDirectionID_, value, currentPageDirectionIDChangedCallback_); }
+        }
+
+        public string PageDirectionStandImageName
+        {
+            get { return pageDirectionStandImageName_; }
+            set { Set(ref pageDirectionStandImageName_, value, pageDirectionStandImageNameChangedCallback_); }
+        }
+
+        public string PageDirectionStandToolTip
+        {
+            get { return pageDirectionStandToolTip_; }
+            set { Set(ref pageDirectionStandToolTip_, value, pageDirectionStandToolTipChangedCallback_); }
+        }
+
+        public string PageDirectionLiedImageName
+        {
+            get { return pageDirectionLiedImageName_; }
+            set { Set(ref pageDirectionLiedImageName_, value, pageDirectionLiedImageNameChangedCallback_); }
+        }
+
+        public string PageDirectionLiedToolTip
+        {
+            get { return pageDirectionLiedToolTip_; }
+            set { Set(ref pageDirectionLiedToolTip_, value, pageDirectionLiedToolTipChangedCallback_); }
+        }
+
+        public bool IsAutoArrangeSlotEnable
+        {
+            get { return isAutoArrangeSlotEnable_; }
+            set { Set(ref isAutoArrangeSlotEnable_, value, isAutoArrangeSlotEnableChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsAutoArrangeSlotVisibility
+        {
+            get { return isAutoArrangeSlotVisibility_; }
+            set { Set(ref isAutoArrangeSlotVisibility_, value, isAutoArrangeSlotVisibilityChangedCallback_); }
+        }
+
+        public bool IsPreviewTypeEnable
+        {
+            get { return isPreviewTypeEnable_; }
+            set { Set(ref isPreviewTypeEnable_, value, isPreviewTypeEnableChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int IsPreviewTypeVisibility
+        {
+            get { return isPreviewTypeVisibility_; }
+            set { Set(ref isPreviewTypeVisibility_, value, isPreviewTypeVisibilityChangedCallback_); }
+        }
+
+        public int CurrentPreviewTypeID
+        {
+            get { return currentPreviewTypeID_; }
+            set { Set(ref currentPreviewTypeID_, value, currentPreviewTypeIDChangedCallback_); }
+        }
+
+        public bool IsSoftProofing
+        {
+            get { return isSoftProofing_; }
+            set { Set(ref isSoftProofing_, value, isSoftProofingChangedCallback_); }
+        }
+
+        public bool IsEnableSoftProofing
+        {
+            get { return isEnableSoftProofing_; }
+            set { Set(ref isEnableSoftProofing_, value, isEnableSoftProofingChangedCallback_); }
+        }
+
+        /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
+        public int NestingVisibility
+        {
+            get { return nestingVisibility_; }
+            set { Set(ref nestingVisibility_, value, nestingVisibilityChangedCallback_); }
+        }
+
+        public List<string> ZoomPresetItems
+        {
+            get { return zoomPresetItems_; }
+            set { Set(ref zoomPresetItems_, value, zoomPresetItemsChangedCallback_); }
+        }
+
+        public int CurrentZoomPresetID
+        {
+            get { return currentZoomPresetID_; }
+            set { Set(ref currentZoomPresetID_, value, currentZoomPresetIDChangedCallback_); }
+        }
+
+        public string DisplayPreviewScaleString
+        {
+            get { return displayPreviewScaleString_; }
+            set { Set(ref displayPreviewScaleString_, value, displayPreviewScaleStringChangedCallback_); }
+        }
+
+        public bool IsZoomInEnable
+        {
+            get { return isZoomInEnable_; }
+            set { Set(ref isZoomInEnable_, value, isZoomInEnableChangedCallback_); }
+        }
+
+        public bool IsZoomOutEnable
+        {
+            get { return isZoomOutEnable_; }
+            set { Set(ref isZoomOutEnable_, value, isZoomOutEnableChangedCallback_); }
+        }
+
+        public bool IsFitEnable
+        {
+            get { return isFitEnable_; }
+            set { Set(ref isFitEnable_, value, isFitEnableChangedCallback_); }
+        }
+
+        public void PageAdd()
+        {
+            throw new NotImplementedException("PageAdd belongs to the layout, which a later issue writes.");
+        }
+
+        public void PageDelete()
+        {
+            throw new NotImplementedException("PageDelete belongs to the layout, which a later issue writes.");
+        }
+
+        public void GotoPreviousPage()
+        {
+            throw new NotImplementedException("GotoPreviousPage belongs to the layout, which a later issue writes.");
+        }
+
+        public void GotoNextPage()
+        {
+            throw new NotImplementedException("GotoNextPage belongs to the layout, which a later issue writes.");
+        }
+
+        public void AutoArrangeSlots()
+        {
+            throw new NotImplementedException("AutoArrangeSlots belongs to the layout, which a later issue writes.");
+        }
+
+        public void ZoomIn()
+        {
+            throw new NotImplementedException("ZoomIn belongs to the layout, which a later issue writes.");
+        }
+
+        public void ZoomOut()
+        {
+            throw new NotImplementedException("ZoomOut belongs to the layout, which a later issue writes.");
+        }
+
+        public void PreviewFit()
+        {
+            throw new NotImplementedException("PreviewFit belongs to the layout, which a later issue writes.");
+        }
 
         protected override IntPtr ConstructedSlot
         {

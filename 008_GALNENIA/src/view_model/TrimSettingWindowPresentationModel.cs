@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace galnenia.view_model
 {
@@ -21,6 +22,150 @@ namespace galnenia.view_model
         internal static IntPtr mouseCursorTypeChangedCallback_;
         internal static IntPtr trimRectDraws_gunitChangedCallback_;
         internal static IntPtr trimRectLines_gunitChangedCallback_;
+
+        private AffineTransformPresentationModel affineTransform_;
+        private RectDoublePresentationModel drawArea_gunit_;
+        private ImageDrawPresentationModel imageDraw_px_;
+        private List<RectDrawDoublePresentationModel> trimRectDraws_gunit_ = new List<RectDrawDoublePresentationModel>();
+        private List<LineDrawDoublePresentationModel> trimRectLines_gunit_ = new List<LineDrawDoublePresentationModel>();
+        private bool isGuide_;
+        private bool isFixedAspectRatio_;
+        private bool isEnableGuide_;
+        private bool isEnableFixedAspectRatio_;
+        private bool isEnableClear_;
+        private int mouseCursorType_;
+
+        public AffineTransformPresentationModel AffineTransform
+        {
+            get { return affineTransform_; }
+            set { Set(ref affineTransform_, value, affineTransformChangedCallback_); }
+        }
+
+        public RectDoublePresentationModel DrawArea_gunit
+        {
+            get { return drawArea_gunit_; }
+            set { Set(ref drawArea_gunit_, value, drawArea_gunitChangedCallback_); }
+        }
+
+        public ImageDrawPresentationModel ImageDraw_px
+        {
+            get { return imageDraw_px_; }
+            set { Set(ref imageDraw_px_, value, imageDraw_pxChangedCallback_); }
+        }
+
+        public List<RectDrawDoublePresentationModel> TrimRectDraws_gunit
+        {
+            get { return trimRectDraws_gunit_; }
+            set { Set(ref trimRectDraws_gunit_, value, trimRectDraws_gunitChangedCallback_); }
+        }
+
+        public List<LineDrawDoublePresentationModel> TrimRectLines_gunit
+        {
+            get { return trimRectLines_gunit_; }
+            set { Set(ref trimRectLines_gunit_, value, trimRectLines_gunitChangedCallback_); }
+        }
+
+        public bool IsGuide
+        {
+            get { return isGuide_; }
+            set { Set(ref isGuide_, value, isGuideChangedCallback_); }
+        }
+
+        public bool IsFixedAspectRatio
+        {
+            get { return isFixedAspectRatio_; }
+            set { Set(ref isFixedAspectRatio_, value, isFixedAspectRatioChangedCallback_); }
+        }
+
+        public bool IsEnableGuide
+        {
+            get { return isEnableGuide_; }
+            set { Set(ref isEnableGuide_, value, isEnableGuideChangedCallback_); }
+        }
+
+        public bool IsEnableFixedAspectRatio
+        {
+            get { return isEnableFixedAspectRatio_; }
+            set { Set(ref isEnableFixedAspectRatio_, value, isEnableFixedAspectRatioChangedCallback_); }
+        }
+
+        public bool IsEnableClear
+        {
+            get { return isEnableClear_; }
+            set { Set(ref isEnableClear_, value, isEnableClearChangedCallback_); }
+        }
+
+        public int MouseCursorType
+        {
+            get { return mouseCursorType_; }
+            set { Set(ref mouseCursorType_, value, mouseCursorTypeChangedCallback_); }
+        }
+
+        /// <summary>
+        /// The window owns its image transform and drawing area, each announced through its Constructed
+        /// callback; the image and the trimming frame stay empty until the trimming sets them.
+        /// </summary>
+        public TrimSettingWindowPresentationModel()
+        {
+            affineTransform_ = Construct(new AffineTransformPresentationModel());
+            drawArea_gunit_ = Construct(new RectDoublePresentationModel());
+        }
+
+        public void MouseDown(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseDown belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        public void MouseDrag(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseDrag belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        public void MouseUp(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseUp belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        public void MouseDragEnd(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseDragEnd belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        public void MouseLeave(GALNENIA.Utility.WinMouseEventData mouseEventData)
+        {
+            throw new NotImplementedException("MouseLeave belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        /// <summary>Closes the window through the preview floating menu that opened it.</summary>
+        public void Ok()
+        {
+            Close();
+        }
+
+        /// <summary>Closes the window through the preview floating menu that opened it.</summary>
+        public void Cancel()
+        {
+            Close();
+        }
+
+        public void Clear()
+        {
+            throw new NotImplementedException("Clear belongs to the editing (trimming), which a later issue writes.");
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            throw new NotImplementedException("SystemDidChangeMonitorProfile belongs to the color settings, which a later issue writes.");
+        }
+
+        private void Close()
+        {
+            var owner = Parent as PreviewFloatingMenuPresentationModel;
+            if (owner != null)
+            {
+                owner.CloseTrimSettingWindow();
+            }
+        }
 
         protected override IntPtr ConstructedSlot
         {

@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using TORVOVIK;
 using TORVOVIK.ViewModel;
 using TORVOVIK.View.Interactions.Commands;
+using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Windows;
 
 namespace TORVOVIK.ViewModel.Windows

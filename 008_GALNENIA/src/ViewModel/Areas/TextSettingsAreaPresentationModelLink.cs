@@ -1,5 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
 
 namespace GALNENIA.ViewModel.Areas
 {
@@ -212,6 +217,141 @@ namespace GALNENIA.ViewModel.Areas
             textSettingsAreaVisibilityChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             TextSettingsAreaPresentationModelLink_InstallTextSettingsAreaVisibilityChangedDelegate(pointer.ToPointer());
+        }
+
+        private TextSettingsAreaPresentationModel TextSettingsAreaModel
+        {
+            get { return ModelAs<TextSettingsAreaPresentationModel>(); }
+        }
+
+        public bool IsExpanded
+        {
+            get { return TextSettingsAreaModel.IsExpanded; }
+            set { TextSettingsAreaModel.IsExpanded = value; }
+        }
+
+        public Visibility TextSettingsAreaVisibility
+        {
+            get { return (Visibility)TextSettingsAreaModel.TextSettingsAreaVisibility; }
+            set { TextSettingsAreaModel.TextSettingsAreaVisibility = (int)value; }
+        }
+
+        public bool IsPrintPhotoInfo
+        {
+            get { return TextSettingsAreaModel.IsPrintPhotoInfo; }
+            set { TextSettingsAreaModel.IsPrintPhotoInfo = value; }
+        }
+
+        public bool IsEnabledPrintPhotoInfo
+        {
+            get { return TextSettingsAreaModel.IsEnabledPrintPhotoInfo; }
+        }
+
+        public bool IsPrintPrintSettings
+        {
+            get { return TextSettingsAreaModel.IsPrintPrintSettings; }
+            set { TextSettingsAreaModel.IsPrintPrintSettings = value; }
+        }
+
+        public bool IsEnabledPrintPrintSettings
+        {
+            get { return TextSettingsAreaModel.IsEnabledPrintPrintSettings; }
+        }
+
+        public bool IsPrintHeaderSettings
+        {
+            get { return TextSettingsAreaModel.IsPrintHeaderSettings; }
+            set { TextSettingsAreaModel.IsPrintHeaderSettings = value; }
+        }
+
+        public bool IsEnabledPrintHeaderSettings
+        {
+            get { return TextSettingsAreaModel.IsEnabledPrintHeaderSettings; }
+        }
+
+        public Visibility HeaderPrintSettingsVisibility
+        {
+            get { return (Visibility)TextSettingsAreaModel.HeaderPrintSettingsVisibility; }
+            set { TextSettingsAreaModel.HeaderPrintSettingsVisibility = (int)value; }
+        }
+
+        public string HeaderText
+        {
+            get { return TextSettingsAreaModel.HeaderText; }
+            set { TextSettingsAreaModel.HeaderText = value; }
+        }
+
+        public uint HeaderTextMaxLength
+        {
+            get { return TextSettingsAreaModel.HeaderTextMaxLength; }
+        }
+
+        public bool IsPrintFooterSettings
+        {
+            get { return TextSettingsAreaModel.IsPrintFooterSettings; }
+            set { TextSettingsAreaModel.IsPrintFooterSettings = value; }
+        }
+
+        public bool IsEnabledPrintFooterSettings
+        {
+            get { return TextSettingsAreaModel.IsEnabledPrintFooterSettings; }
+        }
+
+        public Visibility FooterSettingsVisibility
+        {
+            get { return (Visibility)TextSettingsAreaModel.FooterSettingsVisibility; }
+            set { TextSettingsAreaModel.FooterSettingsVisibility = (int)value; }
+        }
+
+        public string FooterText
+        {
+            get { return TextSettingsAreaModel.FooterText; }
+            set { TextSettingsAreaModel.FooterText = value; }
+        }
+
+        public uint FooterTextMaxLength
+        {
+            get { return TextSettingsAreaModel.FooterTextMaxLength; }
+        }
+
+        public Visibility HeaderFooterPositionSettingsVisibility
+        {
+            get { return (Visibility)TextSettingsAreaModel.HeaderFooterPositionSettingsVisibility; }
+            set { TextSettingsAreaModel.HeaderFooterPositionSettingsVisibility = (int)value; }
+        }
+
+        public bool IsEnabledHeaderFooterPositionSettings
+        {
+            get { return TextSettingsAreaModel.IsEnabledHeaderFooterPositionSettings; }
+        }
+
+        public ObservableCollection<string> HeaderFooterPositionItems
+        {
+            get { return new ObservableCollection<string>(TextSettingsAreaModel.HeaderFooterPositionItems); }
+            set { TextSettingsAreaModel.HeaderFooterPositionItems = value == null ? new List<string>() : new List<string>(value); }
+        }
+
+        public int CurrentHeaderFooterPositionIndex
+        {
+            get { return TextSettingsAreaModel.CurrentHeaderFooterPositionIndex; }
+            set { TextSettingsAreaModel.CurrentHeaderFooterPositionIndex = value; }
+        }
+
+        public Visibility AlignPhotoInfoWithHFPositionSettingsVisibility
+        {
+            get { return (Visibility)TextSettingsAreaModel.AlignPhotoInfoWithHFPositionSettingsVisibility; }
+            set { TextSettingsAreaModel.AlignPhotoInfoWithHFPositionSettingsVisibility = (int)value; }
+        }
+
+        public bool IsAlignPhotoInfoWithHFPosition
+        {
+            get { return TextSettingsAreaModel.IsAlignPhotoInfoWithHFPosition; }
+            set { TextSettingsAreaModel.IsAlignPhotoInfoWithHFPosition = value; }
+        }
+
+        public bool IsEnabledAlignPhotoInfoWithHFPosition
+        {
+            get { return TextSettingsAreaModel.IsEnabledAlignPhotoInfoWithHFPosition; }
         }
     }
 }

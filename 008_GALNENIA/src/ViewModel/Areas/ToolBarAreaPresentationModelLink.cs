@@ -12,6 +12,11 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using GALNENIA.Common;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Windows;
 
 namespace GALNENIA.ViewModel.Areas
 {
@@ -349,5 +354,197 @@ namespace GALNENIA.ViewModel.Areas
             private static CallbackDelegate displayPreviewScaleStringChangedDelegate_;
             private static CallbackDelegate isPageAddDeleteVisibilityChangedDelegate_;
         #endregion
+
+        private ToolBarAreaPresentationModel ToolBarAreaModel
+        {
+            get { return ModelAs<ToolBarAreaPresentationModel>(); }
+        }
+
+        public uint CurrentPageNum
+        {
+            get { return ToolBarAreaModel.CurrentPageNum; }
+        }
+
+        public uint TotalPageCount
+        {
+            get { return ToolBarAreaModel.TotalPageCount; }
+        }
+
+        public bool IsGotoPreviousPageEnable
+        {
+            get { return ToolBarAreaModel.IsGotoPreviousPageEnable; }
+        }
+
+        public bool IsGotoNextPageEnable
+        {
+            get { return ToolBarAreaModel.IsGotoNextPageEnable; }
+        }
+
+        public bool IsPageAddEnable
+        {
+            get { return ToolBarAreaModel.IsPageAddEnable; }
+        }
+
+        public bool IsPageDeleteEnable
+        {
+            get { return ToolBarAreaModel.IsPageDeleteEnable; }
+        }
+
+        public Visibility IsPageAddDeleteVisibility
+        {
+            get { return (Visibility)ToolBarAreaModel.IsPageAddDeleteVisibility; }
+        }
+
+        public bool IsPageDirectionEnable
+        {
+            get { return ToolBarAreaModel.IsPageDirectionEnable; }
+        }
+
+        public int CurrentPageDirectionID
+        {
+            get { return ToolBarAreaModel.CurrentPageDirectionID; }
+            set { ToolBarAreaModel.CurrentPageDirectionID = value; }
+        }
+
+        public string PageDirectionStandImageName
+        {
+            get { return ToolBarAreaModel.PageDirectionStandImageName; }
+        }
+
+        public string PageDirectionStandToolTip
+        {
+            get { return ToolBarAreaModel.PageDirectionStandToolTip; }
+        }
+
+        public string PageDirectionLiedImageName
+        {
+            get { return ToolBarAreaModel.PageDirectionLiedImageName; }
+        }
+
+        public string PageDirectionLiedToolTip
+        {
+            get { return ToolBarAreaModel.PageDirectionLiedToolTip; }
+        }
+
+        public bool IsAutoArrangeSlotEnable
+        {
+            get { return ToolBarAreaModel.IsAutoArrangeSlotEnable; }
+        }
+
+        public Visibility IsAutoArrangeSlotVisibility
+        {
+            get { return (Visibility)ToolBarAreaModel.IsAutoArrangeSlotVisibility; }
+        }
+
+        public bool IsPreviewTypeEnable
+        {
+            get { return ToolBarAreaModel.IsPreviewTypeEnable; }
+        }
+
+        public Visibility IsPreviewTypeVisibility
+        {
+            get { return (Visibility)ToolBarAreaModel.IsPreviewTypeVisibility; }
+            set { ToolBarAreaModel.IsPreviewTypeVisibility = (int)value; }
+        }
+
+        public int CurrentPreviewTypeID
+        {
+            get { return ToolBarAreaModel.CurrentPreviewTypeID; }
+            set { ToolBarAreaModel.CurrentPreviewTypeID = value; }
+        }
+
+        public bool IsSoftProofing
+        {
+            get { return ToolBarAreaModel.IsSoftProofing; }
+            set { ToolBarAreaModel.IsSoftProofing = value; }
+        }
+
+        public bool IsEnableSoftProofing
+        {
+            get { return ToolBarAreaModel.IsEnableSoftProofing; }
+            set { ToolBarAreaModel.IsEnableSoftProofing = value; }
+        }
+
+        public Visibility NestingVisibility
+        {
+            get { return (Visibility)ToolBarAreaModel.NestingVisibility; }
+            set { ToolBarAreaModel.NestingVisibility = (int)value; }
+        }
+
+        public ObservableCollection<string> ZoomPresetItems
+        {
+            get { return new ObservableCollection<string>(ToolBarAreaModel.ZoomPresetItems); }
+            set { ToolBarAreaModel.ZoomPresetItems = value == null ? new List<string>() : new List<string>(value); }
+        }
+
+        public int CurrentZoomPresetID
+        {
+            get { return ToolBarAreaModel.CurrentZoomPresetID; }
+            set { ToolBarAreaModel.CurrentZoomPresetID = value; }
+        }
+
+        public string DisplayPreviewScaleString
+        {
+            get { return ToolBarAreaModel.DisplayPreviewScaleString; }
+            set { ToolBarAreaModel.DisplayPreviewScaleString = value; }
+        }
+
+        public bool IsZoomInEnable
+        {
+            get { return ToolBarAreaModel.IsZoomInEnable; }
+            set { ToolBarAreaModel.IsZoomInEnable = value; }
+        }
+
+        public bool IsZoomOutEnable
+        {
+            get { return ToolBarAreaModel.IsZoomOutEnable; }
+            set { ToolBarAreaModel.IsZoomOutEnable = value; }
+        }
+
+        public bool IsFitEnable
+        {
+            get { return ToolBarAreaModel.IsFitEnable; }
+            set { ToolBarAreaModel.IsFitEnable = value; }
+        }
+
+        public void PageAdd()
+        {
+            ToolBarAreaModel.PageAdd();
+        }
+
+        public void PageDelete()
+        {
+            ToolBarAreaModel.PageDelete();
+        }
+
+        public void GotoPreviousPage()
+        {
+            ToolBarAreaModel.GotoPreviousPage();
+        }
+
+        public void GotoNextPage()
+        {
+            ToolBarAreaModel.GotoNextPage();
+        }
+
+        public void AutoArrangeSlots()
+        {
+            ToolBarAreaModel.AutoArrangeSlots();
+        }
+
+        public void ZoomIn()
+        {
+            ToolBarAreaModel.ZoomIn();
+        }
+
+        public void ZoomOut()
+        {
+            ToolBarAreaModel.ZoomOut();
+        }
+
+        public void PreviewFit()
+        {
+            ToolBarAreaModel.PreviewFit();
+        }
     }
 }

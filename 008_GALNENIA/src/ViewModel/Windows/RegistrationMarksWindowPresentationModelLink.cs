@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -140,6 +144,103 @@ namespace GALNENIA.ViewModel.Windows
             usingInnerCornerMarksEnableChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             RegistrationMarksWindowPresentationModelLink_InstallUsingInnerCornerMarksEnableChangedDelegate(pointer.ToPointer());
+        }
+
+        private RegistrationMarksWindowPresentationModel RegistrationMarksWindowModel
+        {
+            get { return ModelAs<RegistrationMarksWindowPresentationModel>(); }
+        }
+
+        public bool IsUsingCornerMarks
+        {
+            get { return RegistrationMarksWindowModel.IsUsingCornerMarks; }
+            set { RegistrationMarksWindowModel.IsUsingCornerMarks = value; }
+        }
+
+        public ObservableCollection<string> CornerMarksItems
+        {
+            get { return new ObservableCollection<string>(RegistrationMarksWindowModel.CornerMarksItems); }
+            set { RegistrationMarksWindowModel.CornerMarksItems = value == null ? new List<string>() : new List<string>(value); }
+        }
+
+        public ObservableCollection<int> CornerMarksTypes
+        {
+            get { return new ObservableCollection<int>(RegistrationMarksWindowModel.CornerMarksTypes); }
+            set { RegistrationMarksWindowModel.CornerMarksTypes = value == null ? new List<int>() : new List<int>(value); }
+        }
+
+        public int CurrentCornerMarksTypeIndex
+        {
+            get { return RegistrationMarksWindowModel.CurrentCornerMarksTypeIndex; }
+            set { RegistrationMarksWindowModel.CurrentCornerMarksTypeIndex = value; }
+        }
+
+        public bool IsUsingInnerCornerMarks
+        {
+            get { return RegistrationMarksWindowModel.IsUsingInnerCornerMarks; }
+            set { RegistrationMarksWindowModel.IsUsingInnerCornerMarks = value; }
+        }
+
+        public bool UsingInnerCornerMarksEnable
+        {
+            get { return RegistrationMarksWindowModel.UsingInnerCornerMarksEnable; }
+            set { RegistrationMarksWindowModel.UsingInnerCornerMarksEnable = value; }
+        }
+
+        public bool IsUsingCenterMarks
+        {
+            get { return RegistrationMarksWindowModel.IsUsingCenterMarks; }
+            set { RegistrationMarksWindowModel.IsUsingCenterMarks = value; }
+        }
+
+        public string OffsetPositionStr
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionStr; }
+            set { RegistrationMarksWindowModel.OffsetPositionStr = value; }
+        }
+
+        public int OffsetPositionUnit
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionUnit; }
+            set { RegistrationMarksWindowModel.OffsetPositionUnit = value; }
+        }
+
+        public string OffsetPositionUnitStr
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionUnitStr; }
+            set { RegistrationMarksWindowModel.OffsetPositionUnitStr = value; }
+        }
+
+        public string OffsetPositionRangeLabel
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionRangeLabel; }
+            set { RegistrationMarksWindowModel.OffsetPositionRangeLabel = value; }
+        }
+
+        public string OffsetPositionMinimumStr
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionMinimumStr; }
+        }
+
+        public string OffsetPositionMaximumStr
+        {
+            get { return RegistrationMarksWindowModel.OffsetPositionMaximumStr; }
+        }
+
+        public int NumberOfDecimals
+        {
+            get { return RegistrationMarksWindowModel.NumberOfDecimals; }
+            set { RegistrationMarksWindowModel.NumberOfDecimals = value; }
+        }
+
+        public void Ok()
+        {
+            RegistrationMarksWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            RegistrationMarksWindowModel.Cancel();
         }
     }
 }

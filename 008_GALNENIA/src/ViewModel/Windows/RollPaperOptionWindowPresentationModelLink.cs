@@ -1,5 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -76,6 +80,59 @@ namespace GALNENIA.ViewModel.Windows
             rollPaperOptionsChangedDelegate_ = @delegate;
             IntPtr pointer = Marshal.GetFunctionPointerForDelegate(@delegate);
             RollPaperOptionWindowPresentationModelLink_InstallRollPaperOptionsChangedDelegate(pointer.ToPointer());
+        }
+
+        private RollPaperOptionWindowPresentationModel RollPaperOptionWindowModel
+        {
+            get { return ModelAs<RollPaperOptionWindowPresentationModel>(); }
+        }
+
+        public string InstalledRollPaperName
+        {
+            get { return RollPaperOptionWindowModel.InstalledRollPaperName; }
+        }
+
+        public ObservableCollection<string> RollPaperOptions
+        {
+            get { return new ObservableCollection<string>(RollPaperOptionWindowModel.RollPaperOptions); }
+        }
+
+        public int CurrentRollPaperIndex
+        {
+            get { return RollPaperOptionWindowModel.CurrentRollPaperIndex; }
+            set { RollPaperOptionWindowModel.CurrentRollPaperIndex = value; }
+        }
+
+        public ObservableCollection<string> AutoCuttings
+        {
+            get { return new ObservableCollection<string>(RollPaperOptionWindowModel.AutoCuttings); }
+        }
+
+        public int CurrentAutoCuttingIndex
+        {
+            get { return RollPaperOptionWindowModel.CurrentAutoCuttingIndex; }
+            set { RollPaperOptionWindowModel.CurrentAutoCuttingIndex = value; }
+        }
+
+        public bool IsNoSpacesTopButton
+        {
+            get { return RollPaperOptionWindowModel.IsNoSpacesTopButton; }
+            set { RollPaperOptionWindowModel.IsNoSpacesTopButton = value; }
+        }
+
+        public void SetRollPaperOption()
+        {
+            RollPaperOptionWindowModel.SetRollPaperOption();
+        }
+
+        public void CancelRollPaperOption()
+        {
+            RollPaperOptionWindowModel.CancelRollPaperOption();
+        }
+
+        public void SetDefaultSetting()
+        {
+            RollPaperOptionWindowModel.SetDefaultSetting();
         }
     }
 }

@@ -1,5 +1,10 @@
 using System;
 using System.Runtime.InteropServices;
+using galnenia.view_model;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Linq;
+using GALNENIA.Utility;
 
 namespace GALNENIA.ViewModel.Windows
 {
@@ -174,6 +179,119 @@ namespace GALNENIA.ViewModel.Windows
             {
                 GlobalMethods.TrimSettingWindowPresentationModelLink_11(funcPtr.ToPointer());
             }
+        }
+
+        private TrimSettingWindowPresentationModel TrimSettingWindowModel
+        {
+            get { return ModelAs<TrimSettingWindowPresentationModel>(); }
+        }
+
+        public AffineTransformPresentationModelLink AffineTransform
+        {
+            get { return LinkOf<AffineTransformPresentationModelLink>(TrimSettingWindowModel.AffineTransform); }
+            set { TrimSettingWindowModel.AffineTransform = ModelOf<AffineTransformPresentationModel>(value); }
+        }
+
+        public RectDoublePresentationModelLink DrawArea_gunit
+        {
+            get { return LinkOf<RectDoublePresentationModelLink>(TrimSettingWindowModel.DrawArea_gunit); }
+            set { TrimSettingWindowModel.DrawArea_gunit = ModelOf<RectDoublePresentationModel>(value); }
+        }
+
+        public ImageDrawPresentationModelLink ImageDraw_px
+        {
+            get { return LinkOf<ImageDrawPresentationModelLink>(TrimSettingWindowModel.ImageDraw_px); }
+            set { TrimSettingWindowModel.ImageDraw_px = ModelOf<ImageDrawPresentationModel>(value); }
+        }
+
+        public ObservableCollection<RectDrawDoublePresentationModelLink> TrimRectDraws_gunit
+        {
+            get { return new ObservableCollection<RectDrawDoublePresentationModelLink>(TrimSettingWindowModel.TrimRectDraws_gunit.Select(LinkOf<RectDrawDoublePresentationModelLink>)); }
+            set { TrimSettingWindowModel.TrimRectDraws_gunit = value == null ? new List<RectDrawDoublePresentationModel>() : value.Select(ModelOf<RectDrawDoublePresentationModel>).ToList(); }
+        }
+
+        public ObservableCollection<LineDrawDoublePresentationModelLink> TrimRectLines_gunit
+        {
+            get { return new ObservableCollection<LineDrawDoublePresentationModelLink>(TrimSettingWindowModel.TrimRectLines_gunit.Select(LinkOf<LineDrawDoublePresentationModelLink>)); }
+            set { TrimSettingWindowModel.TrimRectLines_gunit = value == null ? new List<LineDrawDoublePresentationModel>() : value.Select(ModelOf<LineDrawDoublePresentationModel>).ToList(); }
+        }
+
+        public bool IsGuide
+        {
+            get { return TrimSettingWindowModel.IsGuide; }
+            set { TrimSettingWindowModel.IsGuide = value; }
+        }
+
+        public bool IsFixedAspectRatio
+        {
+            get { return TrimSettingWindowModel.IsFixedAspectRatio; }
+            set { TrimSettingWindowModel.IsFixedAspectRatio = value; }
+        }
+
+        public bool IsEnableGuide
+        {
+            get { return TrimSettingWindowModel.IsEnableGuide; }
+        }
+
+        public bool IsEnableFixedAspectRatio
+        {
+            get { return TrimSettingWindowModel.IsEnableFixedAspectRatio; }
+        }
+
+        public bool IsEnableClear
+        {
+            get { return TrimSettingWindowModel.IsEnableClear; }
+        }
+
+        public int MouseCursorType
+        {
+            get { return TrimSettingWindowModel.MouseCursorType; }
+            set { TrimSettingWindowModel.MouseCursorType = value; }
+        }
+
+        public void MouseDown(WinMouseEventData mouseEventData)
+        {
+            TrimSettingWindowModel.MouseDown(mouseEventData);
+        }
+
+        public void MouseDrag(WinMouseEventData mouseEventData)
+        {
+            TrimSettingWindowModel.MouseDrag(mouseEventData);
+        }
+
+        public void MouseUp(WinMouseEventData mouseEventData)
+        {
+            TrimSettingWindowModel.MouseUp(mouseEventData);
+        }
+
+        public void MouseDragEnd(WinMouseEventData mouseEventData)
+        {
+            TrimSettingWindowModel.MouseDragEnd(mouseEventData);
+        }
+
+        public void MouseLeave(WinMouseEventData mouseEventData)
+        {
+            TrimSettingWindowModel.MouseLeave(mouseEventData);
+        }
+
+        public void Ok()
+        {
+            TrimSettingWindowModel.Ok();
+        }
+
+        public void Cancel()
+        {
+            TrimSettingWindowModel.Cancel();
+        }
+
+        public void Clear()
+        {
+            TrimSettingWindowModel.Clear();
+        }
+
+        public void SystemDidChangeMonitorProfile()
+        {
+            TrimSettingWindowModel.SystemDidChangeMonitorProfile();
         }
     }
 }
