@@ -1,0 +1,74 @@
+using System.Collections.Generic;
+using System.Linq;
+
+using galnenia.view_model;
+using TORVOVIK.ViewModel;
+using Xunit;
+
+namespace Tests.TORVOVIK
+{
+    /// <summary>
+    /// A view model over its presentation model, joined as the application joins them: the view
+    /// model's callbacks are installed, and the model announces itself through Constructed, which
+    /// makes the view model. The media type view model holds no WPF type, so it runs under Mono.
+    /// </summary>
+    [Collection("GALNENIA presentation models")]
+    public class EditorViewModelTests
+    {
+        public EditorViewModelTests()
+        {
+            MediaTypeDataViewModel.InstallDelegates();
+        }
+
+        private static MediaTypeDataViewModel Announced(MediaTypeDataPresentationModel model)
+        {
+            model.Announce();
+            return (MediaTypeDataViewModel)ObjectViewModel.ViewModelFrom(model.CallbackData);
+        }
+
+        [Fact]
+        public void APropertySetOnAViewModelReachesItsModelAndAModelChangeComesBack()
+        {
+            var model = new MediaTypeDataPresentationModel { Name = "Glossy" };
+            var viewModel = Announced(model);
+            Assert.Equal("Glossy", viewModel.Name);
+
+            viewModel.Name = "Matte";
+            Assert.Equal("Matte", model.Name);
+
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+            model.Name = "Fine art";
+            Assert.Equal("Fine art", viewModel.Name);
+            Assert.Equal(new[] { "Name" }, changed);
+        }
+
+        [Fact]
+        public void AModelsChildListArrivesAsViewModels()
+        {
+            var parent = Announced(new MediaTypeDataPresentationModel());
+            var first = Announced(new MediaTypeDataPresentationModel { Name = "first" });
+            var second = Announced(new MediaTypeDataPresentationModel { Name = "second" });
+            var parentModel = ObjectPresentationModel.From<MediaTypeDataPresentationModel>(parent.Link.PresentationModel);
+
+            parentModel.Items = new List<MediaTypeDataPresentationModel>
+            {
+                ObjectPresentationModel.From<MediaTypeDataPresentationModel>(first.Link.PresentationModel),
+                ObjectPresentationModel.From<MediaTypeDataPresentationModel>(second.Link.PresentationModel)
+            };
+
+            Assert.Equal(new[] { first, second }, parent.Items.ToArray());
+        }
+
+        [Fact]
+        public void AViewModelIsReleasedByItsDestructingCallback()
+        {
+            var model = new MediaTypeDataPresentationModel();
+            var viewModel = Announced(model);
+
+            model.Destruct();
+
+            Assert.Null(viewModel.Link);
+        }
+    }
+}
