@@ -176,10 +176,15 @@ namespace Tests.GALNENIA
             Assert.Same(ViewModelOf(environment[0].Data).Link, link_.Environment);
             Assert.Same(ViewModelOf(handler[0].Data).Link, link_.ConfirmWindowHandler);
 
-            Assert.False(string.IsNullOrEmpty(link_.Environment.CurrentLanguageID));
             Assert.Null(link_.MainWindow);
             Assert.Equal(-1, link_.ShowWindowType);
             Assert.False(link_.TaskState);
+
+            // Once the view model has read the root, the environment takes up the user's language
+            // and tells its view model, which loads the strings for it.
+            link_.Initialize();
+            Assert.False(string.IsNullOrEmpty(link_.Environment.CurrentLanguageID));
+            Assert.Equal(link_.Environment.CallbackData, Assert.Single(Calls("Environment.CurrentLanguageIDChanged")).Data);
         }
 
         [Fact]

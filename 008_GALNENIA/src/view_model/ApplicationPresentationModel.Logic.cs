@@ -70,6 +70,17 @@ namespace galnenia.view_model
         }
 
         /// <summary>
+        /// The view model has read the model: the environment takes up the user's language now, so
+        /// that its Changed callback reaches the view, which loads its strings for that language.
+        /// </summary>
+        public override void Initialize()
+        {
+            base.Initialize();
+            var culture = System.Globalization.CultureInfo.CurrentUICulture;
+            Environment.CurrentLanguageID = string.IsNullOrEmpty(culture.Name) ? "en-US" : culture.Name;
+        }
+
+        /// <summary>
         /// Makes the main window's model, announces it through the main window's Constructed
         /// callback and then through MainWindowChanged. A second call while it is open does nothing.
         /// </summary>
@@ -180,8 +191,6 @@ namespace galnenia.view_model
 
         public EnvironmentPresentationModel()
         {
-            var culture = System.Globalization.CultureInfo.CurrentUICulture;
-            currentLanguageID_ = string.IsNullOrEmpty(culture.Name) ? "en-US" : culture.Name;
             currentLanguageType_ = 0;
             currentUnitType_ = System.Globalization.RegionInfo.CurrentRegion.IsMetric ? UnitMillimeter : UnitInch;
         }
