@@ -231,7 +231,7 @@ namespace galnenia.view_model
 
         public void OpenConfirmWindow()
         {
-            if (confirmWindow_ == null)
+            if (confirmWindow_ == null || confirmWindow_.IsClosed)
             {
                 ConfirmWindow = Construct(new ConfirmWindowPresentationModel());
             }

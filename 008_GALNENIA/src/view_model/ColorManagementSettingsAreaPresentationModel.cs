@@ -191,7 +191,7 @@ namespace galnenia.view_model
         /// </summary>
         public void OpenCorrectionSettingWindow()
         {
-            if (correctionSettingWindow_ == null)
+            if (correctionSettingWindow_ == null || correctionSettingWindow_.IsClosed)
             {
                 CorrectionSettingWindow = Construct(new CorrectionSettingWindowPresentationModel());
             }

@@ -272,7 +272,7 @@ namespace galnenia.view_model
         /// </summary>
         public void OpenPatternPrintWindow()
         {
-            if (patternPrintWindow_ == null)
+            if (patternPrintWindow_ == null || patternPrintWindow_.IsClosed)
             {
                 PatternPrintWindow = Construct(new PatternPrintWindowPresentationModel());
             }

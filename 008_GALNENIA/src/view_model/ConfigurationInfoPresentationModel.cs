@@ -217,7 +217,7 @@ namespace galnenia.view_model
         /// </summary>
         public void OpenProgressWindow()
         {
-            if (progressWindow_ == null)
+            if (progressWindow_ == null || progressWindow_.IsClosed)
             {
                 ProgressWindow = Construct(new ProgressWindowPresentationModel());
             }

@@ -185,7 +185,7 @@ namespace galnenia.view_model
         /// <summary>Makes the HRP preview window's model (Constructed, then HrpPreviewWindowChanged).</summary>
         public void OpenHrpPreviewWindow()
         {
-            if (hrpPreviewWindow_ == null)
+            if (hrpPreviewWindow_ == null || hrpPreviewWindow_.IsClosed)
             {
                 HrpPreviewWindow = Construct(new HrpPreviewWindowPresentationModel());
             }
@@ -194,7 +194,7 @@ namespace galnenia.view_model
         /// <summary>Makes the LRP preview window's model (Constructed, then LrpPreviewWindowChanged).</summary>
         public void OpenLrpPreviewWindow()
         {
-            if (lrpPreviewWindow_ == null)
+            if (lrpPreviewWindow_ == null || lrpPreviewWindow_.IsClosed)
             {
                 LrpPreviewWindow = Construct(new LrpPreviewWindowPresentationModel());
             }

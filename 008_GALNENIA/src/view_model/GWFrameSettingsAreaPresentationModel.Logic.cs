@@ -219,7 +219,7 @@ namespace galnenia.view_model
 
         public void OpenFrameSizeSettingWindow()
         {
-            if (frameSizeSettingWindow_ == null)
+            if (frameSizeSettingWindow_ == null || frameSizeSettingWindow_.IsClosed)
             {
                 FrameSizeSettingWindow = Construct(new GWFrameSizeSettingWindowPresentationModel());
             }

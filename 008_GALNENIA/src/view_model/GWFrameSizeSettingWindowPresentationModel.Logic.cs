@@ -72,7 +72,7 @@ namespace galnenia.view_model
 
         public void OpenFrameSizeEditWindow()
         {
-            if (frameSizeEditWindow_ == null)
+            if (frameSizeEditWindow_ == null || frameSizeEditWindow_.IsClosed)
             {
                 FrameSizeEditWindow = Construct(new GWFrameSizeEditWindowPresentationModel());
             }

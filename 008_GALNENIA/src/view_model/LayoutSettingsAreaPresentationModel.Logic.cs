@@ -410,7 +410,7 @@ namespace galnenia.view_model
 
         public void OpenIndexLayoutSettingsWindow()
         {
-            if (indexLayoutSettingsWindow_ == null)
+            if (indexLayoutSettingsWindow_ == null || indexLayoutSettingsWindow_.IsClosed)
             {
                 IndexLayoutSettingsWindow = Construct(new IndexLayoutSettingsWindowPresentationModel());
             }
@@ -418,7 +418,7 @@ namespace galnenia.view_model
 
         public void OpenLayoutRegisterWindow()
         {
-            if (layoutRegisterWindow_ == null)
+            if (layoutRegisterWindow_ == null || layoutRegisterWindow_.IsClosed)
             {
                 LayoutRegisterWindow = Construct(new LayoutRegisterWindowPresentationModel());
             }
@@ -426,7 +426,7 @@ namespace galnenia.view_model
 
         public void OpenRegistrationMarksWindow()
         {
-            if (registrationMarksWindow_ == null)
+            if (registrationMarksWindow_ == null || registrationMarksWindow_.IsClosed)
             {
                 RegistrationMarksWindow = Construct(new RegistrationMarksWindowPresentationModel());
             }

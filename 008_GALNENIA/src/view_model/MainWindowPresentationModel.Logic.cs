@@ -470,7 +470,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrinterStatusWindow's model; it is announced through its Constructed callback and PrinterStatusWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrinterStatusWindow()
         {
-            if (printerStatusWindow_ == null)
+            if (printerStatusWindow_ == null || printerStatusWindow_.IsClosed)
             {
                 PrinterStatusWindow = Construct(new PrinterStatusWindowPresentationModel());
             }
@@ -490,7 +490,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrinterSearchWindow's model; it is announced through its Constructed callback and PrinterSearchWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrinterSearchWindow()
         {
-            if (printerSearchWindow_ == null)
+            if (printerSearchWindow_ == null || printerSearchWindow_.IsClosed)
             {
                 PrinterSearchWindow = Construct(new PrinterSearchWindowPresentationModel());
             }
@@ -510,7 +510,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrinterRemoveWindow's model; it is announced through its Constructed callback and PrinterRemoveWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrinterRemoveWindow()
         {
-            if (printerRemoveWindow_ == null)
+            if (printerRemoveWindow_ == null || printerRemoveWindow_.IsClosed)
             {
                 PrinterRemoveWindow = Construct(new PrinterRemoveWindowPresentationModel());
             }
@@ -530,7 +530,7 @@ namespace galnenia.view_model
         /// <summary>Makes the OtherSettingsWindow's model; it is announced through its Constructed callback and OtherSettingsWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenOtherSettingsWindow()
         {
-            if (otherSettingsWindow_ == null)
+            if (otherSettingsWindow_ == null || otherSettingsWindow_.IsClosed)
             {
                 OtherSettingsWindow = Construct(new OtherSettingsWindowPresentationModel());
             }
@@ -550,7 +550,7 @@ namespace galnenia.view_model
         /// <summary>Makes the FavoriteRegisterWindow's model; it is announced through its Constructed callback and FavoriteRegisterWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenFavoriteRegisterWindow()
         {
-            if (favoriteRegisterWindow_ == null)
+            if (favoriteRegisterWindow_ == null || favoriteRegisterWindow_.IsClosed)
             {
                 FavoriteRegisterWindow = Construct(new FavoriteRegisterWindowPresentationModel());
             }
@@ -570,7 +570,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrintConfirmWindow's model; it is announced through its Constructed callback and PrintConfirmWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrintConfirmWindow()
         {
-            if (printConfirmWindow_ == null)
+            if (printConfirmWindow_ == null || printConfirmWindow_.IsClosed)
             {
                 PrintConfirmWindow = Construct(new PrintConfirmWindowPresentationModel());
             }
@@ -590,7 +590,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrintHistoryWindow's model; it is announced through its Constructed callback and PrintHistoryWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrintHistoryWindow()
         {
-            if (printHistoryWindow_ == null)
+            if (printHistoryWindow_ == null || printHistoryWindow_.IsClosed)
             {
                 PrintHistoryWindow = Construct(new PrintHistoryWindowPresentationModel());
             }
@@ -610,7 +610,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrintProgressWindow's model; it is announced through its Constructed callback and PrintProgressWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrintProgressWindow()
         {
-            if (printProgressWindow_ == null)
+            if (printProgressWindow_ == null || printProgressWindow_.IsClosed)
             {
                 PrintProgressWindow = Construct(new PrintProgressWindowPresentationModel());
             }
@@ -630,7 +630,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrivacyPolicyWindow's model; it is announced through its Constructed callback and PrivacyPolicyWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrivacyPolicyWindow()
         {
-            if (privacyPolicyWindow_ == null)
+            if (privacyPolicyWindow_ == null || privacyPolicyWindow_.IsClosed)
             {
                 PrivacyPolicyWindow = Construct(new PrivacyPolicyWindowPresentationModel());
             }

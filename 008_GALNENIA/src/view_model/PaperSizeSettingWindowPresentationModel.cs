@@ -47,7 +47,7 @@ namespace galnenia.view_model
         /// <summary>Makes the paper size edit window's model; it is announced through its Constructed callback and PaperSizeEditWindowChanged.</summary>
         public void OpenPaperSizeEditWindow()
         {
-            if (paperSizeEditWindow_ == null)
+            if (paperSizeEditWindow_ == null || paperSizeEditWindow_.IsClosed)
             {
                 PaperSizeEditWindow = Construct(new PaperSizeEditWindowPresentationModel());
             }

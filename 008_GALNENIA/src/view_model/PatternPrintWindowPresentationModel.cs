@@ -120,7 +120,7 @@ namespace galnenia.view_model
         /// <summary>Makes the print confirm window's model; it is announced through its Constructed callback and PrintConfirmWindowChanged.</summary>
         public void OpenPrintConfirmWindow()
         {
-            if (printConfirmWindow_ == null)
+            if (printConfirmWindow_ == null || printConfirmWindow_.IsClosed)
             {
                 PrintConfirmWindow = Construct(new PrintConfirmWindowPresentationModel());
             }
@@ -140,7 +140,7 @@ namespace galnenia.view_model
         /// <summary>Makes the print progress window's model; it is announced through its Constructed callback and PrintProgressWindowChanged.</summary>
         public void OpenPrintProgressWindow()
         {
-            if (printProgressWindow_ == null)
+            if (printProgressWindow_ == null || printProgressWindow_.IsClosed)
             {
                 PrintProgressWindow = Construct(new PrintProgressWindowPresentationModel());
             }

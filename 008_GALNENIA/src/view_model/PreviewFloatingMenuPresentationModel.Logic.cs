@@ -136,7 +136,7 @@ namespace galnenia.view_model
         /// <summary>Makes the GwImageEditWindow's model; it is announced through its Constructed callback and GwImageEditWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenGwImageEditWindow()
         {
-            if (gwImageEditWindow_ == null)
+            if (gwImageEditWindow_ == null || gwImageEditWindow_.IsClosed)
             {
                 GwImageEditWindow = Construct(new GWImageEditWindowPresentationModel());
             }
@@ -156,7 +156,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PaperSizeSettingWindow's model; it is announced through its Constructed callback and PaperSizeSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPaperSizeSettingWindow()
         {
-            if (paperSizeSettingWindow_ == null)
+            if (paperSizeSettingWindow_ == null || paperSizeSettingWindow_.IsClosed)
             {
                 PaperSizeSettingWindow = Construct(new PaperSizeSettingWindowPresentationModel());
             }
@@ -176,7 +176,7 @@ namespace galnenia.view_model
         /// <summary>Makes the TrimSettingWindow's model; it is announced through its Constructed callback and TrimSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenTrimSettingWindow()
         {
-            if (trimSettingWindow_ == null)
+            if (trimSettingWindow_ == null || trimSettingWindow_.IsClosed)
             {
                 TrimSettingWindow = Construct(new TrimSettingWindowPresentationModel());
             }

@@ -140,7 +140,7 @@ namespace galnenia.view_model
         /// <summary>Makes the AddFavoriteSettingWindow's model; it is announced through its Constructed callback and AddFavoriteSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenAddFavoriteSettingWindow()
         {
-            if (addFavoriteSettingWindow_ == null)
+            if (addFavoriteSettingWindow_ == null || addFavoriteSettingWindow_.IsClosed)
             {
                 AddFavoriteSettingWindow = Construct(new AddFavoriteSettingWindowPresentationModel());
             }

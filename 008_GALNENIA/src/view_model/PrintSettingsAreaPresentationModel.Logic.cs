@@ -398,7 +398,7 @@ namespace galnenia.view_model
         /// <summary>Makes the CrpSettingWindow's model; it is announced through its Constructed callback and CrpSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenCrpSettingWindow()
         {
-            if (crpSettingWindow_ == null)
+            if (crpSettingWindow_ == null || crpSettingWindow_.IsClosed)
             {
                 CrpSettingWindow = Construct(new CRPSettingWindowPresentationModel());
             }
@@ -418,7 +418,7 @@ namespace galnenia.view_model
         /// <summary>Makes the CustomPrintQualityWindow's model; it is announced through its Constructed callback and CustomPrintQualityWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenCustomPrintQualityWindow()
         {
-            if (customPrintQualityWindow_ == null)
+            if (customPrintQualityWindow_ == null || customPrintQualityWindow_.IsClosed)
             {
                 CustomPrintQualityWindow = Construct(new CustomPrintQualityWindowPresentationModel());
             }
@@ -438,7 +438,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PaperSizeSettingWindow's model; it is announced through its Constructed callback and PaperSizeSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPaperSizeSettingWindow()
         {
-            if (paperSizeSettingWindow_ == null)
+            if (paperSizeSettingWindow_ == null || paperSizeSettingWindow_.IsClosed)
             {
                 PaperSizeSettingWindow = Construct(new PaperSizeSettingWindowPresentationModel());
             }
@@ -458,7 +458,7 @@ namespace galnenia.view_model
         /// <summary>Makes the ProgressWindow's model; it is announced through its Constructed callback and ProgressWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenProgressWindow()
         {
-            if (progressWindow_ == null)
+            if (progressWindow_ == null || progressWindow_.IsClosed)
             {
                 ProgressWindow = Construct(new ProgressWindowPresentationModel());
             }
@@ -478,7 +478,7 @@ namespace galnenia.view_model
         /// <summary>Makes the RollPaperOptionWindow's model; it is announced through its Constructed callback and RollPaperOptionWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenRollPaperOptionWindow()
         {
-            if (rollPaperOptionWindow_ == null)
+            if (rollPaperOptionWindow_ == null || rollPaperOptionWindow_.IsClosed)
             {
                 RollPaperOptionWindow = Construct(new RollPaperOptionWindowPresentationModel());
             }
@@ -498,7 +498,7 @@ namespace galnenia.view_model
         /// <summary>Makes the SelectMediaTypeWindow's model; it is announced through its Constructed callback and SelectMediaTypeWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenSelectMediaTypeWindow()
         {
-            if (selectMediaTypeWindow_ == null)
+            if (selectMediaTypeWindow_ == null || selectMediaTypeWindow_.IsClosed)
             {
                 SelectMediaTypeWindow = Construct(new SelectMediaTypeWindowPresentationModel());
             }

@@ -74,7 +74,7 @@ namespace galnenia.view_model
         /// <summary>Makes the PrinterIPInputWindow's model; it is announced through its Constructed callback and PrinterIPInputWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenPrinterIPInputWindow()
         {
-            if (printerIPInputWindow_ == null)
+            if (printerIPInputWindow_ == null || printerIPInputWindow_.IsClosed)
             {
                 PrinterIPInputWindow = Construct(new PrinterIPInputWindowPresentationModel());
             }
