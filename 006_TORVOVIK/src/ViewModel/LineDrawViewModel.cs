@@ -38,7 +38,7 @@ namespace TORVOVIK.ViewModel
             // expected to notify only when the value differs.
             private set
             {
-                SetProperty(ref transform_, value, "Transform");
+                SetProperty(ref transform_, value);
             }
         }
 

@@ -485,12 +485,12 @@ namespace TORVOVIK.ViewModel
         {
             get { return convertedDstPoint_; }
             // SetProperty is expected to raise the change only when the value differs.
-            set { this.SetProperty(ref convertedDstPoint_, value, "ConvertedDstPoint"); }
+            set { this.SetProperty(ref convertedDstPoint_, value); }
         }
         public Geometry ClipGeometry
         {
             get { return clipGeometry_; }
-            private set { this.SetProperty(ref clipGeometry_, value, "ClipGeometry"); }
+            private set { this.SetProperty(ref clipGeometry_, value); }
         }
         /// <summary>
         /// Converts the preview rectangle into view coordinates and keeps only its top-left corner.

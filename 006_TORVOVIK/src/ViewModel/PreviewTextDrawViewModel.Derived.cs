@@ -43,13 +43,13 @@ namespace TORVOVIK.ViewModel
         public System.Windows.Point ConvertedDstPoint
         {
             get { return convertedDstPoint_; }
-            set { this.SetProperty(ref convertedDstPoint_, value, "ConvertedDstPoint"); }
+            set { this.SetProperty(ref convertedDstPoint_, value); }
         }
 
         public int RotateAngle
         {
             get { return rotateAngle_; }
-            private set { this.SetProperty(ref rotateAngle_, value, "RotateAngle"); }
+            private set { this.SetProperty(ref rotateAngle_, value); }
         }
 
         /// <summary>

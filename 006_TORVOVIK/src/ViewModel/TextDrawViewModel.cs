@@ -88,7 +88,7 @@ namespace TORVOVIK.ViewModel
             {
                 // SetProperty is used here so a notification is raised only when the angle
                 // actually changes.
-                SetProperty(ref rotateAngle_, value, "RotateAngle");
+                SetProperty(ref rotateAngle_, value);
             }
         }  
         #endregion

@@ -41,19 +41,19 @@ namespace TORVOVIK.ViewModel.Windows
 		public bool IsEditEnabled
 		{
 			get => isEditEnabled_;
-			set => SetProperty(ref isEditEnabled_, value, "IsEditEnabled");
+			set => SetProperty(ref isEditEnabled_, value);
 		}
 
 		public bool IsRemoveEnabled
 		{
 			get => isRemoveEnabled_;
-			set => SetProperty(ref isRemoveEnabled_, value, "IsRemoveEnabled");
+			set => SetProperty(ref isRemoveEnabled_, value);
 		}
 
 		public bool IsCommitEnabled
 		{
 			get => isCommitEnabled_;
-			set => SetProperty(ref isCommitEnabled_, value, "IsCommitEnabled");
+			set => SetProperty(ref isCommitEnabled_, value);
 		}
 
 		#endregion
