@@ -230,7 +230,8 @@ namespace GALNENIA.ViewModel
             }
             var model = ObjectPresentationModel.From<ObjectPresentationModel>(visualPresentationModel);
             var owner = model == null ? IntPtr.Zero : model.CallbackData;
-            var result = show(owner, new string(pTitle), new string(pMessage),
+            // The view's Show takes the text first and the caption second.
+            var result = show(owner, new string(pMessage), new string(pTitle),
                 (System.Windows.MessageBoxButton)(int)button, (System.Windows.MessageBoxImage)(int)image, (System.Windows.MessageBoxResult)(int)defaultResult);
             return (MessageBox.Result)(int)result;
         }
