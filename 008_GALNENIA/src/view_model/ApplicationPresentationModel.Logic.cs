@@ -182,8 +182,8 @@ namespace galnenia.view_model
     public partial class EnvironmentPresentationModel
     {
         /// <summary>The unit types (CurrentUnitType).</summary>
-        public const int UnitMillimeter = 0;
-        public const int UnitInch = 1;
+        public const int UnitMillimeter = 1;
+        public const int UnitInch = 2;
 
         private int currentLanguageType_;
         private string currentLanguageID_;

@@ -1,0 +1,32 @@
+using System.Collections;
+using System.Linq;
+using System.Resources;
+
+using TORVOVIK.ViewModel;
+using Xunit;
+
+namespace Tests.TORVOVIK
+{
+    public class ResourceNameTests
+    {
+        /// <summary>
+        /// The styles and cursors that the views load by pack URI stand in TORVOVIK's resources
+        /// under the names those URIs ask for.
+        /// </summary>
+        [Fact]
+        public void ResourcesLoadedByNameAreBuiltUnderThatName()
+        {
+            var assembly = typeof(MediaTypeDataViewModel).Assembly;
+            string[] names;
+            using (var reader = new ResourceReader(assembly.GetManifestResourceStream("TORVOVIK.g.resources")))
+            {
+                names = reader.Cast<DictionaryEntry>().Select(entry => (string)entry.Key).ToArray();
+            }
+
+            Assert.Contains("view/styles/window/windowstyle.baml", names);
+            Assert.Contains("view/styles/thumbnail/thumbnaillistviewstyle.baml", names);
+            Assert.Contains("view/styles/grouplistselector/grouplistselectorstyle.baml", names);
+            Assert.Equal(8, names.Count(name => name.StartsWith("resources/images/cursors/")));
+        }
+    }
+}
