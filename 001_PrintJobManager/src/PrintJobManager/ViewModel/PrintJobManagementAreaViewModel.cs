@@ -186,14 +186,16 @@ namespace PrintJobManager.ViewModel
             {
                 if (disposing)
                 {
+                    // Unsubscribed first: clearing the list makes the view clear the selection,
+                    // whose handler would reach the observer released below.
+                    this.PropertyChanged -= this.MyPropertyChanged;
+
                     // The managed resource is cleared
                     this.JobObserver?.Dispose();
                     this.JobObserver = null;
 
                     this.JobList?.Dispose();
                     this.JobList = null;
-
-                    this.PropertyChanged -= this.MyPropertyChanged;
                 }
                 this.isDisposed_ = true;
             }
