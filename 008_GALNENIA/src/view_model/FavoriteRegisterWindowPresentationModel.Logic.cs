@@ -42,8 +42,8 @@ namespace galnenia.view_model
 
         public void Cancel()
         {
-            // The window belongs to the favorites work; its owner (the main window) closes it.
-            throw new NotImplementedException();
+            // The main window, which opened it, closes it.
+            (Parent as MainWindowPresentationModel)?.CloseFavoriteRegisterWindow();
         }
     }
 }

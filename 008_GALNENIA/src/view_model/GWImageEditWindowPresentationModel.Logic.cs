@@ -64,8 +64,8 @@ namespace galnenia.view_model
 
         public void Cancel()
         {
-            // The window belongs to the editing work; its owner (the preview floating menu) closes it.
-            throw new NotImplementedException();
+            // The preview floating menu, which opened it, closes it.
+            (Parent as PreviewFloatingMenuPresentationModel)?.CloseGwImageEditWindow();
         }
 
         public void Clear()

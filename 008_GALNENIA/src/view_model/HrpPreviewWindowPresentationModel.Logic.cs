@@ -47,8 +47,8 @@ namespace galnenia.view_model
 
         public void ClosingWindow()
         {
-            // The preview belongs to the color correction work; its owner (the correction setting window) closes it.
-            throw new NotImplementedException();
+            // The correction setting window, which opened it, closes it.
+            (Parent as CorrectionSettingWindowPresentationModel)?.CloseHrpPreviewWindow();
         }
 
         public void SystemDidChangeMonitorProfile()
