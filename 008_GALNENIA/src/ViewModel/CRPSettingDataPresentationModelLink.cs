@@ -140,7 +140,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource Thumbnail
         {
-            get { return (BitmapSource)CRPSettingDataModel.Thumbnail; }
+            get { return BitmapSourceOf(CRPSettingDataModel.Thumbnail); }
         }
 
         public string DrpTitle

@@ -56,7 +56,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource Image
         {
-            get { return (BitmapSource)CorrectionImageDataModel.Image; }
+            get { return BitmapSourceOf(CorrectionImageDataModel.Image); }
         }
 
         public bool IsHRP

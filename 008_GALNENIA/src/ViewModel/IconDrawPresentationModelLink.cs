@@ -145,7 +145,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource ImageData
         {
-            get { return (BitmapSource)IconDrawModel.ImageData; }
+            get { return BitmapSourceOf(IconDrawModel.ImageData); }
         }
 
         public int ZIndex

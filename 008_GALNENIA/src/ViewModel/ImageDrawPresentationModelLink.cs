@@ -192,7 +192,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource ImageData
         {
-            get { return (BitmapSource)ImageDrawModel.ImageData; }
+            get { return BitmapSourceOf(ImageDrawModel.ImageData); }
         }
 
         public bool IsInscribed

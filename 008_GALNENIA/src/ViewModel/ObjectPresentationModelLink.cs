@@ -113,6 +113,32 @@ namespace GALNENIA.ViewModel
             return model == null ? null : LinkOf<T>(model.Pointer);
         }
 
+        /// <summary>
+        /// The view's bitmap of a model's image: the models keep System.Drawing bitmaps, which
+        /// are turned into a frozen BitmapSource here, on the WPF side only.
+        /// </summary>
+        public static System.Windows.Media.Imaging.BitmapSource BitmapSourceOf(object image)
+        {
+            var bitmap = image as System.Drawing.Bitmap;
+            if (bitmap == null)
+            {
+                return image as System.Windows.Media.Imaging.BitmapSource;
+            }
+            var stream = new System.IO.MemoryStream();
+            lock (bitmap)
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            stream.Position = 0;
+            var source = new System.Windows.Media.Imaging.BitmapImage();
+            source.BeginInit();
+            source.CacheOption = System.Windows.Media.Imaging.BitmapCacheOption.OnLoad;
+            source.StreamSource = stream;
+            source.EndInit();
+            source.Freeze();
+            return source;
+        }
+
         /// <summary>The model behind a link, null for a null link.</summary>
         public static T ModelOf<T>(ObjectPresentationModelLink link) where T : ObjectPresentationModel
         {

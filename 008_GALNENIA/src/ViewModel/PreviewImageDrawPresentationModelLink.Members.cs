@@ -31,7 +31,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource ImageData
         {
-            get { return (BitmapSource)PreviewImageDrawModel.ImageData; }
+            get { return BitmapSourceOf(PreviewImageDrawModel.ImageData); }
         }
 
         public ObservableCollection<ItemContentPresentationModelLink> InformationDisplayItems

@@ -214,7 +214,7 @@ namespace GALNENIA.ViewModel
 
         public BitmapSource DisplayThumbnail
         {
-            get { return (BitmapSource)ThumbnailItemModel.DisplayThumbnail; }
+            get { return BitmapSourceOf(ThumbnailItemModel.DisplayThumbnail); }
         }
 
         public string DisplayLabelContent

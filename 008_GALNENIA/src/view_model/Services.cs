@@ -5,6 +5,9 @@ using System.Runtime.InteropServices;
 using GALNENIA.ViewModel;
 using NativeLayouts;
 
+// The tests answer the model's message box themselves: the view's takes WPF types, which Mono lacks.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace galnenia.view_model
 {
     /// <summary>

@@ -97,12 +97,12 @@ namespace GALNENIA.ViewModel.Windows
 
         public BitmapSource CurrentImage
         {
-            get { return (BitmapSource)HrpPreviewWindowModel.CurrentImage; }
+            get { return BitmapSourceOf(HrpPreviewWindowModel.CurrentImage); }
         }
 
         public BitmapSource HrpImage
         {
-            get { return (BitmapSource)HrpPreviewWindowModel.HrpImage; }
+            get { return BitmapSourceOf(HrpPreviewWindowModel.HrpImage); }
         }
 
         public bool IsHRP
@@ -119,7 +119,7 @@ namespace GALNENIA.ViewModel.Windows
 
         public BitmapSource NormalImage
         {
-            get { return (BitmapSource)HrpPreviewWindowModel.NormalImage; }
+            get { return BitmapSourceOf(HrpPreviewWindowModel.NormalImage); }
         }
 
         public void ClosingWindow()

@@ -86,7 +86,7 @@ namespace GALNENIA.ViewModel.Windows
 
         public BitmapSource HighImage
         {
-            get { return (BitmapSource)LrpPreviewWindowModel.HighImage; }
+            get { return BitmapSourceOf(LrpPreviewWindowModel.HighImage); }
         }
 
         public bool IsLoadedImage
@@ -97,12 +97,12 @@ namespace GALNENIA.ViewModel.Windows
 
         public BitmapSource MiddleImage
         {
-            get { return (BitmapSource)LrpPreviewWindowModel.MiddleImage; }
+            get { return BitmapSourceOf(LrpPreviewWindowModel.MiddleImage); }
         }
 
         public BitmapSource NormalImage
         {
-            get { return (BitmapSource)LrpPreviewWindowModel.NormalImage; }
+            get { return BitmapSourceOf(LrpPreviewWindowModel.NormalImage); }
         }
 
         public void ClosingWindow()
