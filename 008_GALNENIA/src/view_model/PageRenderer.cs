@@ -37,17 +37,10 @@ namespace galnenia.view_model
                     {
                         continue;
                     }
-                    var rect = new RectangleF((float)(slot.Rect_100mm.X * scale), (float)(slot.Rect_100mm.Y * scale),
-                        (float)(slot.Rect_100mm.Width * scale), (float)(slot.Rect_100mm.Height * scale));
                     using (var full = image.LoadFull())
-                    using (var slotImage = SlotImage(document, slot, full))
+                    using (var slotBitmap = RenderSlot(document, slot, full, scale, true))
                     {
-                        bool drawn = false;
-                        DrawSlot(graphics, document, slot, slotImage, rect, ref drawn);
-                        if (!drawn)
-                        {
-                            graphics.DrawImage(slotImage, FitInside(slotImage.Size, rect));
-                        }
+                        graphics.DrawImage(slotBitmap, (float)(slot.Rect_100mm.X * scale), (float)(slot.Rect_100mm.Y * scale), slotBitmap.Width, slotBitmap.Height);
                     }
                 }
                 DrawPageExtras(graphics, document, page, scale);
@@ -56,10 +49,35 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// The part of <paramref name="source"/> that the slot shows: cut to its trim, turned by its
-        /// rotation, with the image's colour settings applied. The caller disposes it.
+        /// The slot as it prints, a bitmap of its size at <paramref name="scale"/> pixels per
+        /// 1/100 mm (transparent where the image does not reach), drawn from <paramref name="source"/>
+        /// (the image, or its thumbnail for a preview). The caller disposes it.
         /// </summary>
-        public static Bitmap SlotImage(LayoutDocument document, DocumentSlot slot, Bitmap source)
+        public static Bitmap RenderSlot(LayoutDocument document, DocumentSlot slot, Bitmap source, double scale, bool applyColor)
+        {
+            var bitmap = new Bitmap(Math.Max(1, (int)Math.Round(slot.Rect_100mm.Width * scale)), Math.Max(1, (int)Math.Round(slot.Rect_100mm.Height * scale)));
+            using (var graphics = Graphics.FromImage(bitmap))
+            using (var slotImage = SlotImage(document, slot, source, applyColor))
+            {
+                graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;
+                var rect = new RectangleF(0, 0, bitmap.Width, bitmap.Height);
+                bool drawn = false;
+                DrawSlot(graphics, document, slot, slotImage, rect, ref drawn);
+                if (!drawn)
+                {
+                    graphics.DrawImage(slotImage, FitInside(slotImage.Size, rect));
+                }
+            }
+            return bitmap;
+        }
+
+        /// <summary>
+        /// The part of <paramref name="source"/> that the slot shows: cut to its trim, turned by its
+        /// rotation, with the image's colour settings applied (unless <paramref name="applyColor"/> is
+        /// false: a preview that does not show them). The caller disposes it.
+        /// </summary>
+        public static Bitmap SlotImage(LayoutDocument document, DocumentSlot slot, Bitmap source, bool applyColor)
         {
             var trim = Rectangle.Round(new RectangleF(slot.Trim.X * source.Width, slot.Trim.Y * source.Height,
                 slot.Trim.Width * source.Width, slot.Trim.Height * source.Height));
@@ -75,7 +93,10 @@ namespace galnenia.view_model
                 case 2: bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone); break;
                 case 3: bitmap.RotateFlip(RotateFlipType.Rotate270FlipNone); break;
             }
-            ApplyColor(document, document.ImageOf(slot), ref bitmap);
+            if (applyColor)
+            {
+                ApplyColor(document, document.ImageOf(slot), ref bitmap);
+            }
             return bitmap;
         }
 
@@ -95,7 +116,7 @@ namespace galnenia.view_model
         /// <summary>Applies the image's colour settings to its bitmap (the colour settings' file).</summary>
         static partial void ApplyColor(LayoutDocument document, DocumentImage image, ref Bitmap bitmap);
 
-        /// <summary>Draws a slot that is not a plain fitted image (a wrapped frame); sets <paramref name="drawn"/>.</summary>
+        /// <summary>Draws a slot's image into the slot's rectangle when it is not a plain fitted image (a wrapped frame); sets <paramref name="drawn"/>.</summary>
         static partial void DrawSlot(Graphics graphics, LayoutDocument document, DocumentSlot slot, Bitmap image, RectangleF rect, ref bool drawn);
 
         /// <summary>Draws what the page carries besides its slots (registration marks, text); <paramref name="scale"/> is pixels per 1/100 mm.</summary>
