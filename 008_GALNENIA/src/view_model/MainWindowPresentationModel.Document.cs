@@ -10,6 +10,19 @@ namespace galnenia.view_model
             get { return document_; }
         }
 
+        /// <summary>
+        /// Once the main window and its areas are made, each area takes up the document and what
+        /// lasts between runs, in this order; each is written in the area's own file.
+        /// </summary>
+        partial void StartLayout();
+        partial void StartPrintSettings();
+        partial void StartPrinters();
+        partial void StartFrame();
+        partial void StartColor();
+        partial void StartFavorites();
+        partial void StartEditing();
+        partial void StartPreview();
+
         /// <summary>The main window that a model belongs to (itself, or its nearest owner), or null.</summary>
         public static MainWindowPresentationModel Of(ObjectPresentationModel model)
         {

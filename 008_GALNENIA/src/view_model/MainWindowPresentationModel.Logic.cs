@@ -84,6 +84,14 @@ namespace galnenia.view_model
             ToolBarArea = Construct(new ToolBarAreaPresentationModel());
             ThumbnailArea = Construct(new ThumbnailAreaPresentationModel());
             PreviewArea = Construct(new PreviewAreaPresentationModel());
+            StartLayout();
+            StartPrintSettings();
+            StartPrinters();
+            StartFrame();
+            StartColor();
+            StartFavorites();
+            StartEditing();
+            StartPreview();
         }
 
         public BasicSettingsPanelUserControlPresentationModel BasicSettingsPanelUserControlViewModel
