@@ -713,52 +713,52 @@ namespace galnenia.view_model
 
         public void AlignSlotCenter()
         {
-            throw new NotImplementedException("AlignSlotCenter belongs to the layout, which a later issue writes.");
+            AlignSelectedSlots(true, true);
         }
 
         public void AlignSlotHorizontalCenter()
         {
-            throw new NotImplementedException("AlignSlotHorizontalCenter belongs to the layout, which a later issue writes.");
+            AlignSelectedSlots(true, false);
         }
 
         public void AlignSlotVerticalCenter()
         {
-            throw new NotImplementedException("AlignSlotVerticalCenter belongs to the layout, which a later issue writes.");
+            AlignSelectedSlots(false, true);
         }
 
         public void AutoArrangeSlots()
         {
-            throw new NotImplementedException("AutoArrangeSlots belongs to the layout, which a later issue writes.");
+            ArrangeSlotsInGrid();
         }
 
         public void BingToFront()
         {
-            throw new NotImplementedException("BingToFront belongs to the layout, which a later issue writes.");
+            ChangeSlotOrder(true);
         }
 
         public void SendToBack()
         {
-            throw new NotImplementedException("SendToBack belongs to the layout, which a later issue writes.");
+            ChangeSlotOrder(false);
         }
 
         public void PageAdd()
         {
-            throw new NotImplementedException("PageAdd belongs to the layout, which a later issue writes.");
+            AddPage();
         }
 
         public void PageDelete()
         {
-            throw new NotImplementedException("PageDelete belongs to the layout, which a later issue writes.");
+            DeleteCurrentPage();
         }
 
         public void GotoNextPage()
         {
-            throw new NotImplementedException("GotoNextPage belongs to the layout, which a later issue writes.");
+            GotoPage(Document.CurrentPageIndex + 1);
         }
 
         public void GotoPreviousPage()
         {
-            throw new NotImplementedException("GotoPreviousPage belongs to the layout, which a later issue writes.");
+            GotoPage(Document.CurrentPageIndex - 1);
         }
 
         public void ZoomIn()
@@ -813,87 +813,87 @@ namespace galnenia.view_model
 
         public void CopySlot()
         {
-            throw new NotImplementedException("CopySlot belongs to editing the layout, which a later issue writes.");
+            CopySelectedSlots();
         }
 
         public void PasteSlot()
         {
-            throw new NotImplementedException("PasteSlot belongs to editing the layout, which a later issue writes.");
+            PasteSlots();
         }
 
         public void CreateImageSlot()
         {
-            throw new NotImplementedException("CreateImageSlot belongs to editing the layout, which a later issue writes.");
+            AddEmptySlot();
         }
 
         public void DeleteSlot()
         {
-            throw new NotImplementedException("DeleteSlot belongs to editing the layout, which a later issue writes.");
+            ChangeSelectedSlots(slot => Document.CurrentPage.Slots.Remove(slot));
         }
 
         public void RotateSlotLeft()
         {
-            throw new NotImplementedException("RotateSlotLeft belongs to editing the layout, which a later issue writes.");
+            ChangeSelectedSlots(slot => slot.Rotation = (slot.Rotation + 3) % 4);
         }
 
         public void RotateSlotRight()
         {
-            throw new NotImplementedException("RotateSlotRight belongs to editing the layout, which a later issue writes.");
+            ChangeSelectedSlots(slot => slot.Rotation = (slot.Rotation + 1) % 4);
         }
 
         public void SelectAllSlot()
         {
-            throw new NotImplementedException("SelectAllSlot belongs to editing the layout, which a later issue writes.");
+            SelectAllSlots(true);
         }
 
         public void DeselectAllSlot()
         {
-            throw new NotImplementedException("DeselectAllSlot belongs to editing the layout, which a later issue writes.");
+            SelectAllSlots(false);
         }
 
         public void UndoAction()
         {
-            throw new NotImplementedException("UndoAction belongs to editing the layout, which a later issue writes.");
+            Document.Undo();
         }
 
         public void RedoAction()
         {
-            throw new NotImplementedException("RedoAction belongs to editing the layout, which a later issue writes.");
+            Document.Redo();
         }
 
         public void OpenImageFile()
         {
-            throw new NotImplementedException("OpenImageFile belongs to the images of the layout, which a later issue writes.");
+            AskAndOpenImages();
         }
 
         public void DeleteThumbnail()
         {
-            throw new NotImplementedException("DeleteThumbnail belongs to the images of the layout, which a later issue writes.");
+            DeleteSelectedImages();
         }
 
         public void SortByDefaults()
         {
-            throw new NotImplementedException("SortByDefaults belongs to the images of the layout, which a later issue writes.");
+            SortImages(InOpenOrder);
         }
 
         public void SortByDate()
         {
-            throw new NotImplementedException("SortByDate belongs to the images of the layout, which a later issue writes.");
+            SortImages(ByDate);
         }
 
         public void SortByName()
         {
-            throw new NotImplementedException("SortByName belongs to the images of the layout, which a later issue writes.");
+            SortImages(ByName);
         }
 
         public void SortByOrientation()
         {
-            throw new NotImplementedException("SortByOrientation belongs to the images of the layout, which a later issue writes.");
+            SortImages(PortraitsFirst);
         }
 
         public void SortByReversing()
         {
-            throw new NotImplementedException("SortByReversing belongs to the images of the layout, which a later issue writes.");
+            SortImages(Reversed);
         }
 
         public void DraggingOver(DragEventDataPresentationModel dragEventData)
@@ -908,12 +908,12 @@ namespace galnenia.view_model
 
         public void DraggingOverImageFile(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("DraggingOverImageFile belongs to the images of the layout, which a later issue writes.");
+            AnswerImageFileDrag(dragEventData);
         }
 
         public void AcceptDropImageFile(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("AcceptDropImageFile belongs to the images of the layout, which a later issue writes.");
+            OpenImages(dragEventData.Files);
         }
     }
 }

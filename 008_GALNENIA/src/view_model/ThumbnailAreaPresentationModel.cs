@@ -63,17 +63,17 @@ namespace galnenia.view_model
 
         public void DraggingPrepare(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("DraggingPrepare belongs to the images of the layout, which a later issue writes.");
+            PrepareDrag(dragEventData);
         }
 
         public void DraggingOver(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("DraggingOver belongs to the images of the layout, which a later issue writes.");
+            AnswerDrag(dragEventData);
         }
 
         public void AcceptDrop(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("AcceptDrop belongs to the images of the layout, which a later issue writes.");
+            Drop(dragEventData);
         }
 
         protected override IntPtr ConstructedSlot

@@ -83,7 +83,13 @@ namespace galnenia.view_model
         public bool IsSelected
         {
             get { return isSelected_; }
-            set { Set(ref isSelected_, value, isSelectedChangedCallback_); }
+            set
+            {
+                if (Set(ref isSelected_, value, isSelectedChangedCallback_))
+                {
+                    SelectionChanged();
+                }
+            }
         }
 
         public bool IsShown

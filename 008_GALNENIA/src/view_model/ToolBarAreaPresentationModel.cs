@@ -235,27 +235,27 @@ namespace galnenia.view_model
 
         public void PageAdd()
         {
-            throw new NotImplementedException("PageAdd belongs to the layout, which a later issue writes.");
+            MainWindowPresentationModel.Of(this).PageAdd();
         }
 
         public void PageDelete()
         {
-            throw new NotImplementedException("PageDelete belongs to the layout, which a later issue writes.");
+            MainWindowPresentationModel.Of(this).PageDelete();
         }
 
         public void GotoPreviousPage()
         {
-            throw new NotImplementedException("GotoPreviousPage belongs to the layout, which a later issue writes.");
+            MainWindowPresentationModel.Of(this).GotoPreviousPage();
         }
 
         public void GotoNextPage()
         {
-            throw new NotImplementedException("GotoNextPage belongs to the layout, which a later issue writes.");
+            MainWindowPresentationModel.Of(this).GotoNextPage();
         }
 
         public void AutoArrangeSlots()
         {
-            throw new NotImplementedException("AutoArrangeSlots belongs to the layout, which a later issue writes.");
+            MainWindowPresentationModel.Of(this).AutoArrangeSlots();
         }
 
         public void ZoomIn()
