@@ -10,8 +10,8 @@ namespace Tests.TORVOVIK
     public class ResourceNameTests
     {
         /// <summary>
-        /// The styles and cursors that the views load by pack URI stand in TORVOVIK's resources
-        /// under the names those URIs ask for.
+        /// The styles and cursors that the views load by pack URI, and the custom controls' theme
+        /// that WPF looks up by its fixed name, stand in TORVOVIK's resources under those names.
         /// </summary>
         [Fact]
         public void ResourcesLoadedByNameAreBuiltUnderThatName()
@@ -26,6 +26,7 @@ namespace Tests.TORVOVIK
             Assert.Contains("view/styles/window/windowstyle.baml", names);
             Assert.Contains("view/styles/thumbnail/thumbnaillistviewstyle.baml", names);
             Assert.Contains("view/styles/grouplistselector/grouplistselectorstyle.baml", names);
+            Assert.Contains("themes/generic.baml", names);
             Assert.Equal(8, names.Count(name => name.StartsWith("resources/images/cursors/")));
         }
     }
