@@ -1,16 +1,25 @@
 // Stand-in for the photo printer, a device: a TCP listener on 127.0.0.1 that receives each job's
-// data and reports it done. It can be told to hold jobs, so that suspend, resume and cancel of a
-// job at the printer can be seen.
+// data and reports it done, and tells who it is, its status and what it supports. It can be told
+// to hold jobs, so that suspend, resume and cancel of a job at the printer can be seen.
 //
-// Protocol, one connection per job, ASCII lines ending in "\n":
+// Protocol, one connection per job or per series of queries, lines ending in "\n" (ASCII
+// commands, UTF-8 answers):
 //   sender: "JOB <jobId> <length>" then <length> bytes of data
 //   printer: "DONE" once the job is taken (at once, or when no longer held or suspended)
 //   sender: "SUSPEND" / "RESUME" / "CANCEL" while the job is not done
 //   printer: "SUSPENDED" / "RESUMED" / "CANCELED" (a canceled job is dropped)
+// or queries, any number on one connection, each answered by "Key=Value" lines and an empty line:
+//   "IDENTITY": Name, Model, SerialNumber
+//   "STATUS": Status (Ready, Busy or Error), ErrorText
+//   "CAPABILITIES": every other setting (PaperSizes, MediaTypes, InputBins, PrintQualities …)
+// Search: a UDP datagram "SEARCH" to its search port is answered, to its sender, by the
+// IDENTITY lines and "Address=127.0.0.1:<TCP port>".
+// What it answers is its settings: "Key=Value" lines given to it, over the defaults below.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -25,23 +34,59 @@ namespace PrinterDevice
     {
         /// <summary>Listener</summary>
         private readonly TcpListener listener_;
+        /// <summary>Search socket</summary>
+        private readonly UdpClient search_;
         /// <summary>Data of the jobs taken, by job ID</summary>
         private readonly Dictionary<string, byte[]> jobs_ = new Dictionary<string, byte[]>();
+        /// <summary>What the printer answers, by key</summary>
+        private readonly Dictionary<string, string> settings_ = new Dictionary<string, string>();
+
+        /// <summary>Keys of the IDENTITY answer</summary>
+        private static readonly string[] IdentityKeys = { "Name", "Model", "SerialNumber" };
+        /// <summary>Keys of the STATUS answer</summary>
+        private static readonly string[] StatusKeys = { "Status", "ErrorText" };
+        /// <summary>What a printer answers when its settings don't say otherwise (settings names are TELLARIO keys)</summary>
+        private static readonly string[] Defaults =
+        {
+            "Name=Photo printer",
+            "Model=Photo printer",
+            "SerialNumber=000001",
+            "Status=Ready",
+            "PaperSizes=IDS_DIRECTPRINTLIBRARY_PAPERSIZE_ISO_A4,IDS_DIRECTPRINTLIBRARY_PAPERSIZE_LETTER,IDS_DIRECTPRINTLIBRARY_PAPERSIZE_4X6,IDS_DIRECTPRINTLIBRARY_PAPERSIZE_5X7",
+            "MediaTypes=IDS_DIRECT_PRINT_MEDIACATEGORY_PHOTOPAPER,IDS_DIRECT_PRINT_MEDIACATEGORY_PLAINPAPER",
+            "InputBins=IDS_DIRECT_PRINT_LIBRARY_INPUTBIN_TOP_FEED,IDS_DIRECT_PRINT_LIBRARY_INPUTBIN_MANUAL",
+            "PrintQualities=IDS_DIRECTPRINTLIBRARY_PRINTQUALITYTHREE_NORMAL,IDS_DIRECTPRINTLIBRARY_PRINTQUALITYTHREE_HIGHEST",
+        };
 
         /// <summary>
-        /// Start listening
+        /// Start listening: TCP on 127.0.0.1, and the search on UDP (every address) at the same port number
         /// </summary>
-        /// <param name="port">Port (0: any free port)</param>
-        public Printer(int port)
+        /// <param name="port">Port (0: any free ports)</param>
+        /// <param name="settings">"Key=Value" lines of what it answers, over the defaults</param>
+        public Printer(int port, params string[] settings)
         {
+            foreach (var line in Defaults.Concat(settings))
+            {
+                var separator = line.IndexOf('=');
+                if (separator > 0)
+                {
+                    this.settings_[line.Substring(0, separator).Trim()] = line.Substring(separator + 1).Trim();
+                }
+            }
             this.listener_ = new TcpListener(IPAddress.Loopback, port);
             this.listener_.Start();
             this.Port = ((IPEndPoint)this.listener_.LocalEndpoint).Port;
+            this.search_ = new UdpClient(new IPEndPoint(IPAddress.Any, port));
+            this.SearchPort = ((IPEndPoint)this.search_.Client.LocalEndPoint).Port;
             new Thread(this.Accept) { IsBackground = true }.Start();
+            new Thread(this.AnswerSearches) { IsBackground = true }.Start();
         }
 
         /// <summary>Gets the port listened on</summary>
         public int Port { get; private set; }
+
+        /// <summary>Gets the UDP port that the search is answered on</summary>
+        public int SearchPort { get; private set; }
 
         /// <summary>Gets/sets hold: while true, jobs are received but not reported done</summary>
         public bool HoldJobs { get; set; }
@@ -64,6 +109,64 @@ namespace PrinterDevice
         public void Dispose()
         {
             this.listener_.Stop();
+            this.search_.Close();
+        }
+
+        /// <summary>
+        /// Answer search datagrams until stopped
+        /// </summary>
+        private void AnswerSearches()
+        {
+            while (true)
+            {
+                try
+                {
+                    var sender = new IPEndPoint(IPAddress.Any, 0);
+                    var datagram = Encoding.ASCII.GetString(this.search_.Receive(ref sender));
+                    if (datagram.Trim() == "SEARCH")
+                    {
+                        var answer = Encoding.UTF8.GetBytes(string.Join("\n", this.Lines(IdentityKeys.Contains))
+                            + "\nAddress=127.0.0.1:" + this.Port.ToString(CultureInfo.InvariantCulture) + "\n");
+                        this.search_.Send(answer, answer.Length, sender);
+                        Console.WriteLine("search from {0} answered", sender);
+                    }
+                }
+                catch (SocketException)
+                {
+                    // A sender that has gone (Windows reports it on the next receive), or stopped.
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Answer queries on one connection until the sender closes it or asks something else
+        /// </summary>
+        private void AnswerQueries(Stream stream, string query)
+        {
+            while (query == "IDENTITY" || query == "STATUS" || query == "CAPABILITIES")
+            {
+                var lines = query == "IDENTITY" ? this.Lines(IdentityKeys.Contains)
+                    : query == "STATUS" ? this.Lines(StatusKeys.Contains)
+                    : this.Lines(key => !IdentityKeys.Contains(key) && !StatusKeys.Contains(key));
+                foreach (var line in lines)
+                {
+                    WriteLine(stream, line);
+                }
+                WriteLine(stream, string.Empty);
+                query = ReadLine(stream);
+            }
+        }
+
+        /// <summary>
+        /// The settings whose keys match, as "Key=Value" lines
+        /// </summary>
+        private IEnumerable<string> Lines(Func<string, bool> match)
+        {
+            return this.settings_.Where(pair => match(pair.Key)).Select(pair => pair.Key + "=" + pair.Value);
         }
 
         /// <summary>
@@ -96,7 +199,13 @@ namespace PrinterDevice
             {
                 try
                 {
-                    var header = ReadLine(stream).Split(' ');
+                    var first = ReadLine(stream);
+                    if (first == null || !first.StartsWith("JOB ", StringComparison.Ordinal))
+                    {
+                        this.AnswerQueries(stream, first);
+                        return;
+                    }
+                    var header = first.Split(' ');
                     var jobId = header[1];
                     var data = new byte[int.Parse(header[2], CultureInfo.InvariantCulture)];
                     for (int read = 0; read < data.Length; )
@@ -159,11 +268,11 @@ namespace PrinterDevice
         }
 
         /// <summary>
-        /// Write one ASCII line
+        /// Write one line (UTF-8; the protocol's own words are ASCII)
         /// </summary>
         private static void WriteLine(Stream stream, string line)
         {
-            var bytes = Encoding.ASCII.GetBytes(line + "\n");
+            var bytes = Encoding.UTF8.GetBytes(line + "\n");
             stream.Write(bytes, 0, bytes.Length);
         }
 

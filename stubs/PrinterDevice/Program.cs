@@ -1,9 +1,15 @@
 // Stand-in for the photo printer: console start of Printer.
-//   PrinterDevice [port] [hold]
+//   PrinterDevice [port] [hold] [settings file] [Key=Value]...
+// The port (default 9100; 0: any free one) is listened on for TCP on 127.0.0.1 and for the search
+// on UDP. What the printer answers comes from the "Key=Value" lines of the settings file and of
+// the arguments (the later win), over its defaults, e.g. Name=Studio printer SerialNumber=A100.
 // Then type "hold" or "release" to hold jobs or let them finish, or an empty line to stop.
-// Point the job manager at it with PJM_PRINTER_ADDRESS=127.0.0.1:<port>.
+// Point the job manager at it with PJM_PRINTER_ADDRESS=127.0.0.1:<port>, the editor's search
+// with its preference Printers.SearchAddress=127.0.0.1:<port>.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 
 namespace PrinterDevice
 {
@@ -14,10 +20,32 @@ namespace PrinterDevice
     {
         public static void Main(string[] args)
         {
-            var port = args.Length > 0 ? int.Parse(args[0], CultureInfo.InvariantCulture) : 9100;
-            using (var printer = new Printer(port) { HoldJobs = args.Length > 1 && args[1] == "hold" })
+            var port = 9100;
+            var hold = false;
+            var settings = new List<string>();
+            foreach (var arg in args)
             {
-                Console.WriteLine("printer listening on 127.0.0.1:{0}", printer.Port);
+                int number;
+                if (int.TryParse(arg, NumberStyles.None, CultureInfo.InvariantCulture, out number))
+                {
+                    port = number;
+                }
+                else if (arg == "hold")
+                {
+                    hold = true;
+                }
+                else if (arg.IndexOf('=') > 0)
+                {
+                    settings.Add(arg);
+                }
+                else
+                {
+                    settings.AddRange(File.ReadAllLines(arg));
+                }
+            }
+            using (var printer = new Printer(port, settings.ToArray()) { HoldJobs = hold })
+            {
+                Console.WriteLine("printer listening on 127.0.0.1:{0}, search on UDP port {1}", printer.Port, printer.SearchPort);
                 string line;
                 while (!string.IsNullOrEmpty(line = Console.ReadLine()))
                 {

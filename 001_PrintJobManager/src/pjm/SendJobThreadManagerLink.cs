@@ -394,6 +394,7 @@ namespace pjm
 
         /// <summary>
         /// Connect to the printer: the address setting if present, else the job's port name
+        /// ("host", "host:port", an IPv6 address, or "[IPv6 address]:port")
         /// </summary>
         private static TcpClient ConnectPrinter(string portName)
         {
@@ -402,8 +403,10 @@ namespace pjm
             {
                 address = portName;
             }
-            var parts = address.Split(':');
-            return new TcpClient(parts[0], parts.Length > 1 ? int.Parse(parts[1], CultureInfo.InvariantCulture) : PRINTER_PORT);
+            var colon = address.LastIndexOf(':');
+            var hasPort = colon > address.LastIndexOf(']') && (address.StartsWith("[", StringComparison.Ordinal) || address.IndexOf(':') == colon);
+            var host = (hasPort ? address.Substring(0, colon) : address).Trim('[', ']');
+            return new TcpClient(host, hasPort ? int.Parse(address.Substring(colon + 1), CultureInfo.InvariantCulture) : PRINTER_PORT);
         }
 
         /// <summary>

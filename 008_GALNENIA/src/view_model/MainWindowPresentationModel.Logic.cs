@@ -480,7 +480,7 @@ namespace galnenia.view_model
         {
             if (printerStatusWindow_ == null || printerStatusWindow_.IsClosed)
             {
-                PrinterStatusWindow = Construct(new PrinterStatusWindowPresentationModel());
+                PrinterStatusWindow = Construct(new PrinterStatusWindowPresentationModel(currentPrinter_));
             }
         }
 
@@ -520,7 +520,7 @@ namespace galnenia.view_model
         {
             if (printerRemoveWindow_ == null || printerRemoveWindow_.IsClosed)
             {
-                PrinterRemoveWindow = Construct(new PrinterRemoveWindowPresentationModel());
+                PrinterRemoveWindow = Construct(new PrinterRemoveWindowPresentationModel(registeredPrinterItems_));
             }
         }
 
@@ -688,7 +688,7 @@ namespace galnenia.view_model
 
         public void PrinterSelectionChanged()
         {
-            throw new NotImplementedException("PrinterSelectionChanged belongs to the print settings, which a later issue writes.");
+            ChoosePrinter(CurrentPrinter);
         }
 
         public void UpdatePaperInfo()

@@ -1,10 +1,27 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net.Sockets;
 
 namespace galnenia.view_model
 {
+    /// <summary>
+    /// Searches the network for printers: the search datagram goes to the addresses that the
+    /// preference names (<see cref="PrinterConnection.SearchAddressKey"/>), those of the chosen
+    /// type's address family (automatic, SNMP and IPv4/IPv6: all); each printer that answers is
+    /// listed, the registered ones marked, and the chosen ones (IsTarget) are registered.
+    /// </summary>
     public partial class PrinterSearchWindowPresentationModel
     {
+        /// <summary>The search types' strings, and the address families that each searches (none: all).</summary>
+        private static readonly string[] SearchTypeKeys =
+        {
+            "IDS_PRINTERSEARCH_AUTO", "IDS_PRINTERSEARCH_SNMP", "IDS_PRINTERSEARCH_IPV4", "IDS_PRINTERSEARCH_IPV6", "IDS_PRINTERSEARCH_IPV4_IPV6",
+        };
+        private static readonly AddressFamily[] SearchTypeFamilies =
+        {
+            AddressFamily.Unspecified, AddressFamily.Unspecified, AddressFamily.InterNetwork, AddressFamily.InterNetworkV6, AddressFamily.Unspecified,
+        };
+
         private SearchTypeInfoPresentationModel currentSearchType_;
         private bool isRegisterPrinterEnable_;
         private bool isSearchPrinterEnable_;
@@ -13,10 +30,24 @@ namespace galnenia.view_model
         private List<SearchTypeInfoPresentationModel> searchTypes_ = new List<SearchTypeInfoPresentationModel>();
         private List<PrinterInfoPresentationModel> searchedPrinterItems_ = new List<PrinterInfoPresentationModel>();
 
+        /// <summary>Makes the search types; the first is chosen.</summary>
+        public PrinterSearchWindowPresentationModel()
+        {
+            searchTypes_ = SearchTypeKeys.Select(key => Construct(new SearchTypeInfoPresentationModel { Name = Services.GetString(key) })).ToList();
+            currentSearchType_ = searchTypes_[0];
+            CheckSearchType();
+        }
+
         public SearchTypeInfoPresentationModel CurrentSearchType
         {
             get { return currentSearchType_; }
-            set { Set(ref currentSearchType_, value, currentSearchTypeChangedCallback_); }
+            set
+            {
+                if (Set(ref currentSearchType_, value, currentSearchTypeChangedCallback_))
+                {
+                    CheckSearchType();
+                }
+            }
         }
 
         public bool IsRegisterPrinterEnable
@@ -65,10 +96,26 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Checks the chosen search type (printers: a later issue).</summary>
+        /// <summary>
+        /// A search can start when none runs and the preference names an address of the chosen
+        /// type; printers can be registered when none runs and an unregistered one is chosen.
+        /// </summary>
         public void CheckSearchType()
         {
-            throw new NotImplementedException();
+            IsSearchPrinterEnable = !isSearching_ && SearchAddresses().Count > 0;
+            IsRegisterPrinterEnable = !isSearching_ && searchedPrinterItems_.Any(p => p.IsTarget && p.NotRegistered);
+        }
+
+        /// <summary>The addresses that the chosen search type sends the datagram to.</summary>
+        private List<string> SearchAddresses()
+        {
+            var index = searchTypes_.IndexOf(currentSearchType_);
+            if (index < 0)
+            {
+                return new List<string>();
+            }
+            var family = SearchTypeFamilies[index];
+            return PrinterConnection.SearchAddresses.Where(a => family == AddressFamily.Unspecified || PrinterConnection.FamilyOf(a) == family).ToList();
         }
 
         /// <summary>Makes the PrinterIPInputWindow's model; it is announced through its Constructed callback and PrinterIPInputWindowChanged. A second call while it is open does nothing.</summary>
@@ -91,16 +138,55 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Registers the chosen printers (printers: a later issue).</summary>
+        /// <summary>Registers the chosen printers with the main window and closes the window.</summary>
         public void RegisterPrinter()
         {
-            throw new NotImplementedException();
+            var chosen = searchedPrinterItems_.Where(p => p.IsTarget && p.NotRegistered).Select(p => p.Copy()).ToList();
+            MainWindowPresentationModel.Of(this).AddPrinters(chosen);
+            CancelRegister();
         }
 
-        /// <summary>Searches the printers of the chosen search type (printers: a later issue).</summary>
+        /// <summary>
+        /// Sends the search datagram and, off the UI thread, waits for the answers; IsSearching
+        /// holds meanwhile. The printers that answered then replace SearchedPrinterItems.
+        /// </summary>
         public void SearchPrinter()
         {
-            throw new NotImplementedException();
+            var addresses = SearchAddresses();
+            if (isSearching_ || addresses.Count == 0)
+            {
+                return;
+            }
+            IsSearching = true;
+            CheckSearchType();
+            PrinterConnection.InBackground(this, token =>
+            {
+                var answers = PrinterConnection.Search(addresses, token);
+                PrinterConnection.OnUiThread(() => ShowSearched(answers));
+            });
+        }
+
+        /// <summary>Lists the printers that answered, marking those registered already.</summary>
+        private void ShowSearched(List<PrinterCapabilities> answers)
+        {
+            if (IsDestructed)
+            {
+                return;
+            }
+            var registered = MainWindowPresentationModel.Of(this).RegisteredPrinterItems;
+            var old = searchedPrinterItems_;
+            SearchedPrinterItems = answers.Select(answer =>
+            {
+                var printer = PrinterInfoPresentationModel.From(answer, answer.Value("Address"));
+                printer.NotRegistered = !registered.Any(p => p.PortName == printer.PortName);
+                return Construct(printer);
+            }).ToList();
+            foreach (var printer in old)
+            {
+                printer.Destruct();
+            }
+            IsSearching = false;
+            CheckSearchType();
         }
     }
 }
