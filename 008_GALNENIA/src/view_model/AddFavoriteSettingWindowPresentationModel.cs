@@ -29,7 +29,11 @@ namespace galnenia.view_model
         public string Name
         {
             get { return name_; }
-            set { Set(ref name_, value, nameChangedCallback_); }
+            set
+            {
+                Set(ref name_, value, nameChangedCallback_);
+                IsOkEnabled = !string.IsNullOrEmpty(value);
+            }
         }
 
         public string ImageFileName
@@ -74,10 +78,14 @@ namespace galnenia.view_model
             printTime_ = Construct(new DateTimePresentationModel());
         }
 
-        /// <summary>Registers the name and comment as a favorite setting (favorites: a later issue).</summary>
+        /// <summary>Adds the name and comment, with the settings of the print, to the print history window's favorites and closes the window; a refused name keeps it open.</summary>
         public void OK()
         {
-            throw new NotImplementedException();
+            var parent = Parent as PrintHistoryWindowPresentationModel;
+            if (parent != null)
+            {
+                parent.AddFavorite(this);
+            }
         }
 
         /// <summary>Closes the window through the print history window that opened it.</summary>

@@ -70,14 +70,14 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// The view model has read the model: the environment takes up the user's language now, so
-        /// that its Changed callback reaches the view, which loads its strings for that language.
+        /// The view model has read the model: the environment takes up the user's language (the one
+        /// the other settings chose, or the user's own) now, so that its Changed callback reaches
+        /// the view, which loads its strings for that language.
         /// </summary>
         public override void Initialize()
         {
             base.Initialize();
-            var culture = System.Globalization.CultureInfo.CurrentUICulture;
-            Environment.CurrentLanguageID = string.IsNullOrEmpty(culture.Name) ? "en-US" : culture.Name;
+            Environment.StartUserSettings();
         }
 
         /// <summary>

@@ -31,13 +31,16 @@ namespace galnenia.view_model
         public string Name
         {
             get { return name_; }
-            set { Set(ref name_, value, nameChangedCallback_); }
+            set
+            {
+                Set(ref name_, value, nameChangedCallback_);
+                IsRegisterEnabled = !string.IsNullOrEmpty(value);
+            }
         }
 
         public void Ok()
         {
-            // Registering the favorite belongs to the favorites work.
-            throw new NotImplementedException();
+            Register();
         }
 
         public void Cancel()

@@ -674,11 +674,11 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Opens the instructions for use; where they are kept is not known yet.
+        /// Opens the instructions for use that the preferences name (Help.Manual) through the shell.
         /// </summary>
         public void ShowInstructions()
         {
-            throw new NotImplementedException("Where the instructions for use are kept is not known yet.");
+            OpenManual();
         }
 
         public void ShowPrintSettings()
@@ -708,7 +708,7 @@ namespace galnenia.view_model
 
         public void FavoriteSelectChanged()
         {
-            throw new NotImplementedException("FavoriteSelectChanged belongs to the favorites, which a later issue writes.");
+            ApplyCurrentFavorite();
         }
 
         public void AlignSlotCenter()

@@ -237,29 +237,29 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Follows a change of the color matching choices (which reference buttons are enabled);
-        /// the color matching belongs to the color settings, which a later issue writes.
+        /// Follows a change of the color matching choices: a reference button is enabled while its
+        /// list has the monitor profile chosen.
         /// </summary>
         public void ColorMatchingChanged()
         {
-            throw new NotImplementedException("The color matching belongs to the color settings, which a later issue writes.");
+            UpdateReferenceButtons();
         }
 
         /// <summary>
-        /// Lets the user pick the monitor profile of one application (0 DPP, 1 PS, 2 PSE, 3 PSLR,
-        /// 4 PPL); the color matching belongs to the color settings, which a later issue writes.
+        /// Lets the user pick the monitor profile file of one application (0 DPP, 1 PS, 2 PSE,
+        /// 3 PSLR, 4 PPL) through the open-file dialog.
         /// </summary>
         public void ShowReferenceDialog(int index)
         {
-            throw new NotImplementedException("The monitor profiles belong to the color settings, which a later issue writes.");
+            ChooseMonitorProfile(index);
         }
 
         /// <summary>
-        /// Restores the default other settings; which values are the defaults is not known yet.
+        /// Restores the default other settings (kept once the window's OK is pressed).
         /// </summary>
         public void SetDefaultOtherSetting()
         {
-            throw new NotImplementedException("The defaults of the other settings are not known yet.");
+            SetDefaults();
         }
 
         protected override IntPtr ConstructedSlot

@@ -21,6 +21,7 @@ namespace galnenia.view_model
         public OtherSettingsWindowPresentationModel()
         {
             ConfigurationInfo = Construct(new ConfigurationInfoPresentationModel());
+            ConfigurationInfo.Load();
             OtherSettingsInfo = Construct(new OtherSettingsInfoPresentationModel());
             LayoutSettingsInfo = Construct(new LayoutSettingsInfoPresentationModel());
         }
@@ -43,9 +44,10 @@ namespace galnenia.view_model
             set { Set(ref layoutSettingsInfo_, value, layoutSettingsInfoChangedCallback_); }
         }
 
-        /// <summary>Closes the window through the main window that opened it.</summary>
+        /// <summary>Keeps the settings, lets them take effect and closes the window through the main window that opened it.</summary>
         public void OK()
         {
+            Keep();
             CloseThroughOwner();
         }
 

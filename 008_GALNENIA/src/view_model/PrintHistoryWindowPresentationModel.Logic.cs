@@ -40,13 +40,21 @@ namespace galnenia.view_model
         public int CurrentFavoriteIndex
         {
             get { return currentFavoriteIndex_; }
-            set { Set(ref currentFavoriteIndex_, value, currentFavoriteIndexChangedCallback_); }
+            set
+            {
+                Set(ref currentFavoriteIndex_, value, currentFavoriteIndexChangedCallback_);
+                Choose(true);
+            }
         }
 
         public int CurrentPrintHistoryIndex
         {
             get { return currentPrintHistoryIndex_; }
-            set { Set(ref currentPrintHistoryIndex_, value, currentPrintHistoryIndexChangedCallback_); }
+            set
+            {
+                Set(ref currentPrintHistoryIndex_, value, currentPrintHistoryIndexChangedCallback_);
+                Choose(false);
+            }
         }
 
         public List<FavoriteInfoPresentationModel> Favorites
@@ -76,7 +84,13 @@ namespace galnenia.view_model
         public bool IsFavoriteFocused
         {
             get { return isFavoriteFocused_; }
-            set { Set(ref isFavoriteFocused_, value, isFavoriteFocusedChangedCallback_); }
+            set
+            {
+                if (Set(ref isFavoriteFocused_, value, isFavoriteFocusedChangedCallback_) && value)
+                {
+                    Choose(true);
+                }
+            }
         }
 
         public bool IsPrintHistoryDeleteEnabled
@@ -88,7 +102,13 @@ namespace galnenia.view_model
         public bool IsPrintHistoryFocused
         {
             get { return isPrintHistoryFocused_; }
-            set { Set(ref isPrintHistoryFocused_, value, isPrintHistoryFocusedChangedCallback_); }
+            set
+            {
+                if (Set(ref isPrintHistoryFocused_, value, isPrintHistoryFocusedChangedCallback_) && value)
+                {
+                    Choose(false);
+                }
+            }
         }
 
         public List<PrintHistoryInfoPresentationModel> PrintHistories
@@ -97,22 +117,29 @@ namespace galnenia.view_model
             set { Set(ref printHistories_, value, printHistoriesChangedCallback_); }
         }
 
-        /// <summary>Applies the chosen print history or favorite to the settings (favorites and history: a later issue).</summary>
+        /// <summary>Applies the settings of the chosen print history or favorite (the list chosen last) to the main window's areas.</summary>
         public void Apply()
         {
-            throw new NotImplementedException();
+            var entry = ChosenEntry;
+            var owner = MainWindowPresentationModel.Of(this);
+            if (entry != null && owner != null)
+            {
+                owner.ApplySettings(entry);
+            }
         }
 
-        /// <summary>Deletes the chosen print history (favorites and history: a later issue).</summary>
+        /// <summary>Deletes the chosen print history from the window's list (kept by OK).</summary>
         public void DeletePrintHistory()
         {
-            throw new NotImplementedException();
+            PrintHistories = Without(printHistories_, currentPrintHistoryIndex_);
+            CurrentPrintHistoryIndex = -1;
         }
 
-        /// <summary>Deletes the chosen favorite (favorites and history: a later issue).</summary>
+        /// <summary>Deletes the chosen favorite from the window's list (kept by OK).</summary>
         public void DeleteFavorite()
         {
-            throw new NotImplementedException();
+            Favorites = Without(favorites_, currentFavoriteIndex_);
+            CurrentFavoriteIndex = -1;
         }
 
         /// <summary>Closes the window through the main window that opened it.</summary>
@@ -125,24 +152,28 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Keeps the changes to the favorites and closes the window (favorites and history: a later issue).</summary>
+        /// <summary>Keeps the changes to the favorites and the print history and closes the window through the main window.</summary>
         public void OK()
         {
-            throw new NotImplementedException();
+            Keep();
         }
 
-        /// <summary>Corrects the chosen favorite (favorites and history: a later issue).</summary>
+        /// <summary>
+        /// Takes up the names, comments and order of the favorites as the view left them; a name
+        /// that is empty, too long or used twice is refused with its message and put back.
+        /// </summary>
         public void CorrectFavorite()
         {
-            throw new NotImplementedException();
+            CorrectFavorites();
         }
 
-        /// <summary>Makes the AddFavoriteSettingWindow's model; it is announced through its Constructed callback and AddFavoriteSettingWindowChanged. A second call while it is open does nothing.</summary>
+        /// <summary>Makes the AddFavoriteSettingWindow's model for the chosen print history; it is announced through its Constructed callback and AddFavoriteSettingWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenAddFavoriteSettingWindow()
         {
-            if (addFavoriteSettingWindow_ == null || addFavoriteSettingWindow_.IsClosed)
+            var history = ItemAt(printHistories_, currentPrintHistoryIndex_);
+            if (history != null && (addFavoriteSettingWindow_ == null || addFavoriteSettingWindow_.IsClosed))
             {
-                AddFavoriteSettingWindow = Construct(new AddFavoriteSettingWindowPresentationModel());
+                AddFavoriteSettingWindow = Construct(AddFavoriteSettingWindowPresentationModel.For(history.Entry));
             }
         }
 

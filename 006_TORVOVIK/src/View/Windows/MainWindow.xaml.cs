@@ -380,6 +380,12 @@ namespace TORVOVIK.View.Windows
             _mainWindowViewModel?.PrinterSelectionChanged();
         }
 
+        /// <summary>The chosen favorite's settings are applied to the areas.</summary>
+        private void ComboBoxFavorite_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            _mainWindowViewModel?.FavoriteSelectChanged();
+        }
+
         private void VersionInfoWindwoOpen_Click(object send, System.Windows.RoutedEventArgs e)
         {
             AboutDialogWindow window = new AboutDialogWindow();

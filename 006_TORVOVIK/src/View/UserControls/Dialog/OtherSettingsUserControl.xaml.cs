@@ -1,6 +1,7 @@
 namespace TORVOVIK.View.UserControls.Dialog
 {
     using System.Windows.Controls;
+    using TORVOVIK.ViewModel.Windows;
 
     /// <summary>
     /// OtherSettingsUserControl.xaml の相互作用ロジック
@@ -15,6 +16,16 @@ namespace TORVOVIK.View.UserControls.Dialog
             // Builds the named controls declared in the XAML; they stay null until this call
             // returns.
             InitializeComponent();
+        }
+
+        /// <summary>A color matching list changed: the model enables the reference buttons that follow from it.</summary>
+        private void ComboBoxColorMatching_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            var viewModel = DataContext as OtherSettingsWindowViewModel;
+            if (viewModel != null && viewModel.OtherSettingsInfo != null)
+            {
+                viewModel.OtherSettingsInfo.ColorMatchingChangedCommand.Execute(null);
+            }
         }
     }
 }

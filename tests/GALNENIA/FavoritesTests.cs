@@ -1,0 +1,192 @@
+using System.IO;
+using System.Linq;
+
+using GALNENIA.Utility;
+using Xunit;
+
+namespace Tests.GALNENIA
+{
+    /// <summary>
+    /// Favorites, the print history and the other settings, driven through the links as the view
+    /// models drive them; what lasts is checked across a restart of the models.
+    /// </summary>
+    [Collection("GALNENIA presentation models")]
+    public class FavoritesTests
+    {
+        [Fact]
+        public void AFavoriteIsKeptAppliedRenamedAndDeleted()
+        {
+            using (var editor = new EditorModels())
+            {
+                var color = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
+                color.ColorBalanceC = 5;
+                color.Brightness = -3;
+                editor.MainWindow.OpenFavoriteRegisterWindow();
+                editor.MainWindow.FavoriteRegisterWindow.Name = "Warm";
+                editor.MainWindow.FavoriteRegisterWindow.Ok();
+                Assert.Null(editor.MainWindow.FavoriteRegisterWindow);
+
+                // The same name again is refused and the window stays open.
+                editor.MainWindow.OpenFavoriteRegisterWindow();
+                editor.MainWindow.FavoriteRegisterWindow.Name = "Warm";
+                editor.MainWindow.FavoriteRegisterWindow.Ok();
+                Assert.Equal("IDS_MYSETTINGS_FAVORITE: IDS_MESSAGE_WARNING_FAVORITES_SAME_NAME", Assert.Single(editor.Messages));
+                editor.MainWindow.FavoriteRegisterWindow.Cancel();
+
+                editor.Restart();
+                var favorite = Assert.Single(editor.MainWindow.FavoriteItems);
+                Assert.Equal("Warm", favorite.Name);
+                color = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
+                color.ColorBalanceC = 0;
+                color.Brightness = 0;
+                editor.MainWindow.CurrentFavorite = favorite;
+                editor.MainWindow.FavoriteSelectChanged();
+                Assert.Equal(5, color.ColorBalanceC);
+                Assert.Equal(-3, color.Brightness);
+
+                editor.MainWindow.OpenPrintHistoryWindow();
+                var window = editor.MainWindow.PrintHistoryWindow;
+                window.Favorites[0].Name = "Cool";
+                window.Favorites[0].Comment = "for prints";
+                window.CorrectFavorite();
+                window.OK();
+                Assert.Equal("Cool", Assert.Single(editor.MainWindow.FavoriteItems).Name);
+
+                editor.MainWindow.OpenPrintHistoryWindow();
+                window = editor.MainWindow.PrintHistoryWindow;
+                Assert.Equal("for prints", window.Favorites[0].Comment);
+                window.CurrentFavoriteIndex = 0;
+                Assert.True(window.IsFavoriteDeleteEnabled);
+                window.DeleteFavorite();
+                window.OK();
+                Assert.Empty(editor.MainWindow.FavoriteItems);
+                editor.Restart();
+                Assert.Empty(editor.MainWindow.FavoriteItems);
+            }
+        }
+
+        [Fact]
+        public void NamesAndFavoritesThatCannotBeKeptAreRefused()
+        {
+            using (var editor = new EditorModels())
+            {
+                foreach (var name in new[] { "", new string('x', 33) })
+                {
+                    editor.MainWindow.OpenFavoriteRegisterWindow();
+                    editor.MainWindow.FavoriteRegisterWindow.Name = name;
+                    editor.MainWindow.FavoriteRegisterWindow.Ok();
+                    editor.MainWindow.FavoriteRegisterWindow.Cancel();
+                }
+                for (int i = 0; i <= 20; i++)
+                {
+                    editor.MainWindow.OpenFavoriteRegisterWindow();
+                    editor.MainWindow.FavoriteRegisterWindow.Name = "F" + i;
+                    editor.MainWindow.FavoriteRegisterWindow.Ok();
+                }
+                Assert.Equal(new[]
+                {
+                    "IDS_MYSETTINGS_FAVORITE: IDS_MESSAGE_WARNING_FAVORITES_NAME",
+                    "IDS_MYSETTINGS_FAVORITE: IDS_MESSAGE_WARNING_FAVORITES_LIMIT_NAME_LENGTH",
+                    "IDS_MYSETTINGS_FAVORITE: IDS_MESSAGE_WARNING_FAVORITES_COUNT",
+                }, editor.Messages);
+                Assert.Equal(20, editor.MainWindow.FavoriteItems.Count);
+
+                // A favorite whose printer is no longer registered gets its warning and changes nothing.
+                PreferencesUtils.SetStringValue("Favorites.0.Settings", "Printer=Gone\nPrinterPort=127.0.0.1\nColor.Contrast=9");
+                editor.Restart();
+                editor.MainWindow.CurrentFavorite = editor.MainWindow.FavoriteItems[0];
+                editor.MainWindow.FavoriteSelectChanged();
+                Assert.Equal("IDS_MYSETTINGS_FAVORITE: IDS_MESSAGE_WARNING_FAVORITES_DELETED_PRINTER", editor.Messages.Last());
+                Assert.Equal(0, editor.MainWindow.ColorSettingsPanelUserControlViewModel.Contrast);
+            }
+        }
+
+        [Fact]
+        public void APrintHistoryEntryIsAppliedAndBecomesAFavorite()
+        {
+            using (var editor = new EditorModels())
+            {
+                var color = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
+                color.Contrast = 7;
+                // As the print adds each print it hands over.
+                editor.MainWindowModel.AddPrintHistory("Photo 1", "photo.jpg", 0);
+                color.Contrast = 0;
+
+                editor.MainWindow.OpenPrintHistoryWindow();
+                var window = editor.MainWindow.PrintHistoryWindow;
+                Assert.Equal("photo.jpg", Assert.Single(window.PrintHistories).ImageFileName);
+                Assert.False(window.IsApplyEnabled);
+                window.CurrentPrintHistoryIndex = 0;
+                Assert.True(window.IsApplyEnabled);
+                Assert.Contains(window.CurrentColorSettingsItems, item => item.Item == "IDS_MYSETTINGS_CONTRAST" && item.Content == "7");
+                window.Apply();
+                Assert.Equal(7, color.Contrast);
+
+                window.OpenAddFavoriteSettingWindow();
+                Assert.Equal("Photo 1", window.AddFavoriteSettingWindow.Name);
+                window.AddFavoriteSettingWindow.Comment = "from a print";
+                window.AddFavoriteSettingWindow.OK();
+                Assert.Null(window.AddFavoriteSettingWindow);
+                window.DeletePrintHistory();
+                Assert.Empty(window.PrintHistories);
+                window.OK();
+
+                editor.Restart();
+                editor.MainWindow.OpenPrintHistoryWindow();
+                window = editor.MainWindow.PrintHistoryWindow;
+                Assert.Empty(window.PrintHistories);
+                Assert.Equal("from a print", Assert.Single(window.Favorites).Comment);
+                window.CurrentFavoriteIndex = 0;
+                window.Apply();
+                Assert.Equal(7, editor.MainWindow.ColorSettingsPanelUserControlViewModel.Contrast);
+            }
+        }
+
+        [Fact]
+        public void OtherSettingsAreKeptTakeEffectAndGoBackToTheDefaults()
+        {
+            using (var editor = new EditorModels())
+            {
+                editor.MainWindow.OpenOtherSettingsWindow();
+                var window = editor.MainWindow.OtherSettingsWindow;
+                var info = window.OtherSettingsInfo;
+                Assert.True(info.IsShowPrintableArea);
+                info.IsShowPrintableArea = false;
+                info.IsReflectColorAdjustInPreview = false;
+                info.CurrentLanguageIndex = 2;
+                info.CurrentMatchingTypeIndexPS = 3;
+                info.ColorMatchingChanged();
+                Assert.True(info.IsPSReferenceButtonEnabled);
+                var profile = Path.Combine(editor.Folder, "monitor.icc");
+                editor.FilesToOpen.Enqueue(new[] { profile });
+                info.ShowReferenceDialog(1);
+                window.ConfigurationInfo.UseMilimeter = false;
+                window.ConfigurationInfo.UseInch = true;
+                window.OK();
+                Assert.Null(editor.MainWindow.OtherSettingsWindow);
+                Assert.Equal("False", PreferencesUtils.GetStringValue("OtherSettings.IsShowPrintableArea"));
+                Assert.Equal("fr-FR", editor.App.Environment.CurrentLanguageID);
+                Assert.Equal(2, editor.App.Environment.CurrentUnitType);
+
+                editor.Restart();
+                Assert.Equal("fr-FR", editor.App.Environment.CurrentLanguageID);
+                Assert.Equal(2, editor.App.Environment.CurrentUnitType);
+                editor.MainWindow.OpenOtherSettingsWindow();
+                window = editor.MainWindow.OtherSettingsWindow;
+                info = window.OtherSettingsInfo;
+                Assert.False(info.IsShowPrintableArea);
+                Assert.Equal(profile, info.SelectedPSMonitorProfileName);
+                Assert.True(info.IsPSReferenceButtonEnabled);
+                Assert.True(window.ConfigurationInfo.UseInch);
+
+                // The defaults come back, but only OK keeps them.
+                info.SetDefaultOtherSetting();
+                Assert.True(info.IsShowPrintableArea);
+                Assert.True(info.IsReflectColorAdjustInPreview);
+                Assert.False(info.IsPSReferenceButtonEnabled);
+                window.Cancel();
+                Assert.Equal("False", PreferencesUtils.GetStringValue("OtherSettings.IsShowPrintableArea"));
+            }
+        }
+    }
+}
