@@ -30,13 +30,14 @@ namespace TORVOVIK.Common
 
         #region .GetString
         /// <summary>
-        /// Before Initialize, or for an unknown key, the key itself is returned.
+        /// Before Initialize, or for an unknown key, the key itself is returned. A key that the UI
+        /// strings lack is looked up among the names of the print settings (TELLARIO).
         /// </summary>
         public static string GetString(string key)
         {
             if(!isInitialized_) return key;
             var resources = SYBELIX.Properties.Resources.ResourceManager;
-            var str = resources.GetString(key);
+            var str = resources.GetString(key) ?? TELLARIO.Properties.Resources.ResourceManager.GetString(key);
 
             return str == null ? key : str;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace galnenia.view_model
 {
@@ -21,10 +22,15 @@ namespace galnenia.view_model
             set { Set(ref crpSrttingDatas_, value, crpSrttingDatasChangedCallback_); }
         }
 
-        /// <summary>Applies the chosen DRP setting (color: a later issue).</summary>
+        /// <summary>Keeps which images print with DRP, then closes the window through the print settings area.</summary>
         public void SetDRPSetting()
         {
-            throw new NotImplementedException();
+            var parent = Parent as PrintSettingsAreaPresentationModel;
+            if (parent != null)
+            {
+                parent.SetDRPImages(imageIds_.Where((id, i) => crpSrttingDatas_[i].IsDRP));
+            }
+            CancelDRPSetting();
         }
 
         /// <summary>Closes the window through the print settings area that opened it.</summary>
@@ -37,10 +43,10 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Redraws the thumbnails for a new monitor profile (color: a later issue).</summary>
+        /// <summary>Redraws the thumbnails for a new monitor profile: each is handed to the view anew.</summary>
         public void SystemDidChangeMonitorProfile()
         {
-            throw new NotImplementedException();
+            DrawThumbnails();
         }
 
         protected override IntPtr ConstructedSlot

@@ -199,16 +199,21 @@ namespace galnenia.view_model
             set { Set(ref printOneWayVisibility_, value, printOneWayVisibilityChangedCallback_); }
         }
 
-        /// <summary>Reads the paper information from the printer (printers: a later issue).</summary>
+        /// <summary>Reads the paper information again: the levels of a borderless print's margin, and the current printer's capabilities into the print settings.</summary>
         public void UpdatePaperInfo()
         {
-            throw new NotImplementedException();
+            ListMarginBorderlessLevels();
+            var main = MainWindowPresentationModel.Of(this);
+            if (main != null)
+            {
+                main.UpdatePaperInfo();
+            }
         }
 
-        /// <summary>Puts the configuration back to the printer's defaults (print settings: a later issue).</summary>
+        /// <summary>Puts the configuration back to its defaults (the window's OK keeps them).</summary>
         public void SetDefaultConfiguration()
         {
-            throw new NotImplementedException();
+            SetDefaults();
         }
 
         /// <summary>

@@ -29,10 +29,16 @@ namespace galnenia.view_model
             set { Set(ref currentCustomPrintQualityIndex_, value, currentCustomPrintQualityIndexChangedCallback_); }
         }
 
-        /// <summary>Applies the chosen custom print quality to the print settings (print settings: a later issue).</summary>
+        /// <summary>Makes the chosen custom print quality (if the medium allows it) the print settings' quality, then closes.</summary>
         public void OK()
         {
-            throw new NotImplementedException();
+            var parent = Parent as PrintSettingsAreaPresentationModel;
+            var index = currentCustomPrintQualityIndex_;
+            if (parent != null && index >= 0 && index < customPrintQualities_.Count && customPrintQualities_[index].IsEnabled)
+            {
+                parent.SelectCustomPrintQuality(index);
+            }
+            Cancel();
         }
 
         /// <summary>Closes the window through the print settings area that opened it.</summary>

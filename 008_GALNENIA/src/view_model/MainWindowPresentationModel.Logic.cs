@@ -683,7 +683,8 @@ namespace galnenia.view_model
 
         public void ShowPrintSettings()
         {
-            throw new NotImplementedException("ShowPrintSettings belongs to the print settings, which a later issue writes.");
+            IsSettingsAreaDeployed = true;
+            BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel.IsExpanded = true;
         }
 
         public void PrinterSelectionChanged()
@@ -693,7 +694,7 @@ namespace galnenia.view_model
 
         public void UpdatePaperInfo()
         {
-            throw new NotImplementedException("UpdatePaperInfo belongs to the print settings, which a later issue writes.");
+            BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel.ApplyCapabilities(currentPrinter_ == null ? null : currentPrinter_.Capabilities);
         }
 
         public void StartPrint()

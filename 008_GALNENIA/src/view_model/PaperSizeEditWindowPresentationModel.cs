@@ -133,12 +133,13 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Registers the entered paper size. Storing a custom paper size belongs to the print
-        /// settings, which are not written yet.
+        /// Puts the entered custom paper size in the paper size setting window's list and closes;
+        /// a name that can't be used or is taken, or a length out of the limits shown, is refused
+        /// with its message and the window stays open.
         /// </summary>
         public void Ok()
         {
-            throw new NotImplementedException("Registering a custom paper size belongs to the print settings.");
+            Register();
         }
 
         /// <summary>Closes the window through the paper size setting window that opened it.</summary>

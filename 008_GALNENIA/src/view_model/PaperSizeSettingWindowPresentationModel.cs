@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace galnenia.view_model
 {
@@ -64,28 +65,47 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Stores the edited custom paper sizes; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        /// <summary>Keeps the custom paper sizes as listed (in the preferences), lists them in the print settings and closes the window.</summary>
         public void Commit()
         {
-            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+            PaperSizeTable.SaveCustom(paperSizes_);
+            var area = PrintSettingsAreaPresentationModel.Of(this);
+            if (area != null)
+            {
+                area.RefreshPaperSizes();
+            }
+            Cancel();
         }
 
-        /// <summary>Adds a custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        /// <summary>Opens the paper size edit window for a new custom paper size.</summary>
         public void Add()
         {
-            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+            Editing = null;
+            OpenPaperSizeEditWindow();
         }
 
-        /// <summary>Edits the selected custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        /// <summary>Opens the paper size edit window for the selected custom paper size.</summary>
         public void Edit()
         {
-            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+            var paper = Selected;
+            if (paper != null && paper.IsCustom)
+            {
+                Editing = paper;
+                OpenPaperSizeEditWindow();
+            }
         }
 
-        /// <summary>Removes the selected custom paper size; the custom paper sizes belong to the print settings, which a later issue writes.</summary>
+        /// <summary>Removes the selected custom paper size from the list.</summary>
         public void Remove()
         {
-            throw new NotImplementedException("The custom paper sizes belong to the print settings, which a later issue writes.");
+            var paper = Selected;
+            if (paper != null && paper.IsCustom)
+            {
+                PaperSizes = paperSizes_.Where(p => p != paper).ToList();
+                paper.Destruct();
+                SelectedIndex = -1;
+                HasEdited = true;
+            }
         }
 
         /// <summary>Closes the window through the print settings area or the preview's floating menu that opened it.</summary>

@@ -174,7 +174,13 @@ namespace galnenia.view_model
         public bool IsBorderlessPrint
         {
             get { return isBorderlessPrint_; }
-            set { Set(ref isBorderlessPrint_, value, isBorderlessPrintChangedCallback_); }
+            set
+            {
+                if (Set(ref isBorderlessPrint_, value, isBorderlessPrintChangedCallback_))
+                {
+                    ApplyPaper();
+                }
+            }
         }
 
         public bool IsBorderlessPrintEnabled
@@ -515,58 +521,63 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Selects the media type that the chosen input bin holds (print settings: a later issue).</summary>
+        /// <summary>Selects the media type that the chosen input bin holds (its first one), and the sizes and qualities that follow.</summary>
         public void SelectMediaTypeByInputBin()
         {
-            throw new NotImplementedException();
+            Applying(() => ListMediaTypes(true));
         }
 
-        /// <summary>Applies the chosen input bin (print settings: a later issue).</summary>
+        /// <summary>Applies the chosen input bin: its media are listed (the medium kept if the bin takes it), then their sizes and qualities.</summary>
         public void SelectedInputBin()
         {
-            throw new NotImplementedException();
+            Applying(() => ListMediaTypes(false));
         }
 
-        /// <summary>Applies the chosen media type (print settings: a later issue).</summary>
+        /// <summary>Applies the chosen media type: its paper sizes and print qualities are listed.</summary>
         public void SelectedMediaType()
         {
-            throw new NotImplementedException();
+            Applying(() =>
+            {
+                ListPaperSizes();
+                ListPrintQualities();
+            });
         }
 
-        /// <summary>Applies the chosen paper size (print settings: a later issue).</summary>
+        /// <summary>Applies the chosen paper size: it becomes the document's page.</summary>
         public void SelectedPaperSize()
         {
-            throw new NotImplementedException();
+            Applying(() => { });
         }
 
-        /// <summary>Applies the chosen print quality (print settings: a later issue).</summary>
+        /// <summary>Applies the chosen print quality (the resolution that pages print at).</summary>
         public void SelectedPrintQuality()
         {
-            throw new NotImplementedException();
+            Applying(() => { });
         }
 
-        /// <summary>Shows the paper size setting window for the current paper size (print settings: a later issue).</summary>
+        /// <summary>Shows the paper size setting window; it lists the sizes with the current one selected once it is loaded.</summary>
         public void ShowPaperSizeSettingWindow()
         {
-            throw new NotImplementedException();
+            OpenPaperSizeSettingWindow();
         }
 
-        /// <summary>Shows the roll paper option of the current roll paper (print settings: a later issue).</summary>
+        /// <summary>Shows the roll paper option window for the current roll paper.</summary>
         public void ShowRollPaperOption()
         {
-            throw new NotImplementedException();
+            OpenRollPaperOptionWindow();
         }
 
-        /// <summary>Switches the CRP setting on or off (print settings: a later issue).</summary>
+        /// <summary>Switches the CRP setting on or off; its setting window can be opened while it is on.</summary>
         public void UpdateCRPSettings(bool isCRPEnabled)
         {
-            throw new NotImplementedException();
+            UsingCRPState = isCRPEnabled ? 1 : 0;
+            IsCRPSettingEnabled = isCRPEnabled && capabilities_ != null;
         }
 
-        /// <summary>Switches the DRP setting on or off (print settings: a later issue).</summary>
+        /// <summary>Switches the DRP setting on or off.</summary>
         public void UpdateDRPSettings(bool isDRPEnabled)
         {
-            throw new NotImplementedException();
+            UsingDRPState = isDRPEnabled ? 1 : 0;
         }
     }
 }

@@ -61,9 +61,14 @@ namespace galnenia.view_model
             set { Set(ref isNoSpacesTopButton_, value, isNoSpacesTopButtonChangedCallback_); }
         }
 
-        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        /// <summary>Applies the chosen roll paper width and options, then closes the window through the print settings area that opened it.</summary>
         public void SetRollPaperOption()
         {
+            var owner = Parent as PrintSettingsAreaPresentationModel;
+            if (owner != null)
+            {
+                owner.SetRollPaperOption(currentRollPaperIndex_, currentAutoCuttingIndex_, isNoSpacesTopButton_);
+            }
             Close();
         }
 
@@ -73,9 +78,12 @@ namespace galnenia.view_model
             Close();
         }
 
+        /// <summary>Puts the window's choices back to the defaults: the installed roll paper, automatic cutting, spaces kept.</summary>
         public void SetDefaultSetting()
         {
-            throw new NotImplementedException("SetDefaultSetting belongs to the print settings, which a later issue writes.");
+            CurrentRollPaperIndex = installedRollPaperIndex_;
+            CurrentAutoCuttingIndex = 0;
+            IsNoSpacesTopButton = false;
         }
 
         private void Close()

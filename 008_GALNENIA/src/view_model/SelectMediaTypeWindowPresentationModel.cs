@@ -29,9 +29,10 @@ namespace galnenia.view_model
             set { Set(ref selectedItem_, value, selectedItemChangedCallback_); }
         }
 
-        /// <summary>Closes the window through the print settings area that opened it.</summary>
+        /// <summary>Applies the chosen input bin and its medium, then closes the window through the print settings area that opened it.</summary>
         public void Ok()
         {
+            ApplyChoice();
             Close();
         }
 
