@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace galnenia.view_model
 {
@@ -46,7 +47,13 @@ namespace galnenia.view_model
         public GWFrameSideEffectInfoPresentationModel CurrentFrameSideEffect
         {
             get { return currentFrameSideEffect_; }
-            set { Set(ref currentFrameSideEffect_, value, currentFrameSideEffectChangedCallback_); }
+            set
+            {
+                if (Set(ref currentFrameSideEffect_, value, currentFrameSideEffectChangedCallback_))
+                {
+                    Apply();
+                }
+            }
         }
 
         public GWFrameSizeInfoPresentationModel CurrentFrameSize
@@ -58,13 +65,25 @@ namespace galnenia.view_model
         public GWFrameThicknessInfoPresentationModel CurrentFrameThickness
         {
             get { return currentFrameThickness_; }
-            set { Set(ref currentFrameThickness_, value, currentFrameThicknessChangedCallback_); }
+            set
+            {
+                if (Set(ref currentFrameThickness_, value, currentFrameThicknessChangedCallback_))
+                {
+                    ThicknessChosen();
+                }
+            }
         }
 
         public GWImageSplitInfoPresentationModel CurrentImageSplit
         {
             get { return currentImageSplit_; }
-            set { Set(ref currentImageSplit_, value, currentImageSplitChangedCallback_); }
+            set
+            {
+                if (Set(ref currentImageSplit_, value, currentImageSplitChangedCallback_))
+                {
+                    Apply();
+                }
+            }
         }
 
         public string CustomFrameThicknessLabel
@@ -94,7 +113,13 @@ namespace galnenia.view_model
         public string FoldingAmount_100mm
         {
             get { return foldingAmount_100mm_; }
-            set { Set(ref foldingAmount_100mm_, value, foldingAmount_100mmChangedCallback_); }
+            set
+            {
+                if (Set(ref foldingAmount_100mm_, value, foldingAmount_100mmChangedCallback_))
+                {
+                    FoldingAmountTyped();
+                }
+            }
         }
 
         public List<GWFrameSideEffectInfoPresentationModel> FrameSideEffects
@@ -112,7 +137,13 @@ namespace galnenia.view_model
         public string FrameThickness_100mm
         {
             get { return frameThickness_100mm_; }
-            set { Set(ref frameThickness_100mm_, value, frameThickness_100mmChangedCallback_); }
+            set
+            {
+                if (Set(ref frameThickness_100mm_, value, frameThickness_100mmChangedCallback_))
+                {
+                    ThicknessTyped();
+                }
+            }
         }
 
         public List<GWFrameThicknessInfoPresentationModel> FrameThicknesses
@@ -130,7 +161,13 @@ namespace galnenia.view_model
         public bool HasFoldLine
         {
             get { return hasFoldLine_; }
-            set { Set(ref hasFoldLine_, value, hasFoldLineChangedCallback_); }
+            set
+            {
+                if (Set(ref hasFoldLine_, value, hasFoldLineChangedCallback_))
+                {
+                    Apply();
+                }
+            }
         }
 
         public List<GWImageSplitInfoPresentationModel> ImageSplits
@@ -148,19 +185,37 @@ namespace galnenia.view_model
         public bool IsExpanded
         {
             get { return isExpanded_; }
-            set { Set(ref isExpanded_, value, isExpandedChangedCallback_); }
+            set
+            {
+                if (Set(ref isExpanded_, value, isExpandedChangedCallback_))
+                {
+                    ExpandedChanged();
+                }
+            }
         }
 
         public bool IsImageRotate90
         {
             get { return isImageRotate90_; }
-            set { Set(ref isImageRotate90_, value, isImageRotate90ChangedCallback_); }
+            set
+            {
+                if (Set(ref isImageRotate90_, value, isImageRotate90ChangedCallback_))
+                {
+                    Apply();
+                }
+            }
         }
 
         public bool IsUsingFoldingAmount
         {
             get { return isUsingFoldingAmount_; }
-            set { Set(ref isUsingFoldingAmount_, value, isUsingFoldingAmountChangedCallback_); }
+            set
+            {
+                if (Set(ref isUsingFoldingAmount_, value, isUsingFoldingAmountChangedCallback_))
+                {
+                    Apply();
+                }
+            }
         }
 
         public Length100mmPresentationModel MaxFoldingAmount_100mm
@@ -193,28 +248,45 @@ namespace galnenia.view_model
             set { Set(ref numberOfDecimals_, value, numberOfDecimalsChangedCallback_); }
         }
 
+        /// <summary>
+        /// Puts a canvas of the chosen frame size in force (the area opens if it was closed): the
+        /// document's paper and each image's slot become the canvas's print.
+        /// </summary>
         public void SelectedFrameSize()
         {
-            // Applying the selected frame size belongs to the print settings work.
-            throw new NotImplementedException();
+            var size = CurrentFrameSize;
+            if (size == null || size.IsSeparator)
+            {
+                Show(() => CurrentFrameSize = DisplayFrameSizes.FirstOrDefault(s => !s.IsSeparator && s.Size_100mm == frameSize_100mm_));
+                return;
+            }
+            frameSize_100mm_ = size.Size_100mm;
+            if (IsExpanded)
+            {
+                Apply();
+            }
+            else
+            {
+                IsExpanded = true;
+            }
         }
 
+        /// <summary>Sets every frame setting back to its default, as one undo step.</summary>
         public void SetDefaultSettings()
         {
-            // Restoring the frame settings belongs to the print settings work.
-            throw new NotImplementedException();
+            Show(() => ShowSettings(DefaultFrame()));
+            Apply();
         }
 
+        /// <summary>Starts a change of the settings made of many (a spin of the thickness): one undo step until its end.</summary>
         public void StartChangeFrameSettingContinuous()
         {
-            // The continuous change of the frame settings belongs to the print settings work.
-            throw new NotImplementedException();
+            document_.StartContinuous();
         }
 
         public void EndChangeFrameSettingContinuous()
         {
-            // The continuous change of the frame settings belongs to the print settings work.
-            throw new NotImplementedException();
+            document_.EndContinuous();
         }
 
         public void OpenFrameSizeSettingWindow()

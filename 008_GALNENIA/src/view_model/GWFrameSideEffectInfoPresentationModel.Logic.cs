@@ -12,5 +12,7 @@ namespace galnenia.view_model
             get { return name_; }
             set { Set(ref name_, value, nameChangedCallback_); }
         }
+
+        public GWSideEffect Effect { get; set; }
     }
 }

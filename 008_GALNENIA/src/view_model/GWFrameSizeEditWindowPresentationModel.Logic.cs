@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 
 namespace galnenia.view_model
 {
@@ -23,6 +24,7 @@ namespace galnenia.view_model
         private bool useMilimeter_;
         private string width_;
         private string widthRange_;
+        private bool showing_;
 
         public bool CanBeAspectRatioFixed
         {
@@ -111,13 +113,25 @@ namespace galnenia.view_model
         public bool UseInch
         {
             get { return useInch_; }
-            set { Set(ref useInch_, value, useInchChangedCallback_); }
+            set
+            {
+                if (Set(ref useInch_, value, useInchChangedCallback_) && value && !showing_)
+                {
+                    SwitchUnit(true);
+                }
+            }
         }
 
         public bool UseMilimeter
         {
             get { return useMilimeter_; }
-            set { Set(ref useMilimeter_, value, useMilimeterChangedCallback_); }
+            set
+            {
+                if (Set(ref useMilimeter_, value, useMilimeterChangedCallback_) && value && !showing_)
+                {
+                    SwitchUnit(false);
+                }
+            }
         }
 
         public string Width
@@ -132,10 +146,67 @@ namespace galnenia.view_model
             set { Set(ref widthRange_, value, widthRangeChangedCallback_); }
         }
 
+        /// <summary>
+        /// Takes the frame size into the setting window's list and closes, when the name is given
+        /// and no longer than its limit and the width and height lie within the limits shown;
+        /// otherwise says so and stays open.
+        /// </summary>
         public void Ok()
         {
-            // Storing the edited frame size belongs to the print settings work.
-            throw new NotImplementedException();
+            var name = (Name ?? string.Empty).Trim();
+            int width, height;
+            if (name.Length == 0 || name.Length > MaxLengthOfName
+                || !TryParseWithin(Width, MinWidth, MaxWidth, out width) || !TryParseWithin(Height, MinHeight, MaxHeight, out height))
+            {
+                Services.ShowMessageBox(this, Services.GetString("IDS_CUSTOMFRAMESETTINGS"), Services.GetString("IDS_MESSAGE_WARNING_CUSTOMFRAMESETTING_LIMIT"),
+                    MessageBox.Button.OK, MessageBox.Image.Warning, MessageBox.Result.OK);
+                return;
+            }
+            var settingWindow = (GWFrameSizeSettingWindowPresentationModel)Parent;
+            settingWindow.Store(name, new Size(width, height));
+            settingWindow.CloseFrameSizeEditWindow();
+        }
+
+        /// <summary>Reads a length typed in the unit shown, true when it lies within the limits shown.</summary>
+        private bool TryParseWithin(string text, string min, string max, out int length_100mm)
+        {
+            int minimum, maximum;
+            return GWFrame.TryParseLength(text, UseInch, out length_100mm)
+                && GWFrame.TryParseLength(min, UseInch, out minimum) && GWFrame.TryParseLength(max, UseInch, out maximum)
+                && length_100mm >= minimum && length_100mm <= maximum;
+        }
+
+        /// <summary>Shows a frame size to edit (an empty name and size for a new one) in the environment's unit, with the limits it must keep.</summary>
+        internal void Show(string name, Size size_100mm)
+        {
+            Name = name;
+            MaxLengthOfName = 32;
+            MaxLengthOfLength = 8;
+            ShowLengths(GWFrame.UsesInch(this), size_100mm);
+        }
+
+        /// <summary>The width and height typed are shown again in the unit chosen.</summary>
+        private void SwitchUnit(bool inch)
+        {
+            int width, height;
+            var size = new Size(GWFrame.TryParseLength(Width, !inch, out width) ? width : 0, GWFrame.TryParseLength(Height, !inch, out height) ? height : 0);
+            ShowLengths(inch, size);
+        }
+
+        private void ShowLengths(bool inch, Size size_100mm)
+        {
+            showing_ = true;
+            UseInch = inch;
+            UseMilimeter = !inch;
+            showing_ = false;
+            Unit = GWFrame.UnitText(inch);
+            NumberOfDecimals = (byte)(inch ? 2 : 1);
+            IncrementConstant = inch ? "0.01" : "0.1";
+            MinWidth = MinHeight = GWFrame.LengthText(GWFrameSettingsAreaPresentationModel.MinFrameLength, inch);
+            MaxWidth = MaxHeight = GWFrame.LengthText(GWFrameSettingsAreaPresentationModel.MaxFrameLength, inch);
+            WidthRange = HeightRange = GWFrame.RangeText(GWFrameSettingsAreaPresentationModel.MinFrameLength, GWFrameSettingsAreaPresentationModel.MaxFrameLength, inch);
+            Width = size_100mm.Width > 0 ? GWFrame.LengthText(size_100mm.Width, inch) : string.Empty;
+            Height = size_100mm.Height > 0 ? GWFrame.LengthText(size_100mm.Height, inch) : string.Empty;
         }
 
         public void Cancel()

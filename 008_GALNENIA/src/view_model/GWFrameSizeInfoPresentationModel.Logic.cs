@@ -26,5 +26,11 @@ namespace galnenia.view_model
             get { return name_; }
             set { Set(ref name_, value, nameChangedCallback_); }
         }
+
+        /// <summary>The size of the canvas's face.</summary>
+        public System.Drawing.Size Size_100mm { get; set; }
+
+        /// <summary>True for a size that the user made (the frame size setting window keeps them).</summary>
+        public bool IsUser { get; set; }
     }
 }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 
 namespace galnenia.view_model
 {
@@ -9,7 +11,20 @@ namespace galnenia.view_model
         private GWFrameSizeEditWindowPresentationModel frameSizeEditWindow_;
         private List<GWFrameSizeInfoPresentationModel> frameSizes_ = new List<GWFrameSizeInfoPresentationModel>();
         private bool hasEdited_;
-        private int selectedIndex_;
+        private int selectedIndex_ = -1;
+        private GWFrameSizeInfoPresentationModel editing_;
+
+        /// <summary>The window lists the user's frame sizes kept in the preferences.</summary>
+        public GWFrameSizeSettingWindowPresentationModel()
+        {
+            FrameSizes = GWFrameSettingsAreaPresentationModel.UserFrameSizes().Select(s => Construct(new GWFrameSizeInfoPresentationModel
+            {
+                Name = s.Key,
+                DisplayName = s.Key,
+                Size_100mm = s.Value,
+                IsUser = true,
+            })).ToList();
+        }
 
         public bool CanBeAspectRatioFixed
         {
@@ -41,28 +56,62 @@ namespace galnenia.view_model
             set { Set(ref selectedIndex_, value, selectedIndexChangedCallback_); }
         }
 
+        /// <summary>Opens the edit window for a new frame size.</summary>
         public void Add()
         {
-            // Adding a frame size belongs to the print settings work.
-            throw new NotImplementedException();
+            editing_ = null;
+            OpenFrameSizeEditWindow();
+            FrameSizeEditWindow.Show(string.Empty, Size.Empty);
         }
 
+        /// <summary>Opens the edit window for the selected frame size.</summary>
         public void Edit()
         {
-            // Editing a frame size belongs to the print settings work.
-            throw new NotImplementedException();
+            if (SelectedIndex < 0 || SelectedIndex >= FrameSizes.Count)
+            {
+                return;
+            }
+            editing_ = FrameSizes[SelectedIndex];
+            OpenFrameSizeEditWindow();
+            FrameSizeEditWindow.Show(editing_.Name, editing_.Size_100mm);
         }
 
         public void Remove()
         {
-            // Removing a frame size belongs to the print settings work.
-            throw new NotImplementedException();
+            int index = SelectedIndex;
+            if (index < 0 || index >= FrameSizes.Count)
+            {
+                return;
+            }
+            var removed = FrameSizes[index];
+            FrameSizes = FrameSizes.Where(s => s != removed).ToList();
+            removed.Destruct();
+            SelectedIndex = Math.Min(index, FrameSizes.Count - 1);
+            HasEdited = true;
         }
 
+        /// <summary>Keeps the frame sizes in the preferences; the frame settings offer them; the window closes.</summary>
         public void Commit()
         {
-            // Storing the frame sizes belongs to the print settings work.
-            throw new NotImplementedException();
+            GWFrameSettingsAreaPresentationModel.SaveUserFrameSizes(FrameSizes.Select(s => new KeyValuePair<string, Size>(s.Name, s.Size_100mm)));
+            var area = (GWFrameSettingsAreaPresentationModel)Parent;
+            area.ShowFrameSizes();
+            area.CloseFrameSizeSettingWindow();
+        }
+
+        /// <summary>Puts a frame size that the edit window took in the list: in place of the one edited, or at its end.</summary>
+        internal void Store(string name, Size size_100mm)
+        {
+            var size = editing_ ?? Construct(new GWFrameSizeInfoPresentationModel { IsUser = true });
+            size.Name = name;
+            size.DisplayName = name;
+            size.Size_100mm = size_100mm;
+            if (editing_ == null)
+            {
+                FrameSizes = FrameSizes.Concat(new[] { size }).ToList();
+            }
+            SelectedIndex = FrameSizes.IndexOf(size);
+            HasEdited = true;
         }
 
         public void Cancel()

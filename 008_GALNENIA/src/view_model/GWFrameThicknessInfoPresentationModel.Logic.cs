@@ -19,5 +19,8 @@ namespace galnenia.view_model
             get { return isCustom_; }
             set { Set(ref isCustom_, value, isCustomChangedCallback_); }
         }
+
+        /// <summary>The depth of the frame; not used by the custom entry.</summary>
+        public int Thickness_100mm { get; set; }
     }
 }

@@ -19,5 +19,8 @@ namespace galnenia.view_model
             get { return name_; }
             set { Set(ref name_, value, nameChangedCallback_); }
         }
+
+        /// <summary>The canvases that the image is split over, side by side.</summary>
+        public int Panels { get; set; }
     }
 }
