@@ -1,7 +1,7 @@
 /*
  * Bridges a native rectangle of double values to a managed link object and registers callbacks for
  * lifecycle events and for changes to left, top, width and height. Unlike the other links here, it
- * can be built without a native pointer. It also keeps its own copy of the callback data and
+ * can be built without a native pointer (it then makes a model of its own). It also keeps its own copy of the callback data and
  * forwards each assignment to the base class. The lifecycle and property installers pin their
  * delegates in static fields and pass function pointers to native code; the make-all-properties
  * installer only stores its delegate.
@@ -44,12 +44,14 @@ namespace GALNENIA.ViewModel
         }
 
         /// <summary>
-        /// Builds a link with IntPtr.Zero as its presentation model, so no native object is
-        /// attached at construction.
+        /// The parameterless form (006's <c>new RectDoubleViewModel()</c>, the tone curve's area)
+        /// makes a model of its own, which the link ends when it is disposed.
         /// </summary>
         public RectDoublePresentationModelLink()
             : base(IntPtr.Zero)
         {
+            presentationModel_ = new RectDoublePresentationModel().Pointer;
+            ownsModel_ = true;
         }
 
         #endregion

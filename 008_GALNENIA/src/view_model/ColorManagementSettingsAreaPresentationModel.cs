@@ -167,22 +167,22 @@ namespace galnenia.view_model
             set { Set(ref isHRPSettingVisibility_, value, isHRPSettingVisibilityChangedCallback_); }
         }
 
-        /// <summary>Applies the color mode just chosen (color: a later issue).</summary>
+        /// <summary>Applies the color mode just chosen (color or monochrome) to the target images; the panels follow it.</summary>
         public void ColorModeSelectionChanged()
         {
-            throw new NotImplementedException();
+            ChangeColorMode();
         }
 
-        /// <summary>Shows the highlight correction dialog (color: a later issue).</summary>
+        /// <summary>Shows the highlight correction dialog (the correction setting window).</summary>
         public void ShowHighlightCorrectionDialog()
         {
-            throw new NotImplementedException();
+            OpenCorrectionSettingWindow();
         }
 
-        /// <summary>Applies a changed check box of the area (color: a later issue).</summary>
+        /// <summary>Applies the highlight correction's check box (<see cref="UsingHRPStateID"/>) to the target images.</summary>
         public void ChangedCheck()
         {
-            throw new NotImplementedException();
+            ChangeHighlightCorrection();
         }
 
         /// <summary>
@@ -194,6 +194,7 @@ namespace galnenia.view_model
             if (correctionSettingWindow_ == null || correctionSettingWindow_.IsClosed)
             {
                 CorrectionSettingWindow = Construct(new CorrectionSettingWindowPresentationModel());
+                correctionSettingWindow_.ShowSetting();
             }
         }
 

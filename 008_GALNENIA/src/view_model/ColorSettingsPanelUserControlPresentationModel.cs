@@ -80,31 +80,31 @@ namespace galnenia.view_model
         public int ColorBalanceC
         {
             get { return colorBalanceC_; }
-            set { Set(ref colorBalanceC_, value, colorBalanceCChangedCallback_); }
+            set { if (Set(ref colorBalanceC_, value, colorBalanceCChangedCallback_)) Change(s => s.Cyan = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public int ColorBalanceY
         {
             get { return colorBalanceY_; }
-            set { Set(ref colorBalanceY_, value, colorBalanceYChangedCallback_); }
+            set { if (Set(ref colorBalanceY_, value, colorBalanceYChangedCallback_)) Change(s => s.Yellow = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public int ColorBalanceM
         {
             get { return colorBalanceM_; }
-            set { Set(ref colorBalanceM_, value, colorBalanceMChangedCallback_); }
+            set { if (Set(ref colorBalanceM_, value, colorBalanceMChangedCallback_)) Change(s => s.Magenta = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public int Brightness
         {
             get { return brightness_; }
-            set { Set(ref brightness_, value, brightnessChangedCallback_); }
+            set { if (Set(ref brightness_, value, brightnessChangedCallback_)) Change(s => s.Brightness = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public int Contrast
         {
             get { return contrast_; }
-            set { Set(ref contrast_, value, contrastChangedCallback_); }
+            set { if (Set(ref contrast_, value, contrastChangedCallback_)) Change(s => s.Contrast = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public List<MonochromeContrastyDataPresentationModel> MonochromeContrasties
@@ -116,7 +116,7 @@ namespace galnenia.view_model
         public MonochromeContrastyDataPresentationModel CurrentMonochromeContrasty
         {
             get { return currentMonochromeContrasty_; }
-            set { Set(ref currentMonochromeContrasty_, value, currentMonochromeContrastyChangedCallback_); }
+            set { if (Set(ref currentMonochromeContrasty_, value, currentMonochromeContrastyChangedCallback_)) ChangeMonochromeContrasty(); }
         }
 
         public List<MonochroToneDataPresentationModel> MonochromeTones
@@ -128,37 +128,37 @@ namespace galnenia.view_model
         public MonochroToneDataPresentationModel CurrentMonochromeTone
         {
             get { return currentMonochromeTone_; }
-            set { Set(ref currentMonochromeTone_, value, currentMonochromeToneChangedCallback_); }
+            set { if (Set(ref currentMonochromeTone_, value, currentMonochromeToneChangedCallback_)) ReactionCurrentMonochromeToneChanged(); }
         }
 
         public System.Windows.Point MonochromePoint
         {
             get { return monochromePoint_; }
-            set { Set(ref monochromePoint_, value, monochromePointChangedCallback_); }
+            set { if (Set(ref monochromePoint_, value, monochromePointChangedCallback_)) ChangeTonePoint(); }
         }
 
         public int Highlight
         {
             get { return highlight_; }
-            set { Set(ref highlight_, value, highlightChangedCallback_); }
+            set { if (Set(ref highlight_, value, highlightChangedCallback_)) Change(s => s.Highlight = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public int Shadow
         {
             get { return shadow_; }
-            set { Set(ref shadow_, value, shadowChangedCallback_); }
+            set { if (Set(ref shadow_, value, shadowChangedCallback_)) Change(s => s.Shadow = ColorSettings.Clamp(value, ColorSettings.MinValue, ColorSettings.MaxValue)); }
         }
 
         public bool ApplyDarkerTone
         {
             get { return applyDarkerTone_; }
-            set { Set(ref applyDarkerTone_, value, applyDarkerToneChangedCallback_); }
+            set { if (Set(ref applyDarkerTone_, value, applyDarkerToneChangedCallback_)) Change(s => s.ApplyDarkerTone = value); }
         }
 
         public int DarkerToneValue
         {
             get { return darkerToneValue_; }
-            set { Set(ref darkerToneValue_, value, darkerToneValueChangedCallback_); }
+            set { if (Set(ref darkerToneValue_, value, darkerToneValueChangedCallback_)) Change(s => s.DarkerTone = ColorSettings.Clamp(value, ColorSettings.MinDarkerTone, ColorSettings.MaxDarkerTone)); }
         }
 
         public bool IsDarkerToneValueEnabled
@@ -176,13 +176,18 @@ namespace galnenia.view_model
         public ToneCurveChannelPresentationModel CurrentToneCurveChannel
         {
             get { return currentToneCurveChannel_; }
-            set { Set(ref currentToneCurveChannel_, value, currentToneCurveChannelChangedCallback_); }
+            set { if (Set(ref currentToneCurveChannel_, value, currentToneCurveChannelChangedCallback_)) ShowToneCurvePoints(); }
         }
 
         public List<PointPresentationModel> ToneCurvePoints
         {
             get { return toneCurvePoints_; }
-            set { Set(ref toneCurvePoints_, value, toneCurvePointsChangedCallback_); }
+            set
+            {
+                // The view hands back the points it edited: kept without echoing them to it, then taken into the settings.
+                toneCurvePoints_ = value ?? new List<PointPresentationModel>();
+                TakeToneCurvePoints();
+            }
         }
 
         public int SelectedToneCurvePointIndex
@@ -224,46 +229,46 @@ namespace galnenia.view_model
             set { Set(ref patternPrintEnabled_, value, patternPrintEnabledChangedCallback_); }
         }
 
-        /// <summary>Puts the color corrections back to their defaults (color: a later issue).</summary>
+        /// <summary>Puts the color corrections back to their defaults; the tone curves stay.</summary>
         public void ResetCorrection()
         {
-            throw new NotImplementedException();
+            Change(s => s.ResetCorrection());
         }
 
-        /// <summary>Puts the tone curves back to straight lines (color: a later issue).</summary>
+        /// <summary>Puts the tone curves back to straight lines.</summary>
         public void ResetToneCurves()
         {
-            throw new NotImplementedException();
+            Change(s => s.ResetCurves());
         }
 
-        /// <summary>Loads tone curves from a file (color: a later issue).</summary>
+        /// <summary>Loads tone curves from a file that the user picks.</summary>
         public void LoadToneCurves()
         {
-            throw new NotImplementedException();
+            LoadToneCurvesFromFile();
         }
 
-        /// <summary>Saves the tone curves to a file (color: a later issue).</summary>
+        /// <summary>Saves the tone curves to a file that the user picks.</summary>
         public void SaveToneCurves()
         {
-            throw new NotImplementedException();
+            SaveToneCurvesToFile();
         }
 
-        /// <summary>Applies the monochrome tone just chosen (color: a later issue).</summary>
+        /// <summary>Applies the monochrome tone just chosen, with its tone point (the custom tone keeps the point).</summary>
         public void ReactionCurrentMonochromeToneChanged()
         {
-            throw new NotImplementedException();
+            ChangeMonochromeTone();
         }
 
-        /// <summary>Begins a run of continuous changes of a color value (color: a later issue).</summary>
+        /// <summary>Begins a run of continuous changes of a color value: one undo step until its end.</summary>
         public void StartChangeColorParameterContinuous()
         {
-            throw new NotImplementedException();
+            ContinueColorChange(true);
         }
 
-        /// <summary>Ends a run of continuous changes of a color value (color: a later issue).</summary>
+        /// <summary>Ends a run of continuous changes of a color value.</summary>
         public void EndChangeColorParameterContinuous()
         {
-            throw new NotImplementedException();
+            ContinueColorChange(false);
         }
 
         /// <summary>
@@ -275,6 +280,7 @@ namespace galnenia.view_model
             if (patternPrintWindow_ == null || patternPrintWindow_.IsClosed)
             {
                 PatternPrintWindow = Construct(new PatternPrintWindowPresentationModel());
+                patternPrintWindow_.ShowPattern();
             }
         }
 

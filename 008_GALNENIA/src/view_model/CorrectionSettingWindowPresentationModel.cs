@@ -134,10 +134,11 @@ namespace galnenia.view_model
             set { Set(ref taskState_, value, taskStateChangedCallback_); }
         }
 
-        /// <summary>Applies the chosen correction (color: a later issue).</summary>
+        /// <summary>Applies the chosen correction to the target images and closes the window.</summary>
         public void SetCorrectionSetting()
         {
-            throw new NotImplementedException();
+            ApplyCorrection();
+            CancelCorrectionSetting();
         }
 
         /// <summary>Closes the window through the color-management settings area that opened it.</summary>
@@ -150,34 +151,51 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Shows the preview of the chosen correction (color: a later issue).</summary>
+        /// <summary>Shows the preview of the chosen correction: the LRP levels side by side, or the image with and without the correction.</summary>
         public void ShowPreview()
         {
-            throw new NotImplementedException();
+            if (isLRP_)
+            {
+                OpenLrpPreviewWindow();
+                lrpPreviewWindow_.ShowImages();
+            }
+            else
+            {
+                OpenHrpPreviewWindow();
+                hrpPreviewWindow_.ShowImages();
+            }
         }
 
-        /// <summary>Applies a changed check box of the window (color: a later issue).</summary>
+        /// <summary>Follows a changed check box or level of the window: its description and its images.</summary>
         public void UpdateCheck()
         {
-            throw new NotImplementedException();
+            ShowChoice();
         }
 
-        /// <summary>Redraws the correction images for a new monitor profile (color: a later issue).</summary>
+        /// <summary>Redraws the correction images, and those of an open preview, for a new monitor profile.</summary>
         public void SystemDidChangeMonitorProfile()
         {
-            throw new NotImplementedException();
+            ShowChoice();
+            if (hrpPreviewWindow_ != null)
+            {
+                hrpPreviewWindow_.SystemDidChangeMonitorProfile();
+            }
+            if (lrpPreviewWindow_ != null)
+            {
+                lrpPreviewWindow_.SystemDidChangeMonitorProfile();
+            }
         }
 
         /// <summary>
-        /// Sets TaskState to whether an image task of the window still runs. The window runs none
-        /// yet (its images come with the color work), so TaskState becomes false.
+        /// Sets TaskState to whether an image task of the window still runs. The window makes its
+        /// images at once and runs none, so TaskState becomes false.
         /// </summary>
         public void CheckTaskState()
         {
             TaskState = false;
         }
 
-        /// <summary>Asks the window's image tasks to stop; it runs none yet.</summary>
+        /// <summary>Asks the window's image tasks to stop; it runs none.</summary>
         public void CancelImageTask()
         {
         }

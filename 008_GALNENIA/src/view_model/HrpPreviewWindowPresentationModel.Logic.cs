@@ -53,14 +53,13 @@ namespace galnenia.view_model
 
         public void SystemDidChangeMonitorProfile()
         {
-            // Redrawing for the monitor profile belongs to the color work.
-            throw new NotImplementedException();
+            ShowImages();
         }
 
+        /// <summary>Follows the check box: the image shown is the corrected one while <see cref="IsHRP"/>.</summary>
         public void UpdateCheck()
         {
-            // Making the preview images belongs to the color work.
-            throw new NotImplementedException();
+            CurrentImage = isHRP_ ? hrpImage_ : normalImage_;
         }
     }
 }

@@ -46,8 +46,7 @@ namespace galnenia.view_model
 
         public void SystemDidChangeMonitorProfile()
         {
-            // Redrawing for the monitor profile belongs to the color work.
-            throw new NotImplementedException();
+            ShowImages();
         }
     }
 }

@@ -703,7 +703,7 @@ namespace galnenia.view_model
 
         public void SystemDidChangeMonitorProfile()
         {
-            throw new NotImplementedException("SystemDidChangeMonitorProfile belongs to the color settings, which a later issue writes.");
+            RedrawForMonitorProfile();
         }
 
         public void FavoriteSelectChanged()

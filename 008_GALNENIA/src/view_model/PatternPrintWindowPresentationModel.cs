@@ -163,13 +163,11 @@ namespace galnenia.view_model
             throw new NotImplementedException("Printing the pattern belongs to printing, which a later issue writes.");
         }
 
-        /// <summary>
-        /// Takes the chosen pattern's color balance into the color settings; the color settings
-        /// are written by a later issue.
-        /// </summary>
+        /// <summary>Takes the chosen pattern's color settings (those edited in the window) into the image, then closes the window.</summary>
         public void Ok()
         {
-            throw new NotImplementedException("Taking the chosen pattern into the color settings belongs to the color settings, which a later issue writes.");
+            TakeChosenVariation();
+            Cancel();
         }
 
         /// <summary>Closes the window through the color settings panel that opened it.</summary>
@@ -185,7 +183,7 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Sets TaskState to whether an image task of the window runs. The pattern images are made
-        /// by a later issue; until then the window runs no image task.
+        /// at once, so the window runs no image task.
         /// </summary>
         public void CheckTaskState()
         {
@@ -193,8 +191,8 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Asks the window's image tasks to stop. The pattern images are made by a later issue;
-        /// until then the window runs no image task, so there is none to stop.
+        /// Asks the window's image tasks to stop. The pattern images are made at once, so there is
+        /// none to stop.
         /// </summary>
         public void CancelImageTask()
         {

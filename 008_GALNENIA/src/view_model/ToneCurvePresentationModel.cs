@@ -36,7 +36,7 @@ namespace galnenia.view_model
         public List<Point> Anchors
         {
             get { return anchors_; }
-            set { Set(ref anchors_, value, anchorsChangedCallback_); }
+            set { if (Set(ref anchors_, value, anchorsChangedCallback_)) ShowCurve(); }
         }
 
         public List<Point> DisplayAnchors
@@ -54,13 +54,13 @@ namespace galnenia.view_model
         public RectDoublePresentationModel MovableDisplayArea
         {
             get { return movableDisplayArea_; }
-            set { Set(ref movableDisplayArea_, value, movableDisplayAreaChangedCallback_); }
+            set { if (Set(ref movableDisplayArea_, value, movableDisplayAreaChangedCallback_)) ShowCurve(); }
         }
 
         public int SelectedAnchorIndex
         {
             get { return selectedAnchorIndex_; }
-            set { Set(ref selectedAnchorIndex_, value, selectedAnchorIndexChangedCallback_); }
+            set { if (Set(ref selectedAnchorIndex_, value, selectedAnchorIndexChangedCallback_)) ShowInputOutput(); }
         }
 
         public int Input
@@ -95,37 +95,37 @@ namespace galnenia.view_model
 
         public void MouseEnter(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseEnter belongs to the color settings, which a later issue writes.");
+            Cursor = CursorAt(mouseEventData.Position);
         }
 
         public void MouseLeave(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseLeave belongs to the color settings, which a later issue writes.");
+            LeaveArea();
         }
 
         public void MouseLeftButtonDown(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseLeftButtonDown belongs to the color settings, which a later issue writes.");
+            PressAt(mouseEventData.Position);
         }
 
         public void MouseLeftButtonUp(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseLeftButtonUp belongs to the color settings, which a later issue writes.");
+            ReleaseAt(mouseEventData.Position);
         }
 
         public void MouseMove(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseMove belongs to the color settings, which a later issue writes.");
+            DragTo(mouseEventData.Position);
         }
 
         public void KeyDown(Key key)
         {
-            throw new NotImplementedException("KeyDown belongs to the color settings, which a later issue writes.");
+            MoveByKey(key);
         }
 
         public void CorrectInputAndOutputValues()
         {
-            throw new NotImplementedException("CorrectInputAndOutputValues belongs to the color settings, which a later issue writes.");
+            MoveToInputAndOutput();
         }
 
         protected override IntPtr ConstructedSlot
