@@ -701,9 +701,10 @@ namespace galnenia.view_model
             throw new NotImplementedException("StartPrint belongs to printing, which a later issue writes.");
         }
 
+        /// <summary>Draws the preview again for the new monitor profile.</summary>
         public void SystemDidChangeMonitorProfile()
         {
-            throw new NotImplementedException("SystemDidChangeMonitorProfile belongs to the color settings, which a later issue writes.");
+            PreviewArea.Redraw();
         }
 
         public void FavoriteSelectChanged()
@@ -763,52 +764,52 @@ namespace galnenia.view_model
 
         public void ZoomIn()
         {
-            throw new NotImplementedException("ZoomIn belongs to the layout, which a later issue writes.");
+            PreviewArea.ZoomIn();
         }
 
         public void ZoomOut()
         {
-            throw new NotImplementedException("ZoomOut belongs to the layout, which a later issue writes.");
+            PreviewArea.ZoomOut();
         }
 
         public void SetZoomPreset25()
         {
-            throw new NotImplementedException("SetZoomPreset25 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(0);
         }
 
         public void SetZoomPreset50()
         {
-            throw new NotImplementedException("SetZoomPreset50 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(1);
         }
 
         public void SetZoomPreset75()
         {
-            throw new NotImplementedException("SetZoomPreset75 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(2);
         }
 
         public void SetZoomPreset100()
         {
-            throw new NotImplementedException("SetZoomPreset100 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(3);
         }
 
         public void SetZoomPreset200()
         {
-            throw new NotImplementedException("SetZoomPreset200 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(4);
         }
 
         public void SetZoomPreset400()
         {
-            throw new NotImplementedException("SetZoomPreset400 belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(5);
         }
 
         public void SetZoomPresetAllDisplay()
         {
-            throw new NotImplementedException("SetZoomPresetAllDisplay belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(PreviewAreaPresentationModel.ZoomPresetAllDisplay);
         }
 
         public void SetZoomPresetWidthFit()
         {
-            throw new NotImplementedException("SetZoomPresetWidthFit belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(PreviewAreaPresentationModel.ZoomPresetWidthFit);
         }
 
         public void CopySlot()
@@ -896,14 +897,16 @@ namespace galnenia.view_model
             throw new NotImplementedException("SortByReversing belongs to the images of the layout, which a later issue writes.");
         }
 
+        /// <summary>A drag over the window outside the preview: files may be dropped (and opened), thumbnails not.</summary>
         public void DraggingOver(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("DraggingOver belongs to the images of the layout, which a later issue writes.");
+            PreviewArea.DragImage(dragEventData, false, false);
         }
 
+        /// <summary>A drop on the window outside the preview: files are opened, thumbnails stay where they are.</summary>
         public void AcceptDrop(DragEventDataPresentationModel dragEventData)
         {
-            throw new NotImplementedException("AcceptDrop belongs to the images of the layout, which a later issue writes.");
+            PreviewArea.DragImage(dragEventData, true, false);
         }
 
         public void DraggingOverImageFile(DragEventDataPresentationModel dragEventData)

@@ -143,52 +143,52 @@ namespace galnenia.view_model
             set { Set(ref progressDraws_gunit_, value, progressDraws_gunitChangedCallback_); }
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>Selects the slot under the pointer (Ctrl adds it); a right click shows the menu that applies there.</summary>
         public void MouseClick(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            Click(param);
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>Moves or resizes the selected slot while the left button is held; otherwise sets the cursor for what lies under the pointer.</summary>
         public void MouseDrag(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            Drag(param);
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>Ends a drag and sets the cursor.</summary>
         public void MouseUp(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            ButtonUp(param);
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>Ends a drag (the mouse capture is lost).</summary>
         public void MouseDragEnd(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            EndDrag();
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>The pointer left the preview: the default cursor.</summary>
         public void MouseLeave(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            MouseCursorType = PreviewDrawing.CursorDefault;
         }
 
-        /// <summary>Handles the mouse in the preview (editing: a later issue).</summary>
+        /// <summary>The pointer came over the preview: the cursor for what lies under it.</summary>
         public void MouseEnter(GALNENIA.Utility.WinMouseEventData param)
         {
-            throw new NotImplementedException();
+            MouseCursorType = CursorAt(param.Position);
         }
 
-        /// <summary>Answers a drag over the preview (editing: a later issue).</summary>
+        /// <summary>Answers a drag over the preview: a thumbnail may be dropped on a slot.</summary>
         public void DraggingOver(DragEventDataPresentationModel param)
         {
-            throw new NotImplementedException();
+            DragImage(param, false, true);
         }
 
-        /// <summary>Accepts a drop on the preview (editing: a later issue).</summary>
+        /// <summary>Puts a dropped thumbnail's image into the slot under the pointer.</summary>
         public void AcceptDrop(DragEventDataPresentationModel param)
         {
-            throw new NotImplementedException();
+            DragImage(param, true, true);
         }
     }
 }

@@ -173,12 +173,14 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Makes the TrimSettingWindow's model; it is announced through its Constructed callback and TrimSettingWindowChanged. A second call while it is open does nothing.</summary>
+        /// <summary>Makes the TrimSettingWindow's model, which takes up the selected slot before it is announced through TrimSettingWindowChanged (the view opens it then). A second call while it is open does nothing.</summary>
         public void OpenTrimSettingWindow()
         {
             if (trimSettingWindow_ == null || trimSettingWindow_.IsClosed)
             {
-                TrimSettingWindow = Construct(new TrimSettingWindowPresentationModel());
+                var window = Construct(new TrimSettingWindowPresentationModel());
+                window.Load();
+                TrimSettingWindow = window;
             }
         }
 
@@ -193,28 +195,28 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Rotates the selected image slot (editing: a later issue).</summary>
+        /// <summary>Turns the selected slot's image to the side that TurnDirection names.</summary>
         public void Rotate()
         {
-            throw new NotImplementedException();
+            TurnImage();
         }
 
-        /// <summary>Sets the content of the selected image slot (editing: a later issue).</summary>
+        /// <summary>Fits the selected slot's image inside it (IsInscribe) or fills the slot with it.</summary>
         public void SetImageSlotContent()
         {
-            throw new NotImplementedException();
+            FitContent();
         }
 
-        /// <summary>Sets the selected image slot to the chosen paper size (layout: a later issue).</summary>
+        /// <summary>Sets the selected image slot to the chosen paper size.</summary>
         public void SetImageSlotSize()
         {
-            throw new NotImplementedException();
+            SizeSlotToPaper();
         }
 
-        /// <summary>Trims the selected image (editing: a later issue).</summary>
+        /// <summary>Opens the trim window on the selected slot's image.</summary>
         public void Trim()
         {
-            throw new NotImplementedException();
+            TrimImage();
         }
     }
 }

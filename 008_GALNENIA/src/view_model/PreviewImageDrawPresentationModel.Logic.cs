@@ -90,10 +90,10 @@ namespace galnenia.view_model
             set { Set(ref zIndex_, value, zIndexChangedCallback_); }
         }
 
-        /// <summary>Fills InformationDisplayItems from the image's information (layout: a later issue).</summary>
+        /// <summary>Fills InformationDisplayItems with what is shown about the slot's image: its file name, size and resolution.</summary>
         public void UpdateInformationDisplayItems()
         {
-            throw new NotImplementedException();
+            ShowInformation();
         }
     }
 }

@@ -46,13 +46,13 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// A menu item was chosen (its Type): the menu closes. What the item then does (make, delete,
-        /// copy, rotate or arrange slots) belongs to the layout editing, which a later issue writes.
+        /// A menu item was chosen (its Type): the menu closes and the item's command runs (make,
+        /// delete, copy, rotate, order, align or arrange slots), the main window's.
         /// </summary>
         public void SelectMenu(int type)
         {
             IsShow = false;
-            throw new NotImplementedException("SelectMenu belongs to the layout editing, which a later issue writes.");
+            Run(type);
         }
 
         protected override IntPtr ConstructedSlot

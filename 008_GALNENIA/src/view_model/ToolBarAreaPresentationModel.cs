@@ -206,7 +206,7 @@ namespace galnenia.view_model
         public int CurrentZoomPresetID
         {
             get { return currentZoomPresetID_; }
-            set { Set(ref currentZoomPresetID_, value, currentZoomPresetIDChangedCallback_); }
+            set { if (Set(ref currentZoomPresetID_, value, currentZoomPresetIDChangedCallback_)) ZoomPresetChosen(); }
         }
 
         public string DisplayPreviewScaleString
@@ -260,17 +260,18 @@ namespace galnenia.view_model
 
         public void ZoomIn()
         {
-            throw new NotImplementedException("ZoomIn belongs to the layout, which a later issue writes.");
+            PreviewArea.ZoomIn();
         }
 
         public void ZoomOut()
         {
-            throw new NotImplementedException("ZoomOut belongs to the layout, which a later issue writes.");
+            PreviewArea.ZoomOut();
         }
 
+        /// <summary>Fits the whole page into the preview.</summary>
         public void PreviewFit()
         {
-            throw new NotImplementedException("PreviewFit belongs to the layout, which a later issue writes.");
+            PreviewArea.SetZoomPreset(PreviewAreaPresentationModel.ZoomPresetAllDisplay);
         }
 
         protected override IntPtr ConstructedSlot

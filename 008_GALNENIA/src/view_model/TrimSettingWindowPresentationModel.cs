@@ -68,13 +68,13 @@ namespace galnenia.view_model
         public bool IsGuide
         {
             get { return isGuide_; }
-            set { Set(ref isGuide_, value, isGuideChangedCallback_); }
+            set { if (Set(ref isGuide_, value, isGuideChangedCallback_)) DrawTrim(); }
         }
 
         public bool IsFixedAspectRatio
         {
             get { return isFixedAspectRatio_; }
-            set { Set(ref isFixedAspectRatio_, value, isFixedAspectRatioChangedCallback_); }
+            set { if (Set(ref isFixedAspectRatio_, value, isFixedAspectRatioChangedCallback_)) FixAspectRatio(); }
         }
 
         public bool IsEnableGuide
@@ -103,7 +103,7 @@ namespace galnenia.view_model
 
         /// <summary>
         /// The window owns its image transform and drawing area, each announced through its Constructed
-        /// callback; the image and the trimming frame stay empty until the trimming sets them.
+        /// callback; the image and the trimming frame stay empty until Load takes up the slot.
         /// </summary>
         public TrimSettingWindowPresentationModel()
         {
@@ -111,34 +111,38 @@ namespace galnenia.view_model
             drawArea_gunit_ = Construct(new RectDoublePresentationModel());
         }
 
+        /// <summary>A press on the frame starts moving it, on a handle resizing it.</summary>
         public void MouseDown(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseDown belongs to the editing (trimming), which a later issue writes.");
+            Press(mouseEventData);
         }
 
+        /// <summary>Moves or resizes the frame while the left button is held; otherwise sets the cursor.</summary>
         public void MouseDrag(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseDrag belongs to the editing (trimming), which a later issue writes.");
+            Drag(mouseEventData);
         }
 
         public void MouseUp(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseUp belongs to the editing (trimming), which a later issue writes.");
+            EndDrag();
         }
 
         public void MouseDragEnd(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseDragEnd belongs to the editing (trimming), which a later issue writes.");
+            EndDrag();
         }
 
         public void MouseLeave(GALNENIA.Utility.WinMouseEventData mouseEventData)
         {
-            throw new NotImplementedException("MouseLeave belongs to the editing (trimming), which a later issue writes.");
+            EndDrag();
+            MouseCursorType = PreviewDrawing.CursorDefault;
         }
 
-        /// <summary>Closes the window through the preview floating menu that opened it.</summary>
+        /// <summary>Makes the frame the slot's trim (one undo step) and closes the window through the preview floating menu that opened it.</summary>
         public void Ok()
         {
+            Apply();
             Close();
         }
 
@@ -148,14 +152,16 @@ namespace galnenia.view_model
             Close();
         }
 
+        /// <summary>Gives the frame the whole image back (the largest part of the slot's proportions when IsFixedAspectRatio).</summary>
         public void Clear()
         {
-            throw new NotImplementedException("Clear belongs to the editing (trimming), which a later issue writes.");
+            ClearFrame();
         }
 
+        /// <summary>Draws the image again for the new monitor profile.</summary>
         public void SystemDidChangeMonitorProfile()
         {
-            throw new NotImplementedException("SystemDidChangeMonitorProfile belongs to the color settings, which a later issue writes.");
+            ShowImage();
         }
 
         private void Close()
