@@ -20,13 +20,11 @@ namespace Tests.GALNENIA
     [Collection("GALNENIA presentation models")]
     public class ColorTests
     {
-        /// <summary>Opens images of one colour each, one a page (until the editing branch's OpenImages is merged).</summary>
+        /// <summary>Opens images of one colour each, one a page.</summary>
         private static EditorModels Open(params Color[] colors)
         {
             var editor = new EditorModels();
-            var images = colors.Select((color, i) => editor.Document.AddImage(editor.WriteImage("image" + i + ".png", 40, 30, color))).ToList();
-            editor.Document.PlaceImages(images);
-            editor.Document.NotifyChanged();
+            editor.OpenImages(colors.Select((color, i) => editor.WriteImage("image" + i + ".png", 40, 30, color)).ToArray());
             return editor;
         }
 

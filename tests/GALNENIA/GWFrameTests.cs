@@ -21,8 +21,7 @@ namespace Tests.GALNENIA
             EditorModels.ModelOf<EnvironmentPresentationModel>(editor.App.Environment).CurrentUnitType = EnvironmentPresentationModel.UnitMillimeter;
             if (image != null)
             {
-                editor.Document.PlaceImages(new[] { editor.Document.AddImage(image) });
-                editor.Document.NotifyChanged();
+                editor.OpenImages(image);
             }
             return editor.MainWindow.BasicSettingsPanelUserControlViewModel.GwFrameSettingsAreaViewModel;
         }
