@@ -14,6 +14,9 @@
 //   "CAPABILITIES": every other setting (PaperSizes, MediaTypes, InputBins, PrintQualities …)
 // Search: a UDP datagram "SEARCH" to its search port is answered, to its sender, by the
 // IDENTITY lines and "Address=127.0.0.1:<TCP port>".
+// Pages: given an output folder, it saves each page of a job it takes there as
+// "<jobId>-<n>.png". A job's data is the editor's: its print settings as "Key=Value" lines, an
+// empty line, then each page as a line "PNG <length>" followed by that many bytes of PNG.
 // What it answers is its settings: "Key=Value" lines given to it, over the defaults below.
 using System;
 using System.Collections.Generic;
@@ -90,6 +93,9 @@ namespace PrinterDevice
 
         /// <summary>Gets/sets hold: while true, jobs are received but not reported done</summary>
         public bool HoldJobs { get; set; }
+
+        /// <summary>Gets/sets the folder that the pages of each job taken are saved in (null: none)</summary>
+        public string OutputFolder { get; set; }
 
         /// <summary>
         /// Get the data of a job taken, or null
@@ -228,6 +234,7 @@ namespace PrinterDevice
                             {
                                 this.jobs_[jobId] = data;
                             }
+                            this.SavePages(jobId, data);
                             WriteLine(stream, "DONE");
                             Console.WriteLine("job {0}: done", jobId);
                             return;
@@ -265,6 +272,48 @@ namespace PrinterDevice
                     // The sender closed the connection.
                 }
             }
+        }
+
+        /// <summary>
+        /// Save each page of a job's data in the output folder as "&lt;jobId&gt;-&lt;n&gt;.png"; data of
+        /// another form saves nothing
+        /// </summary>
+        private void SavePages(string jobId, byte[] data)
+        {
+            if (this.OutputFolder == null)
+            {
+                return;
+            }
+            var at = 0;
+            string line;
+            // The print settings, up to the empty line
+            while ((line = LineAt(data, ref at)) != null && line.Length > 0)
+            {
+            }
+            for (var page = 1; (line = LineAt(data, ref at)) != null && line.StartsWith("PNG ", StringComparison.Ordinal); page++)
+            {
+                var png = new byte[int.Parse(line.Substring(4), CultureInfo.InvariantCulture)];
+                Array.Copy(data, at, png, 0, png.Length);
+                at += png.Length;
+                var file = Path.Combine(this.OutputFolder, jobId + "-" + page.ToString(CultureInfo.InvariantCulture) + ".png");
+                File.WriteAllBytes(file, png);
+                Console.WriteLine("job {0}: page saved as {1}", jobId, file);
+            }
+        }
+
+        /// <summary>
+        /// The line of the data that starts at <paramref name="at"/>, which moves past it; null when no line ends there
+        /// </summary>
+        private static string LineAt(byte[] data, ref int at)
+        {
+            var end = Array.IndexOf(data, (byte)'\n', at);
+            if (end < 0)
+            {
+                return null;
+            }
+            var line = Encoding.UTF8.GetString(data, at, end - at);
+            at = end + 1;
+            return line;
         }
 
         /// <summary>

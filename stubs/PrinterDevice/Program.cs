@@ -1,8 +1,9 @@
 // Stand-in for the photo printer: console start of Printer.
-//   PrinterDevice [port] [hold] [settings file] [Key=Value]...
+//   PrinterDevice [port] [hold] [output folder] [settings file] [Key=Value]...
 // The port (default 9100; 0: any free one) is listened on for TCP on 127.0.0.1 and for the search
-// on UDP. What the printer answers comes from the "Key=Value" lines of the settings file and of
-// the arguments (the later win), over its defaults, e.g. Name=Studio printer SerialNumber=A100.
+// on UDP. Each page of a job taken is saved as a PNG in the output folder (an existing folder),
+// if one is given. What the printer answers comes from the "Key=Value" lines of the settings
+// file and of the arguments (the later win), over its defaults, e.g. Name=Studio printer SerialNumber=A100.
 // Then type "hold" or "release" to hold jobs or let them finish, or an empty line to stop.
 // Point the job manager at it with PJM_PRINTER_ADDRESS=127.0.0.1:<port>, the editor's search
 // with its preference Printers.SearchAddress=127.0.0.1:<port>.
@@ -22,6 +23,7 @@ namespace PrinterDevice
         {
             var port = 9100;
             var hold = false;
+            string outputFolder = null;
             var settings = new List<string>();
             foreach (var arg in args)
             {
@@ -38,12 +40,16 @@ namespace PrinterDevice
                 {
                     settings.Add(arg);
                 }
+                else if (Directory.Exists(arg))
+                {
+                    outputFolder = arg;
+                }
                 else
                 {
                     settings.AddRange(File.ReadAllLines(arg));
                 }
             }
-            using (var printer = new Printer(port, settings.ToArray()) { HoldJobs = hold })
+            using (var printer = new Printer(port, settings.ToArray()) { HoldJobs = hold, OutputFolder = outputFolder })
             {
                 Console.WriteLine("printer listening on 127.0.0.1:{0}, search on UDP port {1}", printer.Port, printer.SearchPort);
                 string line;

@@ -149,7 +149,7 @@ namespace Tests.GALNENIA
         }
 
         /// <summary>Registers the printer at 127.0.0.1 (at the port of the preferences) through the search and address windows.</summary>
-        private static void RegisterByAddress(EditorModels editor)
+        internal static void RegisterByAddress(EditorModels editor)
         {
             editor.MainWindow.OpenPrinterSearchWindow();
             editor.MainWindow.PrinterSearchWindow.OpenPrinterIPInputWindow();
@@ -168,7 +168,7 @@ namespace Tests.GALNENIA
             WaitUntil(() => !search.IsSearching);
         }
 
-        private static void WaitUntil(Func<bool> condition)
+        internal static void WaitUntil(Func<bool> condition)
         {
             var end = DateTime.UtcNow.AddSeconds(10);
             while (!condition() && DateTime.UtcNow < end)

@@ -22,6 +22,7 @@ namespace galnenia.view_model
         partial void StartFavorites();
         partial void StartEditing();
         partial void StartPreview();
+        partial void StartPrinting();
 
         /// <summary>The main window that a model belongs to (itself, or its nearest owner), or null.</summary>
         public static MainWindowPresentationModel Of(ObjectPresentationModel model)

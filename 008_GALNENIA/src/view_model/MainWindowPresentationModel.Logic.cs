@@ -92,6 +92,7 @@ namespace galnenia.view_model
             StartFavorites();
             StartEditing();
             StartPreview();
+            StartPrinting();
         }
 
         public BasicSettingsPanelUserControlPresentationModel BasicSettingsPanelUserControlViewModel
@@ -699,7 +700,7 @@ namespace galnenia.view_model
 
         public void StartPrint()
         {
-            throw new NotImplementedException("StartPrint belongs to printing, which a later issue writes.");
+            ConfirmPrint();
         }
 
         public void SystemDidChangeMonitorProfile()

@@ -52,6 +52,7 @@ namespace galnenia.view_model
                 }
             }
             BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel.ApplyCapabilities(printer == null ? null : printer.Capabilities);
+            RefreshPrintEnable();
         }
 
         /// <summary>

@@ -44,10 +44,14 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Confirms the print and starts it (printing: a later issue).</summary>
+        /// <summary>Confirms the print: the main window keeps whether to show the window again, closes it and prints.</summary>
         public void Ok()
         {
-            throw new NotImplementedException();
+            var parent = Parent as MainWindowPresentationModel;
+            if (parent != null)
+            {
+                parent.PrintConfirmed(isNotShowPrintConfirmWindow_);
+            }
         }
     }
 }

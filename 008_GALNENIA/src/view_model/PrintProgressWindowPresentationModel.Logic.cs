@@ -49,10 +49,13 @@ namespace galnenia.view_model
             set { Set(ref maxPageNumber_, value, maxPageNumberChangedCallback_); }
         }
 
-        /// <summary>Stops the print in progress (printing: a later issue).</summary>
+        /// <summary>Stops the print before it is handed to the job manager; it leaves no files.</summary>
         public void StopPrint()
         {
-            throw new NotImplementedException();
+            if (Job != null)
+            {
+                Job.Stop();
+            }
         }
     }
 }

@@ -51,6 +51,8 @@ namespace TORVOVIK.ViewModel.Windows
             // SynchronizationContext.Current is only the dispatcher context when this runs on the
             // UI thread.
             GALNENIA.Utility.UIContextUtility.UiContext = SynchronizationContext.Current;
+            // A print handed to the job manager starts it through this window, as the File menu does.
+            GALNENIA.Utility.JobManagerUtility.StartJobManager = ExecutePrintJobManager;
             base.OnWindowLoaded();
         }
         #endregion CNoNPX.2
@@ -64,6 +66,7 @@ namespace TORVOVIK.ViewModel.Windows
             if (!isDisposed_) {
                 if (disposing) {
                     GALNENIA.Utility.UIContextUtility.UiContext = null;
+                    GALNENIA.Utility.JobManagerUtility.StartJobManager = null;
                 }
                 isDisposed_  = true;
             }
@@ -194,7 +197,7 @@ namespace TORVOVIK.ViewModel.Windows
             //引数<file_path> <language_name>
             processInfo.Arguments = string.Format(
                 "\"{0}\" {1}"
-                , System.IO.Path.Combine(System.IO.Path.GetTempPath(), "DirectPrint")
+                , GALNENIA.Utility.JobManagerUtility.Folder
                 , Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName
                 );
 
