@@ -113,7 +113,17 @@ namespace galnenia.view_model
         private void TrimImage()
         {
             var document = Document;
-            if (document.ImageOf(SelectedSlot(document)) != null)
+            var slot = SelectedSlot(document);
+            if (document.ImageOf(slot) == null)
+            {
+                return;
+            }
+            // A wrapped canvas places its image in the GW image edit window.
+            if (slot.GWFrame != null)
+            {
+                OpenGwImageEditWindow();
+            }
+            else
             {
                 OpenTrimSettingWindow();
             }
