@@ -154,6 +154,22 @@ namespace Tests.GALNENIA
             Assert.False(editor_.MainWindow.IsPrintEnable);
         }
 
+        [Fact]
+        public void APatternSheetIsPrintedThroughTheSamePath()
+        {
+            PrinterTests.RegisterByAddress(editor_);
+            editor_.OpenImages(editor_.WriteImage("red.png", 60, 40, Color.Red));
+            var panel = editor_.MainWindow.ColorSettingsPanelUserControlViewModel;
+            panel.OpenPatternPrintWindow();
+            panel.PatternPrintWindow.StartPrint();
+            Assert.Equal(1u, panel.PatternPrintWindow.PrintProgressWindow.MaxPageNumber);
+            FinishPrint();
+
+            var job = File.ReadAllLines(Directory.GetFiles(jobs_, "*.job").Single());
+            Assert.Contains("PageCount=1", job);
+            Assert.Equal("red.png", FavoriteEntry.Load(FavoriteEntry.PrintHistoryKey).Single().ImageFileName);
+        }
+
         /// <summary>Waits until the print's worker has ended, then runs what it left for the UI thread.</summary>
         private void FinishPrint()
         {

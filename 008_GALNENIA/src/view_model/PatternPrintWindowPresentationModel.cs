@@ -157,10 +157,10 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Prints the pattern sheet; printing is written by a later issue.</summary>
+        /// <summary>Prints the pattern sheet to the current printer.</summary>
         public void StartPrint()
         {
-            throw new NotImplementedException("Printing the pattern belongs to printing, which a later issue writes.");
+            PrintPattern();
         }
 
         /// <summary>Takes the chosen pattern's color settings (those edited in the window) into the image, then closes the window.</summary>
