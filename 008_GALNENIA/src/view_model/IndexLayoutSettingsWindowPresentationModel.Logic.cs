@@ -36,8 +36,7 @@ namespace galnenia.view_model
 
         public void Ok()
         {
-            // Applying the rows and columns to the index layout belongs to the layout work.
-            throw new NotImplementedException();
+            LayIndex();
         }
 
         public void Cancel()

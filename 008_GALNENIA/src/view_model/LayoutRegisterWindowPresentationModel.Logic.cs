@@ -15,7 +15,7 @@ namespace galnenia.view_model
         public int DeleteLayoutIndex
         {
             get { return deleteLayoutIndex_; }
-            set { Set(ref deleteLayoutIndex_, value, deleteLayoutIndexChangedCallback_); }
+            set { if (Set(ref deleteLayoutIndex_, value, deleteLayoutIndexChangedCallback_)) { IsDeleteEnable = value >= 0 && value < editingRegisterLayoutItems_.Count; } }
         }
 
         public List<string> EditingRegisterLayoutItems
@@ -45,13 +45,12 @@ namespace galnenia.view_model
         public string RegisterlayoutName
         {
             get { return registerlayoutName_; }
-            set { Set(ref registerlayoutName_, value, registerlayoutNameChangedCallback_); }
+            set { if (Set(ref registerlayoutName_, value, registerlayoutNameChangedCallback_)) { IsRegisterEnabled = !string.IsNullOrWhiteSpace(value); } }
         }
 
         public void Ok()
         {
-            // Storing the registered layouts belongs to the layout work.
-            throw new NotImplementedException();
+            Keep();
         }
 
         public void Cancel()
@@ -61,14 +60,12 @@ namespace galnenia.view_model
 
         public void RegisterLayout(string name)
         {
-            // Registering the current layout belongs to the layout work.
-            throw new NotImplementedException();
+            Register(name);
         }
 
         public void DeleteLayout(int index)
         {
-            // Deleting a registered layout belongs to the layout work.
-            throw new NotImplementedException();
+            Delete(index);
         }
     }
 }

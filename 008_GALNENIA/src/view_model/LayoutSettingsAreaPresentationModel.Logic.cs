@@ -99,7 +99,7 @@ namespace galnenia.view_model
         public PositionTypePresentationModel CurrentImagePositionType
         {
             get { return currentImagePositionType_; }
-            set { Set(ref currentImagePositionType_, value, currentImagePositionTypeChangedCallback_); }
+            set { if (Set(ref currentImagePositionType_, value, currentImagePositionTypeChangedCallback_)) { ShowPositionPanel(); } }
         }
 
         public string CurrentImageRectHeight_100mm
@@ -141,7 +141,7 @@ namespace galnenia.view_model
         public MarginAlignmentPresentationModel CurrentMarginAlignment
         {
             get { return currentMarginAlignment_; }
-            set { Set(ref currentMarginAlignment_, value, currentMarginAlignmentChangedCallback_); }
+            set { if (Set(ref currentMarginAlignment_, value, currentMarginAlignmentChangedCallback_)) { AlignSlots(); } }
         }
 
         public string ImagePositionSettingText
@@ -189,7 +189,7 @@ namespace galnenia.view_model
         public bool IsBlackBlankArea
         {
             get { return isBlackBlankArea_; }
-            set { Set(ref isBlackBlankArea_, value, isBlackBlankAreaChangedCallback_); }
+            set { if (Set(ref isBlackBlankArea_, value, isBlackBlankAreaChangedCallback_)) { ApplyExtras(); } }
         }
 
         public bool IsExpanded
@@ -201,7 +201,7 @@ namespace galnenia.view_model
         public bool IsLandscape
         {
             get { return isLandscape_; }
-            set { Set(ref isLandscape_, value, isLandscapeChangedCallback_); }
+            set { if (Set(ref isLandscape_, value, isLandscapeChangedCallback_) && value) { TurnPaper(true); } }
         }
 
         public bool IsMoveSlotEnabled
@@ -213,13 +213,13 @@ namespace galnenia.view_model
         public bool IsPortrate
         {
             get { return isPortrate_; }
-            set { Set(ref isPortrate_, value, isPortrateChangedCallback_); }
+            set { if (Set(ref isPortrate_, value, isPortrateChangedCallback_) && value) { TurnPaper(false); } }
         }
 
         public bool IsUsingRegistrationMarks
         {
             get { return isUsingRegistrationMarks_; }
-            set { Set(ref isUsingRegistrationMarks_, value, isUsingRegistrationMarksChangedCallback_); }
+            set { if (Set(ref isUsingRegistrationMarks_, value, isUsingRegistrationMarksChangedCallback_)) { ApplyExtras(); } }
         }
 
         public LayoutRegisterWindowPresentationModel LayoutRegisterWindow
@@ -332,80 +332,67 @@ namespace galnenia.view_model
 
         public void SelectLayout()
         {
-            // Applying the selected layout belongs to the layout work.
-            throw new NotImplementedException();
+            ApplySelectedLayout();
         }
 
         public void CorrectCurrentImageMarginTop_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.MarginTop, currentImageMarginTop_100mm_);
         }
 
         public void CorrectCurrentImageMarginBottom_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.MarginBottom, currentImageMarginBottom_100mm_);
         }
 
         public void CorrectCurrentImageMarginLeft_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.MarginLeft, currentImageMarginLeft_100mm_);
         }
 
         public void CorrectCurrentImageMarginRight_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.MarginRight, currentImageMarginRight_100mm_);
         }
 
         public void CorrectCurrentImageRectLeft_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.RectLeft, currentImageRectLeft_100mm_);
         }
 
         public void CorrectCurrentImageRectTop_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.RectTop, currentImageRectTop_100mm_);
         }
 
         public void CorrectCurrentImageRectWidth_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.RectWidth, currentImageRectWidth_100mm_);
         }
 
         public void CorrectCurrentImageRectHeight_100mm()
         {
-            // Correcting the entered value against its limits belongs to the layout work.
-            throw new NotImplementedException();
+            Correct(Field.RectHeight, currentImageRectHeight_100mm_);
         }
 
         public void StartChangeCurrentImageSlotMarginContinuous()
         {
-            // The continuous change of the image slot belongs to the layout work.
-            throw new NotImplementedException();
+            StartContinuous();
         }
 
         public void EndChangeCurrentImageSlotMarginContinuous()
         {
-            // The continuous change of the image slot belongs to the layout work.
-            throw new NotImplementedException();
+            EndContinuous();
         }
 
         public void StartChangeCurrentImageSlotSizeContinuous()
         {
-            // The continuous change of the image slot belongs to the layout work.
-            throw new NotImplementedException();
+            StartContinuous();
         }
 
         public void EndChangeCurrentImageSlotSizeContinuous()
         {
-            // The continuous change of the image slot belongs to the layout work.
-            throw new NotImplementedException();
+            EndContinuous();
         }
 
         public void OpenIndexLayoutSettingsWindow()
@@ -428,7 +415,7 @@ namespace galnenia.view_model
         {
             if (registrationMarksWindow_ == null || registrationMarksWindow_.IsClosed)
             {
-                RegistrationMarksWindow = Construct(new RegistrationMarksWindowPresentationModel());
+                RegistrationMarksWindow = Construct(new RegistrationMarksWindowPresentationModel(document_, unit_));
             }
         }
 

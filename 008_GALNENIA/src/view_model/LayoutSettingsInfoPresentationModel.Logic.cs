@@ -127,8 +127,7 @@ namespace galnenia.view_model
 
         public void SetDefaultLayoutSettings()
         {
-            // Restoring the layout settings belongs to the layout work.
-            throw new NotImplementedException();
+            SetDefaults();
         }
     }
 }

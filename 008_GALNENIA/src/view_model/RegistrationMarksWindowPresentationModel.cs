@@ -125,9 +125,10 @@ namespace galnenia.view_model
             set { Set(ref numberOfDecimals_, value, numberOfDecimalsChangedCallback_); }
         }
 
-        /// <summary>Closes the window through the layout settings area that opened it.</summary>
+        /// <summary>Applies the marks settings and closes the window through the layout settings area that opened it.</summary>
         public void Ok()
         {
+            Apply();
             Close();
         }
 

@@ -75,7 +75,7 @@ namespace galnenia.view_model
         public bool IsPrintPhotoInfo
         {
             get { return isPrintPhotoInfo_; }
-            set { Set(ref isPrintPhotoInfo_, value, isPrintPhotoInfoChangedCallback_); }
+            set { if (Set(ref isPrintPhotoInfo_, value, isPrintPhotoInfoChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public bool IsEnabledPrintPhotoInfo
@@ -87,7 +87,7 @@ namespace galnenia.view_model
         public bool IsPrintPrintSettings
         {
             get { return isPrintPrintSettings_; }
-            set { Set(ref isPrintPrintSettings_, value, isPrintPrintSettingsChangedCallback_); }
+            set { if (Set(ref isPrintPrintSettings_, value, isPrintPrintSettingsChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public bool IsEnabledPrintPrintSettings
@@ -99,7 +99,7 @@ namespace galnenia.view_model
         public bool IsPrintHeaderSettings
         {
             get { return isPrintHeaderSettings_; }
-            set { Set(ref isPrintHeaderSettings_, value, isPrintHeaderSettingsChangedCallback_); }
+            set { if (Set(ref isPrintHeaderSettings_, value, isPrintHeaderSettingsChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public bool IsEnabledPrintHeaderSettings
@@ -118,7 +118,7 @@ namespace galnenia.view_model
         public string HeaderText
         {
             get { return headerText_; }
-            set { Set(ref headerText_, value, headerTextChangedCallback_); }
+            set { if (Set(ref headerText_, value, headerTextChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public uint HeaderTextMaxLength
@@ -130,7 +130,7 @@ namespace galnenia.view_model
         public bool IsPrintFooterSettings
         {
             get { return isPrintFooterSettings_; }
-            set { Set(ref isPrintFooterSettings_, value, isPrintFooterSettingsChangedCallback_); }
+            set { if (Set(ref isPrintFooterSettings_, value, isPrintFooterSettingsChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public bool IsEnabledPrintFooterSettings
@@ -149,7 +149,7 @@ namespace galnenia.view_model
         public string FooterText
         {
             get { return footerText_; }
-            set { Set(ref footerText_, value, footerTextChangedCallback_); }
+            set { if (Set(ref footerText_, value, footerTextChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public uint FooterTextMaxLength
@@ -180,7 +180,7 @@ namespace galnenia.view_model
         public int CurrentHeaderFooterPositionIndex
         {
             get { return currentHeaderFooterPositionIndex_; }
-            set { Set(ref currentHeaderFooterPositionIndex_, value, currentHeaderFooterPositionIndexChangedCallback_); }
+            set { if (Set(ref currentHeaderFooterPositionIndex_, value, currentHeaderFooterPositionIndexChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         /// <summary>A WPF Visibility value (0 Visible, 1 Hidden, 2 Collapsed).</summary>
@@ -193,7 +193,7 @@ namespace galnenia.view_model
         public bool IsAlignPhotoInfoWithHFPosition
         {
             get { return isAlignPhotoInfoWithHFPosition_; }
-            set { Set(ref isAlignPhotoInfoWithHFPosition_, value, isAlignPhotoInfoWithHFPositionChangedCallback_); }
+            set { if (Set(ref isAlignPhotoInfoWithHFPosition_, value, isAlignPhotoInfoWithHFPositionChangedCallback_)) { ApplyTextSettings(); } }
         }
 
         public bool IsEnabledAlignPhotoInfoWithHFPosition

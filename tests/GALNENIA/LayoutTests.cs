@@ -1,0 +1,180 @@
+using System.Drawing;
+using System.Linq;
+
+using GALNENIA.ViewModel;
+using GALNENIA.ViewModel.Areas;
+using galnenia.view_model;
+using Xunit;
+
+namespace Tests.GALNENIA
+{
+    /// <summary>The layout area through its links: layouts, slot margins, the index, registered layouts, marks and texts.</summary>
+    [Collection("GALNENIA presentation models")]
+    public class LayoutTests
+    {
+        private const string Four = "IDS_MAIN_REGISTERLAYOUT_FOUR";
+        private const string One = "IDS_MAIN_REGISTERLAYOUT_ONE";
+
+        private static LayoutSettingsAreaPresentationModelLink Area(EditorModels editor)
+        {
+            return editor.MainWindow.LayoutSettingsArea;
+        }
+
+        /// <summary>Opens images as the main window would (until the editing branch's OpenImageFile is merged).</summary>
+        private static void Open(EditorModels editor, int count)
+        {
+            var images = Enumerable.Range(0, count).Select(i => editor.Document.AddImage(editor.WriteImage("image" + i + ".png", 40, 30, Color.Red))).ToList();
+            editor.Document.PlaceImages(images);
+            editor.Document.NotifyChanged();
+        }
+
+        private static void Select(EditorModels editor, WinLayoutType type, string name)
+        {
+            var area = Area(editor);
+            area.CurrentLayoutTypeInfo = area.RegisteredLayoutTypeItems.First(i => i.Type == (int)type && (name == null || i.Name == name));
+            area.SelectLayout();
+        }
+
+        private static int[] SlotsPerPage(EditorModels editor)
+        {
+            return editor.Document.Pages.Select(p => p.Slots.Count).ToArray();
+        }
+
+        [Fact]
+        public void LayoutsArrangeThePagesAndPlaceNewImages()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.FIXED_LAYOUT, Four);
+                Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
+                Assert.Equal(editor.Document.Images.Select(i => i.Id), editor.Document.Pages[0].Slots.Select(s => s.ImageId));
+
+                Open(editor, 1);
+                Assert.Equal(new[] { 4, 4 }, SlotsPerPage(editor));
+
+                Select(editor, WinLayoutType.FIXED_LAYOUT, One);
+                Assert.Equal(new[] { 1, 1, 1, 1, 1 }, SlotsPerPage(editor));
+                editor.Document.Undo();
+                Assert.Equal(new[] { 4, 4 }, SlotsPerPage(editor));
+
+                // Only the current page: its image and an empty slot; the other page stays.
+                Area(editor).IsApplyingAllPages = false;
+                editor.Document.CurrentPageIndex = 1;
+                Select(editor, WinLayoutType.FIXED_LAYOUT, "IDS_MAIN_REGISTERLAYOUT_TWO");
+                Assert.Equal(new[] { 4, 2 }, SlotsPerPage(editor));
+                Assert.Equal(1, editor.Document.Pages[1].Slots.Count(s => !s.IsEmpty));
+            }
+        }
+
+        [Fact]
+        public void AMarginOutOfItsLimitsIsClampedAndAContinuousChangeIsOneStep()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.FIXED_LAYOUT, Four);
+                var slot = editor.Document.Pages[0].Slots[0];
+                var before = slot.Rect_100mm;
+                slot.IsSelected = true;
+                editor.Document.NotifyChanged();
+                var area = Area(editor);
+                Assert.NotEqual(string.Empty, area.MarginLimitTopText);
+
+                area.StartChangeCurrentImageSlotMarginContinuous();
+                area.CurrentImageMarginTop_100mm = "-5";
+                area.CorrectCurrentImageMarginTop_100mm();
+                Assert.Equal(area.MinImageMargin_Length100mm.Top.Text, area.CurrentImageMarginTop_100mm);
+                area.CurrentImageMarginTop_100mm = "99999";
+                area.CorrectCurrentImageMarginTop_100mm();
+                area.EndChangeCurrentImageSlotMarginContinuous();
+                Assert.Equal(area.MaxImageMargin_Length100mm.Top.Text, area.CurrentImageMarginTop_100mm);
+                Assert.Equal(before.Bottom, slot.Rect_100mm.Bottom);
+                Assert.Equal(LayoutSettingsAreaPresentationModel.MinimumSlot_100mm, slot.Rect_100mm.Height);
+
+                // Not a number: nothing changes and the box shows the slot again.
+                area.CurrentImageMarginTop_100mm = "abc";
+                area.CorrectCurrentImageMarginTop_100mm();
+                Assert.Equal(area.MaxImageMargin_Length100mm.Top.Text, area.CurrentImageMarginTop_100mm);
+
+                editor.Document.Undo();
+                Assert.Equal(before, editor.Document.Pages[0].Slots[0].Rect_100mm);
+            }
+        }
+
+        [Fact]
+        public void AnIndexOfTwoByTwoPlacesTheImages()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.CREATE_INDEX_OPERATION, null);
+                var area = Area(editor);
+                Assert.Equal((int)WinLayoutType.CUSTOMIZING_LAYOUT, area.CurrentLayoutTypeInfo.Type);
+                var window = area.IndexLayoutSettingsWindow;
+                window.Columns = 2;
+                window.Rows = 2;
+                window.Ok();
+
+                Assert.Null(area.IndexLayoutSettingsWindow);
+                Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
+                Assert.True(editor.Document.Pages[0].Slots.All(s => !s.IsEmpty));
+            }
+        }
+
+        [Fact]
+        public void ALayoutIsRegisteredListedAppliedAndDeleted()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.FIXED_LAYOUT, Four);
+                Select(editor, WinLayoutType.SET_LAYOUT_OPERATION, null);
+                var window = Area(editor).LayoutRegisterWindow;
+                window.RegisterLayout(" ");
+                window.RegisterLayout("Mine");
+                window.RegisterLayout("Mine");
+                Assert.Equal(2, editor.Messages.Count(m => m.EndsWith("IDS_MESSAGE_INFO_LAYOUTTE_NEEDNAME")));
+                Assert.Equal(new[] { "Mine" }, window.EditingRegisterLayoutItems);
+                window.Ok();
+
+                Select(editor, WinLayoutType.FIXED_LAYOUT, One);
+                Assert.Equal(4, editor.Document.Pages.Count);
+                Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
+                Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
+
+                editor.Restart();
+                Select(editor, WinLayoutType.SET_LAYOUT_OPERATION, null);
+                window = Area(editor).LayoutRegisterWindow;
+                window.DeleteLayout(0);
+                window.Ok();
+                Assert.DoesNotContain(Area(editor).RegisteredLayoutTypeItems, i => i.Type == (int)WinLayoutType.USER_SETTING_LAYOUT);
+            }
+        }
+
+        [Fact]
+        public void MarksAndHeaderArePrinted()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 1);
+                var area = Area(editor);
+                area.IsUsingRegistrationMarks = true;
+                editor.MainWindow.BasicSettingsPanelUserControlViewModel.TextSettingsArea.HeaderText = "HEADER";
+                editor.MainWindow.BasicSettingsPanelUserControlViewModel.TextSettingsArea.IsPrintHeaderSettings = true;
+
+                // The slot leaves room for the marks; at 254 dpi a pixel is 0.1 mm.
+                var slot = editor.Document.Pages[0].Slots[0].Rect_100mm;
+                var room = editor.Document.Extras.MarksRoom_100mm;
+                Assert.Equal(editor.Document.PrintableArea_100mm.Top + room, slot.Top);
+                using (var page = PageRenderer.RenderPage(editor.Document, editor.Document.Pages[0], 254))
+                {
+                    int x = (slot.Left - room / 2) / 10, y = slot.Top / 10;
+                    Assert.True(Enumerable.Range(y - 1, 3).Any(row => page.GetPixel(x, row).R < 200), "a corner mark is printed left of the slot's top edge");
+                    int top = editor.Document.PrintableArea_100mm.Top / 10;
+                    Assert.Contains(Enumerable.Range(0, page.Width), x => Enumerable.Range(top, 40).Any(y => page.GetPixel(x, y).R < 128));
+                }
+            }
+        }
+    }
+}
