@@ -37,7 +37,9 @@ namespace galnenia.view_model
             };
             Arranger = () =>
             {
-                if (Frame == null && arranger != null)
+                // Pages made as canvases are laid out anew once the frame is gone: the layout's own
+                // arranger may keep the slots it finds.
+                if (Frame == null && arranger != null && !Pages.SelectMany(p => p.Slots).Any(s => s.GWFrame != null))
                 {
                     arranger();
                     return;

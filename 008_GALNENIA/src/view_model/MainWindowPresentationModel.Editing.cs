@@ -149,7 +149,10 @@ namespace galnenia.view_model
                 var sorted = order(Document.Images).ToList();
                 Document.Images.Clear();
                 Document.Images.AddRange(sorted);
-                Document.Arrange();
+                // The layout in force places them again in their new order.
+                Document.Pages.Clear();
+                Document.CurrentPageIndex = -1;
+                Document.PlaceImages(sorted);
             });
         }
 
