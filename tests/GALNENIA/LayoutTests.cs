@@ -20,12 +20,10 @@ namespace Tests.GALNENIA
             return editor.MainWindow.LayoutSettingsArea;
         }
 
-        /// <summary>Opens images as the main window would (until the editing branch's OpenImageFile is merged).</summary>
+        /// <summary>Opens images through the main window.</summary>
         private static void Open(EditorModels editor, int count)
         {
-            var images = Enumerable.Range(0, count).Select(i => editor.Document.AddImage(editor.WriteImage("image" + i + ".png", 40, 30, Color.Red))).ToList();
-            editor.Document.PlaceImages(images);
-            editor.Document.NotifyChanged();
+            editor.OpenImages(Enumerable.Range(0, count).Select(i => editor.WriteImage("image" + i + ".png", 40, 30, Color.Red)).ToArray());
         }
 
         private static void Select(EditorModels editor, WinLayoutType type, string name)
@@ -153,7 +151,7 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
-        public void MarksAndHeaderArePrinted()
+        public void MarksAndHeaderArePrintedAndPreviewed()
         {
             using (var editor = new EditorModels())
             {
@@ -174,6 +172,11 @@ namespace Tests.GALNENIA
                     int top = editor.Document.PrintableArea_100mm.Top / 10;
                     Assert.Contains(Enumerable.Range(0, page.Width), x => Enumerable.Range(top, 40).Any(y => page.GetPixel(x, y).R < 128));
                 }
+
+                // The preview draws them too.
+                var preview = EditorModels.ModelOf<PreviewAreaPresentationModel>(editor.MainWindow.PreviewArea);
+                Assert.NotEmpty(preview.PreviewLineDraws_mm);
+                Assert.Contains(preview.PreviewTextDraws_mm, text => text.TextData == "HEADER");
             }
         }
     }
