@@ -1,15 +1,17 @@
 using System.Drawing;
 using System.Linq;
 
+using GALNENIA.Utility;
 using GALNENIA.ViewModel.Areas;
 using galnenia.view_model;
+using PrinterDevice;
 using Xunit;
 
 namespace Tests.GALNENIA
 {
     /// <summary>
-    /// The print settings driven through their links as the views drive them, with a printer made
-    /// current (its capabilities as it answers them). No string table is installed, so each name
+    /// The print settings driven through their links as the views drive them, with a printer
+    /// stand-in registered and current (its capabilities as it answers them). No string table is installed, so each name
     /// shown is its TELLARIO key.
     /// </summary>
     [Collection("GALNENIA presentation models")]
@@ -32,21 +34,22 @@ namespace Tests.GALNENIA
             "Media." + Medium + "PLAINPAPER.PrintQualities=" + Quality + "FAST," + Quality + "NORMAL",
         };
 
-        /// <summary>Makes a printer current as the printers' selection does, and takes up its paper information.</summary>
-        private static PrintSettingsAreaPresentationModelLink MakePrinterCurrent(EditorModels editor)
+        /// <summary>Registers a printer stand-in that answers these capabilities by its address; it becomes current.</summary>
+        private static PrintSettingsAreaPresentationModelLink MakePrinterCurrent(EditorModels editor, Printer printer)
         {
             EditorModels.ModelOf<ApplicationPresentationModel>(editor.App).Environment.CurrentUnitType = EnvironmentPresentationModel.UnitMillimeter;
-            editor.MainWindowModel.CurrentPrinter = new PrinterInfoPresentationModel { Capabilities = new PrinterCapabilities(Capabilities) };
-            editor.MainWindow.UpdatePaperInfo();
+            PreferencesUtils.SetValue("Printers.Port", printer.Port);
+            PrinterTests.RegisterByAddress(editor);
             return editor.MainWindow.BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel;
         }
 
         [Fact]
         public void TheListsAreThePrintersAndABinNarrowsTheMediaAndAMediumTheSizes()
         {
+            using (var printer = new Printer(0, Capabilities))
             using (var editor = new EditorModels())
             {
-                var area = MakePrinterCurrent(editor);
+                var area = MakePrinterCurrent(editor, printer);
                 Assert.Equal(new[] { Bin + "CUTPAPER", Bin + "MANUAL" }, area.InputBins.Select(b => b.Name));
                 Assert.Equal(new[] { Medium + "PLAINPAPER", Medium + "PHOTOPAPER", Medium + "FINEARTPAPER" }, area.MediaTypeItems.Select(m => m.Name));
                 Assert.Equal(new[] { Size + "ISO_A4", Size + "LETTER", Size + "4X6", Size + "A4_MARGIN_25" }, area.PaperSizeItems.Select(p => p.DisplayName));
@@ -70,9 +73,10 @@ namespace Tests.GALNENIA
         [Fact]
         public void AChangeOfPaperOrBorderlessChangesTheDocumentsPage()
         {
+            using (var printer = new Printer(0, Capabilities))
             using (var editor = new EditorModels())
             {
-                var area = MakePrinterCurrent(editor);
+                var area = MakePrinterCurrent(editor, printer);
                 area.CurrentPaperSize = area.PaperSizeItems.First(p => p.Id == Size + "LETTER");
                 area.SelectedPaperSize();
                 Assert.Equal(new Size(21590, 27940), editor.Document.PaperSize_100mm);
@@ -94,9 +98,10 @@ namespace Tests.GALNENIA
         [Fact]
         public void ACustomPaperSizeIsAddedEditedAndRemovedAndBadInputIsRefused()
         {
+            using (var printer = new Printer(0, Capabilities))
             using (var editor = new EditorModels())
             {
-                var area = MakePrinterCurrent(editor);
+                var area = MakePrinterCurrent(editor, printer);
                 area.OpenPaperSizeSettingWindow();
                 var window = area.PaperSizeSettingWindow;
                 window.WindowLoaded();
@@ -140,7 +145,7 @@ namespace Tests.GALNENIA
 
                 // The custom sizes last between runs; the page follows the one chosen.
                 editor.Restart();
-                area = MakePrinterCurrent(editor);
+                area = MakePrinterCurrent(editor, printer);
                 area.CurrentPaperSize = area.PaperSizeItems.Single(p => p.IsCustom);
                 area.SelectedPaperSize();
                 Assert.Equal(new Size(10000, 40000), editor.Document.PaperSize_100mm);
@@ -159,9 +164,10 @@ namespace Tests.GALNENIA
         [Fact]
         public void TheWindowsChoicesReachTheSettingsAndThePrint()
         {
+            using (var printer = new Printer(0, Capabilities))
             using (var editor = new EditorModels())
             {
-                var area = MakePrinterCurrent(editor);
+                var area = MakePrinterCurrent(editor, printer);
                 area.OpenSelectMediaTypeWindow();
                 var media = area.SelectMediaTypeWindow;
                 media.WindowLoaded();
