@@ -182,13 +182,8 @@ namespace galnenia.view_model
             }
         }
 
-        public bool IsContinuous
-        {
-            get { return continuous_ > 0; }
-        }
-
         /// <summary>Keeps a snapshot of the document before a change, unless a continuous change has one.</summary>
-        public void KeepUndo()
+        private void KeepUndo()
         {
             if (continuous_ > 0)
             {
