@@ -91,6 +91,11 @@ namespace Tests.GALNENIA
                 var toolBar = editor.MainWindow.ToolBarArea;
                 Assert.Equal(8, toolBar.ZoomPresetItems.Count);
 
+                // The size that the view reports (as its view model hands it a rectangle of its own) is fitted at once.
+                preview.DisplayArea_gunit = new RectDoublePresentationModelLink { Width = 1000, Height = 500 };
+                Assert.Equal(1000, preview.DrawArea_gunit.Width, 3);
+                Assert.Equal(500, preview.DrawArea_gunit.Height, 3);
+
                 editor.MainWindow.SetZoomPreset100();
                 Assert.Equal(96.0 / 2540, preview.Affine_MtoV.M11, 9);
                 Assert.Equal(3, toolBar.CurrentZoomPresetID);

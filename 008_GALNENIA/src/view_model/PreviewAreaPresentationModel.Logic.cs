@@ -58,10 +58,17 @@ namespace galnenia.view_model
             set { Set(ref backgroundColor_, value, backgroundColorChangedCallback_); }
         }
 
+        /// <summary>The view's size, which the view reports as it changes: the preview is drawn anew to fit it.</summary>
         public RectDoublePresentationModel DisplayArea_gunit
         {
             get { return displayArea_gunit_; }
-            set { Set(ref displayArea_gunit_, value, displayArea_gunitChangedCallback_); }
+            set
+            {
+                if (Set(ref displayArea_gunit_, value, displayArea_gunitChangedCallback_))
+                {
+                    Redraw();
+                }
+            }
         }
 
         public RectDoublePresentationModel DrawArea_gunit

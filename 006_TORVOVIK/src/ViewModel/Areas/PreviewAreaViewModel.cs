@@ -32,6 +32,12 @@ namespace TORVOVIK.ViewModel.Areas
         /// <summary>垂直スクロールバー表示状態変数</summary>
         private bool isVerticalScrollBarVisible_ = false;
 
+        /// <summary>ドラッグ中コマンド</summary>
+        private TORVOVIK.View.Interactions.Commands.RelayCommand draggingOverCommand_ = null;
+
+        /// <summary>ドロップ処理採用コマンド</summary>
+        private TORVOVIK.View.Interactions.Commands.RelayCommand acceptDropCommand_ = null;
+
         #region コンストラクタ・デストラクタ
 
         /// <summary>コンストラクタ</summary>
@@ -47,6 +53,19 @@ namespace TORVOVIK.ViewModel.Areas
             // まだ破棄していない場合
             if (!isDisposed_)
             {
+                if (disposing)
+                {
+                    if (draggingOverCommand_ != null)
+                    {
+                        draggingOverCommand_.Dispose();
+                        draggingOverCommand_ = null;
+                    }
+                    if (acceptDropCommand_ != null)
+                    {
+                        acceptDropCommand_.Dispose();
+                        acceptDropCommand_ = null;
+                    }
+                }
                 // 破棄済み設定
                 isDisposed_ = true;
             }
@@ -376,6 +395,28 @@ namespace TORVOVIK.ViewModel.Areas
         {
             TORVOVIK.Utility.EventUtiity.OnNotifyMouseEvent(sender, e, MouseEnter);
             return;
+        }
+
+        /// <summary>ドラッグ中コマンド: the preview's drop behaviour hands it the drag's data, and the model answers with the effect</summary>
+        public TORVOVIK.View.Interactions.Commands.RelayCommand DraggingOverCommand
+        {
+            get
+            {
+                return draggingOverCommand_ ??
+                    (draggingOverCommand_ = new TORVOVIK.View.Interactions.Commands.RelayCommand(
+                        param => DraggingOver((DragEventDataViewModel)param)));
+            }
+        }
+
+        /// <summary>ドロップ処理採用コマンド: a thumbnail dropped on a slot fills it, files dropped are opened</summary>
+        public TORVOVIK.View.Interactions.Commands.RelayCommand AcceptDropCommand
+        {
+            get
+            {
+                return acceptDropCommand_ ??
+                    (acceptDropCommand_ = new TORVOVIK.View.Interactions.Commands.RelayCommand(
+                        param => AcceptDrop((DragEventDataViewModel)param)));
+            }
         }
 
         /// <summary>スクロールイベントハンドラ</summary>
