@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 
 using GALNENIA.Common;
 using GALNENIA.ViewModel;
@@ -21,13 +22,15 @@ namespace Tests.GALNENIA
     /// Constructed callback wraps the new model in that link (as each view model's constructor
     /// does), every Changed callback is counted, the root link is made and the main window opened.
     /// The view's file dialogs and message box are answered here; the preferences are kept in a
-    /// file of the test's own folder, which <see cref="Restart"/> keeps.
+    /// file of the test's own folder, which <see cref="Restart"/> keeps. A window that a view opens
+    /// modally is played by <see cref="ShowModally{T}"/>.
     /// </summary>
     public sealed class EditorModels : IDisposable
     {
         private static readonly List<Delegate> rooted_ = new List<Delegate>();
         private static readonly List<IntPtr> handles_ = new List<IntPtr>();
         private static readonly Dictionary<string, int> fired_ = new Dictionary<string, int>();
+        private static readonly Dictionary<string, Action<ObjectPresentationModelLink>> views_ = new Dictionary<string, Action<ObjectPresentationModelLink>>();
         private static EditorModels current_;
 
         private readonly string previousPreferences_;
@@ -87,6 +90,19 @@ namespace Tests.GALNENIA
                 int count;
                 return fired_.TryGetValue(name, out count) ? count : 0;
             }
+        }
+
+        /// <summary>
+        /// Plays the view that opens the window of a property ("Link.Property", for example
+        /// "MainWindowPresentationModelLink.PrintConfirmWindow") modally, as its OpenWindowBehavior
+        /// does: in the property's Changed, <paramref name="view"/> gets the window's link as the
+        /// window's view model would find it then, and the callback returns only once the window's
+        /// model has ended or closed, running meanwhile what the models post to the UI thread
+        /// (a <see cref="UiQueue"/>). A window that never closes fails the test.
+        /// </summary>
+        public void ShowModally<T>(string property, Action<T> view) where T : ObjectPresentationModelLink
+        {
+            views_[property] = link => view((T)link);
         }
 
         /// <summary>Writes an image file of one colour into the test's folder.</summary>
@@ -169,6 +185,7 @@ namespace Tests.GALNENIA
             {
                 fired_.Clear();
             }
+            views_.Clear();
             if (rooted_.Count > 0)
             {
                 return;
@@ -202,6 +219,7 @@ namespace Tests.GALNENIA
                     else
                     {
                         var name = type.Name + "." + install.Name.Substring("Install".Length).Replace("ChangedDelegate", string.Empty).Replace("Delegate", string.Empty);
+                        var property = type.GetProperty(install.Name.Substring("Install".Length).Replace("ChangedDelegate", string.Empty));
                         callback = data =>
                         {
                             lock (fired_)
@@ -209,6 +227,11 @@ namespace Tests.GALNENIA
                                 int count;
                                 fired_.TryGetValue(name, out count);
                                 fired_[name] = count + 1;
+                            }
+                            Action<ObjectPresentationModelLink> view;
+                            if (views_.TryGetValue(name, out view))
+                            {
+                                ShowWindow(view, property.GetValue(ReferencesHandle.GetSecond(data)) as ObjectPresentationModelLink);
                             }
                         };
                     }
@@ -230,6 +253,30 @@ namespace Tests.GALNENIA
                 MessageBoxPresentationModelLink.PresentationModelShowDelegate show = ShowMessageBox;
                 rooted_.Add(show);
                 Services.messageBoxShowCallback_ = Marshal.GetFunctionPointerForDelegate(show);
+            }
+        }
+
+        private static void ShowWindow(Action<ObjectPresentationModelLink> view, ObjectPresentationModelLink window)
+        {
+            if (window == null)
+            {
+                return;
+            }
+            view(window);
+            var waited = System.Diagnostics.Stopwatch.StartNew();
+            WindowPresentationModel model;
+            while ((model = ModelOf<WindowPresentationModel>(window)) != null && !model.IsClosed)
+            {
+                if (waited.Elapsed > TimeSpan.FromSeconds(10))
+                {
+                    throw new TimeoutException(window.GetType().Name + " was never closed.");
+                }
+                var queue = Context.UiContext as UiQueue;
+                if (queue != null)
+                {
+                    queue.Run();
+                }
+                Thread.Sleep(10);
             }
         }
 
@@ -267,6 +314,36 @@ namespace Tests.GALNENIA
             }
             editor.Messages.Add(new string(title) + ": " + new string(message));
             return editor.MessageAnswer == MessageBox.Result.None ? defaultResult : editor.MessageAnswer;
+        }
+    }
+
+    /// <summary>The UI thread's context, as the main window's view sets it: work posted to it waits for <see cref="Run"/>.</summary>
+    public sealed class UiQueue : SynchronizationContext, IDisposable
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<Action> posted_ = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+        public UiQueue()
+        {
+            Context.UiContext = this;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            posted_.Enqueue(() => d(state));
+        }
+
+        public void Run()
+        {
+            Action work;
+            while (posted_.TryDequeue(out work))
+            {
+                work();
+            }
+        }
+
+        public void Dispose()
+        {
+            Context.UiContext = null;
         }
     }
 }

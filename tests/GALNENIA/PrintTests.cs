@@ -1,11 +1,10 @@
 using System;
-using System.Collections.Concurrent;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
 
-using GALNENIA.Common;
+using GALNENIA.ViewModel.Windows;
 using GALNENIA.Utility;
 using galnenia.view_model;
 using pjm;
@@ -55,18 +54,32 @@ namespace Tests.GALNENIA
             editor_.OpenImages(editor_.WriteImage("red.png", 60, 40, Color.Red), editor_.WriteImage("blue.png", 40, 60, Color.Blue));
             Assert.Equal(2, editor_.Document.Pages.Count);
 
+            // The views open the confirm and progress windows modally: the print runs from
+            // StartPrint to the job handed over while they are open.
+            string[] items = null;
+            string rollPaperWarning = "none read";
+            uint pageCount = 0;
+            var started = false;
+            JobManagerUtility.StartJobManager = () => started = true;
+            editor_.ShowModally<PrintConfirmWindowPresentationModelLink>("MainWindowPresentationModelLink.PrintConfirmWindow", confirm =>
+            {
+                items = confirm.PrintInfoItems.ToArray();
+                rollPaperWarning = confirm.RollPaperWarningMessage;
+                confirm.Ok();
+            });
+            editor_.ShowModally<PrintProgressWindowPresentationModelLink>("MainWindowPresentationModelLink.PrintProgressWindow", progress => pageCount = progress.MaxPageNumber);
             editor_.MainWindow.StartPrint();
-            var confirm = editor_.MainWindow.PrintConfirmWindow;
-            Assert.Contains("IDS_PRINT_STRING_PRINTER: Studio", confirm.PrintInfoItems);
-            Assert.Contains("IDS_PRINT_STRING_PAGES: 2", confirm.PrintInfoItems);
-            Assert.Null(confirm.RollPaperWarningMessage);
-            confirm.Ok();
-            Assert.Null(editor_.MainWindow.PrintConfirmWindow);
-            Assert.Equal(2u, editor_.MainWindow.PrintProgressWindow.MaxPageNumber);
-            FinishPrint();
+            JobManagerUtility.StartJobManager = null;
+            Assert.Contains("IDS_PRINT_STRING_PRINTER: Studio", items);
+            Assert.Contains("IDS_PRINT_STRING_PAGES: 2", items);
+            Assert.Null(rollPaperWarning);
+            Assert.Equal(2u, pageCount);
             Assert.Null(editor_.MainWindow.PrintProgressWindow);
+            Assert.True(started);
             Assert.Equal(2, editor_.Fired("PrintProgressWindowPresentationModelLink.CurrentPageNumber"));
-            Assert.Equal(0, FavoriteEntry.Load(FavoriteEntry.PrintHistoryKey).Single().Result);
+            var history = FavoriteEntry.Load(FavoriteEntry.PrintHistoryKey).Single();
+            Assert.Equal(0, history.Result);
+            Assert.Equal("red.png", history.ImageFileName);
 
             var job = File.ReadAllLines(Directory.GetFiles(jobs_, "*.job").Single());
             Assert.Contains("PortName=127.0.0.1:" + printer_.Port, job);
@@ -179,36 +192,6 @@ namespace Tests.GALNENIA
                 return !editor_.App.TaskState;
             });
             ui_.Run();
-        }
-
-        /// <summary>The UI thread's context, as the main window's view sets it: work posted to it waits for <see cref="Run"/>.</summary>
-        private sealed class UiQueue : SynchronizationContext, IDisposable
-        {
-            private readonly ConcurrentQueue<Action> posted_ = new ConcurrentQueue<Action>();
-
-            public UiQueue()
-            {
-                Context.UiContext = this;
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                posted_.Enqueue(() => d(state));
-            }
-
-            public void Run()
-            {
-                Action work;
-                while (posted_.TryDequeue(out work))
-                {
-                    work();
-                }
-            }
-
-            public void Dispose()
-            {
-                Context.UiContext = null;
-            }
         }
     }
 }

@@ -46,9 +46,9 @@ namespace galnenia.view_model
                 PrintDocument();
                 return;
             }
-            OpenPrintConfirmWindow();
+            // The window is filled before it is handed to PrintConfirmWindow, whose view opens it modally.
             var print = basicSettingsPanelUserControlViewModel_.PrintSettingsAreaViewModel;
-            var confirm = printConfirmWindow_;
+            var confirm = Construct(new PrintConfirmWindowPresentationModel());
             confirm.PrintInfoItems = new List<string>
             {
                 InfoLine("IDS_PRINT_STRING_PRINTER", currentPrinter_.DisplayName),
@@ -60,6 +60,7 @@ namespace galnenia.view_model
             };
             confirm.CrpWarningMessage = print.UsingCRPState == 1 ? Services.GetString("IDS_MAIN_CRP_DESCRIPTION") : null;
             confirm.RollPaperWarningMessage = print.IsRollPaper ? Services.GetString("IDS_SPECIFY_ROLLPAPER_DIALOG_DESCRIPTION") : null;
+            PrintConfirmWindow = confirm;
         }
 
         private static string InfoLine(string captionKey, string value)
@@ -82,13 +83,16 @@ namespace galnenia.view_model
             var dpi = basicSettingsPanelUserControlViewModel_.PrintSettingsAreaViewModel.Resolution_dpi;
             var pages = document.Pages.Select(page => (Func<Bitmap>)(() => PageRenderer.RenderPage(document, page, dpi))).ToList();
             var first = document.Pages.SelectMany(p => p.Slots).Select(document.ImageOf).First(image => image != null);
-            OpenPrintProgressWindow();
-            PrintPages(printProgressWindow_, pages, first.FileName, first.Path, ClosePrintProgressWindow);
+            // The print starts before its progress window is handed over: the view opens it modally,
+            // and it closes itself when the job is handed over, fails or is stopped.
+            var progress = Construct(new PrintProgressWindowPresentationModel());
+            PrintPages(progress, pages, first.FileName, first.FileName, ClosePrintProgressWindow);
+            PrintProgressWindow = progress;
         }
 
         /// <summary>
         /// Prints pages with the current printer (there must be one), copies and print settings,
-        /// shown in an open print progress window: each page is made by its function on a worker
+        /// shown in a print progress window that is handed to its owner's property afterwards: each page is made by its function on a worker
         /// thread (a bitmap of the paper at <see cref="PrintSettingsAreaPresentationModel.Resolution_dpi"/>,
         /// disposed once written) and the job goes to the job manager; <paramref name="closeProgress"/>
         /// closes the progress window through its owner when the job is handed over, fails or is

@@ -26,9 +26,10 @@ namespace galnenia.view_model
             var images = PatternImageDraws_mm.Select(d => Tuple.Create(RectOf(d.DstRect), d.ImageData)).ToList();
             var texts = PatternTextDraws_mm.Select(t => Tuple.Create(RectOf(t.DstRect), t.TextData, t.FontSize)).ToList();
             var image = window.ColorImage;
-            OpenPrintProgressWindow();
-            window.PrintPages(PrintProgressWindow, new List<Func<Bitmap>> { () => RenderSheet(paper, dpi, images, texts) },
+            var progress = Construct(new PrintProgressWindowPresentationModel());
+            window.PrintPages(progress, new List<Func<Bitmap>> { () => RenderSheet(paper, dpi, images, texts) },
                 Services.GetString("IDS_PATTERNPRINT_PATTERNPRINT"), image == null ? null : image.FileName, ClosePrintProgressWindow);
+            PrintProgressWindow = progress;
         }
 
         private static RectangleF RectOf(RectDoublePresentationModel rect)
