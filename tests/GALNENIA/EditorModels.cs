@@ -264,8 +264,8 @@ namespace Tests.GALNENIA
             }
             view(window);
             var waited = System.Diagnostics.Stopwatch.StartNew();
-            WindowPresentationModel model;
-            while ((model = ModelOf<WindowPresentationModel>(window)) != null && !model.IsClosed)
+            ObjectPresentationModel model;
+            while ((model = ModelOf<ObjectPresentationModel>(window)) != null && !(model is WindowPresentationModel && ((WindowPresentationModel)model).IsClosed))
             {
                 if (waited.Elapsed > TimeSpan.FromSeconds(10))
                 {
