@@ -50,6 +50,8 @@ namespace Tests.GALNENIA
                 var items = editor.MainWindow.ThumbnailArea.ArrangedThumbnailItems;
                 Assert.Equal(new[] { true, false }, items.Select(i => i.IsShown));
                 Assert.NotNull(EditorModels.ModelOf<ThumbnailItemPresentationModel>(items[0]).DisplayThumbnail);
+                // Each thumbnail is filled once it is announced: its values reach its view model through their Changed.
+                Assert.Equal(2, editor.Fired("ThumbnailItemPresentationModelLink.DisplayThumbnail"));
                 Assert.Equal(new[] { "a.png", "b.jpg" }, PageImages(editor));
                 Assert.Equal(2u, editor.MainWindow.ToolBarArea.TotalPageCount);
                 Assert.Equal(1u, editor.MainWindow.ToolBarArea.CurrentPageNum);

@@ -6,6 +6,7 @@ using System.Linq;
 using GALNENIA.Utility;
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
 using galnenia.view_model;
 using Xunit;
 
@@ -71,6 +72,8 @@ namespace Tests.GALNENIA
                 Assert.Equal(new RectangleF(slot.Rect_100mm.X, slot.Rect_100mm.Y, slot.Rect_100mm.Width, slot.Rect_100mm.Height),
                     new RectangleF((float)draw.DstRect.Left, (float)draw.DstRect.Top, (float)draw.DstRect.Width, (float)draw.DstRect.Height));
                 Assert.IsType<Bitmap>(EditorModels.ModelOf<PreviewImageDrawPresentationModel>(draw).ImageData);
+                // The image reaches the draw's view model through its Changed, where the view model makes what it shows.
+                Assert.NotEqual(0, editor.Fired("PreviewImageDrawPresentationModelLink.ImageData"));
                 draw.UpdateInformationDisplayItems();
                 Assert.Equal("a.png", draw.InformationDisplayItems[0].Content);
 
@@ -207,6 +210,8 @@ namespace Tests.GALNENIA
                 preview.MouseClick(Mouse(ToView(preview, 100, 100), left: false, right: true));
                 Assert.True(menu.IsShow);
                 Assert.Contains(menu.MenuList, i => i.Type == MenuItemPresentationModel.TypeCreateImageSlot);
+                // Each item's type (TypeCreateImageSlot, 0, too) reaches its view model through its Changed, where its caption is made.
+                Assert.Equal(menu.MenuList.Count, editor.Fired("MenuItemPresentationModelLink.Type"));
 
                 preview.MouseClick(Mouse(Centre(preview, slot.Rect_100mm), left: false, right: true));
                 Assert.True(slot.IsSelected);
@@ -228,18 +233,28 @@ namespace Tests.GALNENIA
                 var floating = preview.MenuController.LeftClickMenu;
                 Assert.True(floating.IsVisible && floating.CanTrim);
 
+                int rectDraws = 0, imageDatas = 0;
+                bool enabledClear = true, enabledClearAfterDrag = false;
+                editor.ShowModally<TrimSettingWindowPresentationModelLink>("PreviewFloatingMenuPresentationModelLink.TrimSettingWindow", trim =>
+                {
+                    rectDraws = trim.TrimRectDraws_gunit.Count;
+                    imageDatas = editor.Fired("ImageDrawPresentationModelLink.ImageData");
+                    enabledClear = trim.IsEnableClear;
+                    // The image lies at the transform's offset, 400 x 300 view units; its top left handle is dragged a quarter in.
+                    var corner = new System.Windows.Point(trim.AffineTransform.OffsetX, trim.AffineTransform.OffsetY);
+                    trim.MouseDown(Mouse(corner));
+                    trim.MouseDrag(Mouse(new System.Windows.Point(corner.X + 100, corner.Y + 75)));
+                    trim.MouseUp(Mouse(corner, left: false));
+                    enabledClearAfterDrag = trim.IsEnableClear;
+                    trim.Ok();
+                });
                 floating.Trim();
-                var trim = floating.TrimSettingWindow;
-                Assert.Equal(9, trim.TrimRectDraws_gunit.Count);
-                Assert.False(trim.IsEnableClear);
-                // The image lies at the transform's offset, 400 x 300 view units; its top left handle is dragged a quarter in.
-                var corner = new System.Windows.Point(trim.AffineTransform.OffsetX, trim.AffineTransform.OffsetY);
-                trim.MouseDown(Mouse(corner));
-                trim.MouseDrag(Mouse(new System.Windows.Point(corner.X + 100, corner.Y + 75)));
-                trim.MouseUp(Mouse(corner, left: false));
-                Assert.True(trim.IsEnableClear);
-                trim.Ok();
 
+                // The window opened with its image, which reached the image draw's view model through its Changed.
+                Assert.Equal(9, rectDraws);
+                Assert.Equal(1, imageDatas);
+                Assert.False(enabledClear);
+                Assert.True(enabledClearAfterDrag);
                 Assert.Null(floating.TrimSettingWindow);
                 Assert.Equal(new RectangleF(0.25f, 0.25f, 0.75f, 0.75f), slot.Trim);
                 editor.Document.Undo();

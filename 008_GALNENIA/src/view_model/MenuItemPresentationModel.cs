@@ -34,7 +34,8 @@ namespace galnenia.view_model
         public const int TypeLayoutAlignmentHCenter = 15;
         public const int TypeLayoutAlignmentVCenter = 16;
 
-        private int type_;
+        /// <summary>No type until the item is filled, so every type (TypeCreateImageSlot is 0 too) fires TypeChanged, where the view model makes the caption.</summary>
+        private int type_ = -1;
         private System.Collections.Generic.List<MenuItemPresentationModel> children_ = new System.Collections.Generic.List<MenuItemPresentationModel>();
         private bool isEnabled_ = true;
         private bool isVisibility_ = true;

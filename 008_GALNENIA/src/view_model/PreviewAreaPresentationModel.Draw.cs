@@ -59,10 +59,10 @@ namespace galnenia.view_model
         /// <summary>Takes up the document: the zoom presets, the background, the first draw, and a new draw after each change.</summary>
         internal void Start(LayoutDocument document)
         {
-            var background = new RgbaColorPresentationModel();
+            var background = Construct(new RgbaColorPresentationModel());
             PreviewDrawing.SetColor(background, PreviewBackgroundColor);
             var old = BackgroundColor;
-            BackgroundColor = Construct(background);
+            BackgroundColor = background;
             Release(old);
             ShowZoomPresets();
             document.Changed += Redraw;
@@ -91,18 +91,18 @@ namespace galnenia.view_model
             MenuController.LeftClickMenu.Show(document, single, displayWidth, displayHeight);
             InformationArea.Show(document, single);
 
-            var affine = new AffineTransformPresentationModel();
+            var affine = Construct(new AffineTransformPresentationModel());
             affine.M11 = scale_;
             affine.M22 = scale_;
             affine.OffsetX = offsetX_;
             affine.OffsetY = offsetY_;
             var oldAffine = Affine_MtoV;
-            Affine_MtoV = Construct(affine);
+            Affine_MtoV = affine;
             Release(oldAffine);
-            var drawArea = new RectDoublePresentationModel();
+            var drawArea = Construct(new RectDoublePresentationModel());
             PreviewDrawing.SetRect(drawArea, new RectangleF(0, 0, (float)(paper.Width * scale_ + 2 * offsetX_), (float)(paper.Height * scale_ + 2 * offsetY_)));
             var oldDrawArea = DrawArea_gunit;
-            DrawArea_gunit = Construct(drawArea);
+            DrawArea_gunit = drawArea;
             Release(oldDrawArea);
 
             var rects = new List<PreviewRectDrawPresentationModel>();
@@ -139,7 +139,7 @@ namespace galnenia.view_model
                 {
                     foreach (var centre in PreviewDrawing.HandleCentres(ToView(single.Rect_100mm)))
                     {
-                        handles.Add(Construct(PreviewDrawing.RectDraw(PreviewDrawing.HandleRect(centre), Color.White, SelectionColor, 1, ZIndexSelection + 1)));
+                        handles.Add(PreviewDrawing.RectDraw(Construct, PreviewDrawing.HandleRect(centre), Color.White, SelectionColor, 1, ZIndexSelection + 1));
                     }
                 }
                 AddPageExtras(document, page, lines, texts);
@@ -188,13 +188,13 @@ namespace galnenia.view_model
 
         private PreviewRectDrawPresentationModel RectDraw(RectangleF rect_100mm, Color fill, Color stroke, uint thickness, int zIndex)
         {
-            var draw = new PreviewRectDrawPresentationModel();
+            var draw = Construct(new PreviewRectDrawPresentationModel());
             PreviewDrawing.SetRect(draw.DstRect, rect_100mm);
             PreviewDrawing.SetColor(draw.Fill, fill);
             PreviewDrawing.SetColor(draw.Stroke, stroke);
             draw.StrokeThickness = thickness;
             draw.ZIndex = zIndex;
-            return Construct(draw);
+            return draw;
         }
 
         /// <summary>A slot's image as it prints (trimmed, turned, its frame and colour applied), drawn from its thumbnail.</summary>
@@ -203,16 +203,17 @@ namespace galnenia.view_model
             double longer = Math.Max(slot.Rect_100mm.Width, slot.Rect_100mm.Height);
             double scale = longer > 0 ? Math.Min(scale_, MaxSlotBitmapSize / longer) : scale_;
             var bitmap = PageRenderer.RenderSlot(document, slot, image.Thumbnail, scale, applyColor);
-            var draw = new PreviewImageDrawPresentationModel();
+            var draw = Construct(new PreviewImageDrawPresentationModel());
             draw.Document = document;
             draw.Slot = slot;
-            draw.ImageData = bitmap;
             PreviewDrawing.SetRect(draw.DstRect, slot.Rect_100mm);
             draw.SrcRect.Width = bitmap.Width;
             draw.SrcRect.Height = bitmap.Height;
             draw.Alpha = 255;
             draw.ZIndex = zIndex;
-            return Construct(draw);
+            // Last: its view model makes the image it shows from it, cut to SrcRect.
+            draw.ImageData = bitmap;
+            return draw;
         }
     }
 }

@@ -76,10 +76,11 @@ namespace galnenia.view_model
             return new RectangleF(centre.X - half, centre.Y - half, 2 * half, 2 * half);
         }
 
-        /// <summary>A rectangle draw in view units, not yet constructed.</summary>
-        public static RectDrawDoublePresentationModel RectDraw(RectangleF rect_gunit, Color fill, Color stroke, uint thickness, int zIndex)
+        /// <summary>A rectangle draw in view units, made by <paramref name="construct"/> (its owner's Construct), then filled.</summary>
+        public static RectDrawDoublePresentationModel RectDraw(Func<RectDrawDoublePresentationModel, RectDrawDoublePresentationModel> construct,
+            RectangleF rect_gunit, Color fill, Color stroke, uint thickness, int zIndex)
         {
-            var draw = new RectDrawDoublePresentationModel();
+            var draw = construct(new RectDrawDoublePresentationModel());
             SetRect(draw.DstRect_gunit, rect_gunit);
             SetColor(draw.Fill, fill);
             SetColor(draw.Stroke, stroke);
@@ -168,10 +169,10 @@ namespace galnenia.view_model
             var items = new List<ItemContentPresentationModel>();
             foreach (var pair in SlotInformation(document, slot))
             {
-                var item = new ItemContentPresentationModel();
+                var item = construct(new ItemContentPresentationModel());
                 item.Item = pair.Key;
                 item.Content = pair.Value;
-                items.Add(construct(item));
+                items.Add(item);
             }
             return items;
         }

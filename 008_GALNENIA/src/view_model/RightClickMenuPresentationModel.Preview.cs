@@ -58,11 +58,11 @@ namespace galnenia.view_model
         /// <summary>An item; one with sub-items is enabled when one of them is.</summary>
         private MenuItemPresentationModel Item(int type, bool isEnabled, params MenuItemPresentationModel[] children)
         {
-            var item = new MenuItemPresentationModel();
+            var item = Construct(new MenuItemPresentationModel());
             item.Type = type;
             item.Children = new List<MenuItemPresentationModel>(children);
             item.IsEnabled = isEnabled || Array.Exists(children, c => c.IsEnabled);
-            items_.Add(Construct(item));
+            items_.Add(item);
             return item;
         }
 

@@ -31,9 +31,9 @@ namespace galnenia.view_model
                 ThumbnailItemPresentationModel item;
                 if (!itemsByImage_.TryGetValue(image.Id, out item))
                 {
-                    item = new ThumbnailItemPresentationModel();
+                    item = Construct(new ThumbnailItemPresentationModel());
                     item.Show(image);
-                    itemsByImage_[image.Id] = Construct(item);
+                    itemsByImage_[image.Id] = item;
                 }
                 item.IsShown = page != null && page.Slots.Any(s => s.ImageId == image.Id);
                 items.Add(item);

@@ -3,10 +3,12 @@ namespace galnenia.view_model
     /// <summary>A thumbnail of an opened image: its id, its thumbnail bitmap and its file name.</summary>
     public partial class ThumbnailItemPresentationModel
     {
-        /// <summary>Shows an image; called before the item is announced, so its view model reads all of it at once.</summary>
+        /// <summary>Shows an image; called once the item is announced, so each value reaches its view model through its Changed.</summary>
         internal void Show(DocumentImage image)
         {
-            ImageID = Construct(new ImageIDPresentationModel { Id = image.Id });
+            var id = Construct(new ImageIDPresentationModel());
+            id.Id = image.Id;
+            ImageID = id;
             DisplayThumbnail = image.Thumbnail;
             DisplayLabelContent = image.FileName;
             Width = (uint)image.Thumbnail.Width;

@@ -96,25 +96,25 @@ namespace galnenia.view_model
                 shown = PageRenderer.SlotImage(document_, whole, scaled, PreviewDrawing.IsOn("OtherSettings.IsReflectColorAdjustInPreview"));
             }
             imageSize_ = shown.Size;
-            var draw = new ImageDrawPresentationModel();
+            var draw = Construct(new ImageDrawPresentationModel());
             draw.ImageData = shown;
             draw.DstRect.Width = shown.Width;
             draw.DstRect.Height = shown.Height;
             draw.Alpha = 255;
             var oldDraw = ImageDraw_px;
-            ImageDraw_px = Construct(draw);
+            ImageDraw_px = draw;
             ReleaseImage(oldDraw);
 
-            var affine = new AffineTransformPresentationModel();
+            var affine = Construct(new AffineTransformPresentationModel());
             affine.OffsetX = ImageMargin_gunit;
             affine.OffsetY = ImageMargin_gunit;
             var oldAffine = AffineTransform;
-            AffineTransform = Construct(affine);
+            AffineTransform = affine;
             Release(oldAffine);
-            var drawArea = new RectDoublePresentationModel();
+            var drawArea = Construct(new RectDoublePresentationModel());
             PreviewDrawing.SetRect(drawArea, new RectangleF(0, 0, imageSize_.Width + 2 * ImageMargin_gunit, imageSize_.Height + 2 * ImageMargin_gunit));
             var oldDrawArea = DrawArea_gunit;
-            DrawArea_gunit = Construct(drawArea);
+            DrawArea_gunit = drawArea;
             Release(oldDrawArea);
             DrawTrim();
         }
@@ -180,10 +180,10 @@ namespace galnenia.view_model
             }
             var frame = Frame;
             var rects = new List<RectDrawDoublePresentationModel>();
-            rects.Add(Construct(PreviewDrawing.RectDraw(frame, Color.Transparent, FrameColor, 2, 1)));
+            rects.Add(PreviewDrawing.RectDraw(Construct, frame, Color.Transparent, FrameColor, 2, 1));
             foreach (var centre in PreviewDrawing.HandleCentres(frame))
             {
-                rects.Add(Construct(PreviewDrawing.RectDraw(PreviewDrawing.HandleRect(centre), Color.White, FrameColor, 1, 2)));
+                rects.Add(PreviewDrawing.RectDraw(Construct, PreviewDrawing.HandleRect(centre), Color.White, FrameColor, 1, 2));
             }
             var lines = new List<LineDrawDoublePresentationModel>();
             if (IsGuide)
@@ -207,7 +207,7 @@ namespace galnenia.view_model
 
         private LineDrawDoublePresentationModel GuideLine(PointF start, PointF end)
         {
-            var line = new LineDrawDoublePresentationModel();
+            var line = Construct(new LineDrawDoublePresentationModel());
             line.StartPoint_gunit.X = start.X;
             line.StartPoint_gunit.Y = start.Y;
             line.EndPoint_gunit.X = end.X;
@@ -215,7 +215,7 @@ namespace galnenia.view_model
             PreviewDrawing.SetColor(line.Stroke, Color.White);
             line.StrokeThickness = 1;
             line.ZIndex = 1;
-            return Construct(line);
+            return line;
         }
 
         private void Press(WinMouseEventData param)
