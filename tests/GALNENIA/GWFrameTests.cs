@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -6,6 +7,7 @@ using System.Linq;
 using GALNENIA.Utility;
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
 using galnenia.view_model;
 using Xunit;
 
@@ -119,30 +121,50 @@ namespace Tests.GALNENIA
             using (var editor = new EditorModels())
             {
                 var area = Start(editor, null);
-                area.OpenFrameSizeSettingWindow();
-                var window = area.FrameSizeSettingWindow;
-                window.Add();
-                var edit = window.FrameSizeEditWindow;
-                edit.Name = "Panorama";
-                edit.Width = "5";
-                edit.Height = "200";
-                edit.Ok();
-                Assert.Equal("IDS_CUSTOMFRAMESETTINGS: IDS_MESSAGE_WARNING_CUSTOMFRAMESETTING_LIMIT", editor.Messages.Single());
-                Assert.Empty(window.FrameSizes);
 
-                edit.Width = "600";
-                edit.Ok();
-                Assert.Null(window.FrameSizeEditWindow);
-                window.SelectedIndex = 0;
-                window.Edit();
-                edit = window.FrameSizeEditWindow;
-                Assert.Equal("600.0", edit.Width);
-                edit.UseInch = true;
-                Assert.Equal("23.62", edit.Width);
-                edit.Width = "30";
-                edit.Height = "8";
-                edit.Ok();
-                window.Commit();
+                // The views open the setting window and its edit window modally; each edit window
+                // shows, as it opens, the size edited in the unit in force and the limits.
+                var shown = new List<string>();
+                Action<GWFrameSizeEditWindowPresentationModelLink> type = null;
+                editor.ShowModally<GWFrameSizeEditWindowPresentationModelLink>("GWFrameSizeSettingWindowPresentationModelLink.FrameSizeEditWindow", edit =>
+                {
+                    shown.Add(string.Join("|", edit.Name, edit.Width, edit.Height, edit.Unit, edit.WidthRange));
+                    type(edit);
+                });
+                Action<GWFrameSizeSettingWindowPresentationModelLink> use = null;
+                editor.ShowModally<GWFrameSizeSettingWindowPresentationModelLink>("GWFrameSettingsAreaPresentationModelLink.FrameSizeSettingWindow", window => use(window));
+                int listedAfterRefusal = -1;
+                string inches = null;
+                use = window =>
+                {
+                    type = edit =>
+                    {
+                        edit.Name = "Panorama";
+                        edit.Width = "5";
+                        edit.Height = "200";
+                        edit.Ok();
+                        listedAfterRefusal = window.FrameSizes.Count;
+                        edit.Width = "600";
+                        edit.Ok();
+                    };
+                    window.Add();
+                    window.SelectedIndex = 0;
+                    type = edit =>
+                    {
+                        edit.UseInch = true;
+                        inches = edit.Width;
+                        edit.Width = "30";
+                        edit.Height = "8";
+                        edit.Ok();
+                    };
+                    window.Edit();
+                    window.Commit();
+                };
+                area.OpenFrameSizeSettingWindow();
+                Assert.Equal("IDS_CUSTOMFRAMESETTINGS: IDS_MESSAGE_WARNING_CUSTOMFRAMESETTING_LIMIT", editor.Messages.Single());
+                Assert.Equal(0, listedAfterRefusal);
+                Assert.Equal(new[] { "|||mm|50.0 - 1500.0 mm", "Panorama|600.0|200.0|mm|50.0 - 1500.0 mm" }, shown);
+                Assert.Equal("23.62", inches);
                 Assert.Null(area.FrameSizeSettingWindow);
 
                 // Kept in the preferences: a new start offers it after the presets.
@@ -153,11 +175,13 @@ namespace Tests.GALNENIA
                 Assert.Equal("Panorama", panorama.Name);
                 Assert.Equal(new Size(76200, 20320), EditorModels.ModelOf<GWFrameSizeInfoPresentationModel>(panorama).Size_100mm);
 
+                use = window =>
+                {
+                    window.SelectedIndex = 0;
+                    window.Remove();
+                    window.Commit();
+                };
                 area.OpenFrameSizeSettingWindow();
-                window = area.FrameSizeSettingWindow;
-                window.SelectedIndex = 0;
-                window.Remove();
-                window.Commit();
                 Assert.DoesNotContain(area.DisplayFrameSizes, s => s.IsSeparator || s.Name == "Panorama");
             }
         }
@@ -173,6 +197,9 @@ namespace Tests.GALNENIA
                 menu.OpenGwImageEditWindow();
                 var window = menu.GwImageEditWindow;
                 window.WindowLoaded();
+                // Its view model takes the transform and the image draw only through their Changed.
+                Assert.Equal(1, editor.Fired("GWImageEditWindowPresentationModelLink.AffineTransform"));
+                Assert.Equal(1, editor.Fired("GWImageEditWindowPresentationModelLink.ImageDraw_px"));
                 var image = window.ImageDraw_px.DstRect;
                 int centred = image.Left;
 

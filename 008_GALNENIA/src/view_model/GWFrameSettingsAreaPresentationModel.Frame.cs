@@ -58,15 +58,25 @@ namespace galnenia.view_model
                 SideEffect(GWSideEffect.White, "IDS_MAIN_FRAME_SIDE_EFFECT_WHITE"),
                 SideEffect(GWSideEffect.Black, "IDS_MAIN_FRAME_SIDE_EFFECT_BLACK"),
             };
-            var thicknesses = presetThicknesses_.Select(t => Construct(new GWFrameThicknessInfoPresentationModel { Thickness_100mm = t })).ToList();
-            thicknesses.Add(Construct(new GWFrameThicknessInfoPresentationModel { IsCustom = true, DisplayName = Services.GetString("IDS_MAIN_FRAME_THICKNESS_CUSTOM") }));
-            FrameThicknesses = thicknesses;
-            ImageSplits = Enumerable.Range(1, 3).Select(n => Construct(new GWImageSplitInfoPresentationModel
+            var thicknesses = presetThicknesses_.Select(t =>
             {
-                Panels = n,
-                IconName = "GWImageSplit" + n,
-                Name = Services.GetStringWithParams("IDS_IMAGE_SPLIT_NAME", new[] { n.ToString(CultureInfo.InvariantCulture) }),
-            })).ToList();
+                var thickness = Construct(new GWFrameThicknessInfoPresentationModel());
+                thickness.Thickness_100mm = t;
+                return thickness;
+            }).ToList();
+            var custom = Construct(new GWFrameThicknessInfoPresentationModel());
+            custom.IsCustom = true;
+            custom.DisplayName = Services.GetString("IDS_MAIN_FRAME_THICKNESS_CUSTOM");
+            thicknesses.Add(custom);
+            FrameThicknesses = thicknesses;
+            ImageSplits = Enumerable.Range(1, 3).Select(n =>
+            {
+                var split = Construct(new GWImageSplitInfoPresentationModel());
+                split.Panels = n;
+                split.IconName = "GWImageSplit" + n;
+                split.Name = Services.GetStringWithParams("IDS_IMAGE_SPLIT_NAME", new[] { n.ToString(CultureInfo.InvariantCulture) });
+                return split;
+            }).ToList();
             ShowFrameSizes();
             Show(() => ShowSettings(DefaultFrame()));
             GwFrameSettingsAreaVisibility = 0;
@@ -75,7 +85,10 @@ namespace galnenia.view_model
 
         private GWFrameSideEffectInfoPresentationModel SideEffect(GWSideEffect effect, string key)
         {
-            return Construct(new GWFrameSideEffectInfoPresentationModel { Effect = effect, Name = Services.GetString(key) });
+            var sideEffect = Construct(new GWFrameSideEffectInfoPresentationModel());
+            sideEffect.Effect = effect;
+            sideEffect.Name = Services.GetString(key);
+            return sideEffect;
         }
 
         /// <summary>The user's frame sizes kept in the preferences, in their order.</summary>
@@ -109,7 +122,9 @@ namespace galnenia.view_model
             var user = UserFrameSizes();
             if (user.Count > 0)
             {
-                sizes.Add(Construct(new GWFrameSizeInfoPresentationModel { IsSeparator = true }));
+                var separator = Construct(new GWFrameSizeInfoPresentationModel());
+                separator.IsSeparator = true;
+                sizes.Add(separator);
                 sizes.AddRange(user.Select(s => FrameSize(s.Key, s.Value, true)));
             }
             var old = DisplayFrameSizes;
@@ -126,7 +141,12 @@ namespace galnenia.view_model
 
         private GWFrameSizeInfoPresentationModel FrameSize(string name, Size size_100mm, bool isUser)
         {
-            return Construct(new GWFrameSizeInfoPresentationModel { Name = name, DisplayName = name, Size_100mm = size_100mm, IsUser = isUser });
+            var size = Construct(new GWFrameSizeInfoPresentationModel());
+            size.Name = name;
+            size.DisplayName = name;
+            size.Size_100mm = size_100mm;
+            size.IsUser = isUser;
+            return size;
         }
 
         private GWFrame DefaultFrame()

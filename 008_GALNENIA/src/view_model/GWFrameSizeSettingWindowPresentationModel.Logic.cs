@@ -17,13 +17,15 @@ namespace galnenia.view_model
         /// <summary>The window lists the user's frame sizes kept in the preferences.</summary>
         public GWFrameSizeSettingWindowPresentationModel()
         {
-            FrameSizes = GWFrameSettingsAreaPresentationModel.UserFrameSizes().Select(s => Construct(new GWFrameSizeInfoPresentationModel
+            FrameSizes = GWFrameSettingsAreaPresentationModel.UserFrameSizes().Select(s =>
             {
-                Name = s.Key,
-                DisplayName = s.Key,
-                Size_100mm = s.Value,
-                IsUser = true,
-            })).ToList();
+                var size = Construct(new GWFrameSizeInfoPresentationModel());
+                size.Name = s.Key;
+                size.DisplayName = s.Key;
+                size.Size_100mm = s.Value;
+                size.IsUser = true;
+                return size;
+            }).ToList();
         }
 
         public bool CanBeAspectRatioFixed
@@ -61,7 +63,6 @@ namespace galnenia.view_model
         {
             editing_ = null;
             OpenFrameSizeEditWindow();
-            FrameSizeEditWindow.Show(string.Empty, Size.Empty);
         }
 
         /// <summary>Opens the edit window for the selected frame size.</summary>
@@ -73,7 +74,6 @@ namespace galnenia.view_model
             }
             editing_ = FrameSizes[SelectedIndex];
             OpenFrameSizeEditWindow();
-            FrameSizeEditWindow.Show(editing_.Name, editing_.Size_100mm);
         }
 
         public void Remove()
@@ -102,7 +102,8 @@ namespace galnenia.view_model
         /// <summary>Puts a frame size that the edit window took in the list: in place of the one edited, or at its end.</summary>
         internal void Store(string name, Size size_100mm)
         {
-            var size = editing_ ?? Construct(new GWFrameSizeInfoPresentationModel { IsUser = true });
+            var size = editing_ ?? Construct(new GWFrameSizeInfoPresentationModel());
+            size.IsUser = true;
             size.Name = name;
             size.DisplayName = name;
             size.Size_100mm = size_100mm;
@@ -119,11 +120,17 @@ namespace galnenia.view_model
             ((GWFrameSettingsAreaPresentationModel)Parent).CloseFrameSizeSettingWindow();
         }
 
+        /// <summary>
+        /// Makes the edit window's model and shows in it the frame size edited (an empty one for a new size)
+        /// before FrameSizeEditWindow takes it: the view opens the window modally in FrameSizeEditWindowChanged.
+        /// </summary>
         public void OpenFrameSizeEditWindow()
         {
             if (frameSizeEditWindow_ == null || frameSizeEditWindow_.IsClosed)
             {
-                FrameSizeEditWindow = Construct(new GWFrameSizeEditWindowPresentationModel());
+                var window = Construct(new GWFrameSizeEditWindowPresentationModel());
+                window.Show(editing_ == null ? string.Empty : editing_.Name, editing_ == null ? Size.Empty : editing_.Size_100mm);
+                FrameSizeEditWindow = window;
             }
         }
 

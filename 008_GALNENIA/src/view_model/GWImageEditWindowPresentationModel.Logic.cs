@@ -32,9 +32,7 @@ namespace galnenia.view_model
 
         public GWImageEditWindowPresentationModel()
         {
-            AffineTransform = Construct(new AffineTransformPresentationModel());
             DisplayArea_gunit = Construct(new RectDoublePresentationModel());
-            ImageDraw_px = Construct(new ImageDrawPresentationModel());
         }
 
         public AffineTransformPresentationModel AffineTransform
@@ -157,11 +155,15 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Once the window is shown: the canvas of the selected slot (or of the current page) is
-        /// drawn, its print and face outlined, with the image where it lies.
+        /// drawn, its print and face outlined, with the image where it lies. The transform and the
+        /// image draw are made here, after the window's Construct, as its view model takes them only
+        /// through AffineTransformChanged and ImageDraw_pxChanged.
         /// </summary>
         public override void WindowLoaded()
         {
             base.WindowLoaded();
+            AffineTransform = Construct(new AffineTransformPresentationModel());
+            ImageDraw_px = Construct(new ImageDrawPresentationModel());
             document_ = MainWindowPresentationModel.Of(this).Document;
             slot_ = document_.SelectedSlots.FirstOrDefault(s => s.GWFrame != null)
                 ?? (document_.CurrentPage == null ? null : document_.CurrentPage.Slots.FirstOrDefault(s => s.GWFrame != null));
