@@ -3,6 +3,7 @@ using System.Linq;
 
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
+using GALNENIA.ViewModel.Windows;
 using galnenia.view_model;
 using Xunit;
 
@@ -106,14 +107,22 @@ namespace Tests.GALNENIA
             using (var editor = new EditorModels())
             {
                 Open(editor, 4);
+
+                // The view opens the window modally; its boxes show the counts (4 × 5 at first),
+                // which their texts take only through ColumnsChanged and RowsChanged.
+                string shown = null;
+                editor.ShowModally<IndexLayoutSettingsWindowPresentationModelLink>("LayoutSettingsAreaPresentationModelLink.IndexLayoutSettingsWindow", window =>
+                {
+                    shown = string.Format("{0} x {1}, fired {2} x {3}", window.Columns, window.Rows,
+                        editor.Fired("IndexLayoutSettingsWindowPresentationModelLink.Columns"), editor.Fired("IndexLayoutSettingsWindowPresentationModelLink.Rows"));
+                    window.Columns = 2;
+                    window.Rows = 2;
+                    window.Ok();
+                });
                 Select(editor, WinLayoutType.CREATE_INDEX_OPERATION, null);
                 var area = Area(editor);
+                Assert.Equal("4 x 5, fired 1 x 1", shown);
                 Assert.Equal((int)WinLayoutType.CUSTOMIZING_LAYOUT, area.CurrentLayoutTypeInfo.Type);
-                var window = area.IndexLayoutSettingsWindow;
-                window.Columns = 2;
-                window.Rows = 2;
-                window.Ok();
-
                 Assert.Null(area.IndexLayoutSettingsWindow);
                 Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
                 Assert.True(editor.Document.Pages[0].Slots.All(s => !s.IsEmpty));
@@ -134,7 +143,11 @@ namespace Tests.GALNENIA
                 window.RegisterLayout("Mine");
                 Assert.Equal(2, editor.Messages.Count(m => m.EndsWith("IDS_MESSAGE_INFO_LAYOUTTE_NEEDNAME")));
                 Assert.Equal(new[] { "Mine" }, window.EditingRegisterLayoutItems);
+                int typesFired = editor.Fired("LayoutTypeInfoPresentationModelLink.Type");
                 window.Ok();
+                // The list is made again; each item's view model names it from its type, which arrives through TypeChanged (custom's is the default).
+                var items = Area(editor).RegisteredLayoutTypeItems;
+                Assert.Equal(typesFired + items.Count(i => i.Type != (int)WinLayoutType.CUSTOMIZING_LAYOUT), editor.Fired("LayoutTypeInfoPresentationModelLink.Type"));
 
                 Select(editor, WinLayoutType.FIXED_LAYOUT, One);
                 Assert.Equal(4, editor.Document.Pages.Count);

@@ -15,8 +15,13 @@ namespace galnenia.view_model
         {
             columnsTitle_ = Services.GetString("IDS_MAIN_LAYOUT_PAGEGRID_COLUMNS");
             rowsTitle_ = Services.GetString("IDS_MAIN_LAYOUT_PAGEGRID_ROWS");
-            columns_ = PreferencesUtils.GetStringValue(ColumnsKey) == null ? 4 : PreferencesUtils.GetUintValue(ColumnsKey);
-            rows_ = PreferencesUtils.GetStringValue(RowsKey) == null ? 5 : PreferencesUtils.GetUintValue(RowsKey);
+        }
+
+        /// <summary>Shows the counts last used (4 × 5 at first), after Construct: the view model makes its boxes' texts in ColumnsChanged and RowsChanged.</summary>
+        internal void ShowCounts()
+        {
+            Columns = PreferencesUtils.GetStringValue(ColumnsKey) == null ? 4 : PreferencesUtils.GetUintValue(ColumnsKey);
+            Rows = PreferencesUtils.GetStringValue(RowsKey) == null ? 5 : PreferencesUtils.GetUintValue(RowsKey);
         }
 
         /// <summary>Lays the opened images out as an index (each count from 1 to <see cref="MaximumCount"/>), keeps the counts and closes.</summary>

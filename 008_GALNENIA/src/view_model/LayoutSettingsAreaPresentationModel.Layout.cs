@@ -54,8 +54,8 @@ namespace galnenia.view_model
             ImageSizeSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_IMAGESIZE"), unit_.Name);
             ImagePositionTypes = new List<PositionTypePresentationModel>
             {
-                Construct(new PositionTypePresentationModel { Id = PositionAndSize, Name = Services.GetString("IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_SIZE") }),
-                Construct(new PositionTypePresentationModel { Id = 1, Name = Services.GetString("IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_MARGIN") }),
+                PositionType(PositionAndSize, "IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_SIZE"),
+                PositionType(1, "IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_MARGIN"),
             };
             MarginAlignments = new List<MarginAlignmentPresentationModel>
             {
@@ -88,7 +88,20 @@ namespace galnenia.view_model
 
         private MarginAlignmentPresentationModel Alignment(int id, string key, bool left, bool top)
         {
-            return Construct(new MarginAlignmentPresentationModel { Id = id, Name = Services.GetString(key), IsEnableChangeImageRectLeft = left, IsEnableChangeImageRectTop = top });
+            var alignment = Construct(new MarginAlignmentPresentationModel());
+            alignment.Id = id;
+            alignment.Name = Services.GetString(key);
+            alignment.IsEnableChangeImageRectLeft = left;
+            alignment.IsEnableChangeImageRectTop = top;
+            return alignment;
+        }
+
+        private PositionTypePresentationModel PositionType(int id, string key)
+        {
+            var type = Construct(new PositionTypePresentationModel());
+            type.Id = id;
+            type.Name = Services.GetString(key);
+            return type;
         }
 
         /// <summary>
@@ -111,7 +124,9 @@ namespace galnenia.view_model
                 items.Add(Item(WinLayoutType.SEPARATOR, null));
                 foreach (var layout in group)
                 {
-                    var item = Construct(new LayoutTypeInfoPresentationModel { Type = (int)layout.Type, Name = layout.Name });
+                    var item = Construct(new LayoutTypeInfoPresentationModel());
+                    item.Type = (int)layout.Type;
+                    item.Name = layout.Name;
                     layoutOf_[item] = layout;
                     items.Add(item);
                 }
@@ -136,13 +151,13 @@ namespace galnenia.view_model
 
         private LayoutTypeInfoPresentationModel Item(WinLayoutType type, string key)
         {
-            return Construct(new LayoutTypeInfoPresentationModel
-            {
-                Type = (int)type,
-                Name = key == null ? string.Empty : Services.GetString(key),
-                IsSeparator = type == WinLayoutType.SEPARATOR,
-                IsOperation = type == WinLayoutType.CREATE_INDEX_OPERATION || type == WinLayoutType.SET_LAYOUT_OPERATION,
-            });
+            // The type after Construct: the item's view model makes its name in TypeChanged.
+            var item = Construct(new LayoutTypeInfoPresentationModel());
+            item.Type = (int)type;
+            item.Name = key == null ? string.Empty : Services.GetString(key);
+            item.IsSeparator = type == WinLayoutType.SEPARATOR;
+            item.IsOperation = type == WinLayoutType.CREATE_INDEX_OPERATION || type == WinLayoutType.SET_LAYOUT_OPERATION;
+            return item;
         }
 
         /// <summary>The item of the layout in force: the listed layout of its type and name, else custom.</summary>

@@ -399,7 +399,9 @@ namespace galnenia.view_model
         {
             if (indexLayoutSettingsWindow_ == null || indexLayoutSettingsWindow_.IsClosed)
             {
-                IndexLayoutSettingsWindow = Construct(new IndexLayoutSettingsWindowPresentationModel());
+                var window = Construct(new IndexLayoutSettingsWindowPresentationModel());
+                window.ShowCounts();
+                IndexLayoutSettingsWindow = window;
             }
         }
 
