@@ -5,6 +5,7 @@ using System.Linq;
 
 using GALNENIA.Utility;
 using GALNENIA.ViewModel;
+using GALNENIA.ViewModel.Windows;
 using galnenia.view_model;
 using Xunit;
 
@@ -165,17 +166,44 @@ namespace Tests.GALNENIA
                 Assert.True(corrected < 200);
                 Assert.True(area.IsHRPSettingEnable);
 
-                area.ShowHighlightCorrectionDialog();
-                var window = area.CorrectionSettingWindow;
-                window.IsLRP = true;
-                window.IsNormalLrpSettingID = false;
-                window.IsHighLrpSettingID = true;
-                window.UpdateCheck();
-                Assert.Equal("IDS_HRP_LRP_HIGH_DESCRIPTION", window.DetailLRPLabel);
-                window.ShowPreview();
-                var preview = EditorModels.ModelOf<LrpPreviewWindowPresentationModel>(window.LrpPreviewWindow);
-                Assert.True(preview.IsLoadedImage);
-                window.SetCorrectionSetting();
+                // The views open the correction window and its previews modally: each is read as
+                // its view finds it when it opens.
+                string detail = null, highDetail = null;
+                bool[] imagesShown = null, imagesHrp = null;
+                bool hrpLoaded = false, hrpChecked = false, lrpLoaded = false;
+                editor.ShowModally<HrpPreviewWindowPresentationModelLink>("CorrectionSettingWindowPresentationModelLink.HrpPreviewWindow", preview =>
+                {
+                    hrpLoaded = preview.IsLoadedImage;
+                    hrpChecked = preview.IsHRP;
+                    preview.ClosingWindow();
+                });
+                editor.ShowModally<LrpPreviewWindowPresentationModelLink>("CorrectionSettingWindowPresentationModelLink.LrpPreviewWindow", preview =>
+                {
+                    lrpLoaded = preview.IsLoadedImage;
+                    preview.ClosingWindow();
+                });
+                editor.ShowModally<CorrectionSettingWindowPresentationModelLink>("ColorManagementSettingsAreaPresentationModelLink.CorrectionSettingWindow", window =>
+                {
+                    detail = window.DetailLRPLabel;
+                    imagesShown = window.CorrectionDataList.Select(d => EditorModels.ModelOf<CorrectionImageDataPresentationModel>(d).Image != null).ToArray();
+                    imagesHrp = window.CorrectionDataList.Select(d => d.IsHRP).ToArray();
+                    window.ShowPreview();
+                    window.IsLRP = true;
+                    window.IsNormalLrpSettingID = false;
+                    window.IsHighLrpSettingID = true;
+                    window.UpdateCheck();
+                    highDetail = window.DetailLRPLabel;
+                    window.ShowPreview();
+                    window.SetCorrectionSetting();
+                });
+                area.OpenCorrectionSettingWindow();
+                Assert.Equal("IDS_HRP_LRP_DESCRIPTION", detail);
+                Assert.Equal(new[] { true, true }, imagesShown);
+                Assert.Equal(new[] { false, true }, imagesHrp);
+                Assert.True(hrpLoaded);
+                Assert.True(hrpChecked);
+                Assert.Equal("IDS_HRP_LRP_HIGH_DESCRIPTION", highDetail);
+                Assert.True(lrpLoaded);
                 Assert.Null(area.CorrectionSettingWindow);
                 Assert.Equal(3, editor.Document.Images[0].ColorSettings.HighlightCorrectionLevel);
                 Assert.True(Middle(editor).R < corrected);
@@ -189,21 +217,29 @@ namespace Tests.GALNENIA
             {
                 var panel = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
                 panel.ColorBalanceC = 10;
+                // The colour panel's view opens the pattern print window modally: it shows the
+                // pattern when it opens.
+                int draws = 0, types = 0, chosenMagenta = 0, imageMagenta = 1;
+                int[] cyans = null, magentas = null;
+                editor.ShowModally<PatternPrintWindowPresentationModelLink>("ColorSettingsPanelUserControlPresentationModelLink.PatternPrintWindow", window =>
+                {
+                    draws = window.PatternImageDraws_mm.Count;
+                    types = window.PatternPrintSettingsPanel.ColorBalanceTypes.Count;
+                    var variations = EditorModels.ModelOf<PatternPrintWindowPresentationModel>(window).Variations;
+                    cyans = variations.Select(v => v.Cyan).ToArray();
+                    magentas = variations.Select(v => v.Magenta).ToArray();
+                    window.ColorSettingsPanel.ColorBalanceM = -5;
+                    chosenMagenta = EditorModels.ModelOf<PatternPrintWindowPresentationModel>(window).Variations[4].Magenta;
+                    imageMagenta = editor.Document.Images[0].ColorSettings.Magenta;
+                    window.Ok();
+                });
                 panel.OpenPatternPrintWindow();
-                var window = panel.PatternPrintWindow;
-                var settingsPanel = window.PatternPrintSettingsPanel;
-                settingsPanel.CurrentPatternSize = settingsPanel.PatternSizes[2];
-                settingsPanel.CurrentParameterSize = settingsPanel.ParameterSizes[1];
-                Assert.Equal(9, window.PatternImageDraws_mm.Count);
-
-                var variations = EditorModels.ModelOf<PatternPrintWindowPresentationModel>(window).Variations;
-                Assert.Equal(new[] { 5, 10, 15, 5, 10, 15, 5, 10, 15 }, variations.Select(v => v.Cyan));
-                Assert.Equal(new[] { 5, 5, 5, 0, 0, 0, -5, -5, -5 }, variations.Select(v => v.Magenta));
-
-                window.ColorSettingsPanel.ColorBalanceM = -5;
-                Assert.Equal(-5, EditorModels.ModelOf<PatternPrintWindowPresentationModel>(window).Variations[4].Magenta);
-                Assert.Equal(0, editor.Document.Images[0].ColorSettings.Magenta);
-                window.Ok();
+                Assert.Equal(9, draws);
+                Assert.Equal(8, types);
+                Assert.Equal(new[] { 5, 10, 15, 5, 10, 15, 5, 10, 15 }, cyans);
+                Assert.Equal(new[] { 5, 5, 5, 0, 0, 0, -5, -5, -5 }, magentas);
+                Assert.Equal(-5, chosenMagenta);
+                Assert.Equal(0, imageMagenta);
                 Assert.Null(panel.PatternPrintWindow);
                 Assert.Equal(-5, editor.Document.Images[0].ColorSettings.Magenta);
             }

@@ -173,10 +173,22 @@ namespace Tests.GALNENIA
             PrinterTests.RegisterByAddress(editor_);
             editor_.OpenImages(editor_.WriteImage("red.png", 60, 40, Color.Red));
             var panel = editor_.MainWindow.ColorSettingsPanelUserControlViewModel;
+            // The colour panel's view opens the pattern print window modally, and that window's
+            // view its progress window: the sheet prints from StartPrint to the job handed over
+            // while they are open.
+            var draws = 0;
+            uint pageCount = 0;
+            editor_.ShowModally<PrintProgressWindowPresentationModelLink>("PatternPrintWindowPresentationModelLink.PrintProgressWindow", progress => pageCount = progress.MaxPageNumber);
+            editor_.ShowModally<PatternPrintWindowPresentationModelLink>("ColorSettingsPanelUserControlPresentationModelLink.PatternPrintWindow", window =>
+            {
+                draws = window.PatternImageDraws_mm.Count;
+                window.StartPrint();
+                window.Cancel();
+            });
             panel.OpenPatternPrintWindow();
-            panel.PatternPrintWindow.StartPrint();
-            Assert.Equal(1u, panel.PatternPrintWindow.PrintProgressWindow.MaxPageNumber);
-            FinishPrint();
+            Assert.Equal(9, draws);
+            Assert.Equal(1u, pageCount);
+            Assert.Null(panel.PatternPrintWindow);
 
             var job = File.ReadAllLines(Directory.GetFiles(jobs_, "*.job").Single());
             Assert.Contains("PageCount=1", job);

@@ -186,15 +186,17 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Makes the correction setting window's model, announced through its Constructed callback
-        /// and CorrectionSettingWindowChanged. A second call while it is open does nothing.
+        /// Makes the correction setting window's model, announced through its Constructed callback,
+        /// fills it, then hands it to CorrectionSettingWindow, whose view opens it modally. A second
+        /// call while it is open does nothing.
         /// </summary>
         public void OpenCorrectionSettingWindow()
         {
             if (correctionSettingWindow_ == null || correctionSettingWindow_.IsClosed)
             {
-                CorrectionSettingWindow = Construct(new CorrectionSettingWindowPresentationModel());
-                correctionSettingWindow_.ShowSetting();
+                var window = Construct(new CorrectionSettingWindowPresentationModel());
+                window.ShowSetting();
+                CorrectionSettingWindow = window;
             }
         }
 

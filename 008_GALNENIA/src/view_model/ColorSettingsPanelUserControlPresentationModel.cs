@@ -272,15 +272,17 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Makes the pattern print window's model, announced through its Constructed callback and
-        /// PatternPrintWindowChanged. A second call while it is open does nothing.
+        /// Makes the pattern print window's model, announced through its Constructed callback,
+        /// fills it with the pattern, then hands it to PatternPrintWindow, whose view opens it
+        /// modally. A second call while it is open does nothing.
         /// </summary>
         public void OpenPatternPrintWindow()
         {
             if (patternPrintWindow_ == null || patternPrintWindow_.IsClosed)
             {
-                PatternPrintWindow = Construct(new PatternPrintWindowPresentationModel());
-                patternPrintWindow_.ShowPattern();
+                var window = Construct(new PatternPrintWindowPresentationModel());
+                window.ShowPattern();
+                PatternPrintWindow = window;
             }
         }
 

@@ -157,12 +157,10 @@ namespace galnenia.view_model
             if (isLRP_)
             {
                 OpenLrpPreviewWindow();
-                lrpPreviewWindow_.ShowImages();
             }
             else
             {
                 OpenHrpPreviewWindow();
-                hrpPreviewWindow_.ShowImages();
             }
         }
 
@@ -200,21 +198,25 @@ namespace galnenia.view_model
         {
         }
 
-        /// <summary>Makes the HRP preview window's model (Constructed, then HrpPreviewWindowChanged).</summary>
+        /// <summary>Makes the HRP preview window's model (Constructed), fills it with its images, then hands it to HrpPreviewWindow, whose view opens it modally.</summary>
         public void OpenHrpPreviewWindow()
         {
             if (hrpPreviewWindow_ == null || hrpPreviewWindow_.IsClosed)
             {
-                HrpPreviewWindow = Construct(new HrpPreviewWindowPresentationModel());
+                var window = Construct(new HrpPreviewWindowPresentationModel());
+                window.ShowImages();
+                HrpPreviewWindow = window;
             }
         }
 
-        /// <summary>Makes the LRP preview window's model (Constructed, then LrpPreviewWindowChanged).</summary>
+        /// <summary>Makes the LRP preview window's model (Constructed), fills it with its images, then hands it to LrpPreviewWindow, whose view opens it modally.</summary>
         public void OpenLrpPreviewWindow()
         {
             if (lrpPreviewWindow_ == null || lrpPreviewWindow_.IsClosed)
             {
-                LrpPreviewWindow = Construct(new LrpPreviewWindowPresentationModel());
+                var window = Construct(new LrpPreviewWindowPresentationModel());
+                window.ShowImages();
+                LrpPreviewWindow = window;
             }
         }
 
