@@ -138,15 +138,16 @@ namespace galnenia.view_model
                     var box = new RectangleF((float)left + 1, (float)top + 1, (float)cellWidth - 2, (float)(cellHeight - labelHeight) - 2);
                     var fitted = PageRenderer.FitInside(source_.Size, box);
                     var draw = Construct(new PatternImageDrawPresentationModel());
+                    SetRect(draw.DstRect, fitted.X, fitted.Y, fitted.Width, fitted.Height);
+                    draw.SrcRect.Width = source_.Width;
+                    draw.SrcRect.Height = source_.Height;
+                    // Last: its view model makes the image it shows from it, cut to SrcRect.
                     using (var bitmap = Variations[index].Applied(source_))
                     using (var stream = new MemoryStream())
                     {
                         bitmap.Save(stream, ImageFormat.Png);
                         draw.ImageData = stream.ToArray();
                     }
-                    SetRect(draw.DstRect, fitted.X, fitted.Y, fitted.Width, fitted.Height);
-                    draw.SrcRect.Width = source_.Width;
-                    draw.SrcRect.Height = source_.Height;
                     images.Add(draw);
                 }
                 var text = Construct(new PatternTextDrawPresentationModel());
