@@ -175,6 +175,8 @@ namespace Tests.GALNENIA
             // The links that the Constructed callbacks made are the ones the root hands out.
             Assert.Same(ViewModelOf(environment[0].Data).Link, link_.Environment);
             Assert.Same(ViewModelOf(handler[0].Data).Link, link_.ConfirmWindowHandler);
+            // The environment's view model takes the unit type only through its Changed.
+            Assert.Equal(ViewModelOf(environment[0].Data).CallbackData, Assert.Single(Calls("Environment.CurrentUnitTypeChanged")).Data);
 
             Assert.Null(link_.MainWindow);
             Assert.Equal(-1, link_.ShowWindowType);
@@ -202,10 +204,12 @@ namespace Tests.GALNENIA
             Assert.Single(changed);
             Assert.Equal(app_.CallbackData, changed[0].Data);
 
-            // Constructed came first, so MainWindowChanged finds the main window's link.
+            // Constructed came first, so MainWindowChanged finds the main window's link; the view
+            // opens the window modally there, so ShowWindowType has been set before.
             lock (calls_)
             {
                 Assert.True(calls_.FindIndex(c => c.Name == "MainWindow.Constructed") < calls_.FindIndex(c => c.Name == "MainWindowChanged"));
+                Assert.True(calls_.FindIndex(c => c.Name == "ShowWindowTypeChanged") < calls_.FindIndex(c => c.Name == "MainWindowChanged"));
             }
             var mainWindow = link_.MainWindow;
             Assert.NotNull(mainWindow);
@@ -265,8 +269,8 @@ namespace Tests.GALNENIA
             environment.CurrentLanguageID = "ja-JP";
             Assert.Equal("ja-JP", environment.CurrentLanguageID);
             Assert.Equal(environment.CallbackData, Assert.Single(Calls("Environment.CurrentLanguageIDChanged")).Data);
-            environment.CurrentUnitType = environment.CurrentUnitType == 0 ? 1 : 0;
-            Assert.Single(Calls("Environment.CurrentUnitTypeChanged"));
+            environment.CurrentUnitType = environment.CurrentUnitType == 1 ? 2 : 1;
+            Assert.Equal(2, Calls("Environment.CurrentUnitTypeChanged").Count);
         }
 
         [Fact]

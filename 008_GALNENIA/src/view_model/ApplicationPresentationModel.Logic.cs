@@ -29,11 +29,15 @@ namespace galnenia.view_model
         /// <summary>
         /// Makes the application's model with its environment and confirm-window handler; each is
         /// announced through its own Constructed callback, then through the application's Changed
-        /// callback (which reaches a view model once the link's callback data is set).
+        /// callback (which reaches a view model once the link's callback data is set). The
+        /// environment's unit type is set once it is announced: its view model takes the unit only
+        /// through CurrentUnitTypeChanged.
         /// </summary>
         public ApplicationPresentationModel()
         {
-            Environment = Construct(new EnvironmentPresentationModel());
+            var environment = Construct(new EnvironmentPresentationModel());
+            environment.CurrentUnitType = System.Globalization.RegionInfo.CurrentRegion.IsMetric ? EnvironmentPresentationModel.UnitMillimeter : EnvironmentPresentationModel.UnitInch;
+            Environment = environment;
             ConfirmWindowHandler = Construct(new ConfirmWindowHandlerPresentationModel());
         }
 
@@ -82,7 +86,8 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Makes the main window's model, announces it through the main window's Constructed
-        /// callback and then through MainWindowChanged. A second call while it is open does nothing.
+        /// callback and then through MainWindowChanged, whose view opens it modally: ShowWindowType
+        /// is set before. A second call while it is open does nothing.
         /// </summary>
         public void OpenMainWindow()
         {
@@ -90,8 +95,9 @@ namespace galnenia.view_model
             {
                 return;
             }
-            MainWindow = Construct(new MainWindowPresentationModel());
+            var mainWindow = Construct(new MainWindowPresentationModel());
             ShowWindowType = ShowWindowMain;
+            MainWindow = mainWindow;
         }
 
         /// <summary>
@@ -192,7 +198,6 @@ namespace galnenia.view_model
         public EnvironmentPresentationModel()
         {
             currentLanguageType_ = 0;
-            currentUnitType_ = System.Globalization.RegionInfo.CurrentRegion.IsMetric ? UnitMillimeter : UnitInch;
         }
 
         public int CurrentLanguageType
