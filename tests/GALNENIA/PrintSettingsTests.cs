@@ -182,6 +182,9 @@ namespace Tests.GALNENIA
                 var quality = area.CustomPrintQualityWindow;
                 quality.WindowLoaded();
                 Assert.All(quality.CustomPrintQualities, q => Assert.True(q.IsEnabled));
+                // The level nearest the chosen quality (the first here) reaches the view through its Changed.
+                Assert.Equal(0, quality.CurrentCustomPrintQualityIndex);
+                Assert.Equal(1, editor.Fired("CustomPrintQualityWindowPresentationModelLink.CurrentCustomPrintQualityIndex"));
                 quality.CurrentCustomPrintQualityIndex = 3;
                 quality.OK();
                 Assert.Equal("IDS_MAIN_PRINTQUALITY_CUSTOM", area.PrintQualityItems[area.CurrentPrintQualityIndex].Name);

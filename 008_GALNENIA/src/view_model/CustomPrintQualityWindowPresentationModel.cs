@@ -15,7 +15,8 @@ namespace galnenia.view_model
         internal static IntPtr destructingCallback_;
 
         private List<PrintQualityInfoPresentationModel> customPrintQualities_ = new List<PrintQualityInfoPresentationModel>();
-        private int currentCustomPrintQualityIndex_;
+        // No level until the window is loaded: the level chosen then reaches the view through its Changed, even the first.
+        private int currentCustomPrintQualityIndex_ = -1;
 
         public List<PrintQualityInfoPresentationModel> CustomPrintQualities
         {
