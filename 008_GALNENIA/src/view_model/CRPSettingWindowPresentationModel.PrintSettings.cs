@@ -22,30 +22,33 @@ namespace galnenia.view_model
             var images = main.Document.Images;
             imageIds_ = images.ConvertAll(image => image.Id);
             var old = crpSrttingDatas_;
-            CrpSrttingDatas = images.ConvertAll(image => Construct(new CRPSettingDataPresentationModel
+            var datas = images.ConvertAll(image =>
             {
-                IsCRP = !area.IsDRPImage(image.Id),
-                IsDRP = area.IsDRPImage(image.Id),
-                CanDRP = area.UsingDRPState == 1 ? 0 : 1,
-                DrpTitle = image.FileName,
-            }));
+                var data = Construct(new CRPSettingDataPresentationModel());
+                data.IsCRP = !area.IsDRPImage(image.Id);
+                data.IsDRP = area.IsDRPImage(image.Id);
+                data.CanDRP = area.UsingDRPState == 1 ? 0 : 1;
+                data.DrpTitle = image.FileName;
+                return data;
+            });
+            DrawThumbnails(datas);
+            CrpSrttingDatas = datas;
             old.ForEach(data => data.Destruct());
-            DrawThumbnails();
         }
 
         /// <summary>Hands each item a fresh copy of its image's thumbnail, so that the view draws it again.</summary>
-        private void DrawThumbnails()
+        private void DrawThumbnails(List<CRPSettingDataPresentationModel> datas)
         {
             var main = MainWindowPresentationModel.Of(this);
-            for (int i = 0; main != null && i < crpSrttingDatas_.Count; i++)
+            for (int i = 0; main != null && i < datas.Count; i++)
             {
                 var image = main.Document.Images.FirstOrDefault(m => m.Id == imageIds_[i]);
                 if (image != null && image.Thumbnail != null)
                 {
-                    var shown = crpSrttingDatas_[i].Thumbnail as Bitmap;
+                    var shown = datas[i].Thumbnail as Bitmap;
                     lock (image.Thumbnail)
                     {
-                        crpSrttingDatas_[i].Thumbnail = new Bitmap(image.Thumbnail);
+                        datas[i].Thumbnail = new Bitmap(image.Thumbnail);
                     }
                     if (shown != null)
                     {

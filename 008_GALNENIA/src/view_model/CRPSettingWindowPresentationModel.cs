@@ -46,7 +46,7 @@ namespace galnenia.view_model
         /// <summary>Redraws the thumbnails for a new monitor profile: each is handed to the view anew.</summary>
         public void SystemDidChangeMonitorProfile()
         {
-            DrawThumbnails();
+            DrawThumbnails(crpSrttingDatas_);
         }
 
         protected override IntPtr ConstructedSlot

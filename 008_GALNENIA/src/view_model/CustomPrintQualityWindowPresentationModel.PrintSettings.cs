@@ -18,11 +18,13 @@ namespace galnenia.view_model
             var keys = PrintSettingsAreaPresentationModel.CustomPrintQualityKeys;
             var finest = area.MaxPrinterResolution_dpi;
             var old = customPrintQualities_;
-            CustomPrintQualities = keys.Select(key => Construct(new PrintQualityInfoPresentationModel
+            CustomPrintQualities = keys.Select(key =>
             {
-                Name = Services.GetString(key),
-                IsEnabled = PrintSettingsAreaPresentationModel.ResolutionOf(key) <= finest,
-            })).ToList();
+                var quality = Construct(new PrintQualityInfoPresentationModel());
+                quality.Name = Services.GetString(key);
+                quality.IsEnabled = PrintSettingsAreaPresentationModel.ResolutionOf(key) <= finest;
+                return quality;
+            }).ToList();
             old.ForEach(quality => quality.Destruct());
             var resolution = area.Resolution_dpi;
             CurrentCustomPrintQualityIndex = Math.Max(0, Array.FindLastIndex(keys, key => PrintSettingsAreaPresentationModel.ResolutionOf(key) <= resolution));

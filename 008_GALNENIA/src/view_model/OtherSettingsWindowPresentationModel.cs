@@ -20,8 +20,9 @@ namespace galnenia.view_model
 
         public OtherSettingsWindowPresentationModel()
         {
-            ConfigurationInfo = Construct(new ConfigurationInfoPresentationModel());
-            ConfigurationInfo.Load();
+            var configurationInfo = Construct(new ConfigurationInfoPresentationModel());
+            configurationInfo.Load();
+            ConfigurationInfo = configurationInfo;
             OtherSettingsInfo = Construct(new OtherSettingsInfoPresentationModel());
             LayoutSettingsInfo = Construct(new LayoutSettingsInfoPresentationModel());
         }

@@ -126,7 +126,10 @@ namespace galnenia.view_model
                 string value;
                 if (entry.Settings.TryGetValue(prefix + names[i], out value))
                 {
-                    items.Add(Construct(new ItemContentPresentationModel { Item = Services.GetString(captions[i]), Content = value }));
+                    var item = Construct(new ItemContentPresentationModel());
+                    item.Item = Services.GetString(captions[i]);
+                    item.Content = value;
+                    items.Add(item);
                 }
             }
             return items;

@@ -23,9 +23,9 @@ namespace galnenia.view_model
                 clearCoatKeys_ = capabilities == null ? new List<string>() : capabilities.ClearCoats;
                 printPurposeKeys_ = capabilities == null ? new List<string>() : Listed(capabilities.Value("PrintPurposes"));
                 rollPaperWidthKeys_ = capabilities == null ? new List<string>() : capabilities.RollPaperWidths;
-                Replace(ref inputBins_, inputBinsChangedCallback_, inputBinKeys_, key => new InputBinPresentationModel { Name = Services.GetString(key) });
-                Replace(ref clearCoats_, clearCoatsChangedCallback_, clearCoatKeys_, key => new ClearCoatInfoPresentationModel { Name = Services.GetString(key) });
-                Replace(ref printPurposes_, printPurposesChangedCallback_, printPurposeKeys_, key => new PrintPurposeSettingPresentationModel { Name = Services.GetString(key) });
+                Replace(ref inputBins_, inputBinsChangedCallback_, inputBinKeys_, (bin, key) => bin.Name = Services.GetString(key));
+                Replace(ref clearCoats_, clearCoatsChangedCallback_, clearCoatKeys_, (clearCoat, key) => clearCoat.Name = Services.GetString(key));
+                Replace(ref printPurposes_, printPurposesChangedCallback_, printPurposeKeys_, (purpose, key) => purpose.Name = Services.GetString(key));
                 RollPaperOptions = rollPaperWidthKeys_.Select(Services.GetString).ToList();
                 CurrentInputBinIndex = IndexOf(inputBinKeys_, inputBin);
                 CurrentClearCoatIndex = IndexOf(clearCoatKeys_, clearCoat);

@@ -123,8 +123,8 @@ namespace galnenia.view_model
             get { return capabilities_ == null ? 0 : capabilities_.PrintQualitiesOf(MediaTypeKey ?? string.Empty).Select(ResolutionOf).DefaultIfEmpty(0).Max(); }
         }
 
-        /// <summary>The select media window's items (not yet announced): for each input bin, the medium it would print on.</summary>
-        internal List<SelectMediaTypeWindowItemPresentationModel> MediaTypeChoices()
+        /// <summary>The select media window's items, each made by <paramref name="construct"/> and then filled: for each input bin, the medium it would print on.</summary>
+        internal List<SelectMediaTypeWindowItemPresentationModel> MediaTypeChoices(Func<SelectMediaTypeWindowItemPresentationModel, SelectMediaTypeWindowItemPresentationModel> construct)
         {
             var medium = MediaTypeKey;
             var rollPaper = KeyAt(rollPaperOptions_, currentRollPaperIndex_);
@@ -133,15 +133,14 @@ namespace galnenia.view_model
                 var media = capabilities_.MediaTypesOf(bin);
                 var choice = media.Contains(medium) ? medium : media.FirstOrDefault();
                 var roll = IsRollPaperBin(bin);
-                return new SelectMediaTypeWindowItemPresentationModel
-                {
-                    InputBinName = Services.GetString(bin),
-                    MediaTypeName = Services.GetString(choice ?? "IDS_MEDIASETTING_NONE"),
-                    IsEnabled = choice != null,
-                    RollPaperName = roll ? rollPaper : null,
-                    IsEnabledRollPaperName = roll,
-                    IsVisibleRollPaperName = VisibleIf(roll),
-                };
+                var item = construct(new SelectMediaTypeWindowItemPresentationModel());
+                item.InputBinName = Services.GetString(bin);
+                item.MediaTypeName = Services.GetString(choice ?? "IDS_MEDIASETTING_NONE");
+                item.IsEnabled = choice != null;
+                item.RollPaperName = roll ? rollPaper : null;
+                item.IsEnabledRollPaperName = roll;
+                item.IsVisibleRollPaperName = VisibleIf(roll);
+                return item;
             });
         }
 
@@ -151,7 +150,12 @@ namespace galnenia.view_model
             var medium = MediaTypeKey;
             mediaTypeKeys_ = capabilities_ == null ? new List<string>() : capabilities_.MediaTypesOf(InputBinKey ?? string.Empty);
             var old = mediaTypeItems_;
-            Set(ref mediaTypeItems_, mediaTypeKeys_.Select(key => Construct(new MediaTypeDataPresentationModel { Name = Services.GetString(key) })).ToList(), mediaTypeItemsChangedCallback_);
+            Set(ref mediaTypeItems_, mediaTypeKeys_.Select(key =>
+            {
+                var mediaType = Construct(new MediaTypeDataPresentationModel());
+                mediaType.Name = Services.GetString(key);
+                return mediaType;
+            }).ToList(), mediaTypeItemsChangedCallback_);
             var index = takeBinsMedium ? Math.Min(0, mediaTypeKeys_.Count - 1) : IndexOf(mediaTypeKeys_, medium);
             CurrentMediaType = index < 0 ? null : mediaTypeItems_[index];
             old.ForEach(m => m.Destruct());
@@ -182,9 +186,12 @@ namespace galnenia.view_model
         private void SetPrintQualities(List<string> keys)
         {
             printQualityKeys_ = keys;
-            Replace(ref printQualityItems_, printQualityItemsChangedCallback_, keys, key => CustomPrintQualityKeys.Contains(key)
-                ? new DisplayPrintQualityInfoPresentationModel { Name = Services.GetString("IDS_MAIN_PRINTQUALITY_CUSTOM"), Type = 1 }
-                : new DisplayPrintQualityInfoPresentationModel { Name = Services.GetString(key) });
+            Replace(ref printQualityItems_, printQualityItemsChangedCallback_, keys, (quality, key) =>
+            {
+                var custom = CustomPrintQualityKeys.Contains(key);
+                quality.Name = Services.GetString(custom ? "IDS_MAIN_PRINTQUALITY_CUSTOM" : key);
+                quality.Type = custom ? 1 : 0;
+            });
         }
 
         /// <summary>Makes a custom print quality level (an index of <see cref="CustomPrintQualityKeys"/>) the chosen quality, after the printer's.</summary>
@@ -293,11 +300,16 @@ namespace galnenia.view_model
             LayoutPaperRectSize_100mm.Height = main.Document.PrintableArea_100mm.Height;
         }
 
-        /// <summary>Makes the items of a list anew, one a key; the old ones end once the new list is announced.</summary>
-        private void Replace<T>(ref List<T> field, IntPtr changedCallback, IEnumerable<string> keys, Func<string, T> make) where T : ObjectPresentationModel
+        /// <summary>Makes the items of a list anew, one a key, each filled once it is announced; the old ones end once the new list is announced.</summary>
+        private void Replace<T>(ref List<T> field, IntPtr changedCallback, IEnumerable<string> keys, Action<T, string> fill) where T : ObjectPresentationModel, new()
         {
             var old = field;
-            Set(ref field, keys.Select(key => Construct(make(key))).ToList(), changedCallback);
+            Set(ref field, keys.Select(key =>
+            {
+                var item = Construct(new T());
+                fill(item, key);
+                return item;
+            }).ToList(), changedCallback);
             old.ForEach(item => item.Destruct());
         }
 

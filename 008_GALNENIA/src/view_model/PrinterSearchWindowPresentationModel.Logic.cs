@@ -33,7 +33,12 @@ namespace galnenia.view_model
         /// <summary>Makes the search types; the first is chosen.</summary>
         public PrinterSearchWindowPresentationModel()
         {
-            searchTypes_ = SearchTypeKeys.Select(key => Construct(new SearchTypeInfoPresentationModel { Name = Services.GetString(key) })).ToList();
+            searchTypes_ = SearchTypeKeys.Select(key =>
+            {
+                var searchType = Construct(new SearchTypeInfoPresentationModel());
+                searchType.Name = Services.GetString(key);
+                return searchType;
+            }).ToList();
             currentSearchType_ = searchTypes_[0];
             CheckSearchType();
         }
@@ -177,9 +182,9 @@ namespace galnenia.view_model
             var old = searchedPrinterItems_;
             SearchedPrinterItems = answers.Select(answer =>
             {
-                var printer = PrinterInfoPresentationModel.From(answer, answer.Value("Address"));
+                var printer = Construct(PrinterInfoPresentationModel.From(answer, answer.Value("Address")));
                 printer.NotRegistered = !registered.Any(p => p.PortName == printer.PortName);
-                return Construct(printer);
+                return printer;
             }).ToList();
             foreach (var printer in old)
             {

@@ -13,7 +13,7 @@ namespace galnenia.view_model
                 return;
             }
             var old = items_;
-            Items = area.MediaTypeChoices().ConvertAll(item => Construct(item));
+            Items = area.MediaTypeChoices(item => Construct(item));
             old.ForEach(item => item.Destruct());
             var index = area.CurrentInputBinIndex;
             SelectedItem = index >= 0 && index < items_.Count ? items_[index] : null;
