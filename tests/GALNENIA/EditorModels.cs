@@ -95,8 +95,8 @@ namespace Tests.GALNENIA
         /// <summary>
         /// Plays the view that opens the window of a property ("Link.Property", for example
         /// "MainWindowPresentationModelLink.PrintConfirmWindow") modally, as its OpenWindowBehavior
-        /// does: in the property's Changed, <paramref name="view"/> gets the window's link as the
-        /// window's view model would find it then, and the callback returns only once the window's
+        /// does: in the property's Changed, once the window has loaded, <paramref name="view"/> gets
+        /// the window's link as the window's view model would find it then, and the callback returns only once the window's
         /// model has ended or closed, running meanwhile what the models post to the UI thread
         /// (a <see cref="UiQueue"/>). A window that never closes fails the test.
         /// </summary>
@@ -262,6 +262,8 @@ namespace Tests.GALNENIA
             {
                 return;
             }
+            // The window's Loaded reaches its model, as OpenWindowBehavior hands it on.
+            (window as WindowPresentationModelLink)?.WindowLoaded();
             view(window);
             var waited = System.Diagnostics.Stopwatch.StartNew();
             ObjectPresentationModel model;
