@@ -1,4 +1,6 @@
+using System.Windows;
 using System.Windows.Controls;
+using TORVOVIK.ViewModel.Windows;
 
 namespace TORVOVIK.View.UserControls.Dialog
 {
@@ -6,11 +8,17 @@ namespace TORVOVIK.View.UserControls.Dialog
     {
         /// <summary>
         /// The patterns, the choices and the buttons are bound in the XAML to the
-        /// PatternPrintWindowViewModel that the SubDialog shows; there is no code-behind logic.
+        /// PatternPrintWindowViewModel that the SubDialog shows; Loaded runs its LoadedCommand.
         /// </summary>
         public PatternPrintWindowUserControl()
         {
             InitializeComponent();
+        }
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            // The view model set the wait cursor when it was made; the loaded window resets it.
+            ((PatternPrintWindowViewModel)DataContext).LoadedCommand.Execute(null);
         }
     }
 }
