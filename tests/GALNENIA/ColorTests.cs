@@ -159,6 +159,8 @@ namespace Tests.GALNENIA
             using (var editor = Open(Color.FromArgb(200, 200, 200)))
             {
                 var area = editor.MainWindow.BasicSettingsPanelUserControlViewModel.ColorManagementSettingsAreaViewModel;
+                // The state that the check box's view model takes when made: off, not mixed.
+                Assert.Equal(0, area.UsingHRPStateID);
                 area.UsingHRPStateID = 1;
                 area.ChangedCheck();
                 var corrected = Middle(editor).R;

@@ -54,6 +54,8 @@ namespace TORVOVIK.ViewModel.Areas
     /// <param name="presentationModel">The reference to the corresponding PresentationModel class.</param>
     public ColorManagementSettingsAreaViewModel(nint presentationModel) : base(presentationModel)
     {
+      // The check box starts from the model's HRP state; later states come through the callback.
+      UsingHRPStateIDChanged(UsingHRPStateID);
     }
     /// <summary>
     /// Invoked from check-box
