@@ -3,6 +3,7 @@ using System.Linq;
 
 using galnenia.view_model;
 using TORVOVIK.ViewModel;
+using TORVOVIK.ViewModel.Windows;
 using Xunit;
 
 namespace Tests.TORVOVIK
@@ -58,6 +59,21 @@ namespace Tests.TORVOVIK
             };
 
             Assert.Equal(new[] { first, second }, parent.Items.ToArray());
+        }
+
+        /// <summary>
+        /// The index window's boxes show the counts that its model holds when its view model is made,
+        /// as its Constructed callback makes it.
+        /// </summary>
+        [Fact]
+        public void TheIndexWindowsBoxesShowItsModelsCountsWhenItIsMade()
+        {
+            var model = new IndexLayoutSettingsWindowPresentationModel { Columns = 3, Rows = 2 };
+            using (var viewModel = new IndexLayoutSettingsWindowViewModel(model.Pointer))
+            {
+                Assert.Equal("3", viewModel.ColumnsStr);
+                Assert.Equal("2", viewModel.RowsStr);
+            }
         }
 
         [Fact]

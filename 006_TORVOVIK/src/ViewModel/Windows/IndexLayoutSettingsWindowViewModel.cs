@@ -30,6 +30,10 @@ namespace TORVOVIK.ViewModel.Windows
         public IndexLayoutSettingsWindowViewModel(IntPtr presentationModel)
             : base(presentationModel)
         {
+            // The boxes start with the model's counts; later ones come through RowsChanged and
+            // ColumnsChanged.
+            this.rowsStr_ = this.Rows.ToString();
+            this.columnsStr_ = this.Columns.ToString();
         }
 
         #endregion
