@@ -177,6 +177,16 @@ namespace Tests.GALNENIA
                 var preview = EditorModels.ModelOf<PreviewAreaPresentationModel>(editor.MainWindow.PreviewArea);
                 Assert.NotEmpty(preview.PreviewLineDraws_mm);
                 Assert.Contains(preview.PreviewTextDraws_mm, text => text.TextData == "HEADER");
+
+                // The check box that aligns the photo information with a header on the long edges
+                // shows, and turns the file name along the slot's side.
+                var texts = editor.MainWindow.BasicSettingsPanelUserControlViewModel.TextSettingsArea;
+                Assert.Equal(0, EditorModels.ModelOf<TextSettingsAreaPresentationModel>(texts).AlignPhotoInfoWithHFPositionSettingsVisibility);
+                texts.IsPrintPhotoInfo = true;
+                texts.CurrentHeaderFooterPositionIndex = PageExtras.LongEdge;
+                texts.IsAlignPhotoInfoWithHFPosition = true;
+                Assert.Contains(editor.Document.Extras.Texts(editor.Document, editor.Document.Pages[0]),
+                    text => text.Value == editor.Document.Images[0].FileName && text.Rotation == 1);
             }
         }
     }

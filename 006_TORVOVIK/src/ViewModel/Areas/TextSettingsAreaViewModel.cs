@@ -34,8 +34,6 @@ namespace TORVOVIK.ViewModel.Areas
 
             // Fields are filled directly rather than through the setters. This raises no
             // PropertyChanged during construction and writes nothing back to the link.
-            // AlignPhotoInfoWithHFPositionSettingsVisibility is not read here, so it stays
-            // Collapsed until its callback fires.
             isExpanded_ = link.IsExpanded;
             isPrintPrintSettings_ = link.IsPrintPrintSettings;
             isEnabledPrintPrintSettings_ = link.IsEnabledPrintPrintSettings;
@@ -58,6 +56,7 @@ namespace TORVOVIK.ViewModel.Areas
             headerFooterPositionSettingsVisibility_ = link.HeaderFooterPositionSettingsVisibility;
             isAlignPhotoInfoWithHFPosition_ = link.IsAlignPhotoInfoWithHFPosition;
             isEnabledAlignPhotoInfoWithHFPosition_ = link.IsEnabledAlignPhotoInfoWithHFPosition;
+            alignPhotoInfoWithHFPositionSettingsVisibility_ = link.AlignPhotoInfoWithHFPositionSettingsVisibility;
         }
 
         // IsExpanded
