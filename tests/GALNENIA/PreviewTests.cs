@@ -65,7 +65,7 @@ namespace Tests.GALNENIA
             {
                 var preview = editor.MainWindow.PreviewArea;
                 var before = Lists.Select(l => editor.Fired("PreviewAreaPresentationModelLink." + l)).ToArray();
-                var slot = AddImage(editor, "a.png", 400, 300);
+                var slot = AddImage(editor, "a.png", 1200, 900);
 
                 Assert.All(Lists.Select((l, i) => editor.Fired("PreviewAreaPresentationModelLink." + l) - before[i]), n => Assert.True(n > 0));
                 var draw = Assert.Single(preview.PreviewImageDraws_mm);
@@ -82,6 +82,20 @@ namespace Tests.GALNENIA
                 PreferencesUtils.SetValue("OtherSettings.IsShowPrintableArea", false);
                 editor.Document.NotifyChanged();
                 Assert.Equal(withPrintableArea - 1, preview.PreviewRectDraws_mm.Count);
+
+                // Zoomed in, the slot is drawn from its thumbnail up to 640 pixels on its longer side; in
+                // high definition (from OK in the other settings) from the whole image, up to its 1200 pixels.
+                editor.MainWindow.SetZoomPreset400();
+                Func<int> drawnSize = () =>
+                {
+                    var bitmap = (Bitmap)EditorModels.ModelOf<PreviewImageDrawPresentationModel>(preview.PreviewImageDraws_mm.Single()).ImageData;
+                    return Math.Max(bitmap.Width, bitmap.Height);
+                };
+                Assert.Equal(640, drawnSize());
+                editor.MainWindow.OpenOtherSettingsWindow();
+                editor.MainWindow.OtherSettingsWindow.OtherSettingsInfo.IsShowUsingHightDefinition = true;
+                editor.MainWindow.OtherSettingsWindow.OK();
+                Assert.Equal(1200, drawnSize());
             }
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 
+using GALNENIA.Utility;
+
 namespace galnenia.view_model
 {
     /// <summary>
@@ -20,7 +22,7 @@ namespace galnenia.view_model
         private const double DefaultDisplayWidth_gunit = 800;
         private const double DefaultDisplayHeight_gunit = 600;
 
-        /// <summary>A slot's preview bitmap is no longer than this on its longer side (it is drawn from a thumbnail).</summary>
+        /// <summary>A slot's preview bitmap is no longer than this on its longer side when it is drawn from a thumbnail.</summary>
         private const double MaxSlotBitmapSize = 640;
 
         private const int ZIndexPaper = 0;
@@ -118,6 +120,7 @@ namespace galnenia.view_model
             if (page != null)
             {
                 bool applyColor = PreviewDrawing.IsOn("OtherSettings.IsReflectColorAdjustInPreview");
+                bool highDefinition = PreferencesUtils.GetBoolValue("OtherSettings.IsShowUsingHightDefinition");
                 for (int i = 0; i < page.Slots.Count; i++)
                 {
                     var slot = page.Slots[i];
@@ -128,7 +131,7 @@ namespace galnenia.view_model
                     var image = document.ImageOf(slot);
                     if (image != null)
                     {
-                        images.Add(ImageDraw(document, slot, image, applyColor, ZIndexSlots + 2 * i + 1));
+                        images.Add(ImageDraw(document, slot, image, applyColor, highDefinition, ZIndexSlots + 2 * i + 1));
                     }
                 }
                 foreach (var slot in selected)
@@ -197,12 +200,20 @@ namespace galnenia.view_model
             return draw;
         }
 
-        /// <summary>A slot's image as it prints (trimmed, turned, its frame and colour applied), drawn from its thumbnail.</summary>
-        private PreviewImageDrawPresentationModel ImageDraw(LayoutDocument document, DocumentSlot slot, DocumentImage image, bool applyColor, int zIndex)
+        /// <summary>
+        /// A slot's image as it prints (trimmed, turned, its frame and colour applied), drawn from
+        /// its thumbnail, or in high definition from the whole image, no finer than its pixels.
+        /// </summary>
+        private PreviewImageDrawPresentationModel ImageDraw(LayoutDocument document, DocumentSlot slot, DocumentImage image, bool applyColor, bool highDefinition, int zIndex)
         {
             double longer = Math.Max(slot.Rect_100mm.Width, slot.Rect_100mm.Height);
-            double scale = longer > 0 ? Math.Min(scale_, MaxSlotBitmapSize / longer) : scale_;
-            var bitmap = PageRenderer.RenderSlot(document, slot, image.Thumbnail, scale, applyColor);
+            double maxSize = highDefinition ? Math.Max(image.PixelWidth, image.PixelHeight) : MaxSlotBitmapSize;
+            double scale = longer > 0 ? Math.Min(scale_, maxSize / longer) : scale_;
+            Bitmap bitmap;
+            using (var full = highDefinition ? image.LoadFull() : null)
+            {
+                bitmap = PageRenderer.RenderSlot(document, slot, full ?? image.Thumbnail, scale, applyColor);
+            }
             var draw = Construct(new PreviewImageDrawPresentationModel());
             draw.Document = document;
             draw.Slot = slot;
