@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 
 using GALNENIA.Utility;
+using PrinterDevice;
 using Xunit;
 
 namespace Tests.GALNENIA
@@ -62,6 +63,64 @@ namespace Tests.GALNENIA
                 Assert.Empty(editor.MainWindow.FavoriteItems);
                 editor.Restart();
                 Assert.Empty(editor.MainWindow.FavoriteItems);
+            }
+        }
+
+        [Fact]
+        public void AFavoriteBringsBackBorderlessAndTheRollPaperOptions()
+        {
+            const string Width = "IDS_DIRECTPRINTLIBRARY_ROLLPAPERWIDTH_";
+            using (var printer = new Printer(0, "InputBins=IDS_DIRECT_PRINT_LIBRARY_INPUTBIN_TOP_FEED,IDS_DIRECT_PRINT_LIBRARY_INPUTBIN_ROLLPAPER1",
+                "RollPaperWidths=" + Width + "10IN," + Width + "12IN"))
+            using (var editor = new EditorModels())
+            {
+                PreferencesUtils.SetValue("Printers.Port", printer.Port);
+                PrinterTests.RegisterByAddress(editor);
+                var area = editor.MainWindow.BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel;
+                area.CurrentInputBinIndex = 1;
+                area.SelectedInputBin();
+                area.IsBorderlessPrint = true;
+                area.IsFitRoll = true;
+                area.IsRotate90Angle = true;
+                area.OpenRollPaperOptionWindow();
+                var roll = area.RollPaperOptionWindow;
+                roll.WindowLoaded();
+                roll.CurrentRollPaperIndex = 1;
+                roll.CurrentAutoCuttingIndex = 2;
+                roll.IsNoSpacesTopButton = true;
+                roll.SetRollPaperOption();
+                editor.MainWindow.OpenFavoriteRegisterWindow();
+                editor.MainWindow.FavoriteRegisterWindow.Name = "Roll";
+                editor.MainWindow.FavoriteRegisterWindow.Ok();
+
+                // A start has the first bin, no borderless and the first roll paper width with its default options.
+                editor.Restart();
+                area = editor.MainWindow.BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel;
+                Assert.False(area.IsBorderlessPrint);
+                Assert.Equal(0, area.CurrentRollPaperIndex);
+                editor.MainWindow.CurrentFavorite = editor.MainWindow.FavoriteItems.Single();
+                editor.MainWindow.FavoriteSelectChanged();
+                Assert.Equal(1, area.CurrentInputBinIndex);
+                Assert.True(area.IsBorderlessPrint);
+                Assert.Equal(0, editor.Document.Margin_100mm);
+                Assert.True(area.IsFitRoll);
+                Assert.True(area.IsRotate90Angle);
+                Assert.Equal(1, area.CurrentRollPaperIndex);
+                area.OpenRollPaperOptionWindow();
+                roll = area.RollPaperOptionWindow;
+                roll.WindowLoaded();
+                Assert.Equal(2, roll.CurrentAutoCuttingIndex);
+                Assert.True(roll.IsNoSpacesTopButton);
+                roll.CancelRollPaperOption();
+
+                // A favorite kept before these were kept brings back its paper and leaves them as they are.
+                PreferencesUtils.SetStringValue("Favorites.0.Settings", "PaperSize=IDS_DIRECTPRINTLIBRARY_PAPERSIZE_LETTER");
+                editor.MainWindowModel.ReloadFavorites();
+                editor.MainWindow.CurrentFavorite = editor.MainWindow.FavoriteItems.Single();
+                editor.MainWindow.FavoriteSelectChanged();
+                Assert.Equal("IDS_DIRECTPRINTLIBRARY_PAPERSIZE_LETTER", area.CurrentPaperSize.Id);
+                Assert.True(area.IsBorderlessPrint && area.IsFitRoll && area.IsRotate90Angle);
+                Assert.Equal(1, area.CurrentRollPaperIndex);
             }
         }
 

@@ -29,6 +29,9 @@ namespace galnenia.view_model
             "IDS_MYSETTINGS_PAPERSOURCE", "IDS_MYSETTINGS_PRINT_QUALITY", "IDS_MYSETTINGS_LAYOUT_TEMPLATE",
         };
 
+        /// <summary>The print settings area's borderless and roll paper options an entry keeps (as "Print.&lt;Name&gt;"), besides the roll paper width (as "RollPaperWidth").</summary>
+        internal static readonly string[] PrintParameters = { "IsBorderlessPrint", "IsFitRoll", "IsRotate90Angle", "RollPaperAutoCuttingIndex", "IsRollPaperNoSpacesTopBottom" };
+
         /// <summary>The color settings panel's parameters an entry keeps (as "Color.&lt;Name&gt;"); the first ones are shown under their captions.</summary>
         internal static readonly string[] ColorParameters =
         {
@@ -123,7 +126,7 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Keeps the current printer, print, layout and color settings in <paramref name="settings"/>.</summary>
+        /// <summary>Keeps the current printer, print (borderless and the roll paper options too), layout and color settings in <paramref name="settings"/>.</summary>
         internal void CaptureSettings(Dictionary<string, string> settings)
         {
             var printer = currentPrinter_;
@@ -137,6 +140,11 @@ namespace galnenia.view_model
             Put(settings, "MediaType", print.CurrentMediaType == null ? null : print.CurrentMediaType.Name);
             Put(settings, "PaperSize", print.CurrentPaperSize == null ? null : print.CurrentPaperSize.Name);
             Put(settings, "PrintQuality", ItemAt(print.PrintQualityItems, print.CurrentPrintQualityIndex, q => q.Name));
+            Put(settings, "RollPaperWidth", ItemAt(print.RollPaperOptions, print.CurrentRollPaperIndex, r => r));
+            foreach (var name in PrintParameters)
+            {
+                settings["Print." + name] = PropertyValues.Get(print, name);
+            }
             var layout = layoutSettingsArea_.CurrentLayoutTypeInfo;
             if (layout != null)
             {
@@ -151,9 +159,10 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Puts the settings of an entry back: its printer is made current, then its input bin,
-        /// media type, paper size and print quality, its layout and its color parameters are chosen
-        /// in their areas as the view chooses them. A printer that is no longer registered gets its
-        /// warning and nothing is applied; a setting that the area no longer offers is left as it is.
+        /// media type, paper size and print quality, borderless and the roll paper options, its
+        /// layout and its color parameters are chosen in their areas as the view chooses them. A
+        /// printer that is no longer registered gets its warning and nothing is applied; a setting
+        /// that the area no longer offers (or an entry kept before it was kept) is left as it is.
         /// </summary>
         internal bool ApplySettings(FavoriteEntry entry)
         {
@@ -200,6 +209,20 @@ namespace galnenia.view_model
             {
                 print.CurrentPrintQualityIndex = print.PrintQualityItems.IndexOf(quality);
                 print.SelectedPrintQuality();
+            }
+            // Borderless only where the paper allows it; the roll paper width as the roll paper option window sets it.
+            foreach (var name in PrintParameters)
+            {
+                string value;
+                if (settings.TryGetValue("Print." + name, out value) && (name != "IsBorderlessPrint" || print.IsBorderlessPrintEnabled))
+                {
+                    PropertyValues.Set(print, name, value);
+                }
+            }
+            var rollPaper = Find(print.RollPaperOptions, settings, "RollPaperWidth", r => r);
+            if (rollPaper != null)
+            {
+                print.SetRollPaperOption(print.RollPaperOptions.IndexOf(rollPaper), print.RollPaperAutoCuttingIndex, print.IsRollPaperNoSpacesTopBottom);
             }
 
             var layout = Find(layoutSettingsArea_.RegisteredLayoutTypeItems, settings, "Layout",
