@@ -50,9 +50,19 @@ namespace Tests.GALNENIA
             {
                 var area = Start(editor, editor.WriteImage("a.png", 300, 200, Color.Red));
                 var document = editor.Document;
-                ChooseFrameSize(area, "8 x 10 in");
+                var plain = document.PaperSize_100mm;
+
+                // The combo box's binding selects the size shown as the view starts, and the view
+                // runs the command on it: no size is chosen, the frame stays off.
+                area.SelectedFrameSize();
+                Assert.False(area.IsExpanded);
+                Assert.Null(document.Frame);
+                Assert.Equal(plain, document.PaperSize_100mm);
+
+                ChooseFrameSize(area, "11 x 14 in");
+                Assert.True(area.IsExpanded);
                 area.CurrentFrameThickness = area.FrameThicknesses[1];
-                var paper = new Size(20320 + 2 * 3810, 25400 + 2 * 3810);
+                var paper = new Size(27940 + 2 * 3810, 35560 + 2 * 3810);
                 Assert.Equal(paper, document.PaperSize_100mm);
                 Assert.Equal(0, document.Margin_100mm);
                 Assert.Equal(new Rectangle(Point.Empty, paper), document.Pages.Single().Slots.Single().Rect_100mm);
@@ -64,7 +74,7 @@ namespace Tests.GALNENIA
                 area.FrameThickness_100mm = "500";
                 area.EndChangeFrameSettingContinuous();
                 Assert.Equal("100.0", area.FrameThickness_100mm);
-                Assert.Equal(new Size(20320 + 20000, 25400 + 20000), document.PaperSize_100mm);
+                Assert.Equal(new Size(27940 + 20000, 35560 + 20000), document.PaperSize_100mm);
                 document.Undo();
                 Assert.Equal(paper, document.PaperSize_100mm);
                 Assert.Equal(new Rectangle(Point.Empty, paper), document.Pages.Single().Slots.Single().Rect_100mm);
@@ -192,7 +202,7 @@ namespace Tests.GALNENIA
             using (var editor = new EditorModels())
             {
                 var area = Start(editor, editor.WriteImage("wide.png", 300, 200, Color.Red));
-                ChooseFrameSize(area, "8 x 10 in");
+                area.IsExpanded = true; // the frame of the size shown goes on as the area opens
                 var menu = editor.MainWindow.PreviewArea.MenuController.LeftClickMenu;
                 menu.OpenGwImageEditWindow();
                 var window = menu.GwImageEditWindow;

@@ -250,7 +250,9 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Puts a canvas of the chosen frame size in force (the area opens if it was closed): the
-        /// document's paper and each image's slot become the canvas's print.
+        /// document's paper and each image's slot become the canvas's print. The view runs it on
+        /// every selection of its combo box: a selection of the size in force (the binding's first
+        /// one, or the echo of a size that the model shows) changes nothing.
         /// </summary>
         public void SelectedFrameSize()
         {
@@ -258,6 +260,10 @@ namespace galnenia.view_model
             if (size == null || size.IsSeparator)
             {
                 Show(() => CurrentFrameSize = DisplayFrameSizes.FirstOrDefault(s => !s.IsSeparator && s.Size_100mm == frameSize_100mm_));
+                return;
+            }
+            if (size.Size_100mm == frameSize_100mm_)
+            {
                 return;
             }
             frameSize_100mm_ = size.Size_100mm;
