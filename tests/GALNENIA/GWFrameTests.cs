@@ -89,6 +89,40 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
+        public void ThePreviewSwitchDrawsTheWholeFrameOrThePrint()
+        {
+            using (var editor = new EditorModels())
+            {
+                var area = Start(editor, editor.WriteImage("a.png", 300, 200, Color.Red));
+                var preview = editor.MainWindow.PreviewArea;
+                area.IsUsingFoldingAmount = true;
+                ChooseFrameSize(area, "20 x 30 cm");
+                Func<string> drawn = () =>
+                {
+                    var draw = preview.PreviewImageDraws_mm.Single();
+                    return string.Join(",", draw.DstRect.Left, draw.DstRect.Top, draw.DstRect.Width, draw.DstRect.Height, draw.SrcRect.Left > 0);
+                };
+
+                // With a frame on, the whole frame is on: the face and the 19.05 mm sides, without the 10 mm folding.
+                Assert.True(preview.IsGWWholePreview);
+                Assert.False(preview.IsGWPrintPreview);
+                Assert.Equal("1000,1000,23810,33810,True", drawn());
+
+                // The view checks the print area: the whole frame goes off and the preview draws all that prints.
+                int draws = editor.Fired("PreviewAreaPresentationModelLink.PreviewImageDraws_mm");
+                preview.IsGWPrintPreview = true;
+                preview.IsGWWholePreview = false;
+                Assert.False(preview.IsGWWholePreview);
+                Assert.Equal("0,0,25810,35810,False", drawn());
+                Assert.Equal(draws + 1, editor.Fired("PreviewAreaPresentationModelLink.PreviewImageDraws_mm"));
+
+                preview.IsGWWholePreview = true;
+                Assert.False(preview.IsGWPrintPreview);
+                Assert.Equal("1000,1000,23810,33810,True", drawn());
+            }
+        }
+
+        [Fact]
         public void MirroredSidesComeFromTheImagesEdge()
         {
             using (var editor = new EditorModels())

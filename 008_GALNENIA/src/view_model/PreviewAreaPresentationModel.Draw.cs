@@ -209,6 +209,7 @@ namespace galnenia.view_model
             PreviewDrawing.SetRect(draw.DstRect, slot.Rect_100mm);
             draw.SrcRect.Width = bitmap.Width;
             draw.SrcRect.Height = bitmap.Height;
+            CutToGWPreview(draw, slot, bitmap.Size);
             draw.Alpha = 255;
             draw.ZIndex = zIndex;
             // Last: its view model makes the image it shows from it, cut to SrcRect.

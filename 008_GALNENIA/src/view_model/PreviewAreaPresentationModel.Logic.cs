@@ -15,7 +15,7 @@ namespace galnenia.view_model
         private PreviewInformationAreaPresentationModel informationArea_;
         private int isGWPreviewTypeSwitchVisibility_;
         private bool isGWPrintPreview_;
-        private bool isGWWholePreview_;
+        private bool isGWWholePreview_ = true;
         private MenuControllerPresentationModel menuController_;
         private int mouseCursorType_;
         private List<PreviewImageDrawPresentationModel> previewImageDraws_mm_ = new List<PreviewImageDrawPresentationModel>();
@@ -96,16 +96,31 @@ namespace galnenia.view_model
             set { Set(ref isGWPreviewTypeSwitchVisibility_, value, isGWPreviewTypeSwitchVisibilityChangedCallback_); }
         }
 
+        /// <summary>The switch's print area: a canvas slot is drawn as it prints. It and IsGWWholePreview exclude each other.</summary>
         public bool IsGWPrintPreview
         {
             get { return isGWPrintPreview_; }
-            set { Set(ref isGWPrintPreview_, value, isGWPrintPreviewChangedCallback_); }
+            set
+            {
+                if (Set(ref isGWPrintPreview_, value, isGWPrintPreviewChangedCallback_))
+                {
+                    IsGWWholePreview = !value;
+                }
+            }
         }
 
+        /// <summary>The switch's whole frame (on at first): a canvas slot is drawn as its face and wrapped sides. A change draws the preview anew.</summary>
         public bool IsGWWholePreview
         {
             get { return isGWWholePreview_; }
-            set { Set(ref isGWWholePreview_, value, isGWWholePreviewChangedCallback_); }
+            set
+            {
+                if (Set(ref isGWWholePreview_, value, isGWWholePreviewChangedCallback_))
+                {
+                    IsGWPrintPreview = !value;
+                    Redraw();
+                }
+            }
         }
 
         public MenuControllerPresentationModel MenuController
