@@ -151,6 +151,23 @@ namespace Tests.GALNENIA
                 var window = editor.MainWindow.OtherSettingsWindow;
                 var info = window.OtherSettingsInfo;
                 Assert.True(info.IsShowPrintableArea);
+
+                // At the first open the configuration has its levels, an output method and its switches enabled.
+                var configuration = window.ConfigurationInfo;
+                Assert.Equal(5, configuration.MarginBorderlessLevels.Count);
+                Assert.Equal(2, configuration.CurrentMarginBorderlessIndex);
+                Assert.True(configuration.UsePrint);
+                Assert.True(configuration.CanChangeShowAllConfirmDialogs);
+                Assert.True(configuration.IsPrintUnitsEnabled);
+                Assert.True(configuration.IsPrintAfterCompleteReceptionEnabled);
+                configuration.UsePrint = false;
+                configuration.UseSaveBox = true;
+                Assert.False(configuration.IsPrintUnitsEnabled);
+                Assert.False(configuration.IsPrintAfterCompleteReceptionEnabled);
+                configuration.UseSaveBox = false;
+                configuration.UsePrint = true;
+                configuration.ShowAllConfirmDialogs = true;
+                configuration.CurrentMarginBorderlessIndex = 4;
                 info.IsShowPrintableArea = false;
                 info.IsReflectColorAdjustInPreview = false;
                 info.CurrentLanguageIndex = 2;
@@ -178,6 +195,8 @@ namespace Tests.GALNENIA
                 Assert.Equal(profile, info.SelectedPSMonitorProfileName);
                 Assert.True(info.IsPSReferenceButtonEnabled);
                 Assert.True(window.ConfigurationInfo.UseInch);
+                Assert.Equal(4, window.ConfigurationInfo.CurrentMarginBorderlessIndex);
+                Assert.True(window.ConfigurationInfo.ShowAllConfirmDialogs);
 
                 // The defaults come back, but only OK keeps them.
                 info.SetDefaultOtherSetting();

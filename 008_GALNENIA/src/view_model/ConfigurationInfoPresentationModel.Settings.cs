@@ -1,7 +1,3 @@
-using System.Globalization;
-
-using GALNENIA.Utility;
-
 namespace galnenia.view_model
 {
     /// <summary>
@@ -19,15 +15,15 @@ namespace galnenia.view_model
             "IsPrintOneWay",
         };
 
-        /// <summary>Loads what the preferences keep; the unit is the region's until one is kept.</summary>
+        /// <summary>
+        /// Fills the lists and sets the defaults (the unit is the region's), then loads what the
+        /// preferences keep over them; the confirmation switch can always be changed.
+        /// </summary>
         internal void Load()
         {
-            if (PreferencesUtils.GetStringValue(EnvironmentPresentationModel.UnitKey) == null)
-            {
-                UseInch = !RegionInfo.CurrentRegion.IsMetric;
-                UseMilimeter = !UseInch;
-            }
+            SetDefaults();
             PropertyValues.Load(this, Prefix, SavedProperties);
+            CanChangeShowAllConfirmDialogs = true;
         }
 
         /// <summary>Keeps the configuration in the preferences.</summary>

@@ -114,10 +114,19 @@ namespace galnenia.view_model
             set { Set(ref outputMethodVisibility_, value, outputMethodVisibilityChangedCallback_); }
         }
 
+        /// <summary>
+        /// The output is a print (not a save to the box): the print's own options, collate and
+        /// print after reception, are enabled with it.
+        /// </summary>
         public bool UsePrint
         {
             get { return usePrint_; }
-            set { Set(ref usePrint_, value, usePrintChangedCallback_); }
+            set
+            {
+                Set(ref usePrint_, value, usePrintChangedCallback_);
+                IsPrintUnitsEnabled = value;
+                IsPrintAfterCompleteReceptionEnabled = value;
+            }
         }
 
         public bool UseSaveBox
