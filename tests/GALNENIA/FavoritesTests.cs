@@ -198,13 +198,16 @@ namespace Tests.GALNENIA
                 Assert.Equal(4, window.ConfigurationInfo.CurrentMarginBorderlessIndex);
                 Assert.True(window.ConfigurationInfo.ShowAllConfirmDialogs);
 
-                // The defaults come back, but only OK keeps them.
+                // The defaults come back, the configuration's too, but only OK keeps them.
                 info.SetDefaultOtherSetting();
                 Assert.True(info.IsShowPrintableArea);
                 Assert.True(info.IsReflectColorAdjustInPreview);
                 Assert.False(info.IsPSReferenceButtonEnabled);
+                Assert.Equal(2, window.ConfigurationInfo.CurrentMarginBorderlessIndex);
+                Assert.False(window.ConfigurationInfo.ShowAllConfirmDialogs);
                 window.Cancel();
                 Assert.Equal("False", PreferencesUtils.GetStringValue("OtherSettings.IsShowPrintableArea"));
+                Assert.Equal("4", PreferencesUtils.GetStringValue("Configuration.CurrentMarginBorderlessIndex"));
             }
         }
     }

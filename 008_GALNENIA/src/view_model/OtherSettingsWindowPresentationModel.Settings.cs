@@ -4,7 +4,8 @@ namespace galnenia.view_model
     {
         /// <summary>
         /// Keeps the other settings and the configuration, and lets them take effect: the UI
-        /// language and the unit reach the environment, and the preview is drawn anew with them.
+        /// language and the unit reach the environment, the paper information is read again (the
+        /// margin level), and the preview is drawn anew with them.
         /// </summary>
         private void Keep()
         {
@@ -25,6 +26,7 @@ namespace galnenia.view_model
                 }
                 application.Environment.CurrentUnitType = configurationInfo_.UseInch ? EnvironmentPresentationModel.UnitInch : EnvironmentPresentationModel.UnitMillimeter;
             }
+            owner.UpdatePaperInfo();
             owner.Document.NotifyChanged();
         }
     }
