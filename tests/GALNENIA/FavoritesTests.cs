@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 
 using GALNENIA.Utility;
+using GALNENIA.ViewModel;
 using Xunit;
 
 namespace Tests.GALNENIA
@@ -208,6 +209,30 @@ namespace Tests.GALNENIA
                 window.Cancel();
                 Assert.Equal("False", PreferencesUtils.GetStringValue("OtherSettings.IsShowPrintableArea"));
                 Assert.Equal("4", PreferencesUtils.GetStringValue("Configuration.CurrentMarginBorderlessIndex"));
+            }
+        }
+
+        [Fact]
+        public void ThePrivacyPolicyShowsAtEachStartUntilItsOK()
+        {
+            ResourceManagerPresentationModelLink.Initialize(key => key == "IDS_PRIVACYPOLICY_MESSAGE" ? "Policy" : key, null);
+            try
+            {
+                using (var editor = new EditorModels())
+                {
+                    // Closed without OK, it shows again at the next start.
+                    Assert.Equal("Policy", editor.MainWindow.PrivacyPolicyWindow.Text);
+                    editor.MainWindow.PrivacyPolicyWindow.WindowClosed();
+                    editor.Restart();
+                    editor.MainWindow.PrivacyPolicyWindow.Ok();
+                    Assert.Null(editor.MainWindow.PrivacyPolicyWindow);
+                    editor.Restart();
+                    Assert.Null(editor.MainWindow.PrivacyPolicyWindow);
+                }
+            }
+            finally
+            {
+                ResourceManagerPresentationModelLink.Terminate();
             }
         }
     }

@@ -11,14 +11,15 @@ namespace galnenia.view_model
     /// <summary>
     /// The favorites and the print history of the main window: the settings of the printer, print,
     /// layout and color areas that an entry keeps, taken from the areas and put back through their
-    /// own properties and commands; the privacy policy at the first start; the instructions.
+    /// own properties and commands; the privacy policy at each start until it is seen; the
+    /// instructions.
     /// </summary>
     public partial class MainWindowPresentationModel
     {
         /// <summary>The preference that names the instructions for use (a file or an address that the shell opens).</summary>
         public const string ManualKey = "Help.Manual";
 
-        /// <summary>The preference that tells the privacy policy was shown at a start.</summary>
+        /// <summary>The preference that tells the privacy policy was seen (its window's OK).</summary>
         public const string PrivacyPolicyShownKey = "PrivacyPolicy.IsShown";
 
         /// <summary>The print and layout settings an entry keeps, with the captions that the print history window shows them under.</summary>
@@ -40,7 +41,7 @@ namespace galnenia.view_model
             "IDS_MYSETTINGS_CONTRAST", "IDS_MYSETTINGS_HIGHLIGHT", "IDS_MYSETTINGS_SHADOW",
         };
 
-        /// <summary>Loads the favorites; shows the privacy policy at the first start when there is one to show.</summary>
+        /// <summary>Loads the favorites; shows the privacy policy at each start until it is seen, when there is one to show.</summary>
         partial void StartFavorites()
         {
             ReloadFavorites();
@@ -48,7 +49,6 @@ namespace galnenia.view_model
             IsVisiblePrivacyPolicyMenuItem = IsVisiblePrivacyPolicy;
             if (IsVisiblePrivacyPolicy && !PreferencesUtils.GetBoolValue(PrivacyPolicyShownKey))
             {
-                PreferencesUtils.SetValue(PrivacyPolicyShownKey, true);
                 OpenPrivacyPolicyWindow();
             }
         }

@@ -1,3 +1,5 @@
+using GALNENIA.Utility;
+
 namespace galnenia.view_model
 {
     public partial class PrivacyPolicyWindowPresentationModel
@@ -27,9 +29,10 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Closes the window through the main window that opened it.</summary>
+        /// <summary>Marks the privacy policy as seen and closes the window through the main window that opened it.</summary>
         public void Ok()
         {
+            PreferencesUtils.SetValue(MainWindowPresentationModel.PrivacyPolicyShownKey, true);
             var parent = Parent as MainWindowPresentationModel;
             if (parent != null)
             {
