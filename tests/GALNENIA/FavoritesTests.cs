@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 
 using GALNENIA.Utility;
+using GALNENIA.ViewModel;
 using PrinterDevice;
 using Xunit;
 
@@ -210,6 +211,23 @@ namespace Tests.GALNENIA
                 var window = editor.MainWindow.OtherSettingsWindow;
                 var info = window.OtherSettingsInfo;
                 Assert.True(info.IsShowPrintableArea);
+
+                // At the first open the configuration has its levels, an output method and its switches enabled.
+                var configuration = window.ConfigurationInfo;
+                Assert.Equal(5, configuration.MarginBorderlessLevels.Count);
+                Assert.Equal(2, configuration.CurrentMarginBorderlessIndex);
+                Assert.True(configuration.UsePrint);
+                Assert.True(configuration.CanChangeShowAllConfirmDialogs);
+                Assert.True(configuration.IsPrintUnitsEnabled);
+                Assert.True(configuration.IsPrintAfterCompleteReceptionEnabled);
+                configuration.UsePrint = false;
+                configuration.UseSaveBox = true;
+                Assert.False(configuration.IsPrintUnitsEnabled);
+                Assert.False(configuration.IsPrintAfterCompleteReceptionEnabled);
+                configuration.UseSaveBox = false;
+                configuration.UsePrint = true;
+                configuration.ShowAllConfirmDialogs = true;
+                configuration.CurrentMarginBorderlessIndex = 4;
                 info.IsShowPrintableArea = false;
                 info.IsReflectColorAdjustInPreview = false;
                 info.CurrentLanguageIndex = 2;
@@ -237,14 +255,43 @@ namespace Tests.GALNENIA
                 Assert.Equal(profile, info.SelectedPSMonitorProfileName);
                 Assert.True(info.IsPSReferenceButtonEnabled);
                 Assert.True(window.ConfigurationInfo.UseInch);
+                Assert.Equal(4, window.ConfigurationInfo.CurrentMarginBorderlessIndex);
+                Assert.True(window.ConfigurationInfo.ShowAllConfirmDialogs);
 
-                // The defaults come back, but only OK keeps them.
+                // The defaults come back, the configuration's too, but only OK keeps them.
                 info.SetDefaultOtherSetting();
                 Assert.True(info.IsShowPrintableArea);
                 Assert.True(info.IsReflectColorAdjustInPreview);
                 Assert.False(info.IsPSReferenceButtonEnabled);
+                Assert.Equal(2, window.ConfigurationInfo.CurrentMarginBorderlessIndex);
+                Assert.False(window.ConfigurationInfo.ShowAllConfirmDialogs);
                 window.Cancel();
                 Assert.Equal("False", PreferencesUtils.GetStringValue("OtherSettings.IsShowPrintableArea"));
+                Assert.Equal("4", PreferencesUtils.GetStringValue("Configuration.CurrentMarginBorderlessIndex"));
+            }
+        }
+
+        [Fact]
+        public void ThePrivacyPolicyShowsAtEachStartUntilItsOK()
+        {
+            ResourceManagerPresentationModelLink.Initialize(key => key == "IDS_PRIVACYPOLICY_MESSAGE" ? "Policy" : key, null);
+            try
+            {
+                using (var editor = new EditorModels())
+                {
+                    // Closed without OK, it shows again at the next start.
+                    Assert.Equal("Policy", editor.MainWindow.PrivacyPolicyWindow.Text);
+                    editor.MainWindow.PrivacyPolicyWindow.WindowClosed();
+                    editor.Restart();
+                    editor.MainWindow.PrivacyPolicyWindow.Ok();
+                    Assert.Null(editor.MainWindow.PrivacyPolicyWindow);
+                    editor.Restart();
+                    Assert.Null(editor.MainWindow.PrivacyPolicyWindow);
+                }
+            }
+            finally
+            {
+                ResourceManagerPresentationModelLink.Terminate();
             }
         }
     }
