@@ -1,15 +1,17 @@
 using System.Drawing;
 using System.Linq;
 
+using GALNENIA.Utility;
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
 using GALNENIA.ViewModel.Windows;
 using galnenia.view_model;
+using PrinterDevice;
 using Xunit;
 
 namespace Tests.GALNENIA
 {
-    /// <summary>The layout area through its links: layouts, slot margins, the index, registered layouts, marks and texts.</summary>
+    /// <summary>The layout area through its links: layouts, slot margins, the index, registered layouts, marks and texts, and the layout settings of the other settings window.</summary>
     [Collection("GALNENIA presentation models")]
     public class LayoutTests
     {
@@ -160,6 +162,78 @@ namespace Tests.GALNENIA
                 window.DeleteLayout(0);
                 window.Ok();
                 Assert.DoesNotContain(Area(editor).RegisteredLayoutTypeItems, i => i.Type == (int)WinLayoutType.USER_SETTING_LAYOUT);
+            }
+        }
+
+        [Fact]
+        public void TheLayoutSettingsAreLoadedKeptAndPlaceTheImages()
+        {
+            const string L = "IDS_DIRECTPRINTLIBRARY_PAPERSIZE_L";
+            using (var printer = new Printer(0, "Name=Photo printer", "PaperSizes=IDS_DIRECTPRINTLIBRARY_PAPERSIZE_ISO_A4," + L))
+            using (var editor = new EditorModels())
+            {
+                EditorModels.ModelOf<ApplicationPresentationModel>(editor.App).Environment.CurrentUnitType = EnvironmentPresentationModel.UnitMillimeter;
+                PreferencesUtils.SetValue("Printers.Port", printer.Port);
+                PrinterTests.RegisterByAddress(editor);
+
+                // The view opens the window modally: its layout part shows the defaults in the unit
+                // in force with the print settings' paper sizes; then the user chooses and OKs.
+                string shown = null;
+                editor.ShowModally<OtherSettingsWindowPresentationModelLink>("MainWindowPresentationModelLink.OtherSettingsWindow", window =>
+                {
+                    var info = window.LayoutSettingsInfo;
+                    shown = string.Join(" ", info.Unit, info.SlotMargin, info.MinSlotMargin, info.MaxSlotMargin, info.SelectedPaperSize.Id,
+                        info.PaperSizeItems.Count, info.IsInscribe, info.UseLastSlotSize, info.CanSetSlotSizeSetting, info.IsRegisteredLayoutApplyAllPages);
+                    info.UseLastSlotSize = false;
+                    info.UseSettingSlotSize = true;
+                    info.SelectedPaperSize = info.PaperSizeItems.First(p => p.Id == L);
+                    info.IsInscribe = false;
+                    info.IsCircumscribe = true;
+                    info.SlotMargin = "10";
+                    info.IsRegisteredLayoutApplyAllPages = false;
+                    info.IsRegisteredLayoutAddNewPages = true;
+                    window.ConfigurationInfo.UseMilimeter = false;
+                    window.ConfigurationInfo.UseInch = true;
+                    window.OK();
+                });
+                editor.MainWindow.OpenOtherSettingsWindow();
+                Assert.Equal("IDS_ANY_MM 5.0 0.0 20.0 IDS_DIRECTPRINTLIBRARY_PAPERSIZE_ISO_A4 2 True True False True", shown);
+
+                // The custom layout places the images in L slots, 10 mm apart, as many as fit the
+                // A4 page (two by two), each image filling its slot.
+                Open(editor, 5);
+                Assert.Equal(new[] { 4, 4 }, SlotsPerPage(editor));
+                Assert.Equal(1, editor.Document.Pages[1].Slots.Count(s => !s.IsEmpty));
+                var slots = editor.Document.Pages[0].Slots;
+                Assert.Equal(new Size(8900, 12700), slots[0].Rect_100mm.Size);
+                Assert.Equal(slots[0].Rect_100mm.Right + 1000, slots[1].Rect_100mm.Left);
+                Assert.Equal(1f, slots[0].Trim.Height);
+                Assert.Equal(30f * 8900 / 12700 / 40, slots[0].Trim.Width, 3);
+
+                // A registered layout chosen now adds a page of it; the pages there stay.
+                Select(editor, WinLayoutType.SET_LAYOUT_OPERATION, null);
+                Area(editor).LayoutRegisterWindow.RegisterLayout("Mine");
+                Area(editor).LayoutRegisterWindow.Ok();
+                Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
+                Assert.Equal(new[] { 4, 4, 4 }, SlotsPerPage(editor));
+                Assert.Equal(1, editor.Document.Pages[1].Slots.Count(s => !s.IsEmpty));
+                Assert.Equal(2, editor.Document.CurrentPageIndex);
+                Assert.True(editor.Document.Pages[2].Slots.All(s => s.IsEmpty));
+
+                // Opened again, the window shows what was kept, in inches now; its Defaults button
+                // brings the defaults back, which Cancel does not keep.
+                editor.ShowModally<OtherSettingsWindowPresentationModelLink>("MainWindowPresentationModelLink.OtherSettingsWindow", window =>
+                {
+                    var info = window.LayoutSettingsInfo;
+                    shown = string.Join(" ", info.Unit, info.SlotMargin, info.SelectedPaperSize.Id, info.IsCircumscribe, info.UseSettingSlotSize,
+                        info.CanSetSlotSizeSetting, info.IsRegisteredLayoutAddNewPages);
+                    window.OtherSettingsInfo.SetDefaultOtherSetting();
+                    shown += " / " + string.Join(" ", info.SlotMargin, info.SelectedPaperSize.Id, info.IsInscribe, info.UseLastSlotSize, info.IsRegisteredLayoutApplyAllPages);
+                    window.Cancel();
+                });
+                editor.MainWindow.OpenOtherSettingsWindow();
+                Assert.Equal("IDS_ANY_INCHES 0.39 " + L + " True True True True / 0.20 IDS_DIRECTPRINTLIBRARY_PAPERSIZE_ISO_A4 True True True", shown);
+                Assert.Equal("True", PreferencesUtils.GetStringValue("LayoutSettings.IsCircumscribe"));
             }
         }
 

@@ -30,8 +30,6 @@ namespace galnenia.view_model
 
         private enum Field { MarginTop, MarginBottom, MarginLeft, MarginRight, RectLeft, RectTop, RectWidth, RectHeight }
 
-        private static readonly PageLayout OneAPage = new PageLayout(WinLayoutType.CUSTOMIZING_LAYOUT, string.Empty, new[] { new RectangleF(0, 0, 1, 1) });
-
         private readonly Dictionary<LayoutTypeInfoPresentationModel, PageLayout> layoutOf_ = new Dictionary<LayoutTypeInfoPresentationModel, PageLayout>();
         private LayoutDocument document_;
         private UnitLength unit_;
@@ -205,6 +203,10 @@ namespace galnenia.view_model
 
         private void LayOut(PageLayout layout)
         {
+            if (AddPageOf(layout))
+            {
+                return;
+            }
             if (IsApplyingAllImages || IsApplyingAllPages)
             {
                 var images = IsApplyingAllImages ? document_.Images : PlacedImages(document_.Pages);
@@ -250,10 +252,11 @@ namespace galnenia.view_model
             CurrentLayoutTypeInfo = ItemInForce();
         }
 
-        /// <summary>The document's ImagePlacer: the empty slots first, then new pages of the layout in force.</summary>
+        /// <summary>The document's ImagePlacer: the empty slots first, then new pages of the layout in force (of the custom layout's slots, the images fitted to them, as the layout settings say).</summary>
         private void PlaceImages(IList<DocumentImage> images)
         {
-            (inForce_ ?? OneAPage).Fill(document_, images, LayoutArea());
+            (inForce_ ?? CustomLayout()).Fill(document_, images, LayoutArea());
+            FitPlacedImages(images);
             if (document_.CurrentPageIndex < 0 && document_.Pages.Count > 0)
             {
                 document_.CurrentPageIndex = 0;

@@ -116,13 +116,13 @@ namespace galnenia.view_model
         public bool UseSettingSlotSize
         {
             get { return useSettingSlotSize_; }
-            set { Set(ref useSettingSlotSize_, value, useSettingSlotSizeChangedCallback_); }
+            set { if (Set(ref useSettingSlotSize_, value, useSettingSlotSizeChangedCallback_)) { UpdateCanSetSlotSizeSetting(); } }
         }
 
         public bool UseSlotSizeSettingLaunchOtherApp
         {
             get { return useSlotSizeSettingLaunchOtherApp_; }
-            set { Set(ref useSlotSizeSettingLaunchOtherApp_, value, useSlotSizeSettingLaunchOtherAppChangedCallback_); }
+            set { if (Set(ref useSlotSizeSettingLaunchOtherApp_, value, useSlotSizeSettingLaunchOtherAppChangedCallback_)) { UpdateCanSetSlotSizeSetting(); } }
         }
 
         public void SetDefaultLayoutSettings()

@@ -536,12 +536,14 @@ namespace galnenia.view_model
             }
         }
 
-        /// <summary>Makes the OtherSettingsWindow's model; it is announced through its Constructed callback and OtherSettingsWindowChanged. A second call while it is open does nothing.</summary>
+        /// <summary>Makes the OtherSettingsWindow's model; it is announced through its Constructed callback, its layout settings are loaded (they read the main window's print settings), then OtherSettingsWindowChanged. A second call while it is open does nothing.</summary>
         public void OpenOtherSettingsWindow()
         {
             if (otherSettingsWindow_ == null || otherSettingsWindow_.IsClosed)
             {
-                OtherSettingsWindow = Construct(new OtherSettingsWindowPresentationModel());
+                var window = Construct(new OtherSettingsWindowPresentationModel());
+                window.LayoutSettingsInfo.Load();
+                OtherSettingsWindow = window;
             }
         }
 

@@ -255,11 +255,17 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Restores the default other settings (kept once the window's OK is pressed).
+        /// Restores the default other settings and the window's layout settings (kept once the
+        /// window's OK is pressed).
         /// </summary>
         public void SetDefaultOtherSetting()
         {
             SetDefaults();
+            var window = Parent as OtherSettingsWindowPresentationModel;
+            if (window != null)
+            {
+                window.LayoutSettingsInfo.SetDefaultLayoutSettings();
+            }
         }
 
         protected override IntPtr ConstructedSlot

@@ -3,13 +3,14 @@ namespace galnenia.view_model
     public partial class OtherSettingsWindowPresentationModel
     {
         /// <summary>
-        /// Keeps the other settings and the configuration, and lets them take effect: the UI
+        /// Keeps the other settings, the configuration and the layout settings, and lets them take effect: the UI
         /// language and the unit reach the environment, and the preview is drawn anew with them.
         /// </summary>
         private void Keep()
         {
             otherSettingsInfo_.Save();
             configurationInfo_.Save();
+            layoutSettingsInfo_.Save();
             var owner = MainWindowPresentationModel.Of(this);
             if (owner == null)
             {
