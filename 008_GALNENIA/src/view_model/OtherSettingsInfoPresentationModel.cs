@@ -255,7 +255,7 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Restores the default other settings and the window's configuration (kept once the
+        /// Restores the default other settings, the window's configuration and its layout settings (kept once the
         /// window's OK is pressed).
         /// </summary>
         public void SetDefaultOtherSetting()
@@ -265,6 +265,7 @@ namespace galnenia.view_model
             if (window != null)
             {
                 window.ConfigurationInfo.SetDefaultConfiguration();
+                window.LayoutSettingsInfo.SetDefaultLayoutSettings();
             }
         }
 

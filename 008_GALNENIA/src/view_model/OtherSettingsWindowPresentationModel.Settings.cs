@@ -3,14 +3,15 @@ namespace galnenia.view_model
     public partial class OtherSettingsWindowPresentationModel
     {
         /// <summary>
-        /// Keeps the other settings and the configuration, and lets them take effect: the UI
-        /// language and the unit reach the environment, the paper information is read again (the
-        /// margin level), and the preview is drawn anew with them.
+        /// Keeps the other settings, the configuration and the layout settings, and lets them take
+        /// effect: the UI language and the unit reach the environment, the paper information is read
+        /// again (the margin level), and the preview is drawn anew with them.
         /// </summary>
         private void Keep()
         {
             otherSettingsInfo_.Save();
             configurationInfo_.Save();
+            layoutSettingsInfo_.Save();
             var owner = MainWindowPresentationModel.Of(this);
             if (owner == null)
             {
