@@ -118,6 +118,8 @@ namespace Tests.GALNENIA
                     window.Columns = 2;
                     window.Rows = 2;
                     window.Ok();
+                    // The combo, moved to custom, reports it: its view model runs SelectLayout.
+                    Area(editor).SelectLayout();
                 });
                 Select(editor, WinLayoutType.CREATE_INDEX_OPERATION, null);
                 var area = Area(editor);
@@ -126,6 +128,10 @@ namespace Tests.GALNENIA
                 Assert.Null(area.IndexLayoutSettingsWindow);
                 Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
                 Assert.True(editor.Document.Pages[0].Slots.All(s => !s.IsEmpty));
+
+                // The index stays in force through that echo: images opened later go on a page of it.
+                Open(editor, 3);
+                Assert.Equal(new[] { 4, 4 }, SlotsPerPage(editor));
             }
         }
 
@@ -154,12 +160,17 @@ namespace Tests.GALNENIA
                 Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
                 Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
 
+                // Kept for the next start; once deleted it is neither listed nor in force.
                 editor.Restart();
+                Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
                 Select(editor, WinLayoutType.SET_LAYOUT_OPERATION, null);
                 window = Area(editor).LayoutRegisterWindow;
                 window.DeleteLayout(0);
                 window.Ok();
                 Assert.DoesNotContain(Area(editor).RegisteredLayoutTypeItems, i => i.Type == (int)WinLayoutType.USER_SETTING_LAYOUT);
+                Assert.Equal((int)WinLayoutType.CUSTOMIZING_LAYOUT, Area(editor).CurrentLayoutTypeInfo.Type);
+                Open(editor, 5);
+                Assert.Equal(new[] { 4, 1 }, SlotsPerPage(editor));
             }
         }
 

@@ -142,6 +142,11 @@ namespace galnenia.view_model
             {
                 inForce_ = listedLayout;
             }
+            else if (inForce_ != null && inForce_.Type != WinLayoutType.CUSTOMIZING_LAYOUT)
+            {
+                // No longer listed (a registered layout deleted): custom is in force; the index, never listed, stays.
+                inForce_ = null;
+            }
             CurrentLayoutTypeInfo = listed;
             foreach (var item in old)
             {
@@ -171,12 +176,12 @@ namespace galnenia.view_model
         /// Applies the chosen item: a layout arranges the document (all the opened images, the
         /// images of all pages, or those of the current page, as IsApplyingAllImages and
         /// IsApplyingAllPages say); an operation opens its window and the layout in force stays
-        /// selected.
+        /// selected. The item in force (the combo's echo of a selection the model made) changes nothing.
         /// </summary>
         private void ApplySelectedLayout()
         {
             var item = currentLayoutTypeInfo_;
-            if (item == null || document_ == null)
+            if (item == null || document_ == null || item == ItemInForce())
             {
                 return;
             }
