@@ -102,6 +102,42 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
+        public void TheAreaAndTheMarksWindowFollowAChangeOfUnit()
+        {
+            using (var editor = new EditorModels())
+            {
+                EditorModels.ModelOf<EnvironmentPresentationModel>(editor.App.Environment).CurrentUnitType = EnvironmentPresentationModel.UnitMillimeter;
+                Open(editor, 1);
+                var slot = editor.Document.Pages[0].Slots[0];
+                slot.IsSelected = true;
+                editor.Document.NotifyChanged();
+                var area = Area(editor);
+                Assert.Equal(1u, area.NumberOfDecimals);
+
+                // Inches in the other settings: the boxes, their step, decimals and captions follow.
+                editor.MainWindow.OpenOtherSettingsWindow();
+                var settings = editor.MainWindow.OtherSettingsWindow;
+                settings.ConfigurationInfo.UseMilimeter = false;
+                settings.ConfigurationInfo.UseInch = true;
+                settings.OK();
+                string inches = Services.GetString("IDS_ANY_INCHES");
+                Assert.Equal(2u, area.NumberOfDecimals);
+                Assert.Equal(0.01, area.IncrementConstant);
+                Assert.Contains(inches, area.ImageSizeSettingText);
+                Assert.Equal((slot.Rect_100mm.Width / 2540.0).ToString("F2"), area.CurrentImageRectWidth_100mm);
+
+                string shown = null;
+                editor.ShowModally<RegistrationMarksWindowPresentationModelLink>("LayoutSettingsAreaPresentationModelLink.RegistrationMarksWindow", window =>
+                {
+                    shown = string.Format("{0} {1} {2}", window.NumberOfDecimals, window.OffsetPositionUnit, window.OffsetPositionUnitStr);
+                    window.Cancel();
+                });
+                area.OpenRegistrationMarksWindow();
+                Assert.Equal("2 2 " + inches, shown);
+            }
+        }
+
+        [Fact]
         public void AnIndexOfTwoByTwoPlacesTheImages()
         {
             using (var editor = new EditorModels())

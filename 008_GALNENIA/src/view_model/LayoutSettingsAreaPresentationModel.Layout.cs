@@ -47,11 +47,7 @@ namespace galnenia.view_model
         public void Start(LayoutDocument document)
         {
             document_ = document;
-            unit_ = UnitLength.Of(this);
-            NumberOfDecimals = unit_.Decimals;
-            IncrementConstant = unit_.Increment;
-            ImagePositionSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_POSITION"), unit_.Name);
-            ImageSizeSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_IMAGESIZE"), unit_.Name);
+            ShowUnit();
             ImagePositionTypes = new List<PositionTypePresentationModel>
             {
                 PositionType(PositionAndSize, "IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_SIZE"),
@@ -84,6 +80,16 @@ namespace galnenia.view_model
             arrangedArea_ = LayoutArea();
             RefreshLayouts();
             ShowDocument();
+        }
+
+        /// <summary>Takes the unit in force (at start and after a change of it in the other settings): the boxes' decimals, step and captions.</summary>
+        private void ShowUnit()
+        {
+            unit_ = UnitLength.Of(this);
+            NumberOfDecimals = unit_.Decimals;
+            IncrementConstant = unit_.Increment;
+            ImagePositionSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_POSITION"), unit_.Name);
+            ImageSizeSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_IMAGESIZE"), unit_.Name);
         }
 
         private MarginAlignmentPresentationModel Alignment(int id, string key, bool left, bool top)
@@ -298,9 +304,10 @@ namespace galnenia.view_model
             arrangedArea_ = area;
         }
 
-        /// <summary>After each change of the document: the list for a new paper, the orientation and the selected slot.</summary>
+        /// <summary>After each change of the document: the unit, the list for a new paper, the orientation and the selected slot.</summary>
         private void ShowDocument()
         {
+            ShowUnit();
             arrangedArea_ = LayoutArea();
             if (arrangedArea_.Size != listArea_.Size)
             {
