@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Linq;
 
+using GALNENIA.Utility;
 using GALNENIA.ViewModel;
 using GALNENIA.ViewModel.Areas;
 using GALNENIA.ViewModel.Windows;
@@ -98,6 +99,46 @@ namespace Tests.GALNENIA
 
                 editor.Document.Undo();
                 Assert.Equal(before, editor.Document.Pages[0].Slots[0].Rect_100mm);
+            }
+        }
+
+        [Fact]
+        public void TheCentreAlignmentMovesTheSlotsTogetherWhileMoveSlotIsOn()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.FIXED_LAYOUT, Four);
+                var area = Area(editor);
+                var slots = editor.Document.Pages[0].Slots;
+                var layoutArea = EditorModels.ModelOf<LayoutSettingsAreaPresentationModel>(area).LayoutArea();
+                var before = slots.Select(s => s.Rect_100mm).ToList();
+                // The left column, centred horizontally as one block: both slots move right alike.
+                slots[0].IsSelected = true;
+                slots[2].IsSelected = true;
+                editor.Document.NotifyChanged();
+                area.CurrentCenterAlignment = area.CenterAlignments.First(c => c.Name == Services.GetString("IDS_MAIN_LAYOUT_ALIGNMENT_HCENTER"));
+                slots = editor.Document.Pages[0].Slots;
+                int dx = slots[0].Rect_100mm.X - before[0].X;
+                Assert.InRange(slots[0].Rect_100mm.X - layoutArea.X - (layoutArea.Right - slots[0].Rect_100mm.Right), -1, 1);
+                Assert.Equal(new[] { before[0], before[2] }.Select(r => new Rectangle(r.X + dx, r.Y, r.Width, r.Height)), new[] { slots[0].Rect_100mm, slots[2].Rect_100mm });
+                Assert.Equal(before[1], slots[1].Rect_100mm);
+                editor.Document.Undo();
+                Assert.Equal(before, editor.Document.Pages[0].Slots.Select(s => s.Rect_100mm));
+
+                // Move slot off: no centring to choose, and a drag on the preview leaves the selected slot in place.
+                area.IsMoveSlotEnabled = false;
+                Assert.False(area.Visibilities.IsCenterAlignmentsEnabled);
+                var preview = editor.MainWindow.PreviewArea;
+                var affine = preview.Affine_MtoV;
+                var slot = editor.Document.Pages[0].Slots[0];
+                var centre = new System.Windows.Point((slot.Rect_100mm.X + slot.Rect_100mm.Width / 2) * affine.M11 + affine.OffsetX,
+                    (slot.Rect_100mm.Y + slot.Rect_100mm.Height / 2) * affine.M22 + affine.OffsetY);
+                var moved = new System.Windows.Point(centre.X + 40, centre.Y);
+                preview.MouseClick(new WinMouseEventData { Position = centre, isLeftButtonClicked = true });
+                preview.MouseDrag(new WinMouseEventData { Position = moved, isLeftButtonClicked = true });
+                preview.MouseUp(new WinMouseEventData { Position = moved });
+                Assert.Equal(before[0], slot.Rect_100mm);
             }
         }
 

@@ -10,5 +10,8 @@ namespace galnenia.view_model
         {
             get { return extras_; }
         }
+
+        /// <summary>Whether a drag on the preview moves the selected slots; the layout area's Move slot option sets it.</summary>
+        public bool IsMoveSlotEnabled { get; set; } = true;
     }
 }

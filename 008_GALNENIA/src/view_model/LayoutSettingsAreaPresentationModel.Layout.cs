@@ -19,7 +19,7 @@ namespace galnenia.view_model
         /// <summary>The shortest side that the size and margin boxes leave a slot.</summary>
         public const int MinimumSlot_100mm = 1000;
 
-        /// <summary>The margin alignments' ids: where a slot is kept when its size changes.</summary>
+        /// <summary>The margin alignments' ids: where a slot is kept when its size changes; the centre alignments' too: how the slots are centred together.</summary>
         private const int NotCentering = 0;
         private const int Centering = 1;
         private const int HorizontalCentering = 2;
@@ -61,8 +61,17 @@ namespace galnenia.view_model
                 Alignment(VerticalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_VCENTER", true, false),
             };
             CurrentMarginAlignment = MarginAlignments[0];
+            CenterAlignments = new List<CenterAlignmentPresentationModel>
+            {
+                CenterAlignment(NotCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_NOT_CENTERING"),
+                CenterAlignment(Centering, "IDS_MAIN_LAYOUT_ALIGNMENT_CENTER"),
+                CenterAlignment(HorizontalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_HCENTER"),
+                CenterAlignment(VerticalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_VCENTER"),
+            };
+            CurrentCenterAlignment = CenterAlignments[0];
             CurrentImagePositionType = ImagePositionTypes[0];
             IsApplyingAllPages = true;
+            IsMoveSlotEnabled = true;
             var visibilities = Visibilities;
             visibilities.ApplyingAllPagesVisibility = 0;
             visibilities.ApplyingAllImageSlotsVisibility = 0;
@@ -71,6 +80,8 @@ namespace galnenia.view_model
             visibilities.BlackBlankAreaVisibility = 0;
             visibilities.RegisterLayoutVisibility = 0;
             visibilities.RegistrationMarksVisibility = 0;
+            visibilities.MoveImageSlotVisibility = 0;
+            visibilities.CenterAlignmentsVisibility = 0;
             ShowPositionPanel();
 
             document.Extras.PrintSettingsText = PrintSettingsText;
@@ -99,6 +110,14 @@ namespace galnenia.view_model
             alignment.Name = Services.GetString(key);
             alignment.IsEnableChangeImageRectLeft = left;
             alignment.IsEnableChangeImageRectTop = top;
+            return alignment;
+        }
+
+        private CenterAlignmentPresentationModel CenterAlignment(int id, string key)
+        {
+            var alignment = Construct(new CenterAlignmentPresentationModel());
+            alignment.Id = id;
+            alignment.Name = Services.GetString(key);
             return alignment;
         }
 
@@ -575,6 +594,36 @@ namespace galnenia.view_model
             {
                 document_.Modify(() => slots.ForEach(s => s.Rect_100mm = Align(s.Rect_100mm)));
             }
+        }
+
+        /// <summary>
+        /// The centre alignment was chosen: the target slots are moved together, as one block, so
+        /// that the block is centred on the layout area as it says (one undo step); unlike the
+        /// margin alignment, which centres each slot, they keep their places among themselves.
+        /// </summary>
+        private void CenterSlots()
+        {
+            var slots = TargetSlots();
+            int id = currentCenterAlignment_ == null ? NotCentering : currentCenterAlignment_.Id;
+            if (slots.Count == 0 || id == NotCentering || !isMoveSlotEnabled_)
+            {
+                return;
+            }
+            var a = LayoutArea();
+            var block = slots.Select(s => s.Rect_100mm).Aggregate(Rectangle.Union);
+            int dx = id == VerticalCentering ? 0 : a.X + (a.Width - block.Width) / 2 - block.X;
+            int dy = id == HorizontalCentering ? 0 : a.Y + (a.Height - block.Height) / 2 - block.Y;
+            document_.Modify(() => slots.ForEach(s => s.Rect_100mm = new Rectangle(s.Rect_100mm.X + dx, s.Rect_100mm.Y + dy, s.Rect_100mm.Width, s.Rect_100mm.Height)));
+        }
+
+        /// <summary>Move slot: a drag on the preview moves the selected slots, and the centre alignment, which moves them too, can be chosen, only while it is on.</summary>
+        private void AllowMovingSlots()
+        {
+            if (document_ != null)
+            {
+                document_.IsMoveSlotEnabled = isMoveSlotEnabled_;
+            }
+            Visibilities.IsCenterAlignmentsEnabled = isMoveSlotEnabled_;
         }
 
         private void StartContinuous()

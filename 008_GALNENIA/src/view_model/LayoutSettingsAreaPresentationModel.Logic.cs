@@ -69,7 +69,7 @@ namespace galnenia.view_model
         public CenterAlignmentPresentationModel CurrentCenterAlignment
         {
             get { return currentCenterAlignment_; }
-            set { Set(ref currentCenterAlignment_, value, currentCenterAlignmentChangedCallback_); }
+            set { if (Set(ref currentCenterAlignment_, value, currentCenterAlignmentChangedCallback_)) { CenterSlots(); } }
         }
 
         public string CurrentImageMarginBottom_100mm
@@ -207,7 +207,7 @@ namespace galnenia.view_model
         public bool IsMoveSlotEnabled
         {
             get { return isMoveSlotEnabled_; }
-            set { Set(ref isMoveSlotEnabled_, value, isMoveSlotEnabledChangedCallback_); }
+            set { if (Set(ref isMoveSlotEnabled_, value, isMoveSlotEnabledChangedCallback_)) { AllowMovingSlots(); } }
         }
 
         public bool IsPortrate

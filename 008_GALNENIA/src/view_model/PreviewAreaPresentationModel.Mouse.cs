@@ -9,9 +9,9 @@ namespace galnenia.view_model
 {
     /// <summary>
     /// The mouse on the preview: a click selects the slot under the pointer (Ctrl adds it or takes
-    /// it away), a drag moves the selected slots or resizes the single selected one by a handle (one
-    /// undo step), a right click shows the menu that applies there; a thumbnail dropped on a slot
-    /// puts its image into it.
+    /// it away), a drag moves the selected slots (while the layout area's Move slot is on) or resizes
+    /// the single selected one by a handle (one undo step), a right click shows the menu that applies
+    /// there; a thumbnail dropped on a slot puts its image into it.
     /// </summary>
     public partial class PreviewAreaPresentationModel
     {
@@ -42,7 +42,7 @@ namespace galnenia.view_model
             {
                 Select(document, page, index, param.isLeftButtonClicked && (param.Modifiers & ModifierKeys.Control) != 0);
             }
-            if (param.isLeftButtonClicked && index >= 0 && page.Slots[index].IsSelected)
+            if (param.isLeftButtonClicked && index >= 0 && page.Slots[index].IsSelected && (handle >= 0 || document.IsMoveSlotEnabled))
             {
                 isDragPressed_ = true;
                 dragHandle_ = handle;
@@ -166,7 +166,7 @@ namespace galnenia.view_model
                 }
             }
             int index = SlotAt(page, ToPaper(position));
-            return index >= 0 && page.Slots[index].IsSelected ? PreviewDrawing.CursorMove : PreviewDrawing.CursorArrow;
+            return index >= 0 && page.Slots[index].IsSelected && document.IsMoveSlotEnabled ? PreviewDrawing.CursorMove : PreviewDrawing.CursorArrow;
         }
 
         /// <summary>The index of the topmost slot under a point of the paper, -1 for none.</summary>
