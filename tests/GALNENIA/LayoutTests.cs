@@ -104,6 +104,82 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
+        public void TheCentreAlignmentMovesTheSlotsTogetherWhileMoveSlotIsOn()
+        {
+            using (var editor = new EditorModels())
+            {
+                Open(editor, 4);
+                Select(editor, WinLayoutType.FIXED_LAYOUT, Four);
+                var area = Area(editor);
+                var slots = editor.Document.Pages[0].Slots;
+                var layoutArea = EditorModels.ModelOf<LayoutSettingsAreaPresentationModel>(area).LayoutArea();
+                var before = slots.Select(s => s.Rect_100mm).ToList();
+                // The left column, centred horizontally as one block: both slots move right alike.
+                slots[0].IsSelected = true;
+                slots[2].IsSelected = true;
+                editor.Document.NotifyChanged();
+                area.CurrentCenterAlignment = area.CenterAlignments.First(c => c.Name == Services.GetString("IDS_MAIN_LAYOUT_ALIGNMENT_HCENTER"));
+                slots = editor.Document.Pages[0].Slots;
+                int dx = slots[0].Rect_100mm.X - before[0].X;
+                Assert.InRange(slots[0].Rect_100mm.X - layoutArea.X - (layoutArea.Right - slots[0].Rect_100mm.Right), -1, 1);
+                Assert.Equal(new[] { before[0], before[2] }.Select(r => new Rectangle(r.X + dx, r.Y, r.Width, r.Height)), new[] { slots[0].Rect_100mm, slots[2].Rect_100mm });
+                Assert.Equal(before[1], slots[1].Rect_100mm);
+                editor.Document.Undo();
+                Assert.Equal(before, editor.Document.Pages[0].Slots.Select(s => s.Rect_100mm));
+
+                // Move slot off: no centring to choose, and a drag on the preview leaves the selected slot in place.
+                area.IsMoveSlotEnabled = false;
+                Assert.False(area.Visibilities.IsCenterAlignmentsEnabled);
+                var preview = editor.MainWindow.PreviewArea;
+                var affine = preview.Affine_MtoV;
+                var slot = editor.Document.Pages[0].Slots[0];
+                var centre = new System.Windows.Point((slot.Rect_100mm.X + slot.Rect_100mm.Width / 2) * affine.M11 + affine.OffsetX,
+                    (slot.Rect_100mm.Y + slot.Rect_100mm.Height / 2) * affine.M22 + affine.OffsetY);
+                var moved = new System.Windows.Point(centre.X + 40, centre.Y);
+                preview.MouseClick(new WinMouseEventData { Position = centre, isLeftButtonClicked = true });
+                preview.MouseDrag(new WinMouseEventData { Position = moved, isLeftButtonClicked = true });
+                preview.MouseUp(new WinMouseEventData { Position = moved });
+                Assert.Equal(before[0], slot.Rect_100mm);
+            }
+        }
+
+        [Fact]
+        public void TheAreaAndTheMarksWindowFollowAChangeOfUnit()
+        {
+            using (var editor = new EditorModels())
+            {
+                EditorModels.ModelOf<EnvironmentPresentationModel>(editor.App.Environment).CurrentUnitType = EnvironmentPresentationModel.UnitMillimeter;
+                Open(editor, 1);
+                var slot = editor.Document.Pages[0].Slots[0];
+                slot.IsSelected = true;
+                editor.Document.NotifyChanged();
+                var area = Area(editor);
+                Assert.Equal(1u, area.NumberOfDecimals);
+
+                // Inches in the other settings: the boxes, their step, decimals and captions follow.
+                editor.MainWindow.OpenOtherSettingsWindow();
+                var settings = editor.MainWindow.OtherSettingsWindow;
+                settings.ConfigurationInfo.UseMilimeter = false;
+                settings.ConfigurationInfo.UseInch = true;
+                settings.OK();
+                string inches = Services.GetString("IDS_ANY_INCHES");
+                Assert.Equal(2u, area.NumberOfDecimals);
+                Assert.Equal(0.01, area.IncrementConstant);
+                Assert.Contains(inches, area.ImageSizeSettingText);
+                Assert.Equal((slot.Rect_100mm.Width / 2540.0).ToString("F2"), area.CurrentImageRectWidth_100mm);
+
+                string shown = null;
+                editor.ShowModally<RegistrationMarksWindowPresentationModelLink>("LayoutSettingsAreaPresentationModelLink.RegistrationMarksWindow", window =>
+                {
+                    shown = string.Format("{0} {1} {2}", window.NumberOfDecimals, window.OffsetPositionUnit, window.OffsetPositionUnitStr);
+                    window.Cancel();
+                });
+                area.OpenRegistrationMarksWindow();
+                Assert.Equal("2 2 " + inches, shown);
+            }
+        }
+
+        [Fact]
         public void AnIndexOfTwoByTwoPlacesTheImages()
         {
             using (var editor = new EditorModels())
@@ -120,6 +196,8 @@ namespace Tests.GALNENIA
                     window.Columns = 2;
                     window.Rows = 2;
                     window.Ok();
+                    // The combo, moved to custom, reports it: its view model runs SelectLayout.
+                    Area(editor).SelectLayout();
                 });
                 Select(editor, WinLayoutType.CREATE_INDEX_OPERATION, null);
                 var area = Area(editor);
@@ -128,6 +206,10 @@ namespace Tests.GALNENIA
                 Assert.Null(area.IndexLayoutSettingsWindow);
                 Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
                 Assert.True(editor.Document.Pages[0].Slots.All(s => !s.IsEmpty));
+
+                // The index stays in force through that echo: images opened later go on a page of it.
+                Open(editor, 3);
+                Assert.Equal(new[] { 4, 4 }, SlotsPerPage(editor));
             }
         }
 
@@ -156,12 +238,17 @@ namespace Tests.GALNENIA
                 Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
                 Assert.Equal(new[] { 4 }, SlotsPerPage(editor));
 
+                // Kept for the next start; once deleted it is neither listed nor in force.
                 editor.Restart();
+                Select(editor, WinLayoutType.USER_SETTING_LAYOUT, "Mine");
                 Select(editor, WinLayoutType.SET_LAYOUT_OPERATION, null);
                 window = Area(editor).LayoutRegisterWindow;
                 window.DeleteLayout(0);
                 window.Ok();
                 Assert.DoesNotContain(Area(editor).RegisteredLayoutTypeItems, i => i.Type == (int)WinLayoutType.USER_SETTING_LAYOUT);
+                Assert.Equal((int)WinLayoutType.CUSTOMIZING_LAYOUT, Area(editor).CurrentLayoutTypeInfo.Type);
+                Open(editor, 5);
+                Assert.Equal(new[] { 4, 1 }, SlotsPerPage(editor));
             }
         }
 

@@ -19,7 +19,7 @@ namespace galnenia.view_model
         /// <summary>The shortest side that the size and margin boxes leave a slot.</summary>
         public const int MinimumSlot_100mm = 1000;
 
-        /// <summary>The margin alignments' ids: where a slot is kept when its size changes.</summary>
+        /// <summary>The margin alignments' ids: where a slot is kept when its size changes; the centre alignments' too: how the slots are centred together.</summary>
         private const int NotCentering = 0;
         private const int Centering = 1;
         private const int HorizontalCentering = 2;
@@ -45,11 +45,7 @@ namespace galnenia.view_model
         public void Start(LayoutDocument document)
         {
             document_ = document;
-            unit_ = UnitLength.Of(this);
-            NumberOfDecimals = unit_.Decimals;
-            IncrementConstant = unit_.Increment;
-            ImagePositionSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_POSITION"), unit_.Name);
-            ImageSizeSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_IMAGESIZE"), unit_.Name);
+            ShowUnit();
             ImagePositionTypes = new List<PositionTypePresentationModel>
             {
                 PositionType(PositionAndSize, "IDS_MAIN_LAYOUT_IMAGE_SLOT_POSITION_SIZE"),
@@ -63,8 +59,17 @@ namespace galnenia.view_model
                 Alignment(VerticalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_VCENTER", true, false),
             };
             CurrentMarginAlignment = MarginAlignments[0];
+            CenterAlignments = new List<CenterAlignmentPresentationModel>
+            {
+                CenterAlignment(NotCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_NOT_CENTERING"),
+                CenterAlignment(Centering, "IDS_MAIN_LAYOUT_ALIGNMENT_CENTER"),
+                CenterAlignment(HorizontalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_HCENTER"),
+                CenterAlignment(VerticalCentering, "IDS_MAIN_LAYOUT_ALIGNMENT_VCENTER"),
+            };
+            CurrentCenterAlignment = CenterAlignments[0];
             CurrentImagePositionType = ImagePositionTypes[0];
             IsApplyingAllPages = true;
+            IsMoveSlotEnabled = true;
             var visibilities = Visibilities;
             visibilities.ApplyingAllPagesVisibility = 0;
             visibilities.ApplyingAllImageSlotsVisibility = 0;
@@ -73,6 +78,8 @@ namespace galnenia.view_model
             visibilities.BlackBlankAreaVisibility = 0;
             visibilities.RegisterLayoutVisibility = 0;
             visibilities.RegistrationMarksVisibility = 0;
+            visibilities.MoveImageSlotVisibility = 0;
+            visibilities.CenterAlignmentsVisibility = 0;
             ShowPositionPanel();
 
             document.Extras.PrintSettingsText = PrintSettingsText;
@@ -84,6 +91,16 @@ namespace galnenia.view_model
             ShowDocument();
         }
 
+        /// <summary>Takes the unit in force (at start and after a change of it in the other settings): the boxes' decimals, step and captions.</summary>
+        private void ShowUnit()
+        {
+            unit_ = UnitLength.Of(this);
+            NumberOfDecimals = unit_.Decimals;
+            IncrementConstant = unit_.Increment;
+            ImagePositionSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_POSITION"), unit_.Name);
+            ImageSizeSettingText = string.Format("{0} ({1})", Services.GetString("IDS_MAIN_LAYOUT_IMAGESIZE"), unit_.Name);
+        }
+
         private MarginAlignmentPresentationModel Alignment(int id, string key, bool left, bool top)
         {
             var alignment = Construct(new MarginAlignmentPresentationModel());
@@ -91,6 +108,14 @@ namespace galnenia.view_model
             alignment.Name = Services.GetString(key);
             alignment.IsEnableChangeImageRectLeft = left;
             alignment.IsEnableChangeImageRectTop = top;
+            return alignment;
+        }
+
+        private CenterAlignmentPresentationModel CenterAlignment(int id, string key)
+        {
+            var alignment = Construct(new CenterAlignmentPresentationModel());
+            alignment.Id = id;
+            alignment.Name = Services.GetString(key);
             return alignment;
         }
 
@@ -140,6 +165,11 @@ namespace galnenia.view_model
             {
                 inForce_ = listedLayout;
             }
+            else if (inForce_ != null && inForce_.Type != WinLayoutType.CUSTOMIZING_LAYOUT)
+            {
+                // No longer listed (a registered layout deleted): custom is in force; the index, never listed, stays.
+                inForce_ = null;
+            }
             CurrentLayoutTypeInfo = listed;
             foreach (var item in old)
             {
@@ -169,12 +199,12 @@ namespace galnenia.view_model
         /// Applies the chosen item: a layout arranges the document (all the opened images, the
         /// images of all pages, or those of the current page, as IsApplyingAllImages and
         /// IsApplyingAllPages say); an operation opens its window and the layout in force stays
-        /// selected.
+        /// selected. The item in force (the combo's echo of a selection the model made) changes nothing.
         /// </summary>
         private void ApplySelectedLayout()
         {
             var item = currentLayoutTypeInfo_;
-            if (item == null || document_ == null)
+            if (item == null || document_ == null || item == ItemInForce())
             {
                 return;
             }
@@ -296,9 +326,10 @@ namespace galnenia.view_model
             arrangedArea_ = area;
         }
 
-        /// <summary>After each change of the document: the list for a new paper, the orientation and the selected slot.</summary>
+        /// <summary>After each change of the document: the unit, the list for a new paper, the orientation and the selected slot.</summary>
         private void ShowDocument()
         {
+            ShowUnit();
             arrangedArea_ = LayoutArea();
             if (arrangedArea_.Size != listArea_.Size)
             {
@@ -566,6 +597,36 @@ namespace galnenia.view_model
             {
                 document_.Modify(() => slots.ForEach(s => s.Rect_100mm = Align(s.Rect_100mm)));
             }
+        }
+
+        /// <summary>
+        /// The centre alignment was chosen: the target slots are moved together, as one block, so
+        /// that the block is centred on the layout area as it says (one undo step); unlike the
+        /// margin alignment, which centres each slot, they keep their places among themselves.
+        /// </summary>
+        private void CenterSlots()
+        {
+            var slots = TargetSlots();
+            int id = currentCenterAlignment_ == null ? NotCentering : currentCenterAlignment_.Id;
+            if (slots.Count == 0 || id == NotCentering || !isMoveSlotEnabled_)
+            {
+                return;
+            }
+            var a = LayoutArea();
+            var block = slots.Select(s => s.Rect_100mm).Aggregate(Rectangle.Union);
+            int dx = id == VerticalCentering ? 0 : a.X + (a.Width - block.Width) / 2 - block.X;
+            int dy = id == HorizontalCentering ? 0 : a.Y + (a.Height - block.Height) / 2 - block.Y;
+            document_.Modify(() => slots.ForEach(s => s.Rect_100mm = new Rectangle(s.Rect_100mm.X + dx, s.Rect_100mm.Y + dy, s.Rect_100mm.Width, s.Rect_100mm.Height)));
+        }
+
+        /// <summary>Move slot: a drag on the preview moves the selected slots, and the centre alignment, which moves them too, can be chosen, only while it is on.</summary>
+        private void AllowMovingSlots()
+        {
+            if (document_ != null)
+            {
+                document_.IsMoveSlotEnabled = isMoveSlotEnabled_;
+            }
+            Visibilities.IsCenterAlignmentsEnabled = isMoveSlotEnabled_;
         }
 
         private void StartContinuous()
