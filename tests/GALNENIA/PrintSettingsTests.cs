@@ -21,6 +21,7 @@ namespace Tests.GALNENIA
         private const string Medium = "IDS_DIRECT_PRINT_MEDIACATEGORY_";
         private const string Bin = "IDS_DIRECT_PRINT_LIBRARY_INPUTBIN_";
         private const string Quality = "IDS_DIRECTPRINTLIBRARY_PRINTQUALITYTHREE_";
+        private const string RollWidth = "IDS_DIRECTPRINTLIBRARY_ROLLPAPERWIDTH_";
 
         private static readonly string[] Capabilities =
         {
@@ -71,9 +72,10 @@ namespace Tests.GALNENIA
         }
 
         [Fact]
-        public void AChangeOfPaperOrBorderlessChangesTheDocumentsPage()
+        public void AChangeOfPaperBorderlessOrRollPaperChangesTheDocumentsPage()
         {
-            using (var printer = new Printer(0, Capabilities))
+            using (var printer = new Printer(0, Capabilities.Concat(new[]
+                { "InputBins=" + Bin + "CUTPAPER," + Bin + "ROLLPAPER1", "RollPaperWidths=" + RollWidth + "6IN," + RollWidth + "8IN" }).ToArray()))
             using (var editor = new EditorModels())
             {
                 var area = MakePrinterCurrent(editor, printer);
@@ -92,6 +94,33 @@ namespace Tests.GALNENIA
                 Assert.False(area.IsBorderlessPrintEnabled);
                 Assert.Equal(new Size(21000, 29700), editor.Document.PaperSize_100mm);
                 Assert.Equal(2500, editor.Document.Margin_100mm);
+
+                // On roll paper the label shows the roll width chosen; fit to roll width scales the
+                // page to it and rotate 90 turns the page on the roll.
+                area.CurrentInputBinIndex = 1;
+                area.SelectedInputBin();
+                area.CurrentPaperSize = area.PaperSizeItems.First(p => p.Id == Size + "4X6");
+                area.SelectedPaperSize();
+                Assert.Equal(RollWidth + "6IN", area.CurrentRollPaperSizeLabel);
+                area.CurrentRollPaperIndex = 1;
+                Assert.Equal(RollWidth + "8IN", area.CurrentRollPaperSizeLabel);
+                Assert.Equal(new Size(10160, 15240), editor.Document.PaperSize_100mm);
+                area.IsFitRoll = true;
+                Assert.Equal(new Size(20320, 30480), editor.Document.PaperSize_100mm);
+                area.IsRotate90Angle = true;
+                Assert.Equal(new Size(20320, 13547), editor.Document.PaperSize_100mm);
+                Assert.True(editor.MainWindow.LayoutSettingsArea.IsLandscape);
+                var lines = EditorModels.ModelOf<PrintSettingsAreaPresentationModel>(area).PrintSettingLines();
+                Assert.Contains("RollPaperWidth=" + RollWidth + "8IN", lines);
+                Assert.Contains("FitRollWidth=true", lines);
+                Assert.Contains("Rotate90=true", lines);
+                area.CurrentRollPaperIndex = 0;
+                Assert.Equal(new Size(15240, 10160), editor.Document.PaperSize_100mm);
+
+                // Cut paper: neither applies.
+                area.CurrentInputBinIndex = 0;
+                area.SelectedInputBin();
+                Assert.Equal(new Size(10160, 15240), editor.Document.PaperSize_100mm);
             }
         }
 

@@ -53,6 +53,16 @@ namespace galnenia.view_model
 
         private static readonly Dictionary<string, Size> sizes_ = ReadTable();
 
+        /// <summary>The start of a TELLARIO roll paper width key; most end in their width ("…_300MM", "…_10IN").</summary>
+        private const string RollWidthPrefix = "IDS_DIRECTPRINTLIBRARY_ROLLPAPERWIDTH_";
+
+        /// <summary>The widths of the rolls named by paper sizes, in 1/100 mm.</summary>
+        private static readonly Dictionary<string, int> namedRollWidths_ = new Dictionary<string, int>
+        {
+            { "ISO_A3_PLUS", 32900 }, { "JIS_A0A1", 84100 }, { "JIS_A1A2", 59400 }, { "JIS_A2A3", 42000 },
+            { "JIS_B0B1", 103000 }, { "JIS_B1B2", 72800 }, { "JIS_B2B3", 51500 }, { "JIS_B4", 25700 },
+        };
+
         private static Dictionary<string, Size> ReadTable()
         {
             var units = new Dictionary<string, double> { { "mm", 100 }, { "cm", 1000 }, { "in", 2540 } };
@@ -73,6 +83,19 @@ namespace galnenia.view_model
         {
             Size size;
             return key != null && sizes_.TryGetValue(key, out size) ? size : Size.Empty;
+        }
+
+        /// <summary>The width of a TELLARIO roll paper width key, in 1/100 mm; 0 for a key of no known width (a custom one).</summary>
+        public static int RollWidthOf(string key)
+        {
+            var name = key != null && key.StartsWith(RollWidthPrefix, StringComparison.Ordinal) ? key.Substring(RollWidthPrefix.Length) : string.Empty;
+            int width;
+            if (namedRollWidths_.TryGetValue(name, out width))
+            {
+                return width;
+            }
+            var unit = name.EndsWith("MM", StringComparison.Ordinal) ? 100 : name.EndsWith("IN", StringComparison.Ordinal) ? 2540 : 0;
+            return unit != 0 && int.TryParse(name.Substring(0, name.Length - 2), NumberStyles.None, CultureInfo.InvariantCulture, out width) ? width * unit : 0;
         }
 
         /// <summary>The dimensions that a paper size's model carries.</summary>

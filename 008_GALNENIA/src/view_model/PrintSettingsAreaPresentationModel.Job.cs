@@ -16,8 +16,8 @@ namespace galnenia.view_model
         /// The job's print settings as "Key=Value" lines, settings named by TELLARIO keys:
         /// PaperSize (a custom size is PAPERSIZE_USER, with PaperName), PaperWidth_100mm and
         /// PaperHeight_100mm (the page as laid), MediaType, InputBin, PrintQuality, Resolution
-        /// (dpi), Borderless; RollPaperWidth and AutoCutting from roll paper; ClearCoat when the
-        /// printer has it.
+        /// (dpi), Borderless; RollPaperWidth, AutoCutting, FitRollWidth and Rotate90 from roll paper;
+        /// ClearCoat when the printer has it.
         /// </summary>
         public List<string> PrintSettingLines()
         {
@@ -38,17 +38,24 @@ namespace galnenia.view_model
             lines.Add("InputBin=" + InputBinKey);
             lines.Add("PrintQuality=" + PrintQualityKey);
             lines.Add("Resolution=" + Resolution_dpi.ToString(CultureInfo.InvariantCulture));
-            lines.Add("Borderless=" + (isBorderlessPrint_ ? "true" : "false"));
+            lines.Add("Borderless=" + Text(isBorderlessPrint_));
             if (IsRollPaper)
             {
                 lines.Add("RollPaperWidth=" + RollPaperWidthKey);
                 lines.Add("AutoCutting=" + KeyAt(RollPaperOptionWindowPresentationModel.AutoCuttingKeys, RollPaperAutoCuttingIndex));
+                lines.Add("FitRollWidth=" + Text(isFitRoll_));
+                lines.Add("Rotate90=" + Text(isRotate90Angle_));
             }
             if (ClearCoatKey != null)
             {
                 lines.Add("ClearCoat=" + ClearCoatKey);
             }
             return lines;
+        }
+
+        private static string Text(bool value)
+        {
+            return value ? "true" : "false";
         }
     }
 }

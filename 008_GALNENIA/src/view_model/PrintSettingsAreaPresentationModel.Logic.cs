@@ -136,7 +136,14 @@ namespace galnenia.view_model
         public int CurrentRollPaperIndex
         {
             get { return currentRollPaperIndex_; }
-            set { Set(ref currentRollPaperIndex_, value, currentRollPaperIndexChangedCallback_); }
+            set
+            {
+                // The view's roll width list sets it; its label and the page (fitted to the roll) follow.
+                if (Set(ref currentRollPaperIndex_, value, currentRollPaperIndexChangedCallback_))
+                {
+                    Applying(() => { });
+                }
+            }
         }
 
         public string CurrentRollPaperSizeLabel
@@ -229,7 +236,13 @@ namespace galnenia.view_model
         public bool IsFitRoll
         {
             get { return isFitRoll_; }
-            set { Set(ref isFitRoll_, value, isFitRollChangedCallback_); }
+            set
+            {
+                if (Set(ref isFitRoll_, value, isFitRollChangedCallback_))
+                {
+                    ApplyPaper();
+                }
+            }
         }
 
         public bool IsFitRollEnabled
@@ -285,7 +298,13 @@ namespace galnenia.view_model
         public bool IsRotate90Angle
         {
             get { return isRotate90Angle_; }
-            set { Set(ref isRotate90Angle_, value, isRotate90AngleChangedCallback_); }
+            set
+            {
+                if (Set(ref isRotate90Angle_, value, isRotate90AngleChangedCallback_))
+                {
+                    ApplyPaper();
+                }
+            }
         }
 
         public bool IsRotate90AngleEnabled

@@ -45,6 +45,8 @@ namespace galnenia.view_model
         private List<string> printPurposeKeys_ = new List<string>();
         private readonly HashSet<int> drpImageIds_ = new HashSet<int>();
         private bool applying_;
+        /// <summary>True while the document's page is the paper turned a quarter (rotate 90 on roll paper).</summary>
+        private bool turned_;
 
         /// <summary>The print settings area of the main window that a model belongs to, or null.</summary>
         public static PrintSettingsAreaPresentationModel Of(ObjectPresentationModel model)
@@ -281,7 +283,9 @@ namespace galnenia.view_model
 
         /// <summary>
         /// Makes the chosen paper the document's page: laid as the layout's orientation says, with
-        /// no margin for a borderless print. The layout area calls it when its orientation changes.
+        /// no margin for a borderless print; on roll paper turned a quarter for "rotate 90", then
+        /// for "fit to roll width" scaled to the roll's width. The layout area calls it when its
+        /// orientation changes.
         /// </summary>
         public void ApplyPaper()
         {
@@ -291,9 +295,20 @@ namespace galnenia.view_model
             {
                 return;
             }
-            if (main.LayoutSettingsArea != null && main.LayoutSettingsArea.IsLandscape)
+            // The layout's orientation follows the page, which is the other one while it is turned.
+            if (main.LayoutSettingsArea != null && main.LayoutSettingsArea.IsLandscape != turned_)
             {
                 size = new Size(size.Height, size.Width);
+            }
+            turned_ = IsRollPaper && isRotate90Angle_;
+            if (turned_)
+            {
+                size = new Size(size.Height, size.Width);
+            }
+            var rollWidth = PaperSizeTable.RollWidthOf(RollPaperWidthKey);
+            if (IsRollPaper && isFitRoll_ && rollWidth > 0)
+            {
+                size = new Size(rollWidth, (int)Math.Round((double)size.Height * rollWidth / size.Width));
             }
             main.Document.SetPaper(size, isBorderlessPrint_ ? 0 : PaperSizeTable.MarginOf(PaperSizeKey));
             LayoutPaperRectSize_100mm.Width = main.Document.PrintableArea_100mm.Width;
