@@ -220,9 +220,10 @@ namespace Tests.GALNENIA
 
                 var settings = EditorModels.ModelOf<PrintSettingsAreaPresentationModel>(area);
                 Assert.Equal(450, settings.Resolution_dpi);
-                Assert.Equal(new[] { "PaperSize=" + Size + "ISO_A4", "PaperWidth_100mm=21000", "PaperHeight_100mm=29700",
+                // The area's lines; the configuration's follow.
+                Assert.Equal(new[] { "PaperSize=" + Size + "ISO_A4", "PaperWidth_100mm=21000", "PaperHeight_100mm=29700", "Copies=1",
                     "MediaType=" + Medium + "FINEARTPAPER", "InputBin=" + Bin + "MANUAL", "PrintQuality=IDS_PRINT_STRING_QUALITY4",
-                    "Resolution=450", "Borderless=false" }, settings.PrintSettingLines());
+                    "Resolution=450", "Borderless=false" }, settings.PrintSettingLines().Take(9));
             }
         }
     }

@@ -53,6 +53,21 @@ namespace Tests.GALNENIA
             PrinterTests.RegisterByAddress(editor_);
             editor_.OpenImages(editor_.WriteImage("red.png", 60, 40, Color.Red), editor_.WriteImage("blue.png", 40, 60, Color.Blue));
             Assert.Equal(2, editor_.Document.Pages.Count);
+            editor_.MainWindow.NumberOfCopy = 2;
+            editor_.ShowModally<OtherSettingsWindowPresentationModelLink>("MainWindowPresentationModelLink.OtherSettingsWindow", window =>
+            {
+                var configuration = window.ConfigurationInfo;
+                configuration.IsPrintPageByPage = true;
+                configuration.IsPrintUnits = true;
+                configuration.CurrentMarginBorderlessIndex = 4;
+                configuration.IsPrintTopQuality = true;
+                configuration.IsPrintOneWay = true;
+                configuration.UsePrint = false;
+                configuration.UseSaveBox = true;
+                configuration.PrintAfterCompleteReception = true;
+                window.OK();
+            });
+            editor_.MainWindow.OpenOtherSettingsWindow();
 
             // The views open the confirm and progress windows modally: the print runs from
             // StartPrint to the job handed over while they are open.
@@ -72,6 +87,7 @@ namespace Tests.GALNENIA
             JobManagerUtility.StartJobManager = null;
             Assert.Contains("IDS_PRINT_STRING_PRINTER: Studio", items);
             Assert.Contains("IDS_PRINT_STRING_PAGES: 2", items);
+            Assert.Contains("IDS_PRINT_COPY_COUNT: 2", items);
             Assert.Null(rollPaperWarning);
             Assert.Equal(2u, pageCount);
             Assert.Null(editor_.MainWindow.PrintProgressWindow);
@@ -85,7 +101,12 @@ namespace Tests.GALNENIA
             Assert.Contains("PortName=127.0.0.1:" + printer_.Port, job);
             Assert.Contains("PageCount=2", job);
             var data = Path.Combine(jobs_, job.Single(l => l.StartsWith("DataFile=")).Substring("DataFile=".Length));
-            Assert.Equal("PaperSize=IDS_DIRECTPRINTLIBRARY_PAPERSIZE_2X3", File.ReadLines(data).First());
+            // The print settings lines that the printer gets: the area's, the copies and the configuration's.
+            var settings = File.ReadLines(data).TakeWhile(l => l.Length > 0).ToArray();
+            Assert.Equal("PaperSize=IDS_DIRECTPRINTLIBRARY_PAPERSIZE_2X3", settings.First());
+            Assert.Contains("Copies=2", job);
+            Assert.All(new[] { "Copies=2", "PageByPage=true", "Collate=true", "MarginBorderlessLevel=IDS_DIRECT_PRINT_LIBRARY_MARGINBORDERLESSLEVEL_LARGE",
+                "TopQuality=true", "OneWay=true", "OutputMethod=SaveBox", "PrintAfterReception=true" }, line => Assert.Contains(line, settings));
 
             // The job goes to the printer at its own address.
             Environment.SetEnvironmentVariable(SendJobThreadManagerLink.PRINTER_ADDRESS_SETTING, null);

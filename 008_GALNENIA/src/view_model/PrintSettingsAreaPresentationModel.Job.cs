@@ -15,9 +15,11 @@ namespace galnenia.view_model
         /// <summary>
         /// The job's print settings as "Key=Value" lines, settings named by TELLARIO keys:
         /// PaperSize (a custom size is PAPERSIZE_USER, with PaperName), PaperWidth_100mm and
-        /// PaperHeight_100mm (the page as laid), MediaType, InputBin, PrintQuality, Resolution
+        /// PaperHeight_100mm (the page as laid), Copies, MediaType, InputBin, PrintQuality, Resolution
         /// (dpi), Borderless; RollPaperWidth, AutoCutting, FitRollWidth and Rotate90 from roll paper;
-        /// ClearCoat when the printer has it.
+        /// ClearCoat when the printer has it; then the configuration's PageByPage, Collate,
+        /// MarginBorderlessLevel, TopQuality, OneWay, OutputMethod (Print or SaveBox) and
+        /// PrintAfterReception.
         /// </summary>
         public List<string> PrintSettingLines()
         {
@@ -33,6 +35,7 @@ namespace galnenia.view_model
             {
                 lines.Add("PaperWidth_100mm=" + main.Document.PaperSize_100mm.Width.ToString(CultureInfo.InvariantCulture));
                 lines.Add("PaperHeight_100mm=" + main.Document.PaperSize_100mm.Height.ToString(CultureInfo.InvariantCulture));
+                lines.Add("Copies=" + main.NumberOfCopy.ToString(CultureInfo.InvariantCulture));
             }
             lines.Add("MediaType=" + MediaTypeKey);
             lines.Add("InputBin=" + InputBinKey);
@@ -50,6 +53,18 @@ namespace galnenia.view_model
             {
                 lines.Add("ClearCoat=" + ClearCoatKey);
             }
+            // The configuration as the other settings window keeps it: its defaults, then what the preferences hold.
+            var configuration = new ConfigurationInfoPresentationModel();
+            configuration.SetDefaultConfiguration();
+            configuration.Load();
+            lines.Add("PageByPage=" + Text(configuration.IsPrintPageByPage));
+            lines.Add("Collate=" + Text(configuration.IsPrintUnits));
+            lines.Add("MarginBorderlessLevel=" + KeyAt(ConfigurationInfoPresentationModel.MarginBorderlessLevelKeys, configuration.CurrentMarginBorderlessIndex));
+            lines.Add("TopQuality=" + Text(configuration.IsPrintTopQuality));
+            lines.Add("OneWay=" + Text(configuration.IsPrintOneWay));
+            lines.Add("OutputMethod=" + (configuration.UseSaveBox ? "SaveBox" : "Print"));
+            lines.Add("PrintAfterReception=" + Text(configuration.PrintAfterCompleteReception));
+            configuration.Destruct(false);
             return lines;
         }
 
