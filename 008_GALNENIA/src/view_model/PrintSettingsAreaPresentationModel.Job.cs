@@ -55,7 +55,6 @@ namespace galnenia.view_model
             }
             // The configuration as the other settings window keeps it: its defaults, then what the preferences hold.
             var configuration = new ConfigurationInfoPresentationModel();
-            configuration.SetDefaultConfiguration();
             configuration.Load();
             lines.Add("PageByPage=" + Text(configuration.IsPrintPageByPage));
             lines.Add("Collate=" + Text(configuration.IsPrintUnits));

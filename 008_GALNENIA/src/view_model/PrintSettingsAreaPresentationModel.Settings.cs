@@ -284,8 +284,7 @@ namespace galnenia.view_model
         /// <summary>
         /// Makes the chosen paper the document's page: laid as the layout's orientation says, with
         /// no margin for a borderless print; on roll paper turned a quarter for "rotate 90", then
-        /// for "fit to roll width" scaled to the roll's width. The layout area calls it when its
-        /// orientation changes.
+        /// for "fit to roll width" scaled to the roll's width.
         /// </summary>
         public void ApplyPaper()
         {
