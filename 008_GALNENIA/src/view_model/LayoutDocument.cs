@@ -382,6 +382,22 @@ namespace galnenia.view_model
 
         public bool IsSelected { get; set; }
 
+        /// <summary>
+        /// The trim that fits an image to the slot: inscribed, the whole image fits inside it;
+        /// otherwise the image fills it, cut to the slot's proportions about its centre.
+        /// </summary>
+        public RectangleF FitTrim(DocumentImage image, bool inscribe)
+        {
+            if (inscribe || Rect_100mm.Width <= 0 || Rect_100mm.Height <= 0)
+            {
+                return new RectangleF(0, 0, 1, 1);
+            }
+            // The slot's proportions as they lie on the image, before its rotation.
+            var slotSize = Rotation % 2 == 0 ? new SizeF(Rect_100mm.Width, Rect_100mm.Height) : new SizeF(Rect_100mm.Height, Rect_100mm.Width);
+            var cut = PageRenderer.FitInside(slotSize, new RectangleF(0, 0, image.PixelWidth, image.PixelHeight));
+            return new RectangleF(cut.X / image.PixelWidth, cut.Y / image.PixelHeight, cut.Width / image.PixelWidth, cut.Height / image.PixelHeight);
+        }
+
         public DocumentSlot Clone()
         {
             var copy = (DocumentSlot)MemberwiseClone();

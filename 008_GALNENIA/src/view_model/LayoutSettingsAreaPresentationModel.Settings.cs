@@ -51,8 +51,8 @@ namespace galnenia.view_model
         /// <summary>The size of the print settings' paper of this Id; empty when it is not listed.</summary>
         private Size SizeOfPaper(string id)
         {
-            var panel = Parent as BasicSettingsPanelUserControlPresentationModel;
-            var paper = panel == null ? null : panel.PrintSettingsAreaViewModel.PaperSizeItems.Find(p => p.Id == id);
+            var print = PrintSettingsAreaPresentationModel.Of(this);
+            var paper = print == null ? null : print.PaperSizeItems.Find(p => p.Id == id);
             return paper == null ? Size.Empty : PaperSizeTable.SizeOf(paper);
         }
 
@@ -69,12 +69,7 @@ namespace galnenia.view_model
             bool circumscribe = LayoutSettingsInfoPresentationModel.IsCircumscribeKept;
             foreach (var slot in document_.Pages.SelectMany(p => p.Slots).Where(s => images.Any(i => i.Id == s.ImageId)))
             {
-                var image = document_.ImageOf(slot);
-                // The slot's proportions as they lie on the image, before its rotation.
-                var size = slot.Rotation % 2 == 0 ? slot.Rect_100mm.Size : new Size(slot.Rect_100mm.Height, slot.Rect_100mm.Width);
-                var cut = PageRenderer.FitInside(size, new RectangleF(0, 0, image.PixelWidth, image.PixelHeight));
-                slot.Trim = circumscribe ? new RectangleF(cut.X / image.PixelWidth, cut.Y / image.PixelHeight, cut.Width / image.PixelWidth, cut.Height / image.PixelHeight)
-                    : new RectangleF(0, 0, 1, 1);
+                slot.Trim = slot.FitTrim(document_.ImageOf(slot), !circumscribe);
             }
         }
 

@@ -63,7 +63,7 @@ namespace galnenia.view_model
             IncrementConstant = unit.Increment.ToString(CultureInfo.CurrentCulture);
             MinSlotMargin = unit.Format(0);
             MaxSlotMargin = unit.Format(MaxSlotMargin_100mm);
-            PaperSizeItems = MainWindowPresentationModel.Of(this).BasicSettingsPanelUserControlViewModel.PrintSettingsAreaViewModel.PaperSizeItems;
+            PaperSizeItems = PrintSettingsAreaPresentationModel.Of(this).PaperSizeItems;
             SetDefaults();
             PropertyValues.Load(this, Prefix, SavedProperties);
             SlotMargin = unit.Format(KeptSlotMargin_100mm);

@@ -73,15 +73,7 @@ namespace galnenia.view_model
             {
                 return;
             }
-            var trim = WholeImage;
-            if (!IsInscribe && slot.Rect_100mm.Width > 0 && slot.Rect_100mm.Height > 0)
-            {
-                // The slot's proportions as they lie on the image, before its rotation.
-                var slotSize = slot.Rotation % 2 == 0 ? new SizeF(slot.Rect_100mm.Width, slot.Rect_100mm.Height) : new SizeF(slot.Rect_100mm.Height, slot.Rect_100mm.Width);
-                var cut = PageRenderer.FitInside(slotSize, new RectangleF(0, 0, image.PixelWidth, image.PixelHeight));
-                trim = new RectangleF(cut.X / image.PixelWidth, cut.Y / image.PixelHeight, cut.Width / image.PixelWidth, cut.Height / image.PixelHeight);
-            }
-            document.Modify(() => slot.Trim = trim);
+            document.Modify(() => slot.Trim = slot.FitTrim(image, IsInscribe));
         }
 
         /// <summary>
