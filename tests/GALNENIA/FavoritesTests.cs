@@ -164,41 +164,54 @@ namespace Tests.GALNENIA
         [Fact]
         public void APrintHistoryEntryIsAppliedAndBecomesAFavorite()
         {
-            using (var editor = new EditorModels())
+            ResourceManagerPresentationModelLink.Initialize(key => key == "IDS_DIRECTPRINTLIBRARY_PAPERSIZE_ISO_A4" ? "A4" : key, null);
+            try
             {
-                var color = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
-                color.Contrast = 7;
-                // As the print adds each print it hands over.
-                editor.MainWindowModel.AddPrintHistory("Photo 1", "photo.jpg", 0);
-                color.Contrast = 0;
+                using (var printer = new Printer(0))
+                using (var editor = new EditorModels())
+                {
+                    PreferencesUtils.SetValue("Printers.Port", printer.Port);
+                    PrinterTests.RegisterByAddress(editor);
+                    var color = editor.MainWindow.ColorSettingsPanelUserControlViewModel;
+                    color.Contrast = 7;
+                    // As the print adds each print it hands over.
+                    editor.MainWindowModel.AddPrintHistory("Photo 1", "photo.jpg", 0);
+                    color.Contrast = 0;
 
-                editor.MainWindow.OpenPrintHistoryWindow();
-                var window = editor.MainWindow.PrintHistoryWindow;
-                Assert.Equal("photo.jpg", Assert.Single(window.PrintHistories).ImageFileName);
-                Assert.False(window.IsApplyEnabled);
-                window.CurrentPrintHistoryIndex = 0;
-                Assert.True(window.IsApplyEnabled);
-                Assert.Contains(window.CurrentColorSettingsItems, item => item.Item == "IDS_MYSETTINGS_CONTRAST" && item.Content == "7");
-                window.Apply();
-                Assert.Equal(7, color.Contrast);
+                    editor.MainWindow.OpenPrintHistoryWindow();
+                    var window = editor.MainWindow.PrintHistoryWindow;
+                    Assert.Equal("photo.jpg", Assert.Single(window.PrintHistories).ImageFileName);
+                    Assert.False(window.IsApplyEnabled);
+                    window.CurrentPrintHistoryIndex = 0;
+                    Assert.True(window.IsApplyEnabled);
+                    Assert.Contains(window.CurrentColorSettingsItems, item => item.Item == "IDS_MYSETTINGS_CONTRAST" && item.Content == "7");
+                    // The paper size, kept as its key, shows its name.
+                    Assert.Contains(window.CurrentBasicSettingsItems, item => item.Item == "IDS_MYSETTINGS_PAPERSIZE" && item.Content == "A4");
+                    window.Apply();
+                    Assert.Equal(7, color.Contrast);
 
-                window.OpenAddFavoriteSettingWindow();
-                Assert.Equal("Photo 1", window.AddFavoriteSettingWindow.Name);
-                window.AddFavoriteSettingWindow.Comment = "from a print";
-                window.AddFavoriteSettingWindow.OK();
-                Assert.Null(window.AddFavoriteSettingWindow);
-                window.DeletePrintHistory();
-                Assert.Empty(window.PrintHistories);
-                window.OK();
+                    window.OpenAddFavoriteSettingWindow();
+                    Assert.Equal("Photo 1", window.AddFavoriteSettingWindow.Name);
+                    window.AddFavoriteSettingWindow.Comment = "from a print";
+                    window.AddFavoriteSettingWindow.OK();
+                    Assert.Null(window.AddFavoriteSettingWindow);
+                    window.DeletePrintHistory();
+                    Assert.Empty(window.PrintHistories);
+                    window.OK();
 
-                editor.Restart();
-                editor.MainWindow.OpenPrintHistoryWindow();
-                window = editor.MainWindow.PrintHistoryWindow;
-                Assert.Empty(window.PrintHistories);
-                Assert.Equal("from a print", Assert.Single(window.Favorites).Comment);
-                window.CurrentFavoriteIndex = 0;
-                window.Apply();
-                Assert.Equal(7, editor.MainWindow.ColorSettingsPanelUserControlViewModel.Contrast);
+                    editor.Restart();
+                    editor.MainWindow.OpenPrintHistoryWindow();
+                    window = editor.MainWindow.PrintHistoryWindow;
+                    Assert.Empty(window.PrintHistories);
+                    Assert.Equal("from a print", Assert.Single(window.Favorites).Comment);
+                    window.CurrentFavoriteIndex = 0;
+                    window.Apply();
+                    Assert.Equal(7, editor.MainWindow.ColorSettingsPanelUserControlViewModel.Contrast);
+                }
+            }
+            finally
+            {
+                ResourceManagerPresentationModelLink.Terminate();
             }
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -113,7 +114,10 @@ namespace galnenia.view_model
             CurrentColorSettingsItems = Details(currentColorSettingsItems_, entry, MainWindowPresentationModel.ColorParameters, MainWindowPresentationModel.ColorCaptions, "Color.");
         }
 
-        /// <summary>The items that show an entry's settings under their captions, in place of the old ones.</summary>
+        /// <summary>
+        /// The items that show an entry's settings under their captions, in place of the old ones;
+        /// a paper size kept as its TELLARIO key shows its name, as the print settings area shows it.
+        /// </summary>
         private List<ItemContentPresentationModel> Details(List<ItemContentPresentationModel> old, FavoriteEntry entry, string[] names, string[] captions, string prefix)
         {
             foreach (var item in old)
@@ -128,7 +132,7 @@ namespace galnenia.view_model
                 {
                     var item = Construct(new ItemContentPresentationModel());
                     item.Item = Services.GetString(captions[i]);
-                    item.Content = value;
+                    item.Content = names[i] == "PaperSize" && value.StartsWith(PaperSizeTable.KeyPrefix, StringComparison.Ordinal) ? Services.GetString(value) : value;
                     items.Add(item);
                 }
             }
