@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 
 using GALNENIA.Utility;
@@ -244,13 +245,32 @@ namespace galnenia.view_model
             return true;
         }
 
-        /// <summary>Opens the instructions for use that the preferences name (<see cref="ManualKey"/>) through the shell; nothing when none is named.</summary>
+        /// <summary>The manual shipped with the editor, in the editor's folder; opened when the preferences name none.</summary>
+        internal static string DefaultManual
+        {
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Manual.html"); }
+        }
+
+        /// <summary>
+        /// Opens the instructions for use that the preferences name (<see cref="ManualKey"/>), or
+        /// else <see cref="DefaultManual"/>, through the shell; a file that is missing gets a message.
+        /// </summary>
         private void OpenManual()
         {
             var manual = PreferencesUtils.GetStringValue(ManualKey);
-            if (!string.IsNullOrEmpty(manual))
+            if (string.IsNullOrEmpty(manual))
+            {
+                manual = DefaultManual;
+            }
+            Uri address;
+            if (Uri.TryCreate(manual, UriKind.Absolute, out address) && !address.IsFile || File.Exists(manual))
             {
                 Process.Start(new ProcessStartInfo(manual) { UseShellExecute = true });
+            }
+            else
+            {
+                Services.ShowMessageBox(this, Services.GetString("IDS_MAIN_APPNAME"), Services.GetString("IDS_MESSAGE_ERR_REQUIRED_FILE_NOT_FOUND"),
+                    MessageBox.Button.OK, MessageBox.Image.Error, MessageBox.Result.OK);
             }
         }
 

@@ -677,7 +677,8 @@ namespace galnenia.view_model
         }
 
         /// <summary>
-        /// Opens the instructions for use that the preferences name (Help.Manual) through the shell.
+        /// Opens the instructions for use that the preferences name (Help.Manual), or else the manual
+        /// shipped with the editor, through the shell.
         /// </summary>
         public void ShowInstructions()
         {
