@@ -83,19 +83,38 @@ namespace Tests.GALNENIA
                 editor.Document.NotifyChanged();
                 Assert.Equal(withPrintableArea - 1, preview.PreviewRectDraws_mm.Count);
 
-                // Zoomed in, the slot is drawn from its thumbnail up to 640 pixels on its longer side; in
-                // high definition (from OK in the other settings) from the whole image, up to its 1200 pixels.
+                // Zoomed in, the slot is drawn from its thumbnail up to 640 pixels on its longer side.
                 editor.MainWindow.SetZoomPreset400();
-                Func<int> drawnSize = () =>
+                var bitmap = (Bitmap)EditorModels.ModelOf<PreviewImageDrawPresentationModel>(preview.PreviewImageDraws_mm.Single()).ImageData;
+                Assert.Equal(640, Math.Max(bitmap.Width, bitmap.Height));
+            }
+        }
+
+        [Fact]
+        public void InHighDefinitionALandscapeImageInAPortraitSlotIsDrawnAtItsOwnPixels()
+        {
+            using (var editor = new EditorModels())
+            {
+                var preview = editor.MainWindow.PreviewArea;
+                var slot = AddImage(editor, "a.png", 1200, 800);
+                Assert.True(slot.Rect_100mm.Height > slot.Rect_100mm.Width);
+                editor.MainWindow.SetZoomPreset400();
+                // The image spans the slot's width; its height is what is opaque down the middle.
+                Func<Size> drawn = () =>
                 {
                     var bitmap = (Bitmap)EditorModels.ModelOf<PreviewImageDrawPresentationModel>(preview.PreviewImageDraws_mm.Single()).ImageData;
-                    return Math.Max(bitmap.Width, bitmap.Height);
+                    return new Size(bitmap.Width, Enumerable.Range(0, bitmap.Height).Count(y => bitmap.GetPixel(bitmap.Width / 2, y).A > 0));
                 };
-                Assert.Equal(640, drawnSize());
+                var fromThumbnail = drawn();
+
+                // High definition, from OK in the other settings: from the whole image, up to its 1200 x 800 pixels.
                 editor.MainWindow.OpenOtherSettingsWindow();
                 editor.MainWindow.OtherSettingsWindow.OtherSettingsInfo.IsShowUsingHightDefinition = true;
                 editor.MainWindow.OtherSettingsWindow.OK();
-                Assert.Equal(1200, drawnSize());
+                var highDefinition = drawn();
+                Assert.InRange(highDefinition.Width, 1199, 1201);
+                Assert.InRange(highDefinition.Height, 799, 801);
+                Assert.True(highDefinition.Width > fromThumbnail.Width && highDefinition.Height > fromThumbnail.Height);
             }
         }
 

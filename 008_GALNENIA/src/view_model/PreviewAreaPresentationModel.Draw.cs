@@ -206,9 +206,21 @@ namespace galnenia.view_model
         /// </summary>
         private PreviewImageDrawPresentationModel ImageDraw(LayoutDocument document, DocumentSlot slot, DocumentImage image, bool applyColor, bool highDefinition, int zIndex)
         {
-            double longer = Math.Max(slot.Rect_100mm.Width, slot.Rect_100mm.Height);
-            double maxSize = highDefinition ? Math.Max(image.PixelWidth, image.PixelHeight) : MaxSlotBitmapSize;
-            double scale = longer > 0 ? Math.Min(scale_, maxSize / longer) : scale_;
+            double scale;
+            if (highDefinition)
+            {
+                // The image's trimmed, turned part as it is fitted in the slot at scale 1; at the scale
+                // taken it is drawn at most at its own pixels.
+                var trimmed = new SizeF(slot.Trim.Width * image.PixelWidth, slot.Trim.Height * image.PixelHeight);
+                var pixels = slot.Rotation % 2 == 0 ? trimmed : new SizeF(trimmed.Height, trimmed.Width);
+                var drawn = PageRenderer.FitInside(pixels, new RectangleF(PointF.Empty, slot.Rect_100mm.Size));
+                scale = drawn.Width > 0 ? Math.Min(scale_, pixels.Width / drawn.Width) : scale_;
+            }
+            else
+            {
+                double longer = Math.Max(slot.Rect_100mm.Width, slot.Rect_100mm.Height);
+                scale = longer > 0 ? Math.Min(scale_, MaxSlotBitmapSize / longer) : scale_;
+            }
             Bitmap bitmap;
             using (var full = highDefinition ? image.LoadFull() : null)
             {
