@@ -114,6 +114,7 @@ namespace PrintJobManager.Startup
 		/// </summary>
 		private void OnDispatcherUnhandledException( object sender, System.Windows.Threading.DispatcherUnhandledExceptionEventArgs e )
 		{
+			e.Handled = true;
 			Shutdown();
 		}
 
