@@ -99,7 +99,9 @@ namespace TORVOVIK.Model
 				PropertyChangedEventArgs e;
 				// One event-args object is cached per property name and reused for every raise of
 				// that name.
-				if ( !_propertyChangedEventArgsDic.TryGetValue( propertyName, out e ) )
+				if ( propertyName == null )
+					e = new PropertyChangedEventArgs( propertyName );
+				else if ( !_propertyChangedEventArgsDic.TryGetValue( propertyName, out e ) )
 				{
 					e = new PropertyChangedEventArgs( propertyName );
 					_propertyChangedEventArgsDic.Add( propertyName, e );
