@@ -756,7 +756,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.atj* mya(std.ato* t, std.atj* result, std.atj _Plist)
     {
-        std.atk  list = _Plist;
+        std.atj  list = _Plist;
         myb(t, result, list);
         return result;
     }
