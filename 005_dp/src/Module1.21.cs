@@ -685,6 +685,9 @@ internal partial class Module1 {
     /// no longer refers to the buffer, so destroying right later releases nothing that t now holds.
     /// </summary>
     internal static unsafe std.ValueVector* ValueVector_MoveAssign(std.ValueVector* t, std.ValueVector* right) {
+        if (t != right) {
+            ValueVector_Destroy(t);
+        }
         *(int*)t = *(int*)right;
         *(int*)((byte*)t + 4) = *(int*)((byte*)right + 4);
         *(int*)((byte*)t + 8) = *(int*)((byte*)right + 8);
