@@ -1210,7 +1210,7 @@ internal partial class Module1
 		else
 		{
 			int equal;
-			if (WStringEquals((std.WString*)t, (char*)other) && *(byte*)((long)t + 24L) == *(byte*)((long)other + 24L) && *(int*)((long)t + 28L) == *(int*)((long)other + 28L))
+			if (WStringEquals((std.WString*)t, (8U > *(uint*)((long)other + 20L)) ? (char*)other : *(char**)other) && *(byte*)((long)t + 24L) == *(byte*)((long)other + 24L) && *(int*)((long)t + 28L) == *(int*)((long)other + 28L))
 			{
 				equal = 1;
 			}
