@@ -24,6 +24,7 @@ namespace TORVOVIK.View.CustomControls
       // in OnUnloaded.
       InputMethod.SetIsInputMethodEnabled(this, false);
       Unloaded += OnUnloaded;
+      Loaded   += OnLoaded;
 
       DataObject.AddPastingHandler            (this, OnPaste);
       TextCompositionManager.AddPreviewTextInputStartHandler (this, OnPreviewTextInputStart);
@@ -344,8 +345,10 @@ namespace TORVOVIK.View.CustomControls
     {
       if (IsOnlyInteger || NumberOfDecimals == 0)
       {
-        // The cast truncates toward zero, so 2.9 becomes "2".
-        return ((int)value).ToString();
+        // Math.Truncate rounds toward zero, so 2.9 becomes "2".
+        double truncated = Math.Truncate(value);
+        if (truncated == 0) truncated = 0;
+        return truncated.ToString("F0");
       }
       else
       {
@@ -378,13 +381,24 @@ namespace TORVOVIK.View.CustomControls
     /// <summary>Unloaded ハンドラー</summary>
     private void OnUnloaded(object sender, RoutedEventArgs e)
     {
-      // Handlers are removed on Unloaded and never re-added, so a control that is loaded again
-      // loses paste and IME checks.
+      // Handlers are removed on Unloaded and added again on Loaded.
       InputMethod.SetIsInputMethodEnabled(this, true);
 
       DataObject.RemovePastingHandler(this, OnPaste);
       TextCompositionManager.RemovePreviewTextInputStartHandler (this, OnPreviewTextInputStart);
       TextCompositionManager.RemovePreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
+    }
+    /// <summary>Loaded ハンドラー</summary>
+    private void OnLoaded(object sender, RoutedEventArgs e)
+    {
+      InputMethod.SetIsInputMethodEnabled(this, false);
+
+      DataObject.RemovePastingHandler(this, OnPaste);
+      TextCompositionManager.RemovePreviewTextInputStartHandler (this, OnPreviewTextInputStart);
+      TextCompositionManager.RemovePreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
+      DataObject.AddPastingHandler            (this, OnPaste);
+      TextCompositionManager.AddPreviewTextInputStartHandler (this, OnPreviewTextInputStart);
+      TextCompositionManager.AddPreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
     }
     /// <summary>PreviewKeyDown ハンドラー</summary>
     /// <param name="e">イベント情報</param>
