@@ -15,6 +15,7 @@ namespace TORVOVIK.View.CustomControls
     public AnimationGifImage()
     {
       Unloaded += OnUnloaded;
+      Loaded += OnLoaded;
     }
     /// <summary>
     /// The finalizer disposes the bitmap if OnUnloaded never ran.
@@ -83,8 +84,22 @@ namespace TORVOVIK.View.CustomControls
 
       // 画面描画後にUnloadするため、Gif をDispose しないといけない
       Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => {
-        GifImage = null;
+        if (!IsLoaded)
+        {
+          GifImage = null;
+        }
       }));
+    }
+
+    /// <summary>Loaded ハンドラー</summary>
+    private void OnLoaded(object sender, RoutedEventArgs e)
+    {
+      ChangeAnimateState(GifImage, false);
+      if (GifImage == null)
+      {
+        GifImage = Utility.ResourceUtiity.GetResource<Bitmap>(ResourceKey);
+      }
+      ChangeAnimateState(GifImage, IsPlay);
     }
 
     /// <summary>
@@ -113,6 +128,10 @@ namespace TORVOVIK.View.CustomControls
       // ImageAnimator raises frame changes on a non-UI thread, so the update is marshalled to the
       // dispatcher.
       Dispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => {
+        if (!ReferenceEquals(sender, GifImage))
+        {
+          return;
+        }
         OnUpdateFrame(sender as Bitmap);
         Visibility = IsPlay ? Visibility.Visible : Visibility.Collapsed;
       }));
