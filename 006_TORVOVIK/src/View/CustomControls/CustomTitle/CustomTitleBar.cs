@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -21,6 +22,7 @@ namespace TORVOVIK.View.CustomControls.CustomTitle
             var hdc = NativeMethods.GetDC(IntPtr.Zero);
             dpiX = NativeMethods.GetDeviceCaps(hdc, LogPixelsX);
             dpiY = NativeMethods.GetDeviceCaps(hdc, LogPixelsY);
+            ReleaseDC(IntPtr.Zero, hdc);
             this._dpiRatioX = 96f / dpiX;
             this._dpiRatioY = 96f / dpiY;
         }
@@ -167,8 +169,8 @@ namespace TORVOVIK.View.CustomControls.CustomTitle
         {
             if (rect != null)
             {
-                _window.MaxWidth = ((Rect)rect).Width;
-                _window.MaxHeight = ((Rect)rect).Height;
+                _window.MaxWidth = ((Rect)rect).Width * this._dpiRatioX;
+                _window.MaxHeight = ((Rect)rect).Height * this._dpiRatioY;
             }
             else
             {
@@ -186,6 +188,9 @@ namespace TORVOVIK.View.CustomControls.CustomTitle
         private const int LogPixelsX = 88;
 
         private const int LogPixelsY = 90;
+
+        [DllImport("user32.dll")]
+        private static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         private HwndSource _hwndSource;
 
