@@ -34,6 +34,7 @@ namespace TORVOVIK.View.CustomControls
         public GroupListSelector()
         {
             Unloaded += OnUnloaded;
+            Loaded += OnLoaded;
         }
 
         /// <summary>
@@ -81,7 +82,7 @@ namespace TORVOVIK.View.CustomControls
                 MenuItemClick -= OnItemSelected;
                 // Clearing a binding needs the dispatcher thread; from another thread the binding
                 // is left in place and only the handlers are detached.
-                if (Dispatcher.Thread.Equals(Thread.CurrentThread))
+                if (OpenCloseToggleButton != null && Dispatcher.Thread.Equals(Thread.CurrentThread))
                 {
                     BindingOperations.ClearBinding(OpenCloseToggleButton, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty);
                 }
@@ -129,9 +130,12 @@ namespace TORVOVIK.View.CustomControls
             };
 
             // OpenCloseToggleButton is only set in OnApplyTemplate; if ItemsSource changes before
-            // the template is applied, this binds to null.
-            BindingOperations.SetBinding(OpenCloseToggleButton, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty,
-                binding);
+            // the template is applied, the binding is made from OnApplyTemplate instead.
+            if (OpenCloseToggleButton != null)
+            {
+                BindingOperations.SetBinding(OpenCloseToggleButton, System.Windows.Controls.Primitives.ToggleButton.IsCheckedProperty,
+                    binding);
+            }
             IsRelation = true;
         }
 
@@ -151,6 +155,16 @@ namespace TORVOVIK.View.CustomControls
         private T GetTemplateChild<T>(string childName) where T : DependencyObject
         {
             return base.GetTemplateChild(childName) as T;
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (!IsRelation)
+            {
+                CreateContextMenu();
+            }
+            Unloaded -= OnUnloaded;
+            Unloaded += OnUnloaded;
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs e)
@@ -183,7 +197,10 @@ namespace TORVOVIK.View.CustomControls
             base.OnSelectionChanged(e);
             // Reads the DisplayMemberPath property of the selected item for the label;
             // SelectedItemName must already come from the template.
-            SelectedItemName.Text = PropertyAccessor.GetValue<string>(SelectedItem, DisplayMemberPath);
+            if (SelectedItemName != null)
+            {
+                SelectedItemName.Text = PropertyAccessor.GetValue<string>(SelectedItem, DisplayMemberPath);
+            }
         }
         protected override void OnPropertyChanged(DependencyPropertyChangedEventArgs e)
         {
@@ -201,6 +218,11 @@ namespace TORVOVIK.View.CustomControls
         {
             SelectedItemName = this.GetTemplateChild<TextBlock>("GroupListSelectedItemName");
             OpenCloseToggleButton = this.GetTemplateChild<ToggleButton>("ToggleButton");
+            if (SelectedItemName != null && SelectedItem != null)
+            {
+                SelectedItemName.Text = PropertyAccessor.GetValue<string>(SelectedItem, DisplayMemberPath);
+            }
+            CreateContextMenu();
 
             base.OnApplyTemplate();
         }
