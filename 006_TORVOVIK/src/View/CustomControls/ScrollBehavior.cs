@@ -36,7 +36,12 @@ namespace TORVOVIK.View.CustomControls
             ScrollViewer = ViewUtility.SearchParentItem<ScrollViewer>(frameworkElement);
             if (ScrollViewer != null)
             {
+                ScrollViewer.PreviewMouseWheel -= OnPreviewMouseWheel;
                 ScrollViewer.PreviewMouseWheel += OnPreviewMouseWheel;
+            }
+            else
+            {
+                return;
             }
             // Vertical wheel delta is turned into horizontal scrolling. Example: a delta of +120
             // moves the offset 120 left, or 120 right when IsInverted is true.
@@ -75,9 +80,10 @@ namespace TORVOVIK.View.CustomControls
         protected override void OnDetaching()
         {
             base.OnDetaching();
+            AssociatedObject.PreviewMouseWheel -= OnPreviewMouseWheel;
             if (ScrollViewer != null)
             {
-                AssociatedObject.PreviewMouseWheel -= OnPreviewMouseWheel;
+                ScrollViewer.PreviewMouseWheel -= OnPreviewMouseWheel;
             }
         }
         #endregion
