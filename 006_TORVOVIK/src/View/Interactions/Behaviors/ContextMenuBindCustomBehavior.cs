@@ -50,6 +50,7 @@ namespace TORVOVIK.View.Interactions.Behaviors
         protected override void OnAttached()
         {
             base.OnAttached();
+            SetOrUpdateBindings();
         }
 
         protected override void OnDetaching()
