@@ -43,10 +43,10 @@ namespace TORVOVIK.View.Interactions.Behaviors
                 return;
             }
 
-            // A double click with no bound command throws instead of doing nothing.
+            // A double click with no bound command does nothing.
             if (DoubleClickCommand == null)
             {
-                throw new InvalidOperationException("DoubleClickCommand is null.");
+                return;
             }
 
             if (!DoubleClickCommand.CanExecute(null))
