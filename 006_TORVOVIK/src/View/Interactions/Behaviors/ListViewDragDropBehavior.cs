@@ -28,12 +28,11 @@ namespace TORVOVIK.View.Interactions.Behaviors
         }
 
         /// <summary>
-        /// These fields are static, so every ListView using this behaviour shares one drag state
-        /// and the last attached ListView is the one referred to.
+        /// These fields belong to each behaviour instance, so every ListView keeps its own drag state.
         /// </summary>
-        private static ListView _listView;
-        private static ListViewItem _draggedListItem;
-        private static object _draggedObject;
+        private ListView _listView;
+        private ListViewItem _draggedListItem;
+        private object _draggedObject;
         private DraggedAdorner _dragGhost;
         private Point? _dragStartPoint;
 
@@ -101,8 +100,8 @@ namespace TORVOVIK.View.Interactions.Behaviors
 
             _draggedObject = _draggedListItem.DataContext;
 
-            // The start point is taken relative to the item, yet the move handler compares it with
-            // a screen position.
+            // The start point is taken relative to the item, as is the position the move handler
+            // compares it with.
             _dragStartPoint = e.GetPosition(_draggedListItem);
         }
 
@@ -131,9 +130,8 @@ namespace TORVOVIK.View.Interactions.Behaviors
             if (e.LeftButton == MouseButtonState.Pressed && _draggedListItem == listViewItem
                 && _dragStartPoint != null && _dragGhost == null)
             {
-                // The current position is in screen coordinates, while the start point is relative
-                // to the item.
-                Point currentPosition = listViewItem.PointToScreen(e.GetPosition(listViewItem));
+                // The current position and the start point are both relative to the item.
+                Point currentPosition = e.GetPosition(listViewItem);
                 Vector diff = currentPosition - _dragStartPoint.Value;
 
                 // A drag starts only once the move exceeds the system drag threshold on either
@@ -202,9 +200,9 @@ namespace TORVOVIK.View.Interactions.Behaviors
             }
 
             int beforeIndex = int.MinValue;
-            // The search begins at index 1, so a drop above the midpoint of item 1 inserts there;
-            // the item at index 0 is never a target.
-            int newIndex = 1;
+            // The search begins at index 0, so a drop above the midpoint of the first item inserts
+            // at the top.
+            int newIndex = 0;
 
             for (; newIndex < _listView.Items.Count; ++newIndex)
             {
