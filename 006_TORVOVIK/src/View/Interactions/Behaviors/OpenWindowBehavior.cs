@@ -69,6 +69,7 @@ namespace TORVOVIK.View.Interactions.Behaviors
         /// </summary>
         private Window window_;
         private GCHandle windowData_;
+        private object windowDataViewModel_;
         private object viewModelToClose_;
 
         public object ViewModel
@@ -213,7 +214,8 @@ namespace TORVOVIK.View.Interactions.Behaviors
             // The GCHandle keeps the window reachable and passes it as a pointer into the view
             // model's user data; Closed frees it.
             windowData_ = GCHandle.Alloc(window_);
-            ViewModelUserDataUtility.SetUserDataForViewModel(this.ViewModel, GCHandle.ToIntPtr(windowData_));
+            windowDataViewModel_ = this.ViewModel;
+            ViewModelUserDataUtility.SetUserDataForViewModel(windowDataViewModel_, GCHandle.ToIntPtr(windowData_));
 
             if (this.IsModal)
             {
@@ -343,10 +345,15 @@ namespace TORVOVIK.View.Interactions.Behaviors
                     method.Invoke(viewModelToClose_, null);
                 }
 
+                viewModelToClose_ = null;
+            }
+
+            if (windowDataViewModel_ != null)
+            {
                 // The user data is reset to zero, so the view model no longer points at the handle
                 // freed below.
-                ViewModelUserDataUtility.SetUserDataForViewModel(viewModelToClose_, IntPtr.Zero);
-                viewModelToClose_ = null;
+                ViewModelUserDataUtility.SetUserDataForViewModel(windowDataViewModel_, IntPtr.Zero);
+                windowDataViewModel_ = null;
             }
 
             if (windowData_.IsAllocated)
