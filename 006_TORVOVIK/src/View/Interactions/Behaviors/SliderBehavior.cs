@@ -87,6 +87,8 @@ namespace TORVOVIK.View.Interactions.Behaviors
         protected override void OnDetaching()
         {
             AssociatedObject.ValueChanged -= Slider_ValueChanged;
+            AssociatedObject.PreviewMouseLeftButtonDown -= AssociatedObject_PreviewMouseLeftButtonDown;
+            AssociatedObject.PreviewMouseLeftButtonUp -= AssociatedObject_PreviewMouseLeftButtonUp;
 
             base.OnDetaching();
         }
@@ -135,6 +137,10 @@ namespace TORVOVIK.View.Interactions.Behaviors
             }
 
             var bindingControl = (Slider)pThis.AssociatedObject;
+            if (bindingControl == null)
+            {
+                return;
+            }
 
             pThis.locked_ = true;
             bindingControl.Value = (double)e.NewValue;
@@ -154,6 +160,10 @@ namespace TORVOVIK.View.Interactions.Behaviors
             }
 
             var bindingControl = (Slider)pThis.AssociatedObject;
+            if (bindingControl == null)
+            {
+                return;
+            }
 
             pThis.locked_ = true;
             bindingControl.Maximum = (double)e.NewValue;
@@ -170,6 +180,10 @@ namespace TORVOVIK.View.Interactions.Behaviors
             }
 
             var bindingControl = (Slider)pThis.AssociatedObject;
+            if (bindingControl == null)
+            {
+                return;
+            }
 
             pThis.locked_ = true;
             bindingControl.Minimum = (double)e.NewValue;
