@@ -43,12 +43,18 @@ namespace TORVOVIK.View.Interactions.Behaviors
 
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
+            if (window_ != null)
+            {
+                window_.Closed -= OnClosed;
+            }
+
             window_ = Window.GetWindow(AssociatedObject);
 
             // The dispatcher is captured so notifications raised on other threads can be
             // marshalled to the UI thread.
             dispatcher_ = AssociatedObject.Dispatcher;
 
+            MonitorObserver.Instance.MonitorChanged -= OnMonitorChanged;
             MonitorObserver.Instance.MonitorChanged += OnMonitorChanged;
 
             // Closing the window unhooks the singleton observer, whose event would otherwise keep
