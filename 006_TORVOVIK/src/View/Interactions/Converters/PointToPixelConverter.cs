@@ -37,8 +37,8 @@ namespace TORVOVIK.View.Interactions.Converters
             {
                 throw new NotSupportedException();
             }
-            // The "px" suffix yields the same number, since WPF font sizes are already in pixels.
-            return FontSizeConverter.ConvertFromString($"{pixel}px");
+            // Dividing by the pixel size of one point turns the pixels back into points.
+            return pixel / (double)FontSizeConverter.ConvertFromString("1pt");
         }
     }
 }
