@@ -46,8 +46,8 @@ namespace TORVOVIK.View.Interactions.Converters
             {
                 convertedValue = MinValue;
             }
-            // The result goes back as text, so the source must accept a string.
-            return convertedValue.ToString();
+            // The result goes back as an int to match the source property.
+            return convertedValue;
         }
     }
 }
