@@ -303,12 +303,12 @@ namespace TORVOVIK.ViewModel.Areas
                 // affine change has arrived yet.
                 drawContens_ = new DrawViewModelCollection(
                     new ObservableCollection<IImageDrawViewModel>(PreviewImageDraws_mm),
-                    new ObservableCollection<ITextDrawViewModel>(PreviewTextDraws_mm),
+                    PreviewTextDraws_mm != null ? new ObservableCollection<ITextDrawViewModel>(PreviewTextDraws_mm) : new ObservableCollection<ITextDrawViewModel>(),
                     new ObservableCollection<IRectDrawViewModel>(PreviewRectDraws_mm),
                     AuxiliaryDraws_gunit,
                     IconDraws_gunit,
                     MenuController.LeftClickMenu,
-                    new ObservableCollection<ILineDrawViewModel>(PreviewLineDraws_mm),
+                    PreviewLineDraws_mm != null ? new ObservableCollection<ILineDrawViewModel>(PreviewLineDraws_mm) : new ObservableCollection<ILineDrawViewModel>(),
                     AuxiliaryLineDraws_gunit);
                 // The current transform with offset is applied at creation, so a transform that
                 // arrived before the contents existed is not lost.
