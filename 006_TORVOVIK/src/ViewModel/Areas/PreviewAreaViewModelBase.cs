@@ -330,10 +330,13 @@ namespace TORVOVIK.ViewModel.Areas
 
         public  TORVOVIK.ViewModel.RgbaColorViewModel BackgroundColor
         {   get { return backgroundColor_; }
-            // This setter updates and notifies only the local value. Nothing here writes it to the
-            // link.
+            // This setter updates and notifies the local value, then writes it to the link.
             set { if (!object.Equals(backgroundColor_, value))
                   {   BackgroundColorChanged(value);
+                      var link = Link as GALNENIA.ViewModel.Areas.PreviewAreaPresentationModelLink;
+                      if (link != null)
+                      {   link.BackgroundColor = value == null ? null : (GALNENIA.ViewModel.RgbaColorPresentationModelLink)value.Link;
+                      }
                   }
             }
         }

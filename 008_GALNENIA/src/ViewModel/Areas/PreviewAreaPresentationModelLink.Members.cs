@@ -32,6 +32,7 @@ namespace GALNENIA.ViewModel.Areas
         public RgbaColorPresentationModelLink BackgroundColor
         {
             get { return LinkOf<RgbaColorPresentationModelLink>(PreviewAreaModel.BackgroundColor); }
+            set { PreviewAreaModel.BackgroundColor = ModelOf<RgbaColorPresentationModel>(value); }
         }
 
         public RectDoublePresentationModelLink DisplayArea_gunit
