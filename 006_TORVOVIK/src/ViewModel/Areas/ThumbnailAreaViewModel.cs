@@ -237,10 +237,17 @@ namespace TORVOVIK.ViewModel.Areas
 
             set
             {
-                // This setter updates only the local field and its notification.
+                // This setter updates the local field and its notification, then writes the link.
                 if (!System.Object.Equals(thumbnailAddingMode_, value))
                 {
                     ThumbnailAddingModeChanged(value);
+
+                    // 変更を通知
+                    var link = (GALNENIA.ViewModel.Areas.ThumbnailAreaPresentationModelLink)Link;
+                    if (link != null)
+                    {
+                        link.ThumbnailAddingMode = value;
+                    }
                 }
             }
         }

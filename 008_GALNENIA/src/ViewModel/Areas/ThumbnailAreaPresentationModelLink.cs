@@ -118,6 +118,7 @@ namespace GALNENIA.ViewModel.Areas
         public int ThumbnailAddingMode
         {
             get { return ThumbnailAreaModel.ThumbnailAddingMode; }
+            set { ThumbnailAreaModel.ThumbnailAddingMode = value; }
         }
 
         public void DraggingPrepare(DragEventDataPresentationModelLink dragEventData)
