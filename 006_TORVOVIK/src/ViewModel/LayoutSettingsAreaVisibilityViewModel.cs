@@ -36,8 +36,8 @@ namespace TORVOVIK.ViewModel
         private bool isCenterAlignmentsEnabled_;
         public bool IsCenterAlignmentsEnabled { get { return isCenterAlignmentsEnabled_; } }
         /// <summary>
-        /// Unlike the other members this one is a bool and is not read from the link in Initialize,
-        /// so it stays false until the first change callback arrives.
+        /// Unlike the other members this one is a bool; like them it is read from the link in
+        /// Initialize and then refreshed by the change callback.
         /// </summary>
         public void IsCenterAlignmentsEnabledChanged(bool isCenterAlignmentsEnabled)
         {
@@ -184,6 +184,7 @@ namespace TORVOVIK.ViewModel
             // Fields are assigned directly without notifications because nothing can be bound yet
             // during construction.
             centerAlignmentsVisibility_ = link.CenterAlignmentsVisibility;
+            isCenterAlignmentsEnabled_ = link.IsCenterAlignmentsEnabled;
             moveImageSlotVisibility_ = link.MoveImageSlotVisibility;
             registerLayoutVisibility_ = link.RegisterLayoutVisibility;
             applyingAllPagesVisibility_ = link.ApplyingAllPagesVisibility;
