@@ -524,7 +524,8 @@ namespace TORVOVIK.ViewModel
             base.ClipAreaChanged(clipArea);
             if (this.ClipArea == null || this.DstRect == null)
             {
-                // With no clip area or no rect, the previous ClipGeometry is left in place.
+                // With no clip area or no rect, ClipGeometry is cleared.
+                ClipGeometry = null;
                 return;
             }
 
