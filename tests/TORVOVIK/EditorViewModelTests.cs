@@ -81,10 +81,16 @@ namespace Tests.TORVOVIK
         {
             var model = new MediaTypeDataPresentationModel();
             var viewModel = Announced(model);
+            RectDoubleViewModel.InstallDelegates();
+            var rectModel = new RectDoublePresentationModel();
+            rectModel.Announce();
+            var rect = (RectDoubleViewModel)ObjectViewModel.ViewModelFrom(rectModel.CallbackData);
 
             model.Destruct();
+            rectModel.Destruct();
 
             Assert.Null(viewModel.Link);
+            Assert.Null(rect.Link);
         }
     }
 }

@@ -315,12 +315,13 @@ using System.Collections.ObjectModel;
 		/// <param name="data">The ViewModel.</param>
 		private static void DestructingCallback(IntPtr data)
 		{
-			// Unlike the other view models, this only releases the keep-alive flag and does not
-			// call Dispose.
+			// Releases the keep-alive flag and disposes the view model, dropping the link
+			// and callback data.
 			RectDoubleViewModelBase viewModel = (RectDoubleViewModelBase)RectDoubleViewModel.ViewModelFrom(data);
 			if (viewModel != null)
 			{
 				viewModel.AcceptsGarbageCollection = true;
+				viewModel.Dispose();
 			}
 		}
 
