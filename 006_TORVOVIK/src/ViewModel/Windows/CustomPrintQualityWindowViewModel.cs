@@ -43,6 +43,12 @@ namespace TORVOVIK.ViewModel.Windows
                 return;
             }
 
+            IsPrintQualityLevel1Enable = false;
+            IsPrintQualityLevel2Enable = false;
+            IsPrintQualityLevel3Enable = false;
+            IsPrintQualityLevel4Enable = false;
+            IsPrintQualityLevel5Enable = false;
+
             // Only the first five entries map to level flags; entries past index 4 are ignored.
             for (int i = 0; i < customPrintQualities.Count; i++)
             {
