@@ -126,7 +126,7 @@ namespace TORVOVIK.ViewModel.Windows
         public void MouseLeave(object sender, MouseEventArgs e)
         {
             ExecuteMouseEventHandler(() =>
-                EventUtiity.OnNotifyMouseEvent(sender, e, MouseLeave), isDisposed_);
+                EventUtiity.OnNotifyMouseEvent(sender, e, base.MouseLeave), isDisposed_);
         }
         /// <summary>
         /// isDisposed_ is captured by value when each handler is called, so input arriving after
