@@ -179,8 +179,13 @@ internal partial class Module1
             return xElement.Name.LocalName;
         }
         // The prefix is looked up in the element's scope. If no prefix is declared for the
-        // namespace, the null lookup joins as empty text.
-        return string.Concat(string.Concat(xElement.GetPrefixOfNamespace(xElement.Name.Namespace), ":"), xElement.Name.LocalName);
+        // namespace, the local name alone is returned.
+        string prefix = xElement.GetPrefixOfNamespace(xElement.Name.Namespace);
+        if (string.IsNullOrEmpty(prefix))
+        {
+            return xElement.Name.LocalName;
+        }
+        return string.Concat(string.Concat(prefix, ":"), xElement.Name.LocalName);
     }
 
     //----------------------------------------
