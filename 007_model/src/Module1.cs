@@ -870,15 +870,20 @@ internal unsafe partial class Module1
 
     internal static string GetQualifiedName(System.Xml.Linq.XElement element)
     {
-        // Returns the local name when the element has no namespace, and otherwise prefix:local
-        // using the prefix in scope; {urn:x}item under xmlns:p="urn:x" gives p:item.
+        // Returns the local name when the element has no namespace or no prefix is in scope for
+        // it, and otherwise prefix:local using the prefix in scope; {urn:x}item under
+        // xmlns:p="urn:x" gives p:item.
         if (string.IsNullOrEmpty(element.Name.LocalName)) {
             return null;
         }
         if (string.IsNullOrEmpty(element.Name.NamespaceName)) {
             return element.Name.LocalName;
         }
-        return ((element.GetPrefixOfNamespace(element.Name.Namespace) + ":") + element.Name.LocalName);
+        string prefix = element.GetPrefixOfNamespace(element.Name.Namespace);
+        if (string.IsNullOrEmpty(prefix)) {
+            return element.Name.LocalName;
+        }
+        return ((prefix + ":") + element.Name.LocalName);
     }
 
     internal static galnenia.model.GAServerSettingValidator* GAServerSettingValidatorCopyConstruct(galnenia.model.GAServerSettingValidator* target, galnenia.model.GAServerSettingValidator* source)
