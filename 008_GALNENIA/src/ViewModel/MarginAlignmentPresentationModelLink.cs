@@ -8,7 +8,7 @@ using System;
 
 namespace GALNENIA.ViewModel
 {
-	unsafe public class MarginAlignmentPresentationModelLink : ObjectPresentationModelLink
+	unsafe public partial class MarginAlignmentPresentationModelLink : ObjectPresentationModelLink
 	{
 		/// <summary>
 		/// Each delegate is held in a static field because an unmanaged pointer from
