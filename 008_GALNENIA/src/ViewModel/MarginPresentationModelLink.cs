@@ -8,7 +8,7 @@ using System;
 
 namespace GALNENIA.ViewModel
 {
-	unsafe public class MarginPresentationModelLink : ObjectPresentationModelLink
+	unsafe public partial class MarginPresentationModelLink : ObjectPresentationModelLink
 	{
 		/// <summary>
 		/// These fields mirror those of MarginLength100mmPresentationModelLink but belong to this
