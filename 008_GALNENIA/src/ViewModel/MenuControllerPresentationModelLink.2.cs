@@ -11,7 +11,7 @@ namespace GALNENIA.ViewModel
     /// This class derives from VisualPresentationModelLink rather than ObjectPresentationModelLink,
     /// but it still uses the shared CallbackDelegate type.
     /// </summary>
-    public unsafe class MenuControllerPresentationModelLink : VisualPresentationModelLink
+    public unsafe partial class MenuControllerPresentationModelLink : VisualPresentationModelLink
     {
         public MenuControllerPresentationModelLink(IntPtr presentationModel) : base(presentationModel)
         {
