@@ -171,14 +171,15 @@ namespace TORVOVIK.ViewModel
 		}
 
 		/// <summary>
-		/// Unlike the pattern text version this does not dispose; it only makes the view model
-		/// collectable again.
+		/// Makes the view model collectable again and disposes it, dropping the link and callback
+		/// data.
 		/// </summary>
 		static void DestructingCallback(IntPtr data)
 		{
 			var viewModel	= ViewModelFrom(data) as PointDoubleViewModel;
 			if( viewModel != null ) {
 				viewModel.AcceptsGarbageCollection	= true;
+				viewModel.Dispose();
 			}
 		}
 

@@ -167,13 +167,15 @@ namespace TORVOVIK.ViewModel
 		}
 
 		/// <summary>
-		/// Only re-enables garbage collection; it does not dispose or free the callback data here.
+		/// Makes the view model collectable again and disposes it, dropping the link and callback
+		/// data.
 		/// </summary>
 		static void DestructingCallback(IntPtr data)
 		{
 			var viewModel	= ViewModelFrom(data) as PointViewModel;
 			if( viewModel != null ) {
 				viewModel.AcceptsGarbageCollection	= true;
+				viewModel.Dispose();
 			}
 		}
 
