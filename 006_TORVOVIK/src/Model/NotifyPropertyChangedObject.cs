@@ -64,9 +64,11 @@ namespace TORVOVIK.Model
             if (handler != null)
             {
                 PropertyChangedEventArgs args;
-                // The cache is filled only while there are subscribers. A null propertyName would
-                // throw here.
-                if (!_propertyChangedEventArgsDic.TryGetValue(propertyName, out args))
+                // The cache is filled only while there are subscribers. A null propertyName, which
+                // refreshes all bindings, is not cached.
+                if (propertyName == null)
+                    args = new PropertyChangedEventArgs(propertyName);
+                else if (!_propertyChangedEventArgsDic.TryGetValue(propertyName, out args))
                 {
                     args = new PropertyChangedEventArgs(propertyName);
                     _propertyChangedEventArgsDic.Add(propertyName, args);
