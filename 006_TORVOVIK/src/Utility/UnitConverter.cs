@@ -3,16 +3,16 @@ namespace TORVOVIK.Utility
     public static class UnitConverter
     {
         /// <summary>
-        /// Scales by 2540.0 in each direction: multiplying here, dividing in InchToMm.
+        /// Scales by 2540.0 in each direction: multiplying here, dividing in Length100mmToInch.
         /// </summary>
-        public static double MmToInch(double mm)
+        public static double InchTo100mm(double inch)
         {
-            return mm*2540.0;
+            return inch*2540.0;
         }
 
-        public static double InchToMm(double inch)
+        public static double Length100mmToInch(double length_100mm)
         {
-            return inch/2540.0;
+            return length_100mm/2540.0;
         }
     }
 }

@@ -35,7 +35,7 @@ namespace TORVOVIK.View.Interactions.Converters
 
             if (isMetric == false)
             {
-                val = UnitConverter.InchToMm(val);
+                val = UnitConverter.Length100mmToInch(val);
             }
             else
             {
@@ -61,7 +61,7 @@ namespace TORVOVIK.View.Interactions.Converters
             {
                 // Rounded to two decimals before conversion, so 12.345 is treated as 12.35.
                 val = Math.Round(val, 2, MidpointRounding.AwayFromZero);
-                val = UnitConverter.MmToInch(val);
+                val = UnitConverter.InchTo100mm(val);
             }
             else
             {

@@ -32,8 +32,8 @@ namespace TORVOVIK.View.Interactions.Converters
                 return rectUndefined;
             }
             // 100=1inchに変更
-            var width = CovertUnit(info.Width);
-            var height = CovertUnit(info.Height);
+            var width = ConvertUnit(info.Width);
+            var height = ConvertUnit(info.Height);
             return string.Format(rectFormat, width, height);
         }
 
@@ -46,13 +46,13 @@ namespace TORVOVIK.View.Interactions.Converters
 
         /// <summary>
         /// Metric values are stored in hundredths, so 2970 shows as 29.70; otherwise the value goes
-        /// through InchToMm.
+        /// through Length100mmToInch.
         /// </summary>
-        private double CovertUnit(double v)
+        private double ConvertUnit(double v)
         {
             if (isMetric == false)
             {
-                v = TORVOVIK.Utility.UnitConverter.InchToMm(v);
+                v = TORVOVIK.Utility.UnitConverter.Length100mmToInch(v);
             }
             else
             {
