@@ -16,7 +16,7 @@ namespace GALNENIA.Common
         private static readonly ObserverState observer_ = new ObserverState();
 
         /// <summary>The monitor observer (its state is the layout seen last).</summary>
-        internal static object eka()
+        internal static object CurrentObserver()
         {
             return observer_;
         }
@@ -25,7 +25,7 @@ namespace GALNENIA.Common
         /// True when the monitors (their names, bounds and which is primary) differ from those seen
         /// at the previous call.
         /// </summary>
-        internal static bool ekb(object observer)
+        internal static bool HasMonitorLayoutChanged(object observer)
         {
             var state = (ObserverState)observer;
             var layout = string.Join(";", Screen.AllScreens.Select(screen => screen.DeviceName + screen.Bounds + screen.Primary));

@@ -46,7 +46,7 @@ namespace GALNENIA.ViewModel
         }
 
         /// <summary>Dispose: ends the application's model (and with it every model it made).</summary>
-        private unsafe void ixq()
+        private unsafe void ReleaseModel()
         {
             Release(notify: true);
         }
@@ -55,7 +55,7 @@ namespace GALNENIA.ViewModel
         /// Finalization: the view models may already be gone, so the models end without their
         /// callbacks.
         /// </summary>
-        private unsafe void ixr()
+        private unsafe void ReleaseModelWithoutCallbacks()
         {
             Release(notify: false);
         }

@@ -63,7 +63,7 @@ namespace GALNENIA.ViewModel
             constructedDelegate_ = @delegate;
             // The pointer stays valid only while constructedDelegate_ still references this same
             // delegate. Installing again replaces both the pointer and the field together.
-            Module1.fpb(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallConstructedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Handles notice that a native model is being destroyed. The stored delegate must stay
@@ -72,22 +72,22 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
-            Module1.fpc(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallDestructingDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintPageByPageChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintPageByPageChangedDelegate_ = @delegate;
-            Module1.fpd(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintPageByPageChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintUnitsChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintUnitsChangedDelegate_ = @delegate;
-            Module1.fpe(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintUnitsChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintUnitsEnabledChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintUnitsEnabledChangedDelegate_ = @delegate;
-            Module1.fpf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintUnitsEnabledChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Each property callback has its own field. Sharing one field between two install methods
@@ -96,47 +96,47 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallMarginBorderlessLevelsChangedDelegate(CallbackDelegate @delegate)
         {
             marginBorderlessLevelsChangedDelegate_ = @delegate;
-            Module1.fpg(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallMarginBorderlessLevelsChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallCurrentMarginBorderlessIndexChangedDelegate(CallbackDelegate @delegate)
         {
             currentMarginBorderlessIndexChangedDelegate_ = @delegate;
-            Module1.fph(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallCurrentMarginBorderlessIndexChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintTopQualityChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintTopQualityChangedDelegate_ = @delegate;
-            Module1.fpi(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintTopQualityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallUseMilimeterChangedDelegate(CallbackDelegate @delegate)
         {
             useMilimeterChangedDelegate_ = @delegate;
-            Module1.fpj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallUseMilimeterChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallUseInchChangedDelegate(CallbackDelegate @delegate)
         {
             useInchChangedDelegate_ = @delegate;
-            Module1.fpk(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallUseInchChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallOutputMethodVisibilityChangedDelegate(CallbackDelegate @delegate)
         {
             outputMethodVisibilityChangedDelegate_ = @delegate;
-            Module1.fpl(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallOutputMethodVisibilityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallUsePrintChangedDelegate(CallbackDelegate @delegate)
         {
             usePrintChangedDelegate_ = @delegate;
-            Module1.fpm(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallUsePrintChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallUseSaveBoxChangedDelegate(CallbackDelegate @delegate)
         {
             useSaveBoxChangedDelegate_ = @delegate;
-            Module1.fpn(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallUseSaveBoxChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallBoxNumbersChangedDelegate(CallbackDelegate @delegate)
         {
             boxNumbersChangedDelegate_ = @delegate;
-            Module1.fpo(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallBoxNumbersChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Box-number, selection-range and save-name callbacks follow the same rule: field first,
@@ -146,37 +146,37 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallCurrentBoxNumberChangedDelegate(CallbackDelegate @delegate)
         {
             currentBoxNumberChangedDelegate_ = @delegate;
-            Module1.fpp(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallCurrentBoxNumberChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallSelectionRangeBoxNumberChangedDelegate(CallbackDelegate @delegate)
         {
             selectionRangeBoxNumberChangedDelegate_ = @delegate;
-            Module1.fpq(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallSelectionRangeBoxNumberChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallSavedDataNameChangedDelegate(CallbackDelegate @delegate)
         {
             savedDataNameChangedDelegate_ = @delegate;
-            Module1.fpr(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallSavedDataNameChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallMaxLengthOfSaveDataNameChangedDelegate(CallbackDelegate @delegate)
         {
             maxLengthOfSaveDataNameChangedDelegate_ = @delegate;
-            Module1.fps(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallMaxLengthOfSaveDataNameChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallPrintAfterCompleteReceptionChangedDelegate(CallbackDelegate @delegate)
         {
             printAfterCompleteReceptionChangedDelegate_ = @delegate;
-            Module1.fpt(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallPrintAfterCompleteReceptionChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallShowAllConfirmDialogsChangedDelegate(CallbackDelegate @delegate)
         {
             showAllConfirmDialogsChangedDelegate_ = @delegate;
-            Module1.fpu(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallShowAllConfirmDialogsChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallCanChangeShowAllConfirmDialogsChangedDelegate(CallbackDelegate @delegate)
         {
             canChangeShowAllConfirmDialogsChangedDelegate_ = @delegate;
-            Module1.fpv(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallCanChangeShowAllConfirmDialogsChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Installing a second delegate here makes the first one collectable. This is only sound
@@ -185,22 +185,22 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallProgressWindowChangedDelegate(CallbackDelegate @delegate)
         {
             progressWindowChangedDelegate_ = @delegate;
-            Module1.fpw(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallProgressWindowChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintAfterCompleteReceptionEnabledChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintAfterCompleteReceptionEnabledChangedDelegate_ = @delegate;
-            Module1.fpx(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintAfterCompleteReceptionEnabledChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsPrintOneWayChangedDelegate(CallbackDelegate @delegate)
         {
             isPrintOneWayChangedDelegate_ = @delegate;
-            Module1.fpy(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallIsPrintOneWayChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallPrintOneWayVisibilityChangedDelegate(CallbackDelegate @delegate)
         {
             printOneWayVisibilityChangedDelegate_ = @delegate;
-            Module1.fpz(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfigurationInfoPresentationModelLink_InstallPrintOneWayVisibilityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
 
         private galnenia.view_model.ConfigurationInfoPresentationModel ConfigurationInfoModel

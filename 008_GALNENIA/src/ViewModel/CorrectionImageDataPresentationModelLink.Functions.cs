@@ -27,12 +27,12 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
         {
             constructedDelegate_ = @delegate;
-            Module1.fqk(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.CorrectionImageDataPresentationModelLink_InstallConstructedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
-            Module1.fql(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.CorrectionImageDataPresentationModelLink_InstallDestructingDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Re-installing replaces the only reference to the earlier image callback, which is safe
@@ -41,12 +41,12 @@ namespace GALNENIA.ViewModel
         public static unsafe void InstallImageChangedDelegate(CallbackDelegate @delegate)
         {
             imageChangedDelegate_ = @delegate;
-            Module1.fqm(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.CorrectionImageDataPresentationModelLink_InstallImageChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsHRPChangedDelegate(CallbackDelegate @delegate)
         {
             isHRPChangedDelegate_ = @delegate;
-            Module1.fqn(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.CorrectionImageDataPresentationModelLink_InstallIsHRPChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
 
         private galnenia.view_model.CorrectionImageDataPresentationModel CorrectionImageDataModel

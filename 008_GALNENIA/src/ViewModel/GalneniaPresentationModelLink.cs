@@ -15,33 +15,33 @@ namespace GALNENIA.ViewModel
         {
             // sharedPresentationModel_ points at storage whose first 8 bytes hold the native model
             // value. All members below dereference it, so it must be valid until Dispose.
-            Module1.emg(*(long*)sharedPresentationModel_);
+            Module1.ApplicationPresentationModelLink_CheckTaskState(*(long*)sharedPresentationModel_);
         }
 
         unsafe public void CancelImageTask()
         {
-            Module1.emh(*(long*)sharedPresentationModel_);
+            Module1.ApplicationPresentationModelLink_CancelImageTask(*(long*)sharedPresentationModel_);
         }
 
         unsafe public void OpenMainWindow()
         {
-            Module1.emi(*(long*)sharedPresentationModel_);
+            Module1.ApplicationPresentationModelLink_OpenMainWindow(*(long*)sharedPresentationModel_);
         }
 
         unsafe public void CloseMainWindow()
         {
-            Module1.emj(*(long*)sharedPresentationModel_);
+            Module1.ApplicationPresentationModelLink_CloseMainWindow(*(long*)sharedPresentationModel_);
         }
 
         unsafe public int ShowWindowType
         {
             get
             {
-                return Module1.emc(*(long*)sharedPresentationModel_);
+                return Module1.ApplicationPresentationModelLink_GetShowWindowType(*(long*)sharedPresentationModel_);
             }
             set
             {
-                Module1.emm(*(long*)sharedPresentationModel_, value);
+                Module1.ApplicationPresentationModelLink_SetShowWindowType(*(long*)sharedPresentationModel_, value);
             }
         }
 
@@ -50,12 +50,12 @@ namespace GALNENIA.ViewModel
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return Module1.eme(*(long*)sharedPresentationModel_);
+                return Module1.ApplicationPresentationModelLink_GetTaskState(*(long*)sharedPresentationModel_);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                Module1.emo(*(long*)sharedPresentationModel_, value);
+                Module1.ApplicationPresentationModelLink_SetTaskState(*(long*)sharedPresentationModel_, value);
             }
         }
 
@@ -65,31 +65,31 @@ namespace GALNENIA.ViewModel
             // code holds its function pointer. Installing again replaces the previous callback.
             environmentChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.emp(functionPointer.ToPointer());
+            Module1.ApplicationPresentationModelLink_InstallEnvironmentChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallMainWindowChangedDelegate(CallbackDelegate @delegate)
         {
             mainWindowChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.emq(functionPointer.ToPointer());
+            Module1.ApplicationPresentationModelLink_InstallMainWindowChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallShowWindowTypeChangedDelegate(CallbackDelegate @delegate)
         {
             showWindowTypeChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.emr(functionPointer.ToPointer());
+            Module1.ApplicationPresentationModelLink_InstallShowWindowTypeChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallConfirmWindowHandlerChangedDelegate(CallbackDelegate @delegate)
         {
             confirmWindowHandlerChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ems(functionPointer.ToPointer());
+            Module1.ApplicationPresentationModelLink_InstallConfirmWindowHandlerChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallTaskStateChangedDelegate(CallbackDelegate @delegate)
         {
             taskStateChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.emt(functionPointer.ToPointer());
+            Module1.ApplicationPresentationModelLink_InstallTaskStateChangedDelegate(functionPointer.ToPointer());
         }
 
         [HandleProcessCorruptedStateExceptions]
@@ -100,7 +100,7 @@ namespace GALNENIA.ViewModel
             {
                 try
                 {
-                    ixq();
+                    ReleaseModel();
                 }
                 finally
                 {
@@ -111,7 +111,7 @@ namespace GALNENIA.ViewModel
             {
                 try
                 {
-                    ixr();
+                    ReleaseModelWithoutCallbacks();
                 }
                 finally
                 {
@@ -146,55 +146,55 @@ namespace GALNENIA.ViewModel
             // native side registers it.
             constructedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elr(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallConstructedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.els(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallDestructingDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallM11ChangedDelegate(CallbackDelegate @delegate)
         {
             m11ChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elt(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallM11ChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallM12ChangedDelegate(CallbackDelegate @delegate)
         {
             m12ChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elu(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallM12ChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallM21ChangedDelegate(CallbackDelegate @delegate)
         {
             m21ChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elv(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallM21ChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallM22ChangedDelegate(CallbackDelegate @delegate)
         {
             m22ChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elw(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallM22ChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallOffsetXChangedDelegate(CallbackDelegate @delegate)
         {
             offsetXChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elx(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallOffsetXChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallOffsetYChangedDelegate(CallbackDelegate @delegate)
         {
             offsetYChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ely(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallOffsetYChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallRotateChangedDelegate(CallbackDelegate @delegate)
         {
             rotateChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.elz(functionPointer.ToPointer());
+            Module1.AffineTransformPresentationModelLink_InstallRotateChangedDelegate(functionPointer.ToPointer());
         }
     }
     public partial class ApplicationPresentationModelLink : ObjectPresentationModelLink
@@ -223,19 +223,19 @@ namespace GALNENIA.ViewModel
         {
             constructedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.fqe(functionPointer.ToPointer());
+            Module1.ConfirmWindowHandlerPresentationModelLink_InstallConstructedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.fqf(functionPointer.ToPointer());
+            Module1.ConfirmWindowHandlerPresentationModelLink_InstallDestructingDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallConfirmWindowChangedDelegate(CallbackDelegate @delegate)
         {
             confirmWindowChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.fqg(functionPointer.ToPointer());
+            Module1.ConfirmWindowHandlerPresentationModelLink_InstallConfirmWindowChangedDelegate(functionPointer.ToPointer());
         }
     }
     public partial class EnvironmentPresentationModelLink : ObjectPresentationModelLink
@@ -254,31 +254,31 @@ namespace GALNENIA.ViewModel
         {
             constructedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.fta(functionPointer.ToPointer());
+            Module1.EnvironmentPresentationModelLink_InstallConstructedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ftb(functionPointer.ToPointer());
+            Module1.EnvironmentPresentationModelLink_InstallDestructingDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallCurrentLanguageTypeChangedDelegate(CallbackDelegate @delegate)
         {
             currentLanguageTypeChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ftc(functionPointer.ToPointer());
+            Module1.EnvironmentPresentationModelLink_InstallCurrentLanguageTypeChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallCurrentLanguageIDChangedDelegate(CallbackDelegate @delegate)
         {
             currentLanguageIDChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ftd(functionPointer.ToPointer());
+            Module1.EnvironmentPresentationModelLink_InstallCurrentLanguageIDChangedDelegate(functionPointer.ToPointer());
         }
         static public unsafe void InstallCurrentUnitTypeChangedDelegate(CallbackDelegate @delegate)
         {
             currentUnitTypeChangedDelegate_ = @delegate;
             var functionPointer = Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.fte(functionPointer.ToPointer());
+            Module1.EnvironmentPresentationModelLink_InstallCurrentUnitTypeChangedDelegate(functionPointer.ToPointer());
         }
     }
 }

@@ -4,7 +4,8 @@
  * pointer back to its managed link: it reads the Usable sub-object four bytes in, passes it to
  * Module1.ejq, and looks the result up with GALNENIA.Common.ReferencesHandle.GetSecond. Each static
  * Install method stores its delegate in a static field, converts it to an unmanaged function
- * pointer and passes that pointer to its own Module1 function, fwc through fwq. The static fields
+ * pointer and passes that pointer to its own Module1 function, named after the link and the
+ * installer. The static fields
  * are shared by all instances, and a native entry only gets its pointer once the matching Install
  * method has run.
  */
@@ -64,7 +65,8 @@ namespace GALNENIA.ViewModel
 
 		/// <summary>
 		/// Every installer follows the same three steps: keep the delegate, get its unmanaged
-		/// pointer, and pass it to a Module1 function. Here that function is Module1.fwc.
+		/// pointer, and pass it to a Module1 function. Here that function is
+		/// Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallConstructedDelegate.
 		/// </summary>
 		public static void InstallConstructedDelegate( CallbackDelegate @delegate)
 		{
@@ -73,10 +75,10 @@ namespace GALNENIA.ViewModel
 			// holds only the newest delegate.
 			constructedDelegate_ = @delegate;
 			// A null delegate makes this call throw ArgumentNullException after the field has
-			// already been cleared to null, so Module1.fwc is never reached.
+			// already been cleared to null, so the Module1 function is never reached.
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// ToPointer yields the void* that the Module1 functions take.
-			Module1.fwc(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
@@ -84,104 +86,99 @@ namespace GALNENIA.ViewModel
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// The Module1 function differs for every installer and must stay paired with its own
-			// field. The destructing callback uses fwd, next to the fwc of the constructed one.
-			Module1.fwd(callback.ToPointer());
+			// field.
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIsCenterAlignmentsEnabledChangedDelegate( CallbackDelegate @delegate)
 		{
 			isCenterAlignmentsEnabledChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			// The center-alignments-enabled callback goes to fwb, which comes before fwc in letter
-			// order even though it is installed after it. Do not infer the function from the field
-			// order.
-			Module1.fwb(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallIsCenterAlignmentsEnabledChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallCenterAlignmentsVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			centerAlignmentsVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwe(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallCenterAlignmentsVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallMoveImageSlotVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			moveImageSlotVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwf(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallMoveImageSlotVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallRegisterLayoutVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			registerLayoutVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwg(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallRegisterLayoutVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallApplyingAllPagesVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			applyingAllPagesVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			// The installers from here on take fwh, fwi, fwj and so on in strict letter order, one
-			// function per visibility flag.
-			Module1.fwh(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallApplyingAllPagesVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallImagePositionAndMarginVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			imagePositionAndMarginVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwi(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallImagePositionAndMarginVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallPositionAndSizePanelVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			positionAndSizePanelVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwj(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallPositionAndSizePanelVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallMarginPanelVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			marginPanelVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwk(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallMarginPanelVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallSlotMoveAndResizeForRollPaperVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			slotMoveAndResizeForRollPaperVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwl(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallSlotMoveAndResizeForRollPaperVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallSlotMoveAndResizeForCutPaperVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			slotMoveAndResizeForCutPaperVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwm(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallSlotMoveAndResizeForCutPaperVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallApplyingAllImageSlotsVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			applyingAllImageSlotsVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwn(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallApplyingAllImageSlotsVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallAspectRatioFixedVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			aspectRatioFixedVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwo(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallAspectRatioFixedVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallRegistrationMarksVisibilityChangedDelegate( CallbackDelegate @delegate)
 		{
 			registrationMarksVisibilityChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fwp(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallRegistrationMarksVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallBlackBlankAreaVisibilityChangedDelegate( CallbackDelegate @delegate)
@@ -190,7 +187,7 @@ namespace GALNENIA.ViewModel
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// The last installer uses fwq. Sixteen fields pair with the sixteen functions fwb
 			// through fwq, and each pointer goes to exactly one of them.
-			Module1.fwq(callback.ToPointer());
+			Module1.LayoutSettingsAreaVisibilityPresentationModelLink_InstallBlackBlankAreaVisibilityChangedDelegate(callback.ToPointer());
 		}
 
 		private LayoutSettingsAreaVisibilityPresentationModel LayoutSettingsAreaVisibilityModel

@@ -38,35 +38,35 @@ namespace GALNENIA.ViewModel
 		{
 			constructedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fyx(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
 		{
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fyy(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallTypeChangedDelegate( CallbackDelegate @delegate)
 		{
 			typeChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fyz(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallTypeChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
 		{
 			nameChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fza(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallNameChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIsOperationChangedDelegate( CallbackDelegate @delegate)
 		{
 			isOperationChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.fzb(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallIsOperationChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIsSeparatorChangedDelegate( CallbackDelegate @delegate)
@@ -75,7 +75,7 @@ namespace GALNENIA.ViewModel
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// A null delegate clears isSeparatorChangedDelegate_ and then makes
 			// GetFunctionPointerForDelegate throw, so Module1.fzc is not called.
-			Module1.fzc(callback.ToPointer());
+			Module1.LayoutTypeInfoPresentationModelLink_InstallIsSeparatorChangedDelegate(callback.ToPointer());
 		}
 
 		private LayoutTypeInfoPresentationModel LayoutTypeInfoModel

@@ -37,35 +37,35 @@ namespace GALNENIA.ViewModel
 		{
 			constructedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbg(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
 		{
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbh(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIdChangedDelegate( CallbackDelegate @delegate)
 		{
 			idChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbi(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallIdChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
 		{
 			nameChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbj(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallNameChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIsEnableChangeImageRectLeftChangedDelegate( CallbackDelegate @delegate)
 		{
 			isEnableChangeImageRectLeftChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbk(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallIsEnableChangeImageRectLeftChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIsEnableChangeImageRectTopChangedDelegate( CallbackDelegate @delegate)
@@ -74,7 +74,7 @@ namespace GALNENIA.ViewModel
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// Re-installing replaces isEnableChangeImageRectTopChangedDelegate_, so only the
 			// latest delegate stays referenced from this class.
-			Module1.gbl(callback.ToPointer());
+			Module1.MarginAlignmentPresentationModelLink_InstallIsEnableChangeImageRectTopChangedDelegate(callback.ToPointer());
 		}
 
 		private galnenia.view_model.MarginAlignmentPresentationModel MarginAlignmentModel

@@ -37,35 +37,35 @@ namespace GALNENIA.ViewModel
 		{
 			constructedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbu(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
 		{
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbv(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallLeftChangedDelegate( CallbackDelegate @delegate)
 		{
 			leftChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbw(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallLeftChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallTopChangedDelegate( CallbackDelegate @delegate)
 		{
 			topChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gbx(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallTopChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallRightChangedDelegate( CallbackDelegate @delegate)
 		{
 			rightChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gby(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallRightChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallBottomChangedDelegate( CallbackDelegate @delegate)
@@ -74,7 +74,7 @@ namespace GALNENIA.ViewModel
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// The four side installers map left, top, right and bottom to gbw, gbx, gby and gbz in
 			// that order.
-			Module1.gbz(callback.ToPointer());
+			Module1.MarginLength100mmPresentationModelLink_InstallBottomChangedDelegate(callback.ToPointer());
 		}
 
 		private galnenia.view_model.MarginLength100mmPresentationModel MarginModel

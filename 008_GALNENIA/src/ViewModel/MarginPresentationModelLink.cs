@@ -37,35 +37,35 @@ namespace GALNENIA.ViewModel
 		{
 			constructedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gci(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
 		{
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gcj(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallLeftChangedDelegate( CallbackDelegate @delegate)
 		{
 			leftChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gck(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallLeftChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallTopChangedDelegate( CallbackDelegate @delegate)
 		{
 			topChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gcl(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallTopChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallRightChangedDelegate( CallbackDelegate @delegate)
 		{
 			rightChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gcm(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallRightChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallBottomChangedDelegate( CallbackDelegate @delegate)
@@ -73,7 +73,7 @@ namespace GALNENIA.ViewModel
 			bottomChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// Left, top, right and bottom go to gck, gcl, gcm and gcn respectively.
-			Module1.gcn(callback.ToPointer());
+			Module1.MarginPresentationModelLink_InstallBottomChangedDelegate(callback.ToPointer());
 		}
 
 		private galnenia.view_model.MarginPresentationModel MarginModel

@@ -31,21 +31,21 @@ namespace GALNENIA.ViewModel
 		{
 			constructedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gmc(callback.ToPointer());
+			Module1.PositionTypePresentationModelLink_InstallConstructedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallDestructingDelegate( CallbackDelegate @delegate)
 		{
 			destructingDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gmd(callback.ToPointer());
+			Module1.PositionTypePresentationModelLink_InstallDestructingDelegate(callback.ToPointer());
 		}
 
 		public static void InstallIdChangedDelegate( CallbackDelegate @delegate)
 		{
 			idChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			Module1.gme(callback.ToPointer());
+			Module1.PositionTypePresentationModelLink_InstallIdChangedDelegate(callback.ToPointer());
 		}
 
 		public static void InstallNameChangedDelegate( CallbackDelegate @delegate)
@@ -54,7 +54,7 @@ namespace GALNENIA.ViewModel
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// A null delegate leaves nameChangedDelegate_ null and throws before Module1.gmf is
 			// called.
-			Module1.gmf(callback.ToPointer());
+			Module1.PositionTypePresentationModelLink_InstallNameChangedDelegate(callback.ToPointer());
 		}
 
 	}

@@ -85,47 +85,47 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void elr(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void els(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elt(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallM11ChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.m11ChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elu(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallM12ChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.m12ChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elv(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallM21ChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.m21ChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elw(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallM22ChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.m22ChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elx(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallOffsetXChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.offsetXChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ely(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallOffsetYChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.offsetYChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void elz(void* callback)
+        internal static unsafe void AffineTransformPresentationModelLink_InstallRotateChangedDelegate(void* callback)
         {
             galnenia.view_model.AffineTransformPresentationModel.rotateChangedCallback_ = (IntPtr)callback;
         }

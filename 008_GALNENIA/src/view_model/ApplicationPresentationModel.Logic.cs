@@ -266,42 +266,42 @@ namespace GALNENIA.ViewModel
             return ObjectPresentationModel.From<ApplicationPresentationModel>(presentationModel);
         }
 
-        internal static int emc(long presentationModel)
+        internal static int ApplicationPresentationModelLink_GetShowWindowType(long presentationModel)
         {
             return Application(presentationModel).ShowWindowType;
         }
 
-        internal static bool eme(long presentationModel)
+        internal static bool ApplicationPresentationModelLink_GetTaskState(long presentationModel)
         {
             return Application(presentationModel).TaskState;
         }
 
-        internal static void emg(long presentationModel)
+        internal static void ApplicationPresentationModelLink_CheckTaskState(long presentationModel)
         {
             Application(presentationModel).CheckTaskState();
         }
 
-        internal static void emh(long presentationModel)
+        internal static void ApplicationPresentationModelLink_CancelImageTask(long presentationModel)
         {
             Application(presentationModel).CancelImageTask();
         }
 
-        internal static void emi(long presentationModel)
+        internal static void ApplicationPresentationModelLink_OpenMainWindow(long presentationModel)
         {
             Application(presentationModel).OpenMainWindow();
         }
 
-        internal static void emj(long presentationModel)
+        internal static void ApplicationPresentationModelLink_CloseMainWindow(long presentationModel)
         {
             Application(presentationModel).CloseMainWindow();
         }
 
-        internal static void emm(long presentationModel, int value)
+        internal static void ApplicationPresentationModelLink_SetShowWindowType(long presentationModel, int value)
         {
             Application(presentationModel).ShowWindowType = value;
         }
 
-        internal static void emo(long presentationModel, bool value)
+        internal static void ApplicationPresentationModelLink_SetTaskState(long presentationModel, bool value)
         {
             Application(presentationModel).TaskState = value;
         }

@@ -30,27 +30,27 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void emp(void* callback)
+        internal static unsafe void ApplicationPresentationModelLink_InstallEnvironmentChangedDelegate(void* callback)
         {
             galnenia.view_model.ApplicationPresentationModel.environmentChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void emq(void* callback)
+        internal static unsafe void ApplicationPresentationModelLink_InstallMainWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.ApplicationPresentationModel.mainWindowChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void emr(void* callback)
+        internal static unsafe void ApplicationPresentationModelLink_InstallShowWindowTypeChangedDelegate(void* callback)
         {
             galnenia.view_model.ApplicationPresentationModel.showWindowTypeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ems(void* callback)
+        internal static unsafe void ApplicationPresentationModelLink_InstallConfirmWindowHandlerChangedDelegate(void* callback)
         {
             galnenia.view_model.ApplicationPresentationModel.confirmWindowHandlerChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void emt(void* callback)
+        internal static unsafe void ApplicationPresentationModelLink_InstallTaskStateChangedDelegate(void* callback)
         {
             galnenia.view_model.ApplicationPresentationModel.taskStateChangedCallback_ = (IntPtr)callback;
         }

@@ -253,127 +253,127 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fpb(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpc(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpd(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintPageByPageChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintPageByPageChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpe(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintUnitsChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintUnitsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpf(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintUnitsEnabledChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintUnitsEnabledChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpg(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallMarginBorderlessLevelsChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.marginBorderlessLevelsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fph(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallCurrentMarginBorderlessIndexChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.currentMarginBorderlessIndexChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpi(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintTopQualityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintTopQualityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpj(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallUseMilimeterChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.useMilimeterChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpk(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallUseInchChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.useInchChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpl(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallOutputMethodVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.outputMethodVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpm(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallUsePrintChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.usePrintChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpn(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallUseSaveBoxChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.useSaveBoxChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpo(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallBoxNumbersChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.boxNumbersChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpp(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallCurrentBoxNumberChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.currentBoxNumberChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpq(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallSelectionRangeBoxNumberChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.selectionRangeBoxNumberChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpr(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallSavedDataNameChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.savedDataNameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fps(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallMaxLengthOfSaveDataNameChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.maxLengthOfSaveDataNameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpt(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallPrintAfterCompleteReceptionChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.printAfterCompleteReceptionChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpu(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallShowAllConfirmDialogsChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.showAllConfirmDialogsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpv(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallCanChangeShowAllConfirmDialogsChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.canChangeShowAllConfirmDialogsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpw(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallProgressWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.progressWindowChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpx(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintAfterCompleteReceptionEnabledChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintAfterCompleteReceptionEnabledChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpy(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallIsPrintOneWayChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.isPrintOneWayChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fpz(void* callback)
+        internal static unsafe void ConfigurationInfoPresentationModelLink_InstallPrintOneWayVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfigurationInfoPresentationModel.printOneWayVisibilityChangedCallback_ = (IntPtr)callback;
         }

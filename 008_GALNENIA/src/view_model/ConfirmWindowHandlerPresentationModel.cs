@@ -28,17 +28,17 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fqe(void* callback)
+        internal static unsafe void ConfirmWindowHandlerPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowHandlerPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fqf(void* callback)
+        internal static unsafe void ConfirmWindowHandlerPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowHandlerPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fqg(void* callback)
+        internal static unsafe void ConfirmWindowHandlerPresentationModelLink_InstallConfirmWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowHandlerPresentationModel.confirmWindowChangedCallback_ = (IntPtr)callback;
         }

@@ -201,102 +201,102 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void hmq(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmr(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hms(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallTitleChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.titleChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmt(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallTextChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.textChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmu(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallFirstButtonTitleChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.firstButtonTitleChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmv(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallSecondButtonTitleChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.secondButtonTitleChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmw(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallCheckboxTextChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.checkboxTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmx(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallCheckboxVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.checkboxVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmy(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsFirstButtonDefaultChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isFirstButtonDefaultChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hmz(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsSecondButtonDefaultChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isSecondButtonDefaultChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hna(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsSecondButtonCancelChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isSecondButtonCancelChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnb(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsCheckboxCheckedChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isCheckboxCheckedChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnc(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsSecondButtonVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isSecondButtonVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnd(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallRadioButtonGroupVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.radioButtonGroupVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hne(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsSelectedFirstRadioButtonChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isSelectedFirstRadioButtonChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnf(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsSelectedSecondRadioButtonChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isSelectedSecondRadioButtonChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hng(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsEnableFirstRadioButtonChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isEnableFirstRadioButtonChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnh(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallIsEnableSecondRadioButtonChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.isEnableSecondRadioButtonChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hni(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallFirstRadioButtonTitleChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.firstRadioButtonTitleChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void hnj(void* callback)
+        internal static unsafe void ConfirmWindowPresentationModelLink_InstallSecondRadioButtonTitleChangedDelegate(void* callback)
         {
             galnenia.view_model.ConfirmWindowPresentationModel.secondRadioButtonTitleChangedCallback_ = (IntPtr)callback;
         }

@@ -45,22 +45,22 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fqk(void* callback)
+        internal static unsafe void CorrectionImageDataPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.CorrectionImageDataPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fql(void* callback)
+        internal static unsafe void CorrectionImageDataPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.CorrectionImageDataPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fqm(void* callback)
+        internal static unsafe void CorrectionImageDataPresentationModelLink_InstallImageChangedDelegate(void* callback)
         {
             galnenia.view_model.CorrectionImageDataPresentationModel.imageChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fqn(void* callback)
+        internal static unsafe void CorrectionImageDataPresentationModelLink_InstallIsHRPChangedDelegate(void* callback)
         {
             galnenia.view_model.CorrectionImageDataPresentationModel.isHRPChangedCallback_ = (IntPtr)callback;
         }

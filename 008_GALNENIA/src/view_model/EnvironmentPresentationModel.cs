@@ -30,27 +30,27 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fta(void* callback)
+        internal static unsafe void EnvironmentPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.EnvironmentPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ftb(void* callback)
+        internal static unsafe void EnvironmentPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.EnvironmentPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ftc(void* callback)
+        internal static unsafe void EnvironmentPresentationModelLink_InstallCurrentLanguageTypeChangedDelegate(void* callback)
         {
             galnenia.view_model.EnvironmentPresentationModel.currentLanguageTypeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ftd(void* callback)
+        internal static unsafe void EnvironmentPresentationModelLink_InstallCurrentLanguageIDChangedDelegate(void* callback)
         {
             galnenia.view_model.EnvironmentPresentationModel.currentLanguageIDChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fte(void* callback)
+        internal static unsafe void EnvironmentPresentationModelLink_InstallCurrentUnitTypeChangedDelegate(void* callback)
         {
             galnenia.view_model.EnvironmentPresentationModel.currentUnitTypeChangedCallback_ = (IntPtr)callback;
         }

@@ -72,237 +72,237 @@ namespace GALNENIA.ViewModel.Areas
 {
     internal static partial class Module1
     {
-        internal static unsafe void evq(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evr(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evs(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsExpandedChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isExpandedChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evt(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentLayoutTypeInfoChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentLayoutTypeInfoChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evu(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRegisteredLayoutTypeItemsChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.registeredLayoutTypeItemsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evv(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallLayoutRegisterWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.layoutRegisterWindowChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evw(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIndexLayoutSettingsWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.indexLayoutSettingsWindowChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evx(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRegistrationMarksWindowChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.registrationMarksWindowChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evy(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMarginAlignmentsChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.marginAlignmentsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void evz(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentMarginAlignmentChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentMarginAlignmentChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewa(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsPortrateChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isPortrateChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewb(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsLandscapeChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isLandscapeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewc(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsApplyingAllPagesChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isApplyingAllPagesChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewd(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsApplyingAllImagesChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isApplyingAllImagesChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewe(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallImagePositionTypesChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.imagePositionTypesChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewf(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImagePositionTypeChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImagePositionTypeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewg(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectLeft_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageRectLeft_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewh(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectTop_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageRectTop_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewi(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectWidth_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageRectWidth_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewj(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectHeight_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageRectHeight_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewk(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginLeft_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageMarginLeft_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewl(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginTop_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageMarginTop_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewm(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginRight_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageMarginRight_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewn(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginBottom_100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentImageMarginBottom_100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewo(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallNumberOfDecimalsChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.numberOfDecimalsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewp(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIncrementConstantChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.incrementConstantChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewq(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentIsAspectRatioFixedChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentIsAspectRatioFixedChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewr(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsBlackBlankAreaChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isBlackBlankAreaChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ews(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsUsingRegistrationMarksChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isUsingRegistrationMarksChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewt(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMinImageMargin_Length100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.minImageMargin_Length100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewu(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMaxImageMargin_Length100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.maxImageMargin_Length100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewv(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMinImageRect_Length100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.minImageRect_Length100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void eww(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMaxImageRect_Length100mmChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.maxImageRect_Length100mmChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewx(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallImagePositionSettingTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.imagePositionSettingTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewy(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallImageSizeSettingTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.imageSizeSettingTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ewz(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMarginLimitTopTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.marginLimitTopTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exa(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMarginLimitBottomTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.marginLimitBottomTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exb(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMarginLimitLeftTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.marginLimitLeftTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exc(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallMarginLimitRightTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.marginLimitRightTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exd(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRectLimitTopTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.rectLimitTopTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exe(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRectLimitLeftTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.rectLimitLeftTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exf(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRectLimitHeightTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.rectLimitHeightTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exg(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallRectLimitWidthTextChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.rectLimitWidthTextChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exh(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCenterAlignmentsChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.centerAlignmentsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exi(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallCurrentCenterAlignmentChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.currentCenterAlignmentChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exj(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallIsMoveSlotEnabledChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.isMoveSlotEnabledChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void exk(void* callback)
+        internal static unsafe void LayoutSettingsAreaPresentationModelLink_InstallVisibilitiesChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaPresentationModel.visibilitiesChangedCallback_ = (IntPtr)callback;
         }

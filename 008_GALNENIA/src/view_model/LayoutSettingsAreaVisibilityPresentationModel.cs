@@ -41,82 +41,82 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fwb(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallIsCenterAlignmentsEnabledChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.isCenterAlignmentsEnabledChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwc(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwd(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwe(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallCenterAlignmentsVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.centerAlignmentsVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwf(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallMoveImageSlotVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.moveImageSlotVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwg(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallRegisterLayoutVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.registerLayoutVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwh(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallApplyingAllPagesVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.applyingAllPagesVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwi(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallImagePositionAndMarginVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.imagePositionAndMarginVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwj(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallPositionAndSizePanelVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.positionAndSizePanelVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwk(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallMarginPanelVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.marginPanelVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwl(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallSlotMoveAndResizeForRollPaperVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.slotMoveAndResizeForRollPaperVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwm(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallSlotMoveAndResizeForCutPaperVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.slotMoveAndResizeForCutPaperVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwn(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallApplyingAllImageSlotsVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.applyingAllImageSlotsVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwo(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallAspectRatioFixedVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.aspectRatioFixedVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwp(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallRegistrationMarksVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.registrationMarksVisibilityChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fwq(void* callback)
+        internal static unsafe void LayoutSettingsAreaVisibilityPresentationModelLink_InstallBlackBlankAreaVisibilityChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutSettingsAreaVisibilityPresentationModel.blackBlankAreaVisibilityChangedCallback_ = (IntPtr)callback;
         }

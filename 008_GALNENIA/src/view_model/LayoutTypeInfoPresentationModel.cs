@@ -31,32 +31,32 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void fyx(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fyy(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fyz(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallTypeChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.typeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fza(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallNameChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.nameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fzb(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallIsOperationChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.isOperationChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void fzc(void* callback)
+        internal static unsafe void LayoutTypeInfoPresentationModelLink_InstallIsSeparatorChangedDelegate(void* callback)
         {
             galnenia.view_model.LayoutTypeInfoPresentationModel.isSeparatorChangedCallback_ = (IntPtr)callback;
         }

@@ -60,32 +60,32 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void gbg(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbh(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbi(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallIdChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.idChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbj(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallNameChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.nameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbk(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallIsEnableChangeImageRectLeftChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.isEnableChangeImageRectLeftChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbl(void* callback)
+        internal static unsafe void MarginAlignmentPresentationModelLink_InstallIsEnableChangeImageRectTopChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginAlignmentPresentationModel.isEnableChangeImageRectTopChangedCallback_ = (IntPtr)callback;
         }

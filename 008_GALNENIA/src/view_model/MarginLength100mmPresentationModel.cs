@@ -68,32 +68,32 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void gbu(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbv(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbw(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallLeftChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.leftChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbx(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallTopChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.topChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gby(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallRightChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.rightChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gbz(void* callback)
+        internal static unsafe void MarginLength100mmPresentationModelLink_InstallBottomChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginLength100mmPresentationModel.bottomChangedCallback_ = (IntPtr)callback;
         }

@@ -60,32 +60,32 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void gci(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gcj(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gck(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallLeftChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.leftChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gcl(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallTopChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.topChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gcm(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallRightChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.rightChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gcn(void* callback)
+        internal static unsafe void MarginPresentationModelLink_InstallBottomChangedDelegate(void* callback)
         {
             galnenia.view_model.MarginPresentationModel.bottomChangedCallback_ = (IntPtr)callback;
         }

@@ -83,27 +83,27 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void igf(void* callback)
+        internal static unsafe void OtherSettingsWindowPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.OtherSettingsWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void igg(void* callback)
+        internal static unsafe void OtherSettingsWindowPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.OtherSettingsWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void igh(void* callback)
+        internal static unsafe void OtherSettingsWindowPresentationModelLink_InstallConfigurationInfoChangedDelegate(void* callback)
         {
             galnenia.view_model.OtherSettingsWindowPresentationModel.configurationInfoChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void igi(void* callback)
+        internal static unsafe void OtherSettingsWindowPresentationModelLink_InstallOtherSettingsInfoChangedDelegate(void* callback)
         {
             galnenia.view_model.OtherSettingsWindowPresentationModel.otherSettingsInfoChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void igj(void* callback)
+        internal static unsafe void OtherSettingsWindowPresentationModelLink_InstallLayoutSettingsInfoChangedDelegate(void* callback)
         {
             galnenia.view_model.OtherSettingsWindowPresentationModel.layoutSettingsInfoChangedCallback_ = (IntPtr)callback;
         }

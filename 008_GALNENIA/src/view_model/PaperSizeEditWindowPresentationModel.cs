@@ -168,87 +168,87 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void ihe(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihf(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihg(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallNameChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.nameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihh(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallWidthChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.widthChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihi(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallHeightChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.heightChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihj(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallWidthRangeChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.widthRangeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihk(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallHeightRangeChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.heightRangeChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihl(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMinWidthChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.minWidthChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihm(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMaxWidthChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.maxWidthChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihn(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMinHeightChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.minHeightChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void iho(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMaxHeightChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.maxHeightChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihp(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallNumberOfDecimalsChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.numberOfDecimalsChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihq(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMaxLengthOfNameChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.maxLengthOfNameChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihr(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallMaxLengthOfLengthChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.maxLengthOfLengthChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihs(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallIsMetricChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.isMetricChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void iht(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallUnitChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.unitChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ihu(void* callback)
+        internal static unsafe void PaperSizeEditWindowPresentationModelLink_InstallIncrementConstantChangedDelegate(void* callback)
         {
             galnenia.view_model.PaperSizeEditWindowPresentationModel.incrementConstantChangedCallback_ = (IntPtr)callback;
         }

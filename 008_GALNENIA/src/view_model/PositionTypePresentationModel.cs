@@ -29,22 +29,22 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void gmc(void* callback)
+        internal static unsafe void PositionTypePresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.PositionTypePresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gmd(void* callback)
+        internal static unsafe void PositionTypePresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.PositionTypePresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gme(void* callback)
+        internal static unsafe void PositionTypePresentationModelLink_InstallIdChangedDelegate(void* callback)
         {
             galnenia.view_model.PositionTypePresentationModel.idChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void gmf(void* callback)
+        internal static unsafe void PositionTypePresentationModelLink_InstallNameChangedDelegate(void* callback)
         {
             galnenia.view_model.PositionTypePresentationModel.nameChangedCallback_ = (IntPtr)callback;
         }

@@ -35,52 +35,52 @@ namespace GALNENIA.ViewModel
 {
     internal static partial class Module1
     {
-        internal static unsafe void ilg(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallConstructedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.constructedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilh(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallDestructingDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.destructingCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ili(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIsIpV4AddressChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.isIpV4AddressChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilj(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIsIpV6AddressChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.isIpV6AddressChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilk(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressFirstChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.ipV4AddressFirstChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ill(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressSecondChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.ipV4AddressSecondChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilm(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressThirdChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.ipV4AddressThirdChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void iln(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressFourthChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.ipV4AddressFourthChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilo(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIpV6AddressChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.ipV6AddressChangedCallback_ = (IntPtr)callback;
         }
 
-        internal static unsafe void ilp(void* callback)
+        internal static unsafe void PrinterIPInputWindowPresentationModelLink_InstallIsSuitableIPChangedDelegate(void* callback)
         {
             galnenia.view_model.PrinterIPInputWindowPresentationModel.isSuitableIPChangedCallback_ = (IntPtr)callback;
         }

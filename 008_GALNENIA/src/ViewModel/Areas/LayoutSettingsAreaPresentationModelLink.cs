@@ -87,7 +87,7 @@ namespace GALNENIA.ViewModel.Areas {
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
             // The pointer goes to native code as a raw void pointer. Nothing in this class checks
             // or records whether the registration succeeded.
-            GALNENIA.ViewModel.Areas.Module1.evq(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallConstructedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for the destructing event. The same rooting rule applies: the
@@ -96,7 +96,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallDestructingDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.destructingDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evr(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallDestructingDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the expanded state changes. The same
@@ -105,7 +105,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsExpandedChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isExpandedChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evs(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsExpandedChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for a change to the current layout type information.
@@ -113,7 +113,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentLayoutTypeInfoChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentLayoutTypeInfoChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evt(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentLayoutTypeInfoChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the set of registered layout type items changes.
@@ -121,7 +121,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallRegisteredLayoutTypeItemsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.registeredLayoutTypeItemsChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evu(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRegisteredLayoutTypeItemsChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for a change to the layout register window.
@@ -129,7 +129,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallLayoutRegisterWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.layoutRegisterWindowChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evv(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallLayoutRegisterWindowChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for a change to the index layout settings window.
@@ -137,7 +137,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIndexLayoutSettingsWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.indexLayoutSettingsWindowChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evw(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIndexLayoutSettingsWindowChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for a change to the registration marks window.
@@ -145,7 +145,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallRegistrationMarksWindowChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.registrationMarksWindowChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evx(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRegistrationMarksWindowChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the list of available margin alignments changes.
@@ -153,7 +153,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallMarginAlignmentsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.marginAlignmentsChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evy(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMarginAlignmentsChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the selected margin alignment changes.
@@ -161,7 +161,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentMarginAlignmentChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentMarginAlignmentChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.evz(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentMarginAlignmentChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for a change to the portrait flag. Portrait and landscape each
@@ -170,12 +170,12 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsPortrateChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isPortrateChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewa(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsPortrateChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallIsLandscapeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isLandscapeChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewb(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsLandscapeChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the apply-to-all-pages flag changes.
@@ -183,7 +183,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsApplyingAllPagesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isApplyingAllPagesChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewc(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsApplyingAllPagesChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the apply-to-all-images flag changes.
@@ -191,7 +191,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsApplyingAllImagesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isApplyingAllImagesChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewd(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsApplyingAllImagesChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the list of image position types changes.
@@ -199,7 +199,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallImagePositionTypesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.imagePositionTypesChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewe(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallImagePositionTypesChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the selected image position type changes.
@@ -207,7 +207,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentImagePositionTypeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImagePositionTypeChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewf(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImagePositionTypeChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for the image rectangle's left edge. The _100mm suffix in this
@@ -217,22 +217,22 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentImageRectLeft_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageRectLeft_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewg(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectLeft_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageRectTop_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageRectTop_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewh(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectTop_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageRectWidth_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageRectWidth_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewi(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectWidth_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageRectHeight_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageRectHeight_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewj(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageRectHeight_100mmChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback for the left image margin, in the same _100mm unit as the
@@ -241,22 +241,22 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentImageMarginLeft_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageMarginLeft_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewk(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginLeft_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageMarginTop_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageMarginTop_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewl(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginTop_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageMarginRight_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageMarginRight_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewm(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginRight_100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallCurrentImageMarginBottom_100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentImageMarginBottom_100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewn(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentImageMarginBottom_100mmChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the number of decimals shown for the values changes.
@@ -264,7 +264,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallNumberOfDecimalsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.numberOfDecimalsChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewo(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallNumberOfDecimalsChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the increment constant used for stepping the values
@@ -273,7 +273,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIncrementConstantChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.incrementConstantChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewp(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIncrementConstantChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the fixed-aspect-ratio flag of the current image
@@ -282,7 +282,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentIsAspectRatioFixedChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentIsAspectRatioFixedChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewq(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentIsAspectRatioFixedChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the black-blank-area flag changes.
@@ -290,7 +290,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsBlackBlankAreaChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isBlackBlankAreaChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewr(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsBlackBlankAreaChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the flag for using registration marks changes.
@@ -298,7 +298,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsUsingRegistrationMarksChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isUsingRegistrationMarksChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ews(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsUsingRegistrationMarksChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the lower bound for image margins changes. The four
@@ -308,12 +308,12 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallMinImageMargin_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.minImageMargin_Length100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewt(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMinImageMargin_Length100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallMaxImageMargin_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.maxImageMargin_Length100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewu(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMaxImageMargin_Length100mmChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the lower bound for the image rectangle length
@@ -322,12 +322,12 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallMinImageRect_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.minImageRect_Length100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewv(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMinImageRect_Length100mmChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallMaxImageRect_Length100mmChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.maxImageRect_Length100mmChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.eww(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMaxImageRect_Length100mmChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the display text for the image position setting
@@ -336,7 +336,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallImagePositionSettingTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.imagePositionSettingTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewx(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallImagePositionSettingTextChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the display text for the image size setting changes.
@@ -344,7 +344,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallImageSizeSettingTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.imageSizeSettingTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewy(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallImageSizeSettingTextChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the top margin limit text changes. Each side's limit
@@ -353,22 +353,22 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallMarginLimitTopTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.marginLimitTopTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.ewz(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMarginLimitTopTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallMarginLimitBottomTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.marginLimitBottomTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exa(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMarginLimitBottomTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallMarginLimitLeftTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.marginLimitLeftTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exb(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMarginLimitLeftTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallMarginLimitRightTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.marginLimitRightTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exc(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallMarginLimitRightTextChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the top rectangle limit text changes. Each rectangle
@@ -377,22 +377,22 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallRectLimitTopTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.rectLimitTopTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exd(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRectLimitTopTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallRectLimitLeftTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.rectLimitLeftTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exe(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRectLimitLeftTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallRectLimitHeightTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.rectLimitHeightTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exf(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRectLimitHeightTextChangedDelegate(ptr.ToPointer());
         }
         public static unsafe void InstallRectLimitWidthTextChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.rectLimitWidthTextChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exg(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallRectLimitWidthTextChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the list of center alignments changes.
@@ -400,7 +400,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCenterAlignmentsChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.centerAlignmentsChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exh(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCenterAlignmentsChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the selected center alignment changes.
@@ -408,7 +408,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallCurrentCenterAlignmentChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.currentCenterAlignmentChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exi(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallCurrentCenterAlignmentChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the move-slot enabled flag changes.
@@ -416,7 +416,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallIsMoveSlotEnabledChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.isMoveSlotEnabledChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exj(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallIsMoveSlotEnabledChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Registers the callback raised when the visibility settings change. As with every method
@@ -425,7 +425,7 @@ namespace GALNENIA.ViewModel.Areas {
         public static unsafe void InstallVisibilitiesChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate) {
             LayoutSettingsAreaPresentationModelLink.visibilitiesChangedDelegate_ = @delegate;
             System.IntPtr ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            GALNENIA.ViewModel.Areas.Module1.exk(ptr.ToPointer());
+            GALNENIA.ViewModel.Areas.Module1.LayoutSettingsAreaPresentationModelLink_InstallVisibilitiesChangedDelegate(ptr.ToPointer());
         }
 
         private LayoutSettingsAreaPresentationModel LayoutSettingsAreaModel

@@ -46,7 +46,7 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
         {
             constructedDelegate_ = @delegate;
-            Module1.hmq(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallConstructedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// Native code may call this while the model is being torn down. The delegate therefore has
@@ -55,37 +55,37 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
-            Module1.hmr(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallDestructingDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallTitleChangedDelegate(CallbackDelegate @delegate)
         {
             titleChangedDelegate_ = @delegate;
-            Module1.hms(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallTitleChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallTextChangedDelegate(CallbackDelegate @delegate)
         {
             textChangedDelegate_ = @delegate;
-            Module1.hmt(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallTextChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallFirstButtonTitleChangedDelegate(CallbackDelegate @delegate)
         {
             firstButtonTitleChangedDelegate_ = @delegate;
-            Module1.hmu(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallFirstButtonTitleChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallSecondButtonTitleChangedDelegate(CallbackDelegate @delegate)
         {
             secondButtonTitleChangedDelegate_ = @delegate;
-            Module1.hmv(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallSecondButtonTitleChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallCheckboxTextChangedDelegate(CallbackDelegate @delegate)
         {
             checkboxTextChangedDelegate_ = @delegate;
-            Module1.hmw(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallCheckboxTextChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallCheckboxVisibilityChangedDelegate(CallbackDelegate @delegate)
         {
             checkboxVisibilityChangedDelegate_ = @delegate;
-            Module1.hmx(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallCheckboxVisibilityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// The default and cancel button callbacks are separate registrations. Each one needs its
@@ -95,32 +95,32 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallIsFirstButtonDefaultChangedDelegate(CallbackDelegate @delegate)
         {
             isFirstButtonDefaultChangedDelegate_ = @delegate;
-            Module1.hmy(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsFirstButtonDefaultChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsSecondButtonDefaultChangedDelegate(CallbackDelegate @delegate)
         {
             isSecondButtonDefaultChangedDelegate_ = @delegate;
-            Module1.hmz(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsSecondButtonDefaultChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsSecondButtonCancelChangedDelegate(CallbackDelegate @delegate)
         {
             isSecondButtonCancelChangedDelegate_ = @delegate;
-            Module1.hna(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsSecondButtonCancelChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsCheckboxCheckedChangedDelegate(CallbackDelegate @delegate)
         {
             isCheckboxCheckedChangedDelegate_ = @delegate;
-            Module1.hnb(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsCheckboxCheckedChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsSecondButtonVisibilityChangedDelegate(CallbackDelegate @delegate)
         {
             isSecondButtonVisibilityChangedDelegate_ = @delegate;
-            Module1.hnc(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsSecondButtonVisibilityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallRadioButtonGroupVisibilityChangedDelegate(CallbackDelegate @delegate)
         {
             radioButtonGroupVisibilityChangedDelegate_ = @delegate;
-            Module1.hnd(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallRadioButtonGroupVisibilityChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// The radio button selection, enable and title callbacks come in first and second pairs.
@@ -130,32 +130,32 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallIsSelectedFirstRadioButtonChangedDelegate(CallbackDelegate @delegate)
         {
             isSelectedFirstRadioButtonChangedDelegate_ = @delegate;
-            Module1.hne(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsSelectedFirstRadioButtonChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsSelectedSecondRadioButtonChangedDelegate(CallbackDelegate @delegate)
         {
             isSelectedSecondRadioButtonChangedDelegate_ = @delegate;
-            Module1.hnf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsSelectedSecondRadioButtonChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsEnableFirstRadioButtonChangedDelegate(CallbackDelegate @delegate)
         {
             isEnableFirstRadioButtonChangedDelegate_ = @delegate;
-            Module1.hng(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsEnableFirstRadioButtonChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallIsEnableSecondRadioButtonChangedDelegate(CallbackDelegate @delegate)
         {
             isEnableSecondRadioButtonChangedDelegate_ = @delegate;
-            Module1.hnh(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallIsEnableSecondRadioButtonChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallFirstRadioButtonTitleChangedDelegate(CallbackDelegate @delegate)
         {
             firstRadioButtonTitleChangedDelegate_ = @delegate;
-            Module1.hni(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallFirstRadioButtonTitleChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallSecondRadioButtonTitleChangedDelegate(CallbackDelegate @delegate)
         {
             secondRadioButtonTitleChangedDelegate_ = @delegate;
-            Module1.hnj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.ConfirmWindowPresentationModelLink_InstallSecondRadioButtonTitleChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
 
         private galnenia.view_model.ConfirmWindowPresentationModel ConfirmWindowModel

@@ -27,12 +27,12 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallConstructedDelegate(CallbackDelegate @delegate)
         {
             constructedDelegate_ = @delegate;
-            Module1.igf(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.OtherSettingsWindowPresentationModelLink_InstallConstructedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallDestructingDelegate(CallbackDelegate @delegate)
         {
             destructingDelegate_ = @delegate;
-            Module1.igg(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.OtherSettingsWindowPresentationModelLink_InstallDestructingDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         /// <summary>
         /// The configuration, other-settings and layout change callbacks each need their own field.
@@ -42,17 +42,17 @@ namespace GALNENIA.ViewModel.Windows
         public static unsafe void InstallConfigurationInfoChangedDelegate(CallbackDelegate @delegate)
         {
             configurationInfoChangedDelegate_ = @delegate;
-            Module1.igh(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.OtherSettingsWindowPresentationModelLink_InstallConfigurationInfoChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallOtherSettingsInfoChangedDelegate(CallbackDelegate @delegate)
         {
             otherSettingsInfoChangedDelegate_ = @delegate;
-            Module1.igi(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.OtherSettingsWindowPresentationModelLink_InstallOtherSettingsInfoChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
         public static unsafe void InstallLayoutSettingsInfoChangedDelegate(CallbackDelegate @delegate)
         {
             layoutSettingsInfoChangedDelegate_ = @delegate;
-            Module1.igj(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
+            Module1.OtherSettingsWindowPresentationModelLink_InstallLayoutSettingsInfoChangedDelegate(Marshal.GetFunctionPointerForDelegate(@delegate).ToPointer());
         }
 
         private galnenia.view_model.OtherSettingsWindowPresentationModel OtherSettingsWindowModel

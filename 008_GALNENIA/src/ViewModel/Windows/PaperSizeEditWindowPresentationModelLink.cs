@@ -43,7 +43,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             constructedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihe(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallConstructedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -54,28 +54,28 @@ namespace GALNENIA.ViewModel.Windows
         {
             destructingDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihf(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallDestructingDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallNameChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             nameChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihg(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallNameChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             widthChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihh(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallWidthChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             heightChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihi(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallHeightChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -87,14 +87,14 @@ namespace GALNENIA.ViewModel.Windows
         {
             widthRangeChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihj(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallWidthRangeChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallHeightRangeChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             heightRangeChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihk(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallHeightRangeChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -105,14 +105,14 @@ namespace GALNENIA.ViewModel.Windows
         {
             minWidthChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihl(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMinWidthChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallMaxWidthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             maxWidthChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihm(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMaxWidthChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -122,14 +122,14 @@ namespace GALNENIA.ViewModel.Windows
         {
             minHeightChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihn(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMinHeightChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallMaxHeightChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             maxHeightChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.iho(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMaxHeightChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -140,21 +140,21 @@ namespace GALNENIA.ViewModel.Windows
         {
             numberOfDecimalsChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihp(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallNumberOfDecimalsChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallMaxLengthOfNameChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             maxLengthOfNameChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihq(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMaxLengthOfNameChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallMaxLengthOfLengthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             maxLengthOfLengthChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihr(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallMaxLengthOfLengthChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -165,14 +165,14 @@ namespace GALNENIA.ViewModel.Windows
         {
             isMetricChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihs(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallIsMetricChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallUnitChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             unitChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.iht(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallUnitChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             incrementConstantChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ihu(ptr.ToPointer());
+            Module1.PaperSizeEditWindowPresentationModelLink_InstallIncrementConstantChangedDelegate(ptr.ToPointer());
         }
 
         private galnenia.view_model.PaperSizeEditWindowPresentationModel PaperSizeEditWindowModel

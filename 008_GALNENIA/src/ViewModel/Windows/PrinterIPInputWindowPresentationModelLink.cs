@@ -36,7 +36,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             constructedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilg(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallConstructedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             destructingDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilh(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallDestructingDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -58,14 +58,14 @@ namespace GALNENIA.ViewModel.Windows
         {
             isIpV4AddressChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ili(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIsIpV4AddressChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallIsIpV6AddressChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             isIpV6AddressChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilj(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIsIpV6AddressChangedDelegate(ptr.ToPointer());
         }
         /// <summary>
         /// Each of the four IPv4 parts has its own callback, one per field. A change to one part
@@ -75,28 +75,28 @@ namespace GALNENIA.ViewModel.Windows
         {
             ipV4AddressFirstChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilk(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressFirstChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallIpV4AddressSecondChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             ipV4AddressSecondChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ill(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressSecondChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallIpV4AddressThirdChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             ipV4AddressThirdChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilm(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressThirdChangedDelegate(ptr.ToPointer());
         }
 
         public static unsafe void InstallIpV4AddressFourthChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
             ipV4AddressFourthChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.iln(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIpV4AddressFourthChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -106,7 +106,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             ipV6AddressChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilo(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIpV6AddressChangedDelegate(ptr.ToPointer());
         }
 
         /// <summary>
@@ -117,7 +117,7 @@ namespace GALNENIA.ViewModel.Windows
         {
             isSuitableIPChangedDelegate_ = @delegate;
             var ptr = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-            Module1.ilp(ptr.ToPointer());
+            Module1.PrinterIPInputWindowPresentationModelLink_InstallIsSuitableIPChangedDelegate(ptr.ToPointer());
         }
     }
 }
