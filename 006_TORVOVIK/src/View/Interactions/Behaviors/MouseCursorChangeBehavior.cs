@@ -18,7 +18,7 @@ namespace TORVOVIK.View.Interactions.Behaviors
                 "CursorType",
                 typeof(int),
                 typeof(MouseCursorChangeBehavior),
-                new PropertyMetadata((int)0));
+                new PropertyMetadata(0));
 
         /// <summary>
         /// Mouse Cursor Type

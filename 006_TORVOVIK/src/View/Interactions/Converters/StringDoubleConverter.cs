@@ -30,8 +30,7 @@ namespace TORVOVIK.View.Interactions.Converters
         {
             // The value must be a boxed double, or the cast throws.
             mValue = (double)value;
-            string str = ((double)value).ToString(); ;
-            return str;
+            return mValue.ToString();
         }
     }
 }
