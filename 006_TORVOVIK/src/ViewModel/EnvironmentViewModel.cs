@@ -83,10 +83,10 @@ namespace TORVOVIK.ViewModel
         {
             base.CurrentUnitTypeChanged(currentUnitType);
 
-            // Undefined unit values are ignored; any defined value other than 1 counts as
+            // Undefined unit values are ignored; any defined value other than MM counts as
             // non-metric.
             if (typeof(TORVOVIK.Model.UnitType).IsEnumDefined(currentUnitType))
-                IsMetric = currentUnitType == 1;
+                IsMetric = currentUnitType == (int)TORVOVIK.Model.UnitType.MM;
         }
 
         #region Dispose
