@@ -1,8 +1,7 @@
 /*
  * Connects native layout-settings visibility view models to managed link objects and passes
  * managed callbacks into native code through Module1. LinkFrom maps a native presentation-model
- * pointer back to its managed link: it reads the Usable sub-object four bytes in, passes it to
- * Module1.ejq, and looks the result up with GALNENIA.Common.ReferencesHandle.GetSecond. Each static
+ * pointer back to its managed link through the model's callback data. Each static
  * Install method stores its delegate in a static field, converts it to an unmanaged function
  * pointer and passes that pointer to its own Module1 function, named after the link and the
  * installer. The static fields

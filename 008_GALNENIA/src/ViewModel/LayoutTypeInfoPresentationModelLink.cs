@@ -1,8 +1,8 @@
 /*
  * Binds native layout-type-info view models to managed links and passes six managed callbacks into
- * native code. LinkFrom resolves a native pointer to its managed link through Module1.ejq and
- * ReferencesHandle. Each Install method roots its delegate in a static field before passing an
- * unmanaged pointer to one of the Module1 functions fyx through fzc.
+ * native code. LinkFrom resolves a native pointer to its managed link through the model's callback
+ * data. Each Install method roots its delegate in a static field before passing an unmanaged
+ * pointer to the Module1 function named after it.
  */
 using System;
 using galnenia.view_model;
@@ -74,7 +74,7 @@ namespace GALNENIA.ViewModel
 			isSeparatorChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
 			// A null delegate clears isSeparatorChangedDelegate_ and then makes
-			// GetFunctionPointerForDelegate throw, so Module1.fzc is not called.
+			// GetFunctionPointerForDelegate throw, so its Module1 installer is not called.
 			Module1.LayoutTypeInfoPresentationModelLink_InstallIsSeparatorChangedDelegate(callback.ToPointer());
 		}
 

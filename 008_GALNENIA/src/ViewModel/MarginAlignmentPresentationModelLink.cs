@@ -1,8 +1,8 @@
 /*
  * Links native margin-alignment view models to managed wrappers and installs six managed callbacks
- * on the native side. LinkFrom turns a native pointer into its managed link via Module1.ejq and
- * ReferencesHandle.GetSecond. Each installer first roots its delegate in a static field, then
- * passes the delegate's unmanaged pointer to its own Module1 function, gbg through gbl.
+ * on the native side. LinkFrom turns a native pointer into its managed link via the model's
+ * callback data. Each installer first roots its delegate in a static field, then passes the
+ * delegate's unmanaged pointer to its own Module1 function, named after it.
  */
 using System;
 

@@ -1,8 +1,8 @@
 /*
  * Connects native margin-length view models to managed links and hands four side-change callbacks
  * plus the construction and destruction callbacks to native code. LinkFrom maps a native pointer
- * to its managed link through Module1.ejq and ReferencesHandle. The installers root each delegate
- * in a static field and pass its unmanaged pointer to one of Module1.gbu through gbz.
+ * to its managed link through the model's callback data. The installers root each delegate
+ * in a static field and pass its unmanaged pointer to the Module1 installer named after it.
  */
 using System;
 

@@ -1,8 +1,8 @@
 /*
  * Bridges native margin view models to managed link objects and gives native code six managed
- * callbacks. LinkFrom recovers the managed link from a native pointer using Module1.ejq and
- * ReferencesHandle.GetSecond. Each installer keeps its delegate in a static field before sending
- * its unmanaged pointer to one of Module1.gci through gcn.
+ * callbacks. LinkFrom recovers the managed link from a native pointer through the model's callback
+ * data. Each installer keeps its delegate in a static field before sending its unmanaged pointer
+ * to the Module1 installer named after it.
  */
 using System;
 

@@ -1,8 +1,7 @@
 /*
  * Links native position-type view models to managed wrappers and installs four managed callbacks
- * in native code. LinkFrom uses Module1.ejq on the Usable part four bytes into the model and
- * ReferencesHandle.GetSecond to find the link. Each installer roots its delegate statically and
- * passes its unmanaged pointer to one of Module1.gmc through gmf.
+ * in native code. LinkFrom uses the model's callback data to find the link. Each installer roots
+ * its delegate statically and passes its unmanaged pointer to the Module1 installer named after it.
  */
 using System;
 
@@ -52,7 +51,7 @@ namespace GALNENIA.ViewModel
 		{
 			nameChangedDelegate_ = @delegate;
 			var callback = System.Runtime.InteropServices.Marshal.GetFunctionPointerForDelegate(@delegate);
-			// A null delegate leaves nameChangedDelegate_ null and throws before Module1.gmf is
+			// A null delegate leaves nameChangedDelegate_ null and throws before its Module1 installer is
 			// called.
 			Module1.PositionTypePresentationModelLink_InstallNameChangedDelegate(callback.ToPointer());
 		}

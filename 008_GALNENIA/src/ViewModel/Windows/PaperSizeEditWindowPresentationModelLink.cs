@@ -176,7 +176,7 @@ namespace GALNENIA.ViewModel.Windows
         }
 
         /// <summary>
-        /// Same pattern: root the delegate, then register its pointer through Module1.ihu.
+        /// Same pattern: root the delegate, then register its pointer through its Module1 installer.
         /// </summary>
         public static unsafe void InstallIncrementConstantChangedDelegate(ObjectPresentationModelLink.CallbackDelegate @delegate)
         {
