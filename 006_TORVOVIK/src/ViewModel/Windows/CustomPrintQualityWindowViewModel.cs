@@ -22,7 +22,8 @@ namespace TORVOVIK.ViewModel.Windows
         }
 
         /// <summary>
-        /// A null list leaves the five level flags as they were; an empty list turns all five off.
+        /// A null list leaves the five level flags as they were; any other list turns all five off
+        /// first, so a level it no longer holds is not left enabled.
         /// </summary>
         public override void CustomPrintQualitiesChanged(ObservableCollection<PrintQualityInfoViewModel> customPrintQualities)
         {
@@ -30,16 +31,6 @@ namespace TORVOVIK.ViewModel.Windows
 
             if (customPrintQualities == null)
             {
-                return;
-            }
-
-            if (customPrintQualities.Count == 0)
-            {
-                IsPrintQualityLevel1Enable = false;
-                IsPrintQualityLevel2Enable = false;
-                IsPrintQualityLevel3Enable = false;
-                IsPrintQualityLevel4Enable = false;
-                IsPrintQualityLevel5Enable = false;
                 return;
             }
 
