@@ -127,6 +127,9 @@ namespace ELREREL.CustomControls
                 {
                     if (counter.MoveNext() == false)
                         break;
+                    // A line break ends its line, so the line before it is fitted first.
+                    if (System.Environment.NewLine.Contains(counter.GetTextElement()[0]))
+                        InsertNewLineIfNeed(ActualWidth, addTextElement, ref builder);
                     addTextElement = counter.GetTextElement();
                     builder.Append(addTextElement);
                 }
@@ -175,6 +178,9 @@ namespace ELREREL.CustomControls
                 // Only the last line can overflow, because the earlier lines were already fitted
                 // in previous passes.
                 string lastLineText = texts.Last();
+                // A line break appended last leaves no element on the last line to break before.
+                if (lastLineText.LastIndexOf(lastAppendChar) < 0)
+                    break;
                 string checkRemoveTargetText = lastLineText.Remove(lastLineText.LastIndexOf(lastAppendChar),
                     lastAppendChar.Length);
 
@@ -182,6 +188,10 @@ namespace ELREREL.CustomControls
                 int insertNewLineIndex =
                     GetTextLengthFitWidth(maxTextWidth, checkRemoveTargetText)
                     + (builder.Length - lastLineText.Length);
+                // Where not even one character fits, a break at the line's start would only add an
+                // empty line, which is not counted, so the line is left as it is.
+                if (insertNewLineIndex == builder.Length - lastLineText.Length)
+                    break;
                 builder.Insert(insertNewLineIndex, System.Environment.NewLine);
             }
         }
