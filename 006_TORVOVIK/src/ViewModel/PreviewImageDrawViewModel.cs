@@ -22,6 +22,8 @@ namespace TORVOVIK.ViewModel
         public PreviewImageDrawViewModel(IntPtr presentationModel)
             : base(presentationModel)
         {
+            // The base copies Rotate as it stands, so the angle is derived from it here.
+            RotateChanged(Rotate);
         }
         #endregion
 

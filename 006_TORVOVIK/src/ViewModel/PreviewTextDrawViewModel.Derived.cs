@@ -24,6 +24,8 @@ namespace TORVOVIK.ViewModel
         public PreviewTextDrawViewModel(System.IntPtr presentationModel) :
             base(presentationModel)
         {
+            // The base copies Rotate as it stands, so the angle is derived from it here.
+            RotateChanged(Rotate);
         }
 
         /// <summary>
