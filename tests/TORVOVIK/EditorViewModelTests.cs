@@ -63,16 +63,24 @@ namespace Tests.TORVOVIK
 
         /// <summary>
         /// The index window's boxes show the counts that its model holds when its view model is made,
-        /// as its Constructed callback makes it.
+        /// as its Constructed callback makes it, and are told of a count that the model changes later.
         /// </summary>
         [Fact]
         public void TheIndexWindowsBoxesShowItsModelsCountsWhenItIsMade()
         {
+            IndexLayoutSettingsWindowViewModel.InstallDelegates();
             var model = new IndexLayoutSettingsWindowPresentationModel { Columns = 3, Rows = 2 };
             using (var viewModel = new IndexLayoutSettingsWindowViewModel(model.Pointer))
             {
                 Assert.Equal("3", viewModel.ColumnsStr);
                 Assert.Equal("2", viewModel.RowsStr);
+
+                var changed = new List<string>();
+                viewModel.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+                model.Rows = 4;
+                model.Columns = 5;
+                Assert.Contains("RowsStr", changed);
+                Assert.Contains("ColumnsStr", changed);
             }
         }
 

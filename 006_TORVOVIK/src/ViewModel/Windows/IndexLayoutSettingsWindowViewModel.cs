@@ -101,13 +101,13 @@ namespace TORVOVIK.ViewModel.Windows
 
 
         /// <summary>
-        /// Refreshes the text when Rows changes from either side. RowsStr raises no property change
-        /// of its own here.
+        /// Refreshes the text when Rows changes from either side, and tells the box.
         /// </summary>
         public override void RowsChanged(uint rows)
         {
             base.RowsChanged(rows);
             RowsStr = rows.ToString();
+            RaisePropertyChanged("RowsStr");
         }
 
 
@@ -115,6 +115,7 @@ namespace TORVOVIK.ViewModel.Windows
         {
             base.ColumnsChanged(columns);
             ColumnsStr = columns.ToString();
+            RaisePropertyChanged("ColumnsStr");
         }
 
         #endregion
