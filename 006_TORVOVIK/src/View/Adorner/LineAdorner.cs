@@ -70,8 +70,9 @@ namespace TORVOVIK.View.Adorner
         private Brush BackgroundBrush { get; set; }
 
         /// <summary>
-        /// Width and Height are the line's signed deltas from the start point, not a bounding box;
-        /// a zero height gives a horizontal line.
+        /// Width and Height are the line's extents to the right and down from the start point, not a
+        /// bounding box; as the element's own Width and Height they cannot be negative. A zero
+        /// height gives a horizontal line.
         /// </summary>
         public LineAdorner(UIElement owner, double left, double top, double width, double height, double startPointX, double startPointY, double opacity, Brush brush, double thickness) : base(owner)
         {
@@ -93,9 +94,8 @@ namespace TORVOVIK.View.Adorner
         {
             base.OnRender(drawingContext);
 
-            Brush brush = BackgroundBrush;
-            // This writes Opacity onto the caller's brush itself, so every element sharing that
-            // brush sees the change, and a frozen brush throws here.
+            // A copy takes the opacity, so a shared or frozen brush is left as it is.
+            Brush brush = BackgroundBrush.Clone();
             brush.Opacity = this.Opacity;
             Pen pen = new Pen(brush, this.thickness);
             
