@@ -179,9 +179,10 @@ namespace ELREREL.CustomControls
                 // in previous passes.
                 string lastLineText = texts.Last();
                 // A line break appended last leaves no element on the last line to break before.
-                if (lastLineText.LastIndexOf(lastAppendChar) < 0)
+                int lastAppendIndex = lastLineText.LastIndexOf(lastAppendChar);
+                if (lastAppendIndex < 0)
                     break;
-                string checkRemoveTargetText = lastLineText.Remove(lastLineText.LastIndexOf(lastAppendChar),
+                string checkRemoveTargetText = lastLineText.Remove(lastAppendIndex,
                     lastAppendChar.Length);
 
                 // 入力文字列のうち具体的に幅内に収まるインデックスを求める
