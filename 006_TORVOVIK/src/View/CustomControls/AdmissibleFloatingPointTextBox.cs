@@ -391,11 +391,10 @@ namespace TORVOVIK.View.CustomControls
     /// <summary>Loaded ハンドラー</summary>
     private void OnLoaded(object sender, RoutedEventArgs e)
     {
+      // The handlers that the constructor added are removed first, so they are never added twice.
+      OnUnloaded(sender, e);
       InputMethod.SetIsInputMethodEnabled(this, false);
 
-      DataObject.RemovePastingHandler(this, OnPaste);
-      TextCompositionManager.RemovePreviewTextInputStartHandler (this, OnPreviewTextInputStart);
-      TextCompositionManager.RemovePreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
       DataObject.AddPastingHandler            (this, OnPaste);
       TextCompositionManager.AddPreviewTextInputStartHandler (this, OnPreviewTextInputStart);
       TextCompositionManager.AddPreviewTextInputUpdateHandler(this, OnPreviewTextInputUpdate);
